@@ -1,0 +1,9 @@
+namespace ZenbeNia.Public.AppLogic.Platform
+{
+    public enum Platforms
+    {
+        iOS,
+        Windows,
+        Android
+    }
+}

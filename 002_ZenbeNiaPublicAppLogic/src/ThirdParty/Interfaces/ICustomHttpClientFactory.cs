@@ -1,0 +1,11 @@
+using System.Net.Http;
+
+namespace ZenbeNia.Public.AppLogic.ThirdParty.Interfaces;
+
+/// <summary>
+/// Creates an HttpClient configured under a given name.
+/// </summary>
+public interface ICustomHttpClientFactory
+{
+    HttpClient CreateClient(string clientName);
+}

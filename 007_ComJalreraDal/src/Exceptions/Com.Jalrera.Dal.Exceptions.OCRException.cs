@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+using Com.Jalrera.Dal;
+
+namespace Com.Jalrera.Dal.Exceptions
+{
+    public partial class OCRException
+    {
+        [Register(".ctor", "(Lcom/jalrera/dal/exceptions/EOCRException;)V", "")]
+        public unsafe OCRException(EOCRException exception) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (Handle != IntPtr.Zero)
+                return;
+
+            try {
+                JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+                // A null argument becomes a Java null; the cast to object avoids any == overload.
+                __args [0] = new JniArgumentValue (((object) exception) == null ? IntPtr.Zero : ((Java.Lang.Object) exception).Handle);
+                var __id = _members.InstanceMethods.StartCreateInstance ("(Lcom/jalrera/dal/exceptions/EOCRException;)V", GetType (), __args);
+                SetHandle (__id.Handle, JniHandleOwnership.TransferLocalRef);
+                _members.InstanceMethods.FinishCreateInstance ("(Lcom/jalrera/dal/exceptions/EOCRException;)V", this, __args);
+            } finally {
+                // Keeps the wrapper alive until the Java constructor has used its raw handle.
+                GC.KeepAlive(exception);
+            }
+        }
+    }
+}

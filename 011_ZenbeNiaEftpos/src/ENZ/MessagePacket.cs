@@ -1,0 +1,9 @@
+namespace ZenbeNia.Eftpos.ENZ
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class MessagePacket
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZenbeNia.Eftpos.Skyzer.Messages
+{
+    /// <summary>
+    /// Base type for decoded terminal messages.
+    /// </summary>
+    class RxMessage
+    {
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+
+namespace ZenbeNia.Public.Model
+{
+    /// <summary>
+    /// Member names are one ahead of their numbers, e.g. Price2 is 1 and Price4 is 3. Compare by
+    /// member, not by the digit in the name.
+    /// </summary>
+    public enum ProductAdvancedPricingType
+    {
+        CustomerCategory = 0, Price2 = 1, Price3 = 2, Price4 = 3, Store = 4,Membership = 5
+    }
+    [Flags]
+    public enum ProductCategorySettings
+    {
+        None = 0,
+        Unused = 1,
+        UsesStartTime = 2,
+        UsesFinishTime = 4
+    }
+    public enum ProductCategoryType
+    {
+        Normal=0,
+        Epay=1,
+        ///<summary> <b>All ProductCategory of this Type is only for display grouping</b> </summary>
+        XchangeIT=5
+    }
+    [Flags]
+    public enum ProductDiscountType
+    {
+        Percent = 0, 
+        Dollar = 1, 
+        XForY = 2, 
+        AmountForX=3,
+        /// <summary>
+        /// (Also called Sale Percent) 
+        /// </summary>
+        IsAnyXForYDiscount=4
+    }
+    /// <summary>
+    /// Course1 to Course4 are separate bits, 8 to 64.
+    /// </summary>
+    [Flags]
+    public enum ProductSettings2
+    {
+        None = 0,
+        AskForNotes = 1,
+        NonRevenue = 2,
+        KitchenOrderAuxiliary4 = 4,
+        Course1 = 8,
+        Course2 = 16,
+        Course3 = 32,
+        Course4 = 64,
+        Prompt = 128,
+        NotDisplaySurchargeOnReceipt = 256,
+    }
+
+    /// <summary>
+    /// Matrix follows Serialized, so its value is 2.
+    /// </summary>
+    public enum ProductStockMethods
+    {
+        Counted=0,
+        Serialized=1,
+        Matrix 
+    }
+    /// <summary>
+    /// Value 4 is unused. XchangeIT is 5, the same number as ProductCategoryType.XchangeIT.
+    /// </summary>
+    public enum ProductType
+    {
+        Product = 0,
+        Epay = 1,
+        CardSurcharge=2,
+        EpayEpay=3,
+        ///<summary>Exchange-IT Only</summary>
+        XchangeIT = 5,
+        MembershipProducts=6
+    }
+
+}

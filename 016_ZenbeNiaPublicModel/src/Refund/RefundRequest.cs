@@ -1,0 +1,25 @@
+using ZenbeNia.Public.Model.Time;
+using ZenbeNia.Public.Model.Report;
+
+namespace ZenbeNia.Public.Model.Refund
+{
+    /// <summary>
+    /// Quantity is the amount of the sold line being refunded, which allows a partial refund of
+    /// that line.
+    /// </summary>
+    public class RefundItem
+    {
+        public SaleItem Item { get; set; }
+        public decimal Quantity { get; set; }
+    }
+
+    /// <summary>
+    /// Refunds the listed items of one sale, identified by SaleId, through a single payment.
+    /// </summary>
+    public class RefundRequest
+    {
+        public long SaleId { get; set; }
+        public RefundItem[] Items { get; set; }
+        public Payment Payment { get; set; }
+    }
+}

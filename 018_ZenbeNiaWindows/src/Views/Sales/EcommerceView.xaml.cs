@@ -1,0 +1,37 @@
+namespace ZenbeNia.Windows.Views.Sales;
+
+using Controls;
+using Public.AppLogic.Controls;
+using Public.AppLogic.View.Sales;
+
+/// <summary>
+/// Interaction logic for EcommerceView.xaml
+/// </summary>
+public partial class EcommerceView : DialogView, IEcommerceView
+{
+	public EcommerceView()
+	{
+		InitializeComponent();
+	}
+
+	/// <summary>
+	/// The XAML places the Shipped tab before Ready for pickup, so tab positions do not follow the
+	/// order of these properties.
+	/// </summary>
+	public ITabs Tabs => tcTabs;
+	public IButton Cancel => btnCancel;
+	public ITab NewOrderTab => tiNewOrders;
+	public IListView NewOrderList => lvNewOrders;
+	public ITab AcceptedOrderTab => tiAcceptedOrders;
+	public ITab ReadyForPickupOrderTab => tiReadyForPickupOrders;
+	public ITab ShippedOrderTab => tiShippedOrders;
+	public ITab CompletedOrderTab => tiCompletedOrders;
+	public ITab RejectedOrderTab => tiRejectedOrders;
+	public IListView AcceptedOrderList => lvAcceptedOrders;
+	public IListView ReadyForPickupOrderList => lvReadyForPickupOrders;
+	public IListView ShippedOrderList => lvShippedOrders;
+	public IListView CompletedOrderList => lvCompletedOrders;
+	public IListView RejectedOrderList => lvRejectedOrders;
+	public IButton Refresh => btnRefresh;
+	public IButton Sort => btnSort;
+}

@@ -1,0 +1,88 @@
+namespace ZenbeNia.Windows.Views.Sales;
+
+using System;
+using Controls;
+using Public.AppLogic.Controls;
+using Public.AppLogic.View;
+using Public.AppLogic.View.Sales.PaymentProcess;
+using Public.Logic;
+using Resources;
+
+/// <summary>
+/// Interaction logic for PaymentView.xaml
+/// </summary>
+public partial class PaymentView : DialogView, IPaymentView
+{
+	public PaymentView()
+	{
+		InitializeComponent();
+	}
+
+	public IButton Cash => btnCash;
+	public IButton Eftpos => btnEftpos;
+	public IButton EftposWithCash => btnEftposWithCash;
+	public IButton Cancel => btnCancel;
+	public ITextBox Amount => txtAmount;
+	public ISplitButton Account => btnAccount;
+	public ISplitButton Loyalty => btnLoyalty;
+	public IButton CancelSplit => btnCancelSplit;
+	public ITextBlock SplitMessage => tbSplitMessage;
+	public IButton Custom1 => btnCustom1;
+	public IButton Custom2 => btnCustom2;
+	public IButton Custom3 => btnCustom3;
+	public IButton Custom4 => btnCustom4;
+	public IButton Custom5 => btnCustom5;
+	public IButton Custom6 => btnCustom6;
+	public IButton ItemSplit => btnItemSplit;
+	public IButton PeopleSplit => btnPeopleSplit;
+	public IButton Bank => btnBank;
+	public IButton Centrapay => btnCentraPay;
+	public IButton GiftCard => btnGiftCard;
+	public IProgressBar AccountLoading => pbAccount;
+	public IProgressBar LoyaltyLoading => pbLoyalty;
+	/// <summary>
+	/// Raised with the tapped option: Item1 is the amount, and Item2 is true for a filled button
+	/// and false for an outlined one.
+	/// </summary>
+	public event Action<Tuple<decimal, bool>>? AmountClicked;
+
+	public void HideAmountButtons()
+	{
+		// This also removes the placeholder buttons declared in the XAML.
+		this.PaymentAmounts.Children.Clear();
+		this.PaymentAmounts.SetVisibility(false);
+	}
+
+	public void ShowAmountButtons(Tuple<decimal, bool>[] paymentOptions)
+	{
+		// Rebuilding from empty on each call stops earlier options and their click handlers from
+		// piling up.
+		this.PaymentAmounts.Children.Clear();
+		this.PaymentAmounts.SetVisibility(true);
+		foreach (var paymentOption in paymentOptions)
+		{
+			var button = new ExtendedButton
+			{
+				Margin = new(6),
+				Content = Finance.FormatTrimTralingZeros(paymentOption.Item1),
+				Background = ResolvedResources.GreenColor,
+				BorderBrush = ResolvedResources.GreenColor,
+			};
+			// The foreach variable is fresh on each pass, so every button raises its own option.
+			button.Clicked += (s, e) =>
+			{
+				this.AmountClicked?.Invoke(paymentOption);
+			};
+			// Options with Item2 false get an outlined look: a translucent white fill with green
+			// border and text.
+			if (!paymentOption.Item2)
+			{
+				button.Background = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(50, 255, 255, 255));
+				button.BorderBrush = ResolvedResources.GreenColor;
+				button.Foreground = ResolvedResources.GreenColor;
+				button.BorderThickness = new(2);
+			}
+			this.PaymentAmounts.Children.Add(button);
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using ZenbeNia.Public.AppLogic.Controls;
+using ZenbeNia.Public.AppLogic.View.Sales.Refund;
+
+namespace ZenbeNia.Windows.Views.Sales.Refund
+{
+    public partial class RefundPaymentView : DialogView, IRefundPaymentView
+    {
+        public RefundPaymentView()
+        {
+            InitializeComponent();
+            // Start with the progress bar hidden; it is shown only while IsBusy is true.
+            UiExtensions.SetVisibility(pbBusy, false);
+        }
+
+        public IButton Cancel => btnCancel;
+        public IButton Cash => btnCash;
+        public IButton Eftpos => btnEftpos;
+        public IButton CustomerAccount => btnCustomerAccount;
+        public ITextBlock Amount => txtAmount;
+
+        /// <summary>
+        /// Run the base behaviour first, then mirror IsBusy onto the progress bar.
+        /// </summary>
+        protected override void IsBusyChanged()
+        {
+            base.IsBusyChanged();
+            UiExtensions.SetVisibility(pbBusy, IsBusy);
+        }
+    }
+}
