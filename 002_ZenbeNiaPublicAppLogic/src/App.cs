@@ -12,7 +12,6 @@ using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Printing;
 using ZenbeNia.Public.AppLogic.Products;
 using ZenbeNia.Public.AppLogic.Reports;
-using ZenbeNia.Public.AppLogic.Reservations;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.State;

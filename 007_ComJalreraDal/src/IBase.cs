@@ -37,8 +37,7 @@ namespace Com.Jalrera.Dal
 	/// Managed wrapper around a Java object known to implement IBase. DoNotGenerateAcw stops a Java
 	/// callable wrapper being emitted, because the Java type already exists.
 	/// </summary>
-	[global::Android.Runtime.Register ("com/jalrera/dal/IBase", DoNotGenerateAcw=true)]
-	internal class IBaseInvoker : global::Java.Lang.Object, IBase {
+	internal partial class IBaseInvoker : global::Java.Lang.Object, IBase {
 
 		/// <summary>
 		/// Resolved once per process, when the type is first used. Validate checks every incoming
@@ -52,11 +51,6 @@ namespace Com.Jalrera.Dal
 		/// </summary>
 		IntPtr class_ref;
 
-		public static IBase? GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<IBase> (handle, transfer);
-		}
-
 		/// <summary>
 		/// Rejects handles whose object does not implement IBase before the base constructor takes
 		/// ownership. This turns a later bad JNI call into an InvalidCastException at wrap time.
@@ -69,48 +63,12 @@ namespace Com.Jalrera.Dal
 			return handle;
 		}
 
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (IBaseInvoker); }
-		}
-
-		/// <summary>
-		/// Validate runs inside the base call, so an invalid handle fails before any state is
-		/// stored.
-		/// </summary>
-		public IBaseInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
-		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
-			// The class ref is promoted to global so it outlives the current JNI frame. The local
-			// ref is then freed to keep the local reference table from filling.
-			class_ref = JNIEnv.NewGlobalRef (local_ref);
-			JNIEnv.DeleteLocalRef (local_ref);
-		}
-
 		/// <summary>
 		/// Cached so the marshalling delegate is built only once and is not collected while Java
 		/// can still call it.
 		/// </summary>
 		static Delegate? cb_getBaseExInfo;
 #pragma warning disable 0169
-		static Delegate GetGetBaseExInfoHandler ()
-		{
-			if (cb_getBaseExInfo == null)
-				cb_getBaseExInfo = JNINativeWrapper.CreateDelegate ((_JniMarshal_PP_L) n_GetBaseExInfo);
-			return cb_getBaseExInfo;
-		}
-
-		/// <summary>
-		/// Called from Java into managed code. DoNotTransfer leaves ownership of native__this with
-		/// the caller.
-		/// </summary>
-		static IntPtr n_GetBaseExInfo (IntPtr jnienv, IntPtr native__this)
-		{
-			return JNIEnv.ToLocalJniHandle (GetObject<IBase> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!.BaseExInfo);
-		}
 #pragma warning restore 0169
 
 		/// <summary>
@@ -131,20 +89,7 @@ namespace Com.Jalrera.Dal
 
 		static Delegate? cb_baseReboot;
 #pragma warning disable 0169
-		static Delegate GetBaseRebootHandler ()
-		{
-			if (cb_baseReboot == null)
-				cb_baseReboot = JNINativeWrapper.CreateDelegate ((_JniMarshal_PP_V) n_BaseReboot);
-			return cb_baseReboot;
-		}
-
-		static void n_BaseReboot (IntPtr jnienv, IntPtr native__this)
-		{
-			GetObject<IBase> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!.BaseReboot ();
-		}
 #pragma warning restore 0169
-
-		IntPtr id_baseReboot;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalrera.dal']/interface[@name='IBase']/method[@name='baseReboot' and count(parameter)=0]"
 		[Register ("baseReboot", "()V", "GetBaseRebootHandler:Com.Jalrera.Dal.IBaseInvoker, ZenbeNia.Droid.JalreraBindings")]
 		public unsafe void BaseReboot ()
@@ -157,24 +102,7 @@ namespace Com.Jalrera.Dal
 
 		static Delegate? cb_updateBaseFirmware_Ljava_lang_String_;
 #pragma warning disable 0169
-		static Delegate GetUpdateBaseFirmware_Ljava_lang_String_Handler ()
-		{
-			if (cb_updateBaseFirmware_Ljava_lang_String_ == null)
-				cb_updateBaseFirmware_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_UpdateBaseFirmware_Ljava_lang_String_);
-			return cb_updateBaseFirmware_Ljava_lang_String_;
-		}
-
-		static void n_UpdateBaseFirmware_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			// Wraps the Java receiver without taking ownership of its reference.
-			IBase __this = global::Java.Lang.Object.GetObject<IBase> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// A null Java string arrives as a null p0.
-			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.UpdateBaseFirmware (p0);
-		}
 #pragma warning restore 0169
-
-		IntPtr id_updateBaseFirmware_Ljava_lang_String_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalrera.dal']/interface[@name='IBase']/method[@name='updateBaseFirmware' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("updateBaseFirmware", "(Ljava/lang/String;)V", "GetUpdateBaseFirmware_Ljava_lang_String_Handler:Com.Jalrera.Dal.IBaseInvoker, ZenbeNia.Droid.JalreraBindings")]
 		public unsafe void UpdateBaseFirmware (string? p0)

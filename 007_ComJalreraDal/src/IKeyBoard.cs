@@ -7,50 +7,6 @@ namespace Com.Jalrera.Dal {
 	/// <java-name>
 	/// com/jalrera/dal/IKeyBoard
 	/// </java-name>
-	[Register ("com/jalrera/dal/IKeyBoard", "", "Com.Jalrera.Dal.IKeyBoardInvoker")]
-	public interface IKeyBoard : global::Java.Lang.IObject {
-
-		/// <java-name>
-		/// isHit
-		/// </java-name>
-		bool IsHit {
-			[Register ("isHit", "()Z", "GetIsHitHandler:Com.Jalrera.Dal.IKeyBoardInvoker, ZenbeNia.Droid.JalreraBindings")] get;
-		}
-
-		/// <java-name>
-		/// getKey
-		/// </java-name>
-		global::Com.Jalrera.Dal.Entity.EKeyCode Key {
-			[Register ("getKey", "()Lcom/jalrera/dal/entity/EKeyCode;", "GetGetKeyHandler:Com.Jalrera.Dal.IKeyBoardInvoker, ZenbeNia.Droid.JalreraBindings")] get;
-		}
-
-		/// <java-name>
-		/// clear
-		/// </java-name>
-		[Register ("clear", "()V", "GetClearHandler:Com.Jalrera.Dal.IKeyBoardInvoker, ZenbeNia.Droid.JalreraBindings")]
-		void Clear();
-
-		/// <java-name>
-		/// setLight
-		/// </java-name>
-		[Register ("setLight", "(BB)V", "GetSetLight_BBHandler:Com.Jalrera.Dal.IKeyBoardInvoker, ZenbeNia.Droid.JalreraBindings")]
-		void SetLight(sbyte p0, sbyte p1);
-
-		/// <java-name>
-		/// setMute
-		/// </java-name>
-		[Register ("setMute", "(Z)V", "GetSetMute_ZHandler:Com.Jalrera.Dal.IKeyBoardInvoker, ZenbeNia.Droid.JalreraBindings")]
-		void SetMute(bool p0);
-
-		/// <java-name>
-		/// setVolume
-		/// </java-name>
-		[Register ("setVolume", "(I)V", "GetSetVolume_IHandler:Com.Jalrera.Dal.IKeyBoardInvoker, ZenbeNia.Droid.JalreraBindings")]
-		void SetVolume(int p0);
-	}
-	/// <java-name>
-	/// com/jalrera/dal/IKeyBoard
-	/// </java-name>
 	[global::Android.Runtime.Register ("com/jalrera/dal/IKeyBoard", DoNotGenerateAcw=true)]
 	internal class IKeyBoardInvoker : global::Java.Lang.Object, IKeyBoard {
 

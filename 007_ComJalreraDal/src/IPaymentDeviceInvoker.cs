@@ -61,7 +61,7 @@ namespace Com.Jalrera.Dal {
 		{
 			if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
 				throw new InvalidCastException (
-				        $"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle)}' to type 'com.jalrera.dal.IPaymentDevice'.");
+				        $"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle))}' to type 'com.jalrera.dal.IPaymentDevice'.");
 			return handle;
 		}
 

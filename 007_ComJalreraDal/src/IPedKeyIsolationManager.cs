@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Jalrera.Dal {
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalrera.dal']/interface[@name='IPedKeyIsolationManager']"
-	internal partial class IPedKeyIsolationManagerInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.IPedKeyIsolationManager {
+	internal partial class IPedKeyIsolationManagerInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.IPedKeyIsolationManager {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalrera.dal']/interface[@name='IPedKeyIsolationManager']/method[@name='pinEndGetDukptPin' and count(parameter)=3 and parameter[1][@type='byte'] and parameter[2][@type='byte[]'] and parameter[3][@type='byte']]"
 		public unsafe global::Com.Jalrera.Dal.Entity.DUKPTResult PinEndGetDukptPin (sbyte p0, byte[] p1, sbyte p2)

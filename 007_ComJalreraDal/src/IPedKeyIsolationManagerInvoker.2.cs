@@ -3,7 +3,7 @@ using Android.Runtime;
 
 namespace Com.Jalrera.Dal {
 
-	internal partial class IPedKeyIsolationManagerInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.IPedKeyIsolationManager {
+	internal partial class IPedKeyIsolationManagerInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.IPedKeyIsolationManager {
 		/// <summary>
 		/// Passes five bytes, a byte array and a byte to the Java method. The array goes out as a
 		/// Java copy and comes back into p5 once the call returns.

@@ -4,8 +4,7 @@ using Android.Runtime;
 
 namespace Com.Jalrera.Dal
 {
-	[Register ("com/jalrera/dal/IPedKeyIsolationManager", DoNotGenerateAcw=true)]
-	internal partial class IPedKeyIsolationManagerInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.IPedKeyIsolationManager {
+	internal partial class IPedKeyIsolationManagerInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.IPedKeyIsolationManager {
 
 		/// <summary>
 		/// Invokes the Java getPinBlock on the wrapped object. p2 is passed as a Java copy, and

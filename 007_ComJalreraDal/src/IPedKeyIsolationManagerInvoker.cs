@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Com.Jalrera.Dal
 {
 	[Register ("com/jalrera/dal/IPedKeyIsolationManager", DoNotGenerateAcw=true)]
-	internal partial class IPedKeyIsolationManagerInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.IPedKeyIsolationManager
+	internal partial class IPedKeyIsolationManagerInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.IPedKeyIsolationManager
 	{
 		/// <summary>
 		/// Global reference to the Java runtime class of the wrapped object. It is created in the
@@ -647,7 +647,6 @@ namespace Com.Jalrera.Dal
 		IntPtr id_pinEndGetAesDukptPin_BarrayBLcom_jalrera_dal_entity_EAlgorithmType_B;
 
 #pragma warning disable 0169
-		static Delegate cb_pinEndGetDukptPin_BarrayBB;
 #pragma warning restore 0169
 		IntPtr id_pinEndGetDukptPin_BarrayBB;
 

@@ -50,7 +50,7 @@ namespace Com.Jalrera.Dal {
 		{
 			if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
 				throw new InvalidCastException (
-				        $"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle)}' to type 'com.jalrera.dal.IPed.IPedInputPinListener'.");
+				        $"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle))}' to type 'com.jalrera.dal.IPed.IPedInputPinListener'.");
 			return handle;
 		}
 

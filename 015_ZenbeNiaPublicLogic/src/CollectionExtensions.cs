@@ -8,7 +8,7 @@ namespace ZenbeNia.Public.Logic
 	{
 		public static IEnumerable<Product> ExcludeNonCommerce(this IEnumerable<Product> products)
 		{
-			return products.Where(p => !p.HasSetting(Product.ProductSettings.ExcludeFromOnlineStoreAndApiSales) && !p.HasSetting(Product.ProductSettings.ShowOnlyInCustomerPortal));
+			return products.Where(p => !p.HasSetting(Product.ProductSettings.ShippingMethod) && !p.HasSetting(Product.ProductSettings.PaymentSurcharge));
 		}
 
 		public static T[] AddToArray<T>(T[] items, T item)

@@ -11,24 +11,24 @@ namespace ZenbeNia.Public.Logic
 		/// </summary>
 		public static SaleItemSettings? GetItemCourse(SaleItem item)
 		{
-			if (item.GetSetting(SaleItemSettings.KitchenCourse1))
+			if (item.GetSetting(SaleItemSettings.Course1))
 			{
-				return SaleItemSettings.KitchenCourse1;
+				return SaleItemSettings.Course1;
 			}
 
-			if (item.GetSetting(SaleItemSettings.KitchenCourse2))
+			if (item.GetSetting(SaleItemSettings.Course2))
 			{
-				return SaleItemSettings.KitchenCourse2;
+				return SaleItemSettings.Course2;
 			}
 
-			if (item.GetSetting(SaleItemSettings.KitchenCourse3))
+			if (item.GetSetting(SaleItemSettings.Course3))
 			{
-				return SaleItemSettings.KitchenCourse3;
+				return SaleItemSettings.Course3;
 			}
 
-			if (item.GetSetting(SaleItemSettings.KitchenCourse4))
+			if (item.GetSetting(SaleItemSettings.Course4))
 			{
-				return SaleItemSettings.KitchenCourse4;
+				return SaleItemSettings.Course4;
 			}
 
 			return null;
@@ -38,18 +38,18 @@ namespace ZenbeNia.Public.Logic
 		{
 			switch (itemCourse)
 			{
-				case SaleItemSettings.KitchenCourse1:
+				case SaleItemSettings.Course1:
 					// A null config or an unset name falls back to the default name for that
 					// course.
 					return courseNames?.Course1 ?? CourseConfig.DefaultCourse1;
 
-				case SaleItemSettings.KitchenCourse2:
+				case SaleItemSettings.Course2:
 					return courseNames?.Course2 ?? CourseConfig.DefaultCourse2;
 
-				case SaleItemSettings.KitchenCourse3:
+				case SaleItemSettings.Course3:
 					return courseNames?.Course3 ?? CourseConfig.DefaultCourse3;
 
-				case SaleItemSettings.KitchenCourse4:
+				case SaleItemSettings.Course4:
 					return courseNames?.Course4 ?? CourseConfig.DefaultCourse4;
 
 				default:
@@ -63,10 +63,10 @@ namespace ZenbeNia.Public.Logic
 		/// </summary>
 		public static bool HasCourseItems(this IEnumerable<SaleItem> printItems)
 		{
-			return printItems.Any(item => item.GetSetting(SaleItemSettings.KitchenCourse1)
-				|| item.GetSetting(SaleItemSettings.KitchenCourse2)
-				|| item.GetSetting(SaleItemSettings.KitchenCourse3)
-				|| item.GetSetting(SaleItemSettings.KitchenCourse4));
+			return printItems.Any(item => item.GetSetting(SaleItemSettings.Course1)
+				|| item.GetSetting(SaleItemSettings.Course2)
+				|| item.GetSetting(SaleItemSettings.Course3)
+				|| item.GetSetting(SaleItemSettings.Course4));
 		}
 
 		/// <summary>
@@ -79,16 +79,16 @@ namespace ZenbeNia.Public.Logic
 
 			switch (course.Value)
 			{
-				case SaleItemSettings.KitchenCourse1:
+				case SaleItemSettings.Course1:
 					return 1;
 
-				case SaleItemSettings.KitchenCourse2:
+				case SaleItemSettings.Course2:
 					return 2;
 
-				case SaleItemSettings.KitchenCourse3:
+				case SaleItemSettings.Course3:
 					return 3;
 
-				case SaleItemSettings.KitchenCourse4:
+				case SaleItemSettings.Course4:
 					return 4;
 
 				default:

@@ -18,7 +18,7 @@ namespace ZenbeNia.Public.Logic
 				return $@"{Finance.Format(product.DiscountAmount)}";
 			}
 
-			if (product.DiscountType == ProductDiscountType.ThoseForPrice)
+			if (product.DiscountType == ProductDiscountType.XForY)
 			{
 				return $@"{product.DiscountAmount.ToStringTrimTrailingZerosV2()} for {Finance.Format(product.DiscountAmountY)}";
 			}
@@ -36,7 +36,7 @@ namespace ZenbeNia.Public.Logic
 			{
 				s += $@"Any {discount.Amount.ToStringTrimTrailingZerosV2()} for {Finance.Format(discount.AnyForPrice)}";
 			}
-			else if (discount.Type == DiscountType.BuyXGetY)
+			else if (discount.Type == DiscountType.XthFree)
 			{
 				string amount = discount.Amount.ToStringTrimTrailingZerosV2();
 				s += $@"Every {amount}";
@@ -68,7 +68,7 @@ namespace ZenbeNia.Public.Logic
 			{
 				s += $@"{discount.Amount.ToStringTrimTrailingZerosV2()}%";
 			}
-			else if (discount.Type == DiscountType.PercentOrder)
+			else if (discount.Type == DiscountType.SalePercent)
 			{
 				// A negative order percent is shown as a surcharge with a positive number, e.g.
 				// -10 gives "10% Sale Surcharge".
@@ -86,14 +86,14 @@ namespace ZenbeNia.Public.Logic
 				s += $@"{Finance.Format(discount.Amount)}";
 			}
 
-			if (discount.Settings.HasFlag(Discount.DiscountSettings.Everything))
+			if (discount.Settings.HasFlag(Discount.DiscountSettings.DiscountEverything))
 			{
 				s += @" Everything";
 			}
 
 			// A date range is shown only when the flag is set and both dates are present;
 			// otherwise the text falls through to weekday handling.
-			if (discount.Settings.HasFlag(Discount.DiscountSettings.StartEndDates) && discount.StartDate2 != null && discount.FinishDate2 != null)
+			if (discount.Settings.HasFlag(Discount.DiscountSettings.ByDate) && discount.StartDate2 != null && discount.FinishDate2 != null)
 			{
 				if (discount.StartDate2 == discount.FinishDate2)
 				{
@@ -104,29 +104,29 @@ namespace ZenbeNia.Public.Logic
 					s += $@" from {discount.StartDate2.Value.ToString("MMM d, yyyy")} until {discount.FinishDate2.Value.ToString("MMM d, yyyy")}";
 				}
 			}
-			else if (discount.Settings.HasFlag(Discount.DiscountSettings.Monday) ||
-			         discount.Settings.HasFlag(Discount.DiscountSettings.Tuesday) ||
-			         discount.Settings.HasFlag(Discount.DiscountSettings.Wednesday) ||
-			         discount.Settings.HasFlag(Discount.DiscountSettings.Thursday) ||
-			         discount.Settings.HasFlag(Discount.DiscountSettings.Friday) ||
-			         discount.Settings.HasFlag(Discount.DiscountSettings.Saturday) ||
-			         discount.Settings.HasFlag(Discount.DiscountSettings.Sunday))
+			else if (discount.Settings.HasFlag(Discount.DiscountSettings.ActiveMonday) ||
+			         discount.Settings.HasFlag(Discount.DiscountSettings.ActiveTuesday) ||
+			         discount.Settings.HasFlag(Discount.DiscountSettings.ActiveWednesday) ||
+			         discount.Settings.HasFlag(Discount.DiscountSettings.ActiveThursday) ||
+			         discount.Settings.HasFlag(Discount.DiscountSettings.ActiveFriday) ||
+			         discount.Settings.HasFlag(Discount.DiscountSettings.ActiveSaturday) ||
+			         discount.Settings.HasFlag(Discount.DiscountSettings.ActiveSunday))
 			{
 				s += @" On ";
 
-				if (discount.Settings.HasFlag(Discount.DiscountSettings.Monday))
+				if (discount.Settings.HasFlag(Discount.DiscountSettings.ActiveMonday))
 					s += @"Mondays, ";
-				if (discount.Settings.HasFlag(Discount.DiscountSettings.Tuesday))
+				if (discount.Settings.HasFlag(Discount.DiscountSettings.ActiveTuesday))
 					s += @"Tuesdays, ";
-				if (discount.Settings.HasFlag(Discount.DiscountSettings.Wednesday))
+				if (discount.Settings.HasFlag(Discount.DiscountSettings.ActiveWednesday))
 					s += @"Wednesdays, ";
-				if (discount.Settings.HasFlag(Discount.DiscountSettings.Thursday))
+				if (discount.Settings.HasFlag(Discount.DiscountSettings.ActiveThursday))
 					s += @"Thursdays, ";
-				if (discount.Settings.HasFlag(Discount.DiscountSettings.Friday))
+				if (discount.Settings.HasFlag(Discount.DiscountSettings.ActiveFriday))
 					s += @"Fridays, ";
-				if (discount.Settings.HasFlag(Discount.DiscountSettings.Saturday))
+				if (discount.Settings.HasFlag(Discount.DiscountSettings.ActiveSaturday))
 					s += @"Saturdays, ";
-				if (discount.Settings.HasFlag(Discount.DiscountSettings.Sunday))
+				if (discount.Settings.HasFlag(Discount.DiscountSettings.ActiveSunday))
 					s += @"Sundays, ";
 
 				// Drops the trailing ", " left by the last day appended.
@@ -157,17 +157,17 @@ namespace ZenbeNia.Public.Logic
 				s += $@", Never";
 			}
 
-			if (discount.Settings.HasFlag(Discount.DiscountSettings.StartTime))
+			if (discount.Settings.HasFlag(Discount.DiscountSettings.UsesStartTime))
 			{
 				s += $@", Starts {discount.StartTime.ToString(@"hh\:mm")}";
 			}
 
-			if (discount.Settings.HasFlag(Discount.DiscountSettings.FinishTime))
+			if (discount.Settings.HasFlag(Discount.DiscountSettings.UsesFinishTime))
 			{
 				s += $@", Finishes {discount.FinishTime.ToString(@"hh\:mm")}";
 			}
 
-			if (discount.Settings.HasFlag(Discount.DiscountSettings.Customer))
+			if (discount.Settings.HasFlag(Discount.DiscountSettings.CustomersOnly))
 			{
 				s += $@", Customer Only";
 			}

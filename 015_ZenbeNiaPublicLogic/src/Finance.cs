@@ -11,7 +11,7 @@ namespace ZenbeNia.Public.Logic
         /// <summary>
         ///     Uses the current culture to format the amount with a currency symbol.
         /// </summary>
-        public static string Format(decimal amount)
+        public static string Format(this decimal amount)
         {
             // "C2" always shows two decimals; the symbol, separators and placement all follow the
             // current culture.
@@ -162,7 +162,7 @@ namespace ZenbeNia.Public.Logic
         {
             // Without the 10c method the message names 0.05, even when the profile rounds neither
             // way.
-            return "Cash must be in multiples of " + (businessProfile.HasPaymentMethod(PaymentMethods.CashRoundTo10c) ? "0.10" : "0.05");
+            return "Cash must be in multiples of " + (businessProfile.HasPaymentMethod(PaymentMethods.CashRoundTo10) ? "0.10" : "0.05");
         }
 
         public static decimal CashChange(decimal total, decimal amountPaid, BusinessProfile profile)
@@ -188,12 +188,12 @@ namespace ZenbeNia.Public.Logic
             if (profile != null)
             {
                 // The 10c check comes first, so it wins when both rounding methods are set.
-                if (profile.HasPaymentMethod(PaymentMethods.CashRoundTo10c))
+                if (profile.HasPaymentMethod(PaymentMethods.CashRoundTo10))
                 {
                     // Example: 2.45 * 10 = 24.5, which rounds to 25, and 25 / 10 = 2.50.
                     return Math.Round(amount * 10, MidpointRounding.AwayFromZero) / 10;
                 }
-                if (profile.HasPaymentMethod(PaymentMethods.CashRoundTo5c))
+                if (profile.HasPaymentMethod(PaymentMethods.CashRoundTo05))
                 {
                     // Example: 2.37 * 20 = 47.4, which rounds to 47, and 47 / 20 = 2.35.
                     return Math.Round(amount * 20, MidpointRounding.AwayFromZero) / 20;
@@ -202,7 +202,7 @@ namespace ZenbeNia.Public.Logic
             return amount;
         }
 
-        public static string FormatCustomerAccount(decimal chargeBalance)
+        public static string FormatCustomerAccount(this decimal chargeBalance)
         {
             // A negative balance is shown as a positive amount with a CREDIT suffix.
             return (chargeBalance < 0) ? String.Format("{0} CREDIT", Format(-chargeBalance)) : Format(chargeBalance); // make credit nicer
@@ -239,7 +239,7 @@ namespace ZenbeNia.Public.Logic
         {
             // Change and rounding lines count as cash, so they are folded into the single merged
             // cash amount.
-            return type == PaymentType.Cash || type == PaymentType.Change || type == PaymentType.CashRoundings;
+            return type == PaymentType.Cash || type == PaymentType.CashChange || type == PaymentType.CashRounding;
         }
 
         public static bool IsValidCashAmount(decimal amount)

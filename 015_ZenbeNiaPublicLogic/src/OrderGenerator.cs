@@ -53,7 +53,7 @@ namespace ZenbeNia.Public.Logic
                 Reference = "Order For Sale #" + sale.Id,
                 Products = orderItems.ToArray(),
                 Created = UtcDateTime.Now,
-                Direction = OrderDirection.ToSupplier,
+                Direction = OrderDirection.Out,
                 Notes = sale.Notes,
                 SupplierId = supplierId,
                 SaleId = sale.Id,

@@ -24,59 +24,59 @@ namespace ZenbeNia.Public.Logic
         {
             switch (paymentType)
             {
-                case PaymentType.EFTPOS:
+                case PaymentType.Eftpos:
                     return "EFTPOS";
 
-                case PaymentType.GiftCard:
+                case PaymentType.GiftVoucher:
                     return "Gift Card";
 
                 case PaymentType.CreditCard:
                     return "Credit Card";
 
-                case PaymentType.CustomerAccount:
+                case PaymentType.Account:
                     return "Customer Account";
 
                 case PaymentType.CashOut:
                     return "EFTPOS Cash Out";
 
-                case PaymentType.Change:
+                case PaymentType.CashChange:
                     return "Change";
 
-                case PaymentType.PayPal:
+                case PaymentType.Paypal:
                     return "PayPal";
 
-                case PaymentType.CashRoundings:
+                case PaymentType.CashRounding:
                     return "Cash Rounding";
 
-                case PaymentType.BankDeposit:
+                case PaymentType.Bank:
                     return "Bank Deposit";
 
-                case PaymentType.DrawerCashOut:
+                case PaymentType.EftposCashOut:
                     return "Cash Out";
 
-                case PaymentType.Total:
+                case PaymentType.CashTotal:
                     return "Cash Total";
 
-                case PaymentType.Other:
+                case PaymentType.Unspecified:
                     return "Other";
 
-                case PaymentType.PIN:
+                case PaymentType.Custom:
                     // Without a profile, or with no name set, the generic "Custom" is shown.
                     return profile?.CustomPaymentName ?? "Custom";
 
-                case PaymentType.Payment2:
+                case PaymentType.Custom2:
                     return profile?.CustomPayment2Name ?? "Custom";
 
-                case PaymentType.Payment3:
+                case PaymentType.Custom3:
                     return profile?.CustomPayment3Name ?? "Custom";
 
-                case PaymentType.Payment4:
+                case PaymentType.Custom4:
                     return profile?.CustomPayment4Name ?? "Custom";
 
-                case PaymentType.Payment5:
+                case PaymentType.Custom5:
                     return profile?.CustomPayment5Name ?? "Custom";
 
-                case PaymentType.Payment6:
+                case PaymentType.Custom6:
                     return profile?.CustomPayment6Name ?? "Custom";
 
                 default:
@@ -89,7 +89,7 @@ namespace ZenbeNia.Public.Logic
         public static string TypeToShortString(this PaymentType paymentType, BusinessProfile profile = null)
         {
             // The short form differs only for customer accounts.
-            if (paymentType == PaymentType.CustomerAccount)
+            if (paymentType == PaymentType.Account)
             {
                 return "Account";
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZenbeNia.Public.Model;
+using ZenbeNia.Public.Model.Refund;
 using ZenbeNia.Public.Model.Time;
 
 namespace ZenbeNia.Public.Logic
@@ -80,9 +81,9 @@ namespace ZenbeNia.Public.Logic
 			    return currentChargeBalance;
 		    }
 
-		    // Only ChargeToCompany payments move the account balance; other payment types are
+		    // Only Account payments move the account balance; other payment types are
 		    // ignored.
-		    return currentChargeBalance + sale.Payments.Where(p => p.Type == PaymentType.ChargeToCompany)
+		    return currentChargeBalance + sale.Payments.Where(p => p.Type == PaymentType.Account)
 			    .Sum(p => p.Amount);
 	    }
 
@@ -98,7 +99,7 @@ namespace ZenbeNia.Public.Logic
 		    var amount = sale.Items.Sum(i => i.LoyaltyAmount(sale, products, profile));
 
 		    // Points paid with loyalty do not earn points, and the result is clamped at zero.
-		    amount -= sale.Payments.Where(p => p.Type == PaymentType.LoyaltyPoints).Sum(p => p.Amount);
+		    amount -= sale.Payments.Where(p => p.Type == PaymentType.Loyalty).Sum(p => p.Amount);
 
 		    if (amount < 0) { amount = 0; }
 
@@ -114,7 +115,7 @@ namespace ZenbeNia.Public.Logic
 
 		    // Used points are subtracted separately from the lower earned amount, so a sale paid
 		    // in points can still leave a net drop.
-		    var loyaltyUsed = sale.Payments.Where(p => p.Type == PaymentType.LoyaltyPoints).Sum(p => p.Amount);
+		    var loyaltyUsed = sale.Payments.Where(p => p.Type == PaymentType.Loyalty).Sum(p => p.Amount);
 
 		    var earned = LoyaltyEarned(profile, sale, products);
 
@@ -127,7 +128,7 @@ namespace ZenbeNia.Public.Logic
 	    {
 		    var product = products.FirstOrDefault(p => p.Id == item.ProductId);
 
-		    if (product != null && product.HasSetting(Product.ProductSettings.DoesNotEarnLoyalty)) return 0;
+		    if (product != null && product.HasSetting(Product.ProductSettings.NoLoyalty)) return 0;
 
 		    // Earns LoyaltyReward points per LoyaltyRequired spent, using the line total after
 		    // item and sale discounts. Products not found in the list still earn points.
@@ -201,19 +202,19 @@ namespace ZenbeNia.Public.Logic
 		    // With nickel rounding, any nonzero gap up to 5 cents either way is written off as a
 		    // Rounding payment for the exact gap, so the sale balances to zero. Zero itself is
 		    // excluded, so an exact balance returns null.
-		    if (profile.HasPaymentMethod(PaymentMethods.Nickel_5) && remaining > -0.06M && remaining < 0.00M ||
-		        profile.HasPaymentMethod(PaymentMethods.Nickel_5) && remaining > 0.00M && remaining < 0.05M)
+		    if (profile.HasPaymentMethod(PaymentMethods.CashRoundTo10) && remaining > -0.06M && remaining < 0.00M ||
+		        profile.HasPaymentMethod(PaymentMethods.CashRoundTo10) && remaining > 0.00M && remaining < 0.05M)
 		    {
-			    return Payment.Create(PaymentType.Rounding, remaining, null);
+			    return Payment.Create(PaymentType.CashRounding, remaining, null);
 		    }
 
 		    // Nickel rounding is checked first, so penny clearing only applies when nickel
 		    // rounding is not enabled or the gap is outside its window; it covers gaps of at most
 		    // 2 cents.
-		    if (profile.HasPaymentMethod(PaymentMethods.ClearingPennies) && remaining > -0.03M && remaining < 0.00M ||
-		        profile.HasPaymentMethod(PaymentMethods.ClearingPennies) && remaining > 0.00M && remaining < 0.03M)
+		    if (profile.HasPaymentMethod(PaymentMethods.CashRoundTo05) && remaining > -0.03M && remaining < 0.00M ||
+		        profile.HasPaymentMethod(PaymentMethods.CashRoundTo05) && remaining > 0.00M && remaining < 0.03M)
 		    {
-			    return Payment.Create(PaymentType.Rounding, remaining, null);
+			    return Payment.Create(PaymentType.CashRounding, remaining, null);
 		    }
 
 		    return null;
@@ -226,7 +227,7 @@ namespace ZenbeNia.Public.Logic
 		    if (sale.IsCompleted())
 		    {
 				if (sale.IsRefunded) return SaleState.Refunded;
-			    if (!sale.IsPaid()) return SaleState.Uncompleted;
+			    if (!sale.IsPaid()) return SaleState.Unpaid;
 			    if (sale.Items.Any(i => i.GetSetting(SaleItemSettings.Refunded))) return SaleState.PartiallyRefunded;
 
 			    return SaleState.Completed;
@@ -235,13 +236,13 @@ namespace ZenbeNia.Public.Logic
 		    // Incomplete and overpaid
 		    if (sale.Payments != null && sale.GetOverpaidAmount() > 0)
 		    {
-			    return SaleState.UnconfirmedOverpayment;
+			    return SaleState.Overpaid;
 		    }
 
 			// FB user might attempt to buy 0 products
-		    if (sale.HasItems() && sale.IsPaid()) return SaleState.Awaiting;
+		    if (sale.HasItems() && sale.IsPaid()) return SaleState.Paid;
 
-		    return SaleState.Uncompleted;
+		    return SaleState.Unpaid;
 	    }
 
 	    /// <summary>
@@ -278,11 +279,11 @@ namespace ZenbeNia.Public.Logic
 		    // Products that cannot be found count at their full quantity.
 		    if (product == null) return i.Quantity;
 		    // Shipping, surcharge and donation lines add nothing to the item count.
-		    if (product.HasSetting(Product.ProductSettings.ShippingProduct) || product.HasSetting(Product.ProductSettings.SurchargeProduct) ||
-		        product.HasSetting(Product.ProductSettings.IsDonationProduct)) return 0;
+		    if (product.HasSetting(Product.ProductSettings.ShippingMethod) || product.HasSetting(Product.ProductSettings.PaymentSurcharge) ||
+		        product.HasSetting2(ProductSettings2.NonRevenue)) return 0;
 		    
 		    // Each giftcard is 1 so it will mark on the ticket as 1
-		    if (product.HasSetting(Product.ProductSettings.GiftCardProduct)) return 1;
+		    if (product.HasSetting(Product.ProductSettings.GiftVoucher)) return 1;
 
 		    return i.Quantity;
 	    }
@@ -350,7 +351,7 @@ namespace ZenbeNia.Public.Logic
 
 	    private static decimal GetDiscountAmount(SaleItem i, decimal discountPercent)
 	    {
-		    if (discountPercent == 0 || i.GetSetting(SaleItemSettings.NotInclueInDiscount))
+		    if (discountPercent == 0 || i.GetSetting(SaleItemSettings.IgnoreSaleDiscount))
 		    {
 			    return 0;
 		    }
@@ -361,7 +362,7 @@ namespace ZenbeNia.Public.Logic
 
 	    public static decimal GetAmountWithDiscount(SaleItem item, decimal total, decimal saleDiscountPercent)
 	    {
-		    if (saleDiscountPercent == 0 || item.GetSetting(SaleItemSettings.NotInclueInDiscount)) { return total; }
+		    if (saleDiscountPercent == 0 || item.GetSetting(SaleItemSettings.IgnoreSaleDiscount)) { return total; }
 		    var discountAmount = total * (saleDiscountPercent / 100);
 		    // Rounded per line, so summing the lines can differ from applying the percent to the
 		    // sale total.
@@ -370,7 +371,7 @@ namespace ZenbeNia.Public.Logic
 	    
 	    public static decimal GetAmountWithDiscountNoRounding(SaleItem item, decimal total, decimal saleDiscountPercent)
 	    {
-		    if (saleDiscountPercent == 0 || item.GetSetting(SaleItemSettings.NotInclueInDiscount)) { return total; }
+		    if (saleDiscountPercent == 0 || item.GetSetting(SaleItemSettings.IgnoreSaleDiscount)) { return total; }
 		    var discountAmount = total * (saleDiscountPercent / 100);
 		    return total - discountAmount;
 	    }
@@ -571,18 +572,18 @@ namespace ZenbeNia.Public.Logic
 	    {
 		    if (p == null) { return 0; }
 		    if (discountAmount == 0){ return 0; }
-		    if (p.GetSetting(SaleItemSettings.NotInclueInDiscount))
+		    if (p.GetSetting(SaleItemSettings.IgnoreSaleDiscount))
 		    {
 			    return 0;
 		    }
 		    
-		    // The PriceOverriden flag is masked off so an overridden price still takes the
+		    // The IsAnyXForYDiscount flag is masked off so an overridden price still takes the
 		    // discount branch of its base type.
-		    var mask = type & ~ProductDiscountType.PriceOverriden;
+		    var mask = type & ~ProductDiscountType.IsAnyXForYDiscount;
 		    switch (mask)
 		    {
 			    //percent
-			    case ProductDiscountType.None:
+			    case ProductDiscountType.Percent:
 				    // A discount of 100% or more gives the full undiscounted line total, so a line
 				    // never goes below zero.
 				    if (discountAmount >= 100)
@@ -592,11 +593,11 @@ namespace ZenbeNia.Public.Logic
 				    }
 				    return Finance.Round((p.SingleItemPrice() * p.Quantity) * (discountAmount / 100));
 			    //set amount per item
-			    case ProductDiscountType.Amount:
+			    case ProductDiscountType.Dollar:
 				    // The Amount type is a fixed amount off each unit, so it scales with quantity.
 				    return (discountAmount * p.Quantity);
 			    //percent or amount reward
-			    case ProductDiscountType.FixedPriceReward:
+			    case ProductDiscountType.AmountForX:
 				    var originalTotalAmount = p.TotalAmountWithoutDiscount();
 				    //return discount not over the item amount
 				    if (p.DiscountAmount > originalTotalAmount && originalTotalAmount > 0)

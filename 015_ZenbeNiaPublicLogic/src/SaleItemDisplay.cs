@@ -138,7 +138,7 @@ namespace ZenbeNia.Public.Logic
         public static string ProductName(Product product, SaleItem item)
         {
             // The notes replace the product name only when notes are non-empty and the product has
-            // the NotesUsageAsName setting.
+            // the NotesIsName setting.
             if (!NotesIsName(product, item))
             {
                 return product.Name;
@@ -156,7 +156,7 @@ namespace ZenbeNia.Public.Logic
             {
                 notesIsName = false;
             }
-            else if (product.HasSetting(Product.ProductSettings.NotesUsageAsName))
+            else if (product.HasSetting(Product.ProductSettings.NotesIsName))
             {
                 notesIsName = true;
             }
@@ -171,9 +171,9 @@ namespace ZenbeNia.Public.Logic
         public static bool ShowNotes(Product product, SaleItem item)
         {
             return (!string.IsNullOrEmpty(item.Notes)) && (!NotesIsName(product, item))
-                   && (!product.HasSetting(Product.ProductSettings.NotesUsageAsMessage))
-                   && (product.ProductType != ProductType.SoftkeyHistory) && (product.ProductType != ProductType.OrderEntryKeyboard)
-                   && (product.ProductType != ProductType.PaymentSectionTab);
+                   && (!product.HasSetting(Product.ProductSettings.KitchenOrderOnly))
+                   && (product.ProductType != ProductType.Epay) && (product.ProductType != ProductType.EpayEpay)
+                   && (product.ProductType != ProductType.CardSurcharge);
         }
     }
 }

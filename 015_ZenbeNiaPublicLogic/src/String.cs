@@ -89,7 +89,7 @@ namespace ZenbeNia.Public.Logic
             {
                 case SystemEnvironment.Test:
                     return Test;
-                case SystemEnvironment.Dev:
+                case SystemEnvironment.Development:
                     return Dev;
                 case SystemEnvironment.Local:
                     return Local;

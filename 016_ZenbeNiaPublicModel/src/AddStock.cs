@@ -1,4 +1,3 @@
-using ZenbeNia.Public.Model.Extensions;
 using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Public.Model

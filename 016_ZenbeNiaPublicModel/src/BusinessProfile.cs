@@ -1,5 +1,4 @@
 using System;
-using ZenbeNia.Public.Model.Extensions;
 using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Public.Model

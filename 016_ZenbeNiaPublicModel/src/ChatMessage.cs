@@ -1,5 +1,4 @@
 using ZenbeNia.Public.Model.Time;
-using ZenbeNia.Public.Model.Extensions;
 using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Public.Model

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using ZenbeNia.Public.Model.Extensions;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Time;
 using ZenbeNia.Public.Model.Validation;

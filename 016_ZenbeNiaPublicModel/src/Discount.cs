@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using System.Linq;
-using ZenbeNia.Public.Model.Extensions;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Time;
 

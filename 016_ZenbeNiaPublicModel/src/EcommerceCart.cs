@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using ZenbeNia.Public.Model.Ecommerce;
-using ZenbeNia.Public.Model.Extensions;
 using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Public.Model

@@ -320,7 +320,7 @@ namespace ZenbeNia.Public.Model
         {
             var path = GetPicturePath();
 
-            if (string.IsNullOrEmpty(path) || size == PictureSize.Default || path.Contains(LegacyPictureUploadMethod))
+            if (string.IsNullOrEmpty(path) || size == PictureSize.Normal || path.Contains(LegacyPictureUploadMethod))
             {
                 return path;
             }

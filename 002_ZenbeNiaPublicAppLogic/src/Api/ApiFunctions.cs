@@ -11,6 +11,8 @@ using ZenbeNia.Public.AppLogic.Payments.Centrapay.Model;
 using ZenbeNia.Public.Model.Epay.Epay;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Time;
+using ZenbeNia.Public.Model.Refund;
+using ZTapeReport = ZenbeNia.Public.Model.Report.ZTapeReport;
 
 namespace ZenbeNia.Public.AppLogic.Api
 {

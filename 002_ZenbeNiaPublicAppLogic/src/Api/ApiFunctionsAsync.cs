@@ -8,6 +8,8 @@ using ZenbeNia.Public.Model.Reports;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using ZenbeNia.Public.Model.Refund;
+using ZTapeReport = ZenbeNia.Public.Model.Report.ZTapeReport;
 
 namespace ZenbeNia.Public.AppLogic.Api
 {

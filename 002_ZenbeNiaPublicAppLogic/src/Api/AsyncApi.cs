@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Microsoft.Threading.Tasks;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Auth;
 using ZenbeNia.Public.Model.Reports;

@@ -9,6 +9,8 @@ using ZenbeNia.Public.Model.Epay.Epay;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Reports;
 using ZenbeNia.Public.Model.Sales;
+using ZenbeNia.Public.Model.Refund;
+using ZTapeReport = ZenbeNia.Public.Model.Report.ZTapeReport;
 
 namespace ZenbeNia.Public.AppLogic.Api
 {

@@ -11,6 +11,8 @@ using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.CashDrawer;
+using ZenbeNia.Public.Model.Refund;
+using CashWithdrawal = ZenbeNia.Public.Model.CashDrawer.CashWithdrawal;
 
 namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
 {

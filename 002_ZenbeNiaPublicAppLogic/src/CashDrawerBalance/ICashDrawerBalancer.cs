@@ -3,6 +3,7 @@ using ZenbeNia.Public.Model.CashDrawer;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using CashWithdrawal = ZenbeNia.Public.Model.CashDrawer.CashWithdrawal;
 
 namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
 {

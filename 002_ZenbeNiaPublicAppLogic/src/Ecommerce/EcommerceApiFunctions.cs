@@ -4,6 +4,7 @@ using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Ecommerce;
+using System.Threading.Tasks;
 
 namespace ZenbeNia.Public.AppLogic.Ecommerce;
 

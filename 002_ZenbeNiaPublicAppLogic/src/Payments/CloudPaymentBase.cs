@@ -1,7 +1,6 @@
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Logging;
-using ZenbeNia.Public.AppLogic.Payments.Messages;
 using ZenbeNia.Public.AppLogic.View;
 using System;
 using System.Diagnostics;

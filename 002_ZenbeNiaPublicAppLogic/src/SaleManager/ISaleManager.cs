@@ -4,6 +4,7 @@ using ZenbeNia.Public.Model;
 using System;using ZenbeNia.Public.Model.Epay.Epay;
 using System.Threading;
 using System.Threading.Tasks;
+using ZenbeNia.Public.Model.Refund;
 
 namespace ZenbeNia.Public.AppLogic.SaleManager
 {

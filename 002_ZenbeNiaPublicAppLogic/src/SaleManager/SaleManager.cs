@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using ZenbeNia.Public.AppLogic.Api;
-using ZenbeNia.Public.AppLogic.Comms;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
@@ -13,18 +12,17 @@ using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Payments.Centrapay;
 using ZenbeNia.Public.AppLogic.Payments.Centrapay.Model;
 using ZenbeNia.Public.AppLogic.Platform;
-using ZenbeNia.Public.AppLogic.Profiles;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Stores;
 using ZenbeNia.Public.AppLogic.Sync;
 using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.BusinessProfiles;
 using ZenbeNia.Public.Model.Service;
 using ZenbeNia.Public.Model.Settings.Model;
 using ZenbeNia.Public.Model.Time;
 using Newtonsoft.Json;
+using ZenbeNia.Public.Model.Refund;
 
 namespace ZenbeNia.Public.AppLogic.SaleManager
 {

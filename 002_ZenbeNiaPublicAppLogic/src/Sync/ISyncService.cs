@@ -3,7 +3,6 @@ using ZenbeNia.Public.Model.Settings;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using ZenbeNia.Public.Model.RealTimeSync;
 
 namespace ZenbeNia.Public.AppLogic.Sync
 {

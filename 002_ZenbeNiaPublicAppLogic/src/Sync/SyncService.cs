@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 
 using ZenbeNia.Public.AppLogic.Api;
 using ZenbeNia.Public.AppLogic.Logging;
-using ZenbeNia.Public.AppLogic.Network;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.UserSession;
@@ -16,6 +15,7 @@ using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Auth;
 using ZenbeNia.Public.Model.Settings;
 using ZenbeNia.Public.Model.Time;
+using IDataStorage = ZenbeNia.Public.AppLogic.Settings.IDataStorage;
 
 namespace ZenbeNia.Public.AppLogic.Sync
 {

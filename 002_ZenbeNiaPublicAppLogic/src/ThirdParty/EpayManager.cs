@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Polly;
 using ZenbeNia.Public.AppLogic.Api;
-using ZenbeNia.Public.AppLogic.Epay;
 using ZenbeNia.Public.AppLogic.Helpers;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.Sync;

@@ -1,7 +1,4 @@
-using ZenbeNia.Public.AppLogic.Backend;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
-using ZenbeNia.Public.Model.EziPay;
-using ZenbeNia.Public.Model.EziPay.Response;
 
 namespace ZenbeNia.Public.AppLogic.ThirdParty
 {

@@ -1,6 +1,6 @@
 // ZenbeNia.Public.AppLogic.UserSession.CredentialsCheckResult
 
-using ZenbeNia.Public.Model.Staff;
+using static ZenbeNia.Public.Model.Staff;
 
 #nullable disable
 namespace ZenbeNia.Public.AppLogic.UserSession

@@ -1,5 +1,4 @@
 using System;
-using ZenbeNia.Public.AppLogic.Controllers;
 
 namespace ZenbeNia.Public.AppLogic.View {
     /// <summary>

@@ -1,4 +1,3 @@
-using ZenbeNia.Public.AppLogic.Controllers;
 using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Public.AppLogic.View {

@@ -1,5 +1,4 @@
 using System;
-using ZenbeNia.Public.AppLogic.Controllers;
 using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Public.AppLogic.View {

@@ -1,4 +1,3 @@
-using ZenbeNia.Public.AppLogic.Controllers;
 
 namespace ZenbeNia.Public.AppLogic.View {
     /// <summary>

@@ -10,7 +10,7 @@ using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Service;
-using ZenbeNia.Public.Model.Staff;
+using static ZenbeNia.Public.Model.Staff;
 
 namespace ZenbeNia.Public.AppLogic.ViewController
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using ZenbeNia.Public.AppLogic.ProductManager;
 using ZenbeNia.Public.AppLogic.Sync;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.Platform;

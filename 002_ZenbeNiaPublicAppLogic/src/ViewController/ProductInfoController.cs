@@ -9,7 +9,7 @@ using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Service;
-using ZenbeNia.Public.Model.Staff;
+using static ZenbeNia.Public.Model.Staff;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

@@ -15,7 +15,6 @@ using ZenbeNia.Public.AppLogic.ViewModel;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Service;
-using ZenbeNia.Public.Model.Api.Exceptions;
 
 namespace ZenbeNia.Public.AppLogic.ViewController
 {

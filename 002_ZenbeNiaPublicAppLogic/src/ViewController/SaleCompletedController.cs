@@ -9,6 +9,7 @@ using ZenbeNia.Public.Logic.Receipt;
 using ZenbeNia.Public.Model.Auth;
 using ZenbeNia.Public.Model.Time;
 using ZenbeNia.Public.Model.Validation;
+using ZenbeNia.Public.Model.Service;
 
 namespace ZenbeNia.Public.AppLogic.ViewController
 {

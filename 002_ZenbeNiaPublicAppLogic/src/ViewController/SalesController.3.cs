@@ -582,7 +582,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             UpdateScales();
 
-            View.Environment.Visible = _systemSettings.Values.Environment != EnvironmentSetting.Production;
+            View.Environment.Visible = _systemSettings.Values.Environment != SystemEnvironment.Production;
             View.Environment.Text = _systemSettings.Values.Environment.ToString();
 
             _barcodeScanner.StartSelectedScanner();

@@ -4,11 +4,7 @@ using ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.AppLogic.Controls;
-using ZenbeNia.Public.AppLogic.Services;
-using ZenbeNia.Public.AppLogic.ViewController.Sales.TablePlan;
-using ZenbeNia.Public.AppLogic.Services.Platform;
 using ZenbeNia.Public.AppLogic.View.Sales;
-using HWPayments = ZenbeNia.Public.AppLogic.Hardware.Payments;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.Refund;
 
 namespace ZenbeNia.Public.AppLogic.ViewController

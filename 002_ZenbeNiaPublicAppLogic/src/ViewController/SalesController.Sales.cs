@@ -3,9 +3,7 @@ using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.ViewController.Sales;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.Epay;
-using ZenbeNia.Public.AppLogic.ViewController.Sales.Epay.EzyPay;
 using ZenbeNia.Public.Logic;
-using HWPayments = ZenbeNia.Public.AppLogic.Hardware.Payments;
 
 namespace ZenbeNia.Public.AppLogic.ViewController
 {

@@ -1,12 +1,10 @@
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.ViewController.Sales;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer;
-using ZenbeNia.Public.AppLogic.ViewController.Sales.Management;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.Refund;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
-using HWPayments = ZenbeNia.Public.AppLogic.Hardware.Payments;
 
 namespace ZenbeNia.Public.AppLogic.ViewController
 {

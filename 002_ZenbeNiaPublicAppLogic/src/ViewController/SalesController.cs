@@ -42,6 +42,7 @@ using ZenbeNia.Public.AppLogic.ViewController.Sales;
 using ZenbeNia.Public.AppLogic.ThirdParty;
 
 
+using EpayProductController = ZenbeNia.Public.AppLogic.ViewController.Sales.Epay.EpayProductController;
 namespace ZenbeNia.Public.AppLogic.ViewController
 {
     public partial class SalesController : ViewControllerBase<ISalesView>, IBarcodeScannerListener

@@ -6,7 +6,6 @@ using ZenbeNia.Public.AppLogic.Ecommerce;
 using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
-using ZenbeNia.Public.AppLogic.Dialogs;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Stores;
 using ZenbeNia.Public.AppLogic.Sync;
@@ -224,7 +223,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // signing out or returning.
             View.QuickCode.Text = "";
 
-            View.Environment.Visible = _systemSettings.Values.Environment != WebApiEnvironment.Production;
+            View.Environment.Visible = _systemSettings.Values.Environment != SystemEnvironment.Production;
             View.Environment.Text = _systemSettings.Values.Environment.ToString();
             // The main store is not labelled; only a different current store shows its name.
             if (_storeManager.CurrentStore != null && _storeManager.CurrentStore != Store.MainStore)

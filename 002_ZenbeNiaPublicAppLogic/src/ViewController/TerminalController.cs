@@ -27,6 +27,7 @@ using ZenbeNia.Public.Model.Epay.EziPay;
 using ZenbeNia.Public.Model.Epay.Epay;
 using ZenbeNia.Public.Model.Report;
 
+using EpayProductController = ZenbeNia.Public.AppLogic.ViewController.Sales.Epay.EpayProductController;
 namespace ZenbeNia.Public.AppLogic.ViewController
 {
     /// <summary>

@@ -130,7 +130,7 @@ namespace Com.Jalrera.Dal.Entity {
 		/// com.jalrera.dal.entity.DUKPTResult.DUKPTResult() -> void
 		/// </java-name>
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public DUKPTResult () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe DUKPTResult () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A derived Java-side constructor may already have set the handle; creating a second
 			// Java object would orphan it.

@@ -193,7 +193,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		/// <summary>
 		/// Numeric code the Java constant reports for this error kind.
 		/// </summary>
-		public int ErrCodeFromBasement {
+		public unsafe int ErrCodeFromBasement {
 			[global::Android.Runtime.Register ("getErrCodeFromBasement", "()I", "")]
 			get {
 			const string __id = "getErrCodeFromBasement.()I";
@@ -209,7 +209,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		/// <summary>
 		/// Message text reported by the Java constant.
 		/// </summary>
-		public string ErrMsg {
+		public unsafe string ErrMsg {
 			[global::Android.Runtime.Register ("getErrMsg", "()Ljava/lang/String;", "")]
 			get {
 			const string __id = "getErrMsg.()Ljava/lang/String;";

@@ -90,7 +90,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		{
 		}
 
-		public int ErrCodeFromBasement {
+		public unsafe int ErrCodeFromBasement {
 			[global::Android.Runtime.Register ("getErrCodeFromBasement", "()I", "")]
 			get {
 			const string __id = "getErrCodeFromBasement.()I";
@@ -102,7 +102,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 			}
 		}
 
-		public string ErrMsg {
+		public unsafe string ErrMsg {
 			[global::Android.Runtime.Register ("getErrMsg", "()Ljava/lang/String;", "")]
 			get {
 			const string __id = "getErrMsg.()Ljava/lang/String;";

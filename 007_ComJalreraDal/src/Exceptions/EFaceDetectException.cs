@@ -140,7 +140,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		internal EFaceDetectException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		/// <java-name>getErrCodeFromBasement</java-name>
-		public int ErrCodeFromBasement {
+		public unsafe int ErrCodeFromBasement {
 			// Mapped to the Java getter with an int-returning signature; changing the descriptor
 			// here breaks method lookup.
 			[Register ("getErrCodeFromBasement", "()I", "")]
@@ -152,7 +152,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		}
 
 		/// <java-name>getErrMsg</java-name>
-		public string? ErrMsg {
+		public unsafe string? ErrMsg {
 			// The returned Java string is converted and its local reference released by GetString;
 			// the result may be null if the Java side returns null.
 			[Register ("getErrMsg", "()Ljava/lang/String;", "")]

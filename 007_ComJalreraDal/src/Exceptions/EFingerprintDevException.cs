@@ -124,7 +124,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		internal EFingerprintDevException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		/// <java-name>getErrCodeFromBasement</java-name>
-		public int ErrCodeFromBasement {
+		public unsafe int ErrCodeFromBasement {
 			[Register ("getErrCodeFromBasement", "()I", "")]
 			get {
 				// Calls the Java getter virtually on the receiving constant; the descriptor must
@@ -134,7 +134,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		}
 
 		/// <java-name>getErrMsg</java-name>
-		public string? ErrMsg {
+		public unsafe string? ErrMsg {
 			[Register ("getErrMsg", "()Ljava/lang/String;", "")]
 			get {
 				// GetString converts the Java string and releases its local reference; a null Java

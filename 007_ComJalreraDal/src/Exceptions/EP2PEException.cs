@@ -231,7 +231,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalrera.dal.exceptions']/class[@name='EP2PEException']/method[@name='getErrCodeFromBasement' and count(parameter)=0]"
-		public int ErrCodeFromBasement {
+		public unsafe int ErrCodeFromBasement {
 			// The Register attribute links this getter to the Java method "getErrCodeFromBasement"
 			// with signature "()I". The Java name and signature must match the lookup string
 			// below.
@@ -244,7 +244,7 @@ namespace Com.Jalrera.Dal.Exceptions {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalrera.dal.exceptions']/class[@name='EP2PEException']/method[@name='getErrMsg' and count(parameter)=0]"
-		public string ErrMsg {
+		public unsafe string ErrMsg {
 			// The Register attribute links this getter to the Java method "getErrMsg" with
 			// signature "()Ljava/lang/String;". The Java name and signature must match the lookup
 			// string below.

@@ -4,7 +4,7 @@ using Java.Interop;
 
 namespace Com.Jalrera.Dal.Pedkeyisolation
 {
-	internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
+	internal partial class IPedKeyIsolationInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
 		/// <summary>
 		/// This passes the port enum as a Java object, or null when p0 is null.
 		/// </summary>

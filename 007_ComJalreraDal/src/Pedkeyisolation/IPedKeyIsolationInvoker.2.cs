@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using Android.Runtime;
 
 namespace Com.Jalrera.Dal.Pedkeyisolation {
-	internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
+	internal partial class IPedKeyIsolationInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
 		/// <summary>
 		/// Wraps a Java object that implements IPedKeyIsolation. Each Java method has five parts: a
 		/// cached callback delegate (cb_), its handler getter, a static n_ entry point that Java

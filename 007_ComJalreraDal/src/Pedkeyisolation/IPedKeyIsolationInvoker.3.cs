@@ -2,17 +2,14 @@ using System;
 using System.Runtime.CompilerServices;
 
 using Android.Content;
-using Android.Content.Res;
 using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 
 using Java.Interop;
 
 namespace Com.Jalrera.Dal.Pedkeyisolation {
-	internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
+	internal partial class IPedKeyIsolationInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalrera.dal.pedkeyisolation']/interface[@name='IPedKeyIsolation']/method[@name='getPinBlockStackUKPT' and count(parameter)=5 and parameter[1][@type='byte'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='byte[]'] and parameter[4][@type='byte'] and parameter[5][@type='int']]"
 		[Register ("getPinBlockStackUKPT", "(BLjava/lang/String;[BBI)[B", "")]

@@ -5,7 +5,7 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Jalrera.Dal.Pedkeyisolation {
-	internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
+	internal partial class IPedKeyIsolationInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
 
 #pragma warning disable 0169
 		static IntPtr n_QueryKeyInfo_BB (IntPtr jnienv, IntPtr native__this, sbyte p0, sbyte p1)

@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 
 namespace Com.Jalrera.Dal.Pedkeyisolation {
-internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
+internal partial class IPedKeyIsolationInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
 	/// <summary>
 	/// Entry point Java calls through the delegate built by the matching handler getter. Its
 	/// parameter list must match the marshal delegate type in order and width. Every JNI handle is

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Jalrera.Dal.Pedkeyisolation {
 	
 	
-	internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
+	internal partial class IPedKeyIsolationInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
 		
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/jalrera/dal/pedkeyisolation/IPedKeyIsolation", typeof (IPedKeyIsolationInvoker));
 		

@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Com.Jalrera.Dal.Pedkeyisolation;
 
 [global::Android.Runtime.Register ("com/jalrera/dal/pedkeyisolation/IPedKeyIsolation", DoNotGenerateAcw=true)]
-internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
+internal partial class IPedKeyIsolationInvoker : global::Com.Jalrera.Dal.IPedInvoker, global::Com.Jalrera.Dal.Pedkeyisolation.IPedKeyIsolation {
 
 	IntPtr class_ref;
 	/// <summary>
@@ -53,7 +53,7 @@ internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, globa
 	{
 		if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
 			throw new global::System.InvalidCastException (
-			        $"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle)}' to type 'com.jalrera.dal.pedkeyisolation.IPedKeyIsolation'.");
+			        $"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle))}' to type 'com.jalrera.dal.pedkeyisolation.IPedKeyIsolation'.");
 		return handle;
 	}
 
@@ -397,27 +397,6 @@ internal partial class IPedKeyIsolationInvoker : global::Java.Lang.Object, globa
 	IntPtr id_getDUKPTPin_BLjava_lang_String_arrayBLjava_lang_Boolean_Ljava_lang_String_Ljava_lang_String_I;
 	static Delegate? cb_getInfoStackUKPT_BB;
 	IntPtr id_getInfoStackUKPT_BB;
-	static Delegate? cb_getKCV_Lcom_jalrera_dal_entity_EPedKeyType_BBarrayB;
-	IntPtr id_getKCV_Lcom_jalrera_dal_entity_EPedKeyType_BBarrayB;
-	static Delegate? cb_getMac_BarrayBLcom_jalrera_dal_entity_EPedMacMode_;
-	IntPtr id_getMac_BarrayBLcom_jalrera_dal_entity_EPedMacMode_;
-	static Delegate? cb_getMacAes_BarrayBB;
-	IntPtr id_getMacAes_BarrayBB;
-	static Delegate? cb_getMacSM_BarrayBarrayBB;
-	IntPtr id_getMacSM_BarrayBarrayBB;
-	static Delegate? cb_getMacStackUKPT_BBarrayBB;
-	IntPtr id_getMacStackUKPT_BBarrayBB;
-	static Delegate? cb_getPinBlock_BIBBIIarrayBI;
-	IntPtr id_getPinBlock_BIBBIIarrayBI;
-	static Delegate? cb_getPinBlock_BLjava_lang_String_arrayBBI;
-	IntPtr id_getPinBlock_BLjava_lang_String_arrayBBI;
-	static Delegate? cb_getPinBlock_BLjava_lang_String_arrayBBII;
-	IntPtr id_getPinBlock_BLjava_lang_String_arrayBBII;
-	static Delegate? cb_getPinBlock_BLjava_lang_String_arrayBLcom_jalrera_dal_entity_EPinBlockMode_I;
-	IntPtr id_getPinBlock_BLjava_lang_String_arrayBLcom_jalrera_dal_entity_EPinBlockMode_I;
-	static Delegate? cb_getPinBlockSM4_BLjava_lang_String_arrayBLcom_jalrera_dal_entity_EPinBlockMode_I;
-	IntPtr id_getPinBlockSM4_BLjava_lang_String_arrayBLcom_jalrera_dal_entity_EPinBlockMode_I;
-	static Delegate? cb_getPinBlockStackUKPT_BLjava_lang_String_arrayBBI;
 	IntPtr id_getPinBlockStackUKPT_BLjava_lang_String_arrayBBI;
 	static Delegate? cb_idKeyCalc_BarrayBarrayBLcom_jalrera_dal_entity_EIdKeycCalcMode_;
 	IntPtr id_idKeyCalc_BarrayBarrayBLcom_jalrera_dal_entity_EIdKeycCalcMode_;

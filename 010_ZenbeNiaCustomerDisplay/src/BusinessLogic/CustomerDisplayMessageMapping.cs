@@ -28,6 +28,8 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic
             {ClearChangeRequest.CommandKey, typeof(ClearChangeRequest)},
             {ShowSaleCompleteRequest.CommandKey, typeof(ShowSaleCompleteRequest)},
             {ClearSaleCompleteRequest.CommandKey, typeof(ClearSaleCompleteRequest)},
+            {ShowCokeQrRequest.CommandKey, typeof(ShowCokeQrRequest)},
+            {ClearCokeQrRequest.CommandKey, typeof(ClearCokeQrRequest)},
         };
 
         private readonly Dictionary<string, Type> ResponseMessages = new Dictionary<string, Type>()

@@ -29,7 +29,7 @@ namespace ZenbeNia.Public.Logic.Commission
                     // A percent commission is a share of the total, e.g. 200 with "5%" gives 10.
                     return itemTotal * (converted.Amount / 100);
 
-                case AmountType.Cash:
+                case AmountType.Dollar:
                     // A cash commission is multiplied by the item total, e.g. 200 with "2$" gives
                     // 400.
                     return itemTotal * converted.Amount;

@@ -18,7 +18,7 @@ namespace ZenbeNia.Public.Logic.Commission
             {
                 case AmountType.Percent:
                     return input.Amount.ToString() + PercentSymbol;
-                case AmountType.Cash:
+                case AmountType.Dollar:
                     return input.Amount.ToString() + DollarSymbol;
                 default:
                     throw new NotSupportedException();
@@ -61,7 +61,7 @@ namespace ZenbeNia.Public.Logic.Commission
                     return new Model.Commission()
                     {
                         Amount = amount,
-                        Type = AmountType.Cash
+                        Type = AmountType.Dollar
                     };
                 default:
                     // Cannot be reached, since the guard above only lets through the two symbols.

@@ -11,10 +11,10 @@ namespace ZenbeNia.Public.Logic.Ecommerce
         {
             switch (state)
             {
-                case EcommerceOrderState.Placed: return "Order Placed";
+                case EcommerceOrderState.New: return "Order Placed";
                 case EcommerceOrderState.Accepted: return "Accepted";
                 case EcommerceOrderState.Rejected: return "Rejected";
-                case EcommerceOrderState.Completed: return "Completed";
+                case EcommerceOrderState.Complete: return "Completed";
                 case EcommerceOrderState.Shipped: return "Shipped";
                 case EcommerceOrderState.ReadyForPickup: return "Ready For Pick Up";
                 default:

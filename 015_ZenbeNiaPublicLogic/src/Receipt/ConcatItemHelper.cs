@@ -13,7 +13,7 @@ namespace ZenbeNia.Public.Logic.Receipt {
             if (items == null)
                 return new SaleItem[0];
 
-            if (!profile.HasReceiptSetting(ReceiptSettings.PrintMultipleItemsBreakdown))
+            if (!profile.HasReceiptSetting(ReceiptSettings.ItemConcat))
                 return items;
 
             // Lines merge only when every key field matches, and Quantity is summed; for example

@@ -23,13 +23,13 @@ namespace ZenbeNia.Public.Logic.Receipt
             customReceiptGenerator.BeginPrint();
 
             // Display profile name
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowProfileName))
+            if (profile.HasReceiptSetting(ReceiptSettings.Name))
             {
                 // The store name replaces the profile name only when a store is given, its name is
                 // not blank, and the store opts in.
                 if (store != null
                     && !string.IsNullOrWhiteSpace(store.Name)
-                    && store.HasSetting(StoreSettings.ShowStoreName))
+                    && store.HasSetting(StoreSettings.ReceiptUseStoreName))
                 {
                     customReceiptGenerator.PrintCenter(store.Name, TextSize.Double);
                 }
@@ -50,7 +50,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             // This tracks whether any contact line was printed, so the spacer line below appears
             // only after a non-empty block.
             bool hasPrintAddress = false;
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowAddress))
+            if (profile.HasReceiptSetting(ReceiptSettings.Address))
             {
                 if ((store != null || store == Store.MainStore)
                     && !string.IsNullOrWhiteSpace(store.Address))
@@ -68,7 +68,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowPhone) && !string.IsNullOrEmpty(profile.GetPhone(store)))
+            if (profile.HasReceiptSetting(ReceiptSettings.BusinessPhone) && !string.IsNullOrEmpty(profile.GetPhone(store)))
             {
                 customReceiptGenerator.PrintCenter("Phone: " + profile.GetPhone(store), TextSize.Normal);
                 // The phone counts toward the spacer too, so a phone printed without an address
@@ -82,18 +82,18 @@ namespace ZenbeNia.Public.Logic.Receipt
             }
 
             // Receipt Subtitle
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowSubtitle))
+            if (profile.HasReceiptSetting(ReceiptSettings.SubTitle))
             {
                 customReceiptGenerator.Print(profile.ReceiptTextSettings.Subtitle, TextSize.Normal);
             }
 
             // Receipt Tax Information
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowTaxInfo))
+            if (profile.HasReceiptSetting(ReceiptSettings.TaxInfo))
             {
                 customReceiptGenerator.Print(profile.ReceiptTextSettings.TaxInfo, TextSize.Normal);
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowSaleId)
+            if (profile.HasReceiptSetting(ReceiptSettings.SaleId)
                 && (sale.Id ?? sale.RecallId).HasValue)
             {
                 // The check accepts either id, but the printed value prefers RecallId. With Id 12
@@ -101,9 +101,9 @@ namespace ZenbeNia.Public.Logic.Receipt
                 customReceiptGenerator.Print(profile.ReceiptTextSettings.SaleId + (sale.RecallId ?? sale.Id), TextSize.Normal);
             }
 
-            if (customer != null && (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerName)
-                || profile.HasReceiptSetting(ReceiptSettings.ShowCustomerContact)
-                || profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress)))
+            if (customer != null && (profile.HasReceiptSetting(ReceiptSettings.CustomerName)
+                || profile.HasReceiptSetting(ReceiptSettings.CustomerPhone)
+                || profile.HasReceiptSetting(ReceiptSettings.CustomerAddress)))
             {
                 AppendCustomerDetails(customer, profile, customReceiptGenerator);
             }
@@ -114,7 +114,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             AppendItems(customReceiptGenerator, profile, sale, productCategories, products);
 
             customReceiptGenerator.PrintLine();
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowNotes) && !string.IsNullOrEmpty(sale.Notes))
+            if (profile.HasReceiptSetting(ReceiptSettings.Notes) && !string.IsNullOrEmpty(sale.Notes))
             {
                 customReceiptGenerator.Print(sale.Notes, TextSize.Normal);
                 customReceiptGenerator.PrintLine();
@@ -126,13 +126,13 @@ namespace ZenbeNia.Public.Logic.Receipt
             customReceiptGenerator.PrintLine();
 
             // Receipt Local Time
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowTime) && currentTime != null)
+            if (profile.HasReceiptSetting(ReceiptSettings.TimeAndDate) && currentTime != null)
             {
                 customReceiptGenerator.PrintCenter(currentTime.ToString(), TextSize.Normal);
             }
 
             // Receipt Sales Person
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowSalesPerson) && currentTime != null)
+            if (profile.HasReceiptSetting(ReceiptSettings.SalesPerson) && currentTime != null)
             {
                 // With no staff member, the business profile name stands in as the salesperson.
                 string salesPerson = staff == null ? profile.Name : staff.FullName;
@@ -147,7 +147,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             }
 
             // Receipt Footer
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowFooter))
+            if (profile.HasReceiptSetting(ReceiptSettings.Footer))
             {
                 customReceiptGenerator.PrintCenter(profile.ReceiptTextSettings.Footer, TextSize.Normal);
             }
@@ -164,11 +164,11 @@ namespace ZenbeNia.Public.Logic.Receipt
         /// </summary>
         private static void AppendCustomerDetails(Customer customer, BusinessProfile profile, IPrinterDataBuilder sb)
         {
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerName))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerName))
             {
                 sb.Print(customer.GetFullName(), TextSize.Normal);
             }
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerContact))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerPhone))
             {
                 if (!string.IsNullOrEmpty(customer.Phone))
                 {
@@ -197,7 +197,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress)
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerAddress)
                 && !string.IsNullOrEmpty(customer.Address))
             {
                 // The "Address:" label appears only when a different shipping address will follow,
@@ -211,7 +211,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             // The shipping address prints only when it differs from the main address. It still
             // prints when the main address is empty.
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress)
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerAddress)
                 && !string.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
             {
                 if (!string.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
@@ -275,26 +275,26 @@ namespace ZenbeNia.Public.Logic.Receipt
                 // then the profile default.
                 decimal itemTaxRate = productCategory?.CustomTax ?? product.CustomTax ?? profile.Tax;
 
-                // Items without the OpenItem or Priced settings always print. Items with either
+                // Items without the AskForPrice or KitchenOrderOnly settings always print. Items with either
                 // setting are left out when their price is zero.
-                if (!product.HasAnySetting(Product.ProductSettings.OpenItem, Product.ProductSettings.Priced)
+                if (!product.HasAnySetting(Product.ProductSettings.AskForPrice, Product.ProductSettings.KitchenOrderOnly)
                     || item.Price != decimal.Zero)
                 {
                     List<string> itemSubtitle = new List<string>();
 
                     // Quantity (If applicable)
-                    if (product.HasSetting(Product.ProductSettings.UnitKilogram))
+                    if (product.HasSetting(Product.ProductSettings.SellInKg))
                     {
                         // Weight, volume and hour products get a unit suffix, and other quantities
                         // print as a plain number. Trailing zeros are trimmed, so 1.50 shows as
                         // 1.5.
                         itemSubtitle.Add(item.Quantity.ToStringTrimTrailingZerosV2() + "kg");
                     }
-                    else if (product.HasSetting(Product.ProductSettings.UnitLitre))
+                    else if (product.HasSetting(Product.ProductSettings.SellInL))
                     {
                         itemSubtitle.Add(item.Quantity.ToStringTrimTrailingZerosV2() + "L");
                     }
-                    else if (product.HasSetting(Product.ProductSettings.HoursOnly))
+                    else if (product.HasSetting(Product.ProductSettings.SellInHours))
                     {
                         itemSubtitle.Add(item.Quantity.ToStringTrimTrailingZerosV2() + "hours");
                     }
@@ -303,18 +303,18 @@ namespace ZenbeNia.Public.Logic.Receipt
                         itemSubtitle.Add(item.Quantity.ToStringTrimTrailingZerosV2());
                     }
 
-                    if (!profile.HasReceiptSetting(ReceiptSettings.HideProductTitle))
+                    if (!profile.HasReceiptSetting(ReceiptSettings.NoProductName))
                     {
                         itemSubtitle.Add(item.GetName(product));
                     }
 
                     // Price (Excluding Tax)
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowItemPriceBeforeTax))
+                    if (profile.HasReceiptSetting(ReceiptSettings.ProductPriceExclTax))
                     {
                         itemSubtitle.Add("@ " + Finance.Format(item.Price));
                     }
                     // Price (Including Tax)
-                    else if (profile.HasReceiptSetting(ReceiptSettings.ShowItemPriceIncludingTax))
+                    else if (profile.HasReceiptSetting(ReceiptSettings.ProductPrice))
                     {
                         // This shows the unit price with the included tax taken out. The result is
                         // used only for display and does not change the item amount.
@@ -328,10 +328,10 @@ namespace ZenbeNia.Public.Logic.Receipt
                         // nothing to the line.
                         switch (item.DiscountType)
                         {
-                            case ProductDiscountType.Percentage:
+                            case ProductDiscountType.Percent:
                                 itemSubtitle.Add(item.DiscountAmount.ToStringTrimTrailingZerosV2() + "% off");
                                 break;
-                            case ProductDiscountType.Amount:
+                            case ProductDiscountType.Dollar:
                                 itemSubtitle.Add(Finance.Format(item.DiscountAmount) + " off");
                                 break;
                         }
@@ -339,7 +339,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
                     // Display Amount
                     string itemAmount = Finance.Format(SaleCalculator.TotalAmount(item));
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowItemAmountBeforeTax))
+                    if (profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax))
                     {
                         // The item amount is reduced by the tax included in the item total, at the
                         // same rate used for the unit price.
@@ -353,35 +353,35 @@ namespace ZenbeNia.Public.Logic.Receipt
                     List<string> subTitles = new List<string>();
 
                     // Item Code
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowCode) && !string.IsNullOrEmpty(product.Code))
+                    if (profile.HasReceiptSetting(ReceiptSettings.ProductCode) && !string.IsNullOrEmpty(product.Code))
                     {
                         subTitles.Add(product.Code);
                     }
 
                     // Item Supplier Code
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowSupplierCode)
+                    if (profile.HasReceiptSetting(ReceiptSettings.ProductSupplierCode)
                         && !string.IsNullOrEmpty(product.SupplierCode))
                     {
                         subTitles.Add(product.SupplierCode);
                     }
 
                     // Item Options (inline)
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowOptionsSummary)
+                    if (profile.HasReceiptSetting(ReceiptSettings.ItemOptionsAll)
                         && item.SelectedOptions != null && item.SelectedOptions.Length > 0)
                     {
-                        // The inline option summary takes precedence. ShowOptions is consulted
+                        // The inline option summary takes precedence. ItemOptionsWithPrice is consulted
                         // only when the summary is off or there are no options.
-                        subTitles.Add(string.Join(" / ", item.SelectedOptions.Select(o => HtmlReceiptGenerator.FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ShowIncludeOptionName)))));
+                        subTitles.Add(string.Join(" / ", item.SelectedOptions.Select(o => HtmlReceiptGenerator.FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ItemOptionsShowPrice)))));
                     }
 
                     // Item Options (only those that added to price)
-                    else if (profile.HasReceiptSetting(ReceiptSettings.ShowOptions) && item.SelectedOptions != null)
+                    else if (profile.HasReceiptSetting(ReceiptSettings.ItemOptionsWithPrice) && item.SelectedOptions != null)
                     {
                         // Only options that raised the price are listed. The line is added only if
                         // at least one qualifies, so no empty line is printed.
                         if (item.SelectedOptions.Any(o => o.AddToPrice > decimal.Zero))
                         {
-                            subTitles.Add(string.Join(" / ", item.SelectedOptions.Where(o => o.AddToPrice > decimal.Zero).Select(o => HtmlReceiptGenerator.FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ShowIncludeOptionName)))));
+                            subTitles.Add(string.Join(" / ", item.SelectedOptions.Where(o => o.AddToPrice > decimal.Zero).Select(o => HtmlReceiptGenerator.FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ItemOptionsShowPrice)))));
                         }
                     }
 
@@ -392,8 +392,8 @@ namespace ZenbeNia.Public.Logic.Receipt
                     }
 
                     // Item Notes
-                    if (!string.IsNullOrEmpty(item.Notes) && profile.HasReceiptSetting(ReceiptSettings.ShowDescription)
-                        && !product.HasSetting(Product.ProductSettings.KitchenNotesOnly) && product.ProductType == ProductType.Normal)
+                    if (!string.IsNullOrEmpty(item.Notes) && profile.HasReceiptSetting(ReceiptSettings.ItemNotes)
+                        && !product.HasSetting(Product.ProductSettings.NotesIsName) && product.ProductType == ProductType.Product)
                     {
                         receipt.Print(item.Notes, TextSize.Normal, TextWeight.Italic);
                     }

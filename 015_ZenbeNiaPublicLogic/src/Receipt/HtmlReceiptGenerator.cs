@@ -39,7 +39,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 sb.AppendStyle(null);
             }
 
-            sb.CenterXLarge(String.Format("Order #{0}", orderNumber), forceCenter: true);
+            sb.CenterXLarge(String.Format("Order #{0}", orderNumber), true);
             sb.AppendHtmlNewLine();
 
             return sb.ToString();
@@ -72,15 +72,15 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             if (sale.IsRefunded)
             {
-                sb.CenterLarge("* REFUNDED SALE *", forceCenter: true);
+                sb.CenterLarge("* REFUNDED SALE *", true);
                 sb.AppendHtmlNewLine();
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowBusinessName))
+            if (profile.HasReceiptSetting(ReceiptSettings.Name))
             {
                 // The store name is used only when the store has a non-blank name and its
-                // ShowStoreName setting is on. Otherwise the business name is shown.
-                if (store != null && !String.IsNullOrWhiteSpace(store.Name) && store.HasSetting(StoreSettings.ShowStoreName))
+                // ReceiptUseStoreName setting is on. Otherwise the business name is shown.
+                if (store != null && !String.IsNullOrWhiteSpace(store.Name) && store.HasSetting(StoreSettings.ReceiptUseStoreName))
                 {
                     sb.CenterLarge(store.Name);
                 }
@@ -95,7 +95,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 sb.BoldCentre("Order #" + sale.OrderNumber.Value);
             }           
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowBusinessAddress))
+            if (profile.HasReceiptSetting(ReceiptSettings.Address))
             {             
                 // The business address is used for the main store or when there is no store. A
                 // branch store shows its own address, or nothing if it has none.
@@ -109,7 +109,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowBusinessPhone))
+            if (profile.HasReceiptSetting(ReceiptSettings.BusinessPhone))
             {
                 var phone = profile.Phone;
                 // A store phone number, when set, takes the place of the business phone number.
@@ -125,17 +125,17 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             sb.Hr();
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowSubtitle))
+            if (profile.HasReceiptSetting(ReceiptSettings.SubTitle))
             {
                 sb.Plain(text.Subtitle);
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowTaxInfo))
+            if (profile.HasReceiptSetting(ReceiptSettings.TaxInfo))
             {
                 sb.Plain(text.TaxInfo);
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowTradeId))
+            if (profile.HasReceiptSetting(ReceiptSettings.SaleId))
             {
                 if ((sale.Id ?? sale.RecallId) != null)
                 {
@@ -147,15 +147,15 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             if (customer != null)
             {
-                if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerDetails) || 
-                    profile.HasReceiptSetting(ReceiptSettings.ShowCustomerPhones) || 
-                    profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress))
+                if (profile.HasReceiptSetting(ReceiptSettings.CustomerName) || 
+                    profile.HasReceiptSetting(ReceiptSettings.CustomerPhone) || 
+                    profile.HasReceiptSetting(ReceiptSettings.CustomerAddress))
                 {
                     AppendCustomerDetails(customer, profile, sb);
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowOrderNotes))
+            if (profile.HasReceiptSetting(ReceiptSettings.Notes))
             {
                 if (!String.IsNullOrEmpty(sale.Notes))
                 {
@@ -168,7 +168,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             AppendItems(profile: profile, sb: sb, sale: sale, productCategories: productCategories, products: products, refundPayment: refundPayment);
 
-            if (!profile.HasReceiptSetting(ReceiptSettings.HideOutstandingBalance) && customer != null && profile.HasSetting(BusinessSettings.ChargeAccountActive))
+            if (!profile.HasReceiptSetting(ReceiptSettings.DisableChargeAccountBalance) && customer != null && profile.HasSetting(BusinessSettings.CustomerChargeAccount))
             {
                 // When the stored balance does not yet include this sale, the balance after the
                 // sale is worked out for display. A positive amount is money owed and shows as
@@ -191,7 +191,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             // Loyalty is shown only when customerBalancesCurrent is true, because there is no
             // after-sale adjustment here like the one used for the charge account. A
             // LoyaltyRequired of zero or less also hides the block.
-            if (!profile.HasReceiptSetting(ReceiptSettings.DontShowLoyalty) && customer != null && profile.LoyaltyEnabled && profile.LoyaltyRequired > 0
+            if (!profile.HasReceiptSetting(ReceiptSettings.DisableLoyaltyBalance) && customer != null && profile.LoyaltyEnabled && profile.LoyaltyRequired > 0
                 && customerBalancesCurrent)
             {
                 var earned = SaleCalculator.LoyaltyEarned(profile, sale, products);
@@ -206,14 +206,14 @@ namespace ZenbeNia.Public.Logic.Receipt
                 sb.Hr();
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.PrintCurrentDate) && currentTime != null)
+            if (profile.HasReceiptSetting(ReceiptSettings.TimeAndDate) && currentTime != null)
             {
                 sb.Center(currentTime.ToString(), "date-time");
             }
 
             // The check on currentTime here is the same as the one on the date line, so a null
             // time hides the salesperson line as well.
-            if (profile.HasReceiptSetting(ReceiptSettings.PrintStaffName) && currentTime != null)
+            if (profile.HasReceiptSetting(ReceiptSettings.SalesPerson) && currentTime != null)
             {
                 // With no staff member the business name is used. Only the text before the first
                 // space is printed, so "Jane Smith" prints as "Jane".
@@ -230,7 +230,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowReceiptFooter))
+            if (profile.HasReceiptSetting(ReceiptSettings.Footer))
             {
                 // A store footer takes priority over the footer in the text settings.
                 if (store != null && !String.IsNullOrEmpty(store.ReceiptFooter))
@@ -249,7 +249,7 @@ namespace ZenbeNia.Public.Logic.Receipt
         private static void AppendCustomerDetails(Customer customer, BusinessProfile profile, StringBuilder sb)
         {
             sb.Hr();
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerDetails))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerName))
             {
                 if (!String.IsNullOrEmpty(customer.Company))
                 {
@@ -261,7 +261,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             // A label appears only when both Phone and Mobile are set, so a single number prints
             // bare and two numbers can be told apart.
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerPhones) && !String.IsNullOrEmpty(customer.Phone))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerPhone) && !String.IsNullOrEmpty(customer.Phone))
             {
                 sb.Append("<p class='receipt'>");
                 if (!String.IsNullOrEmpty(customer.Mobile))
@@ -272,7 +272,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 sb.Append("</p>");
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerPhones) && !String.IsNullOrEmpty(customer.Mobile))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerPhone) && !String.IsNullOrEmpty(customer.Mobile))
             {
                 sb.Append("<p class='receipt'>");
                 if (!String.IsNullOrEmpty(customer.Phone))
@@ -283,7 +283,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 sb.Append("</p>");
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress) && !String.IsNullOrEmpty(customer.Address))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerAddress) && !String.IsNullOrEmpty(customer.Address))
             {
                 sb.Append("<p class='receipt'>");
                 // The "Address:" label appears only when a different shipping address follows. A
@@ -296,7 +296,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 sb.Append("</p>");
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress) && !String.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerAddress) && !String.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
             {
                 sb.Append("<p class='receipt'>");
                 if (!String.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
@@ -331,11 +331,11 @@ namespace ZenbeNia.Public.Logic.Receipt
                 // A category's custom tax takes priority over the product's custom tax, and the
                 // business default tax is used last.
                 var taxRate = category?.CustomTax ?? product.CustomTax ?? profile.Tax;
-                discounted = item1.GetSetting(SaleItemSettings.Discounted);
+                discounted = item1.HasOriginalAmount();
                 
                 // Vouchers and complimentary items priced at zero are left off the receipt. Any
                 // other item, or one of these with a non-zero price, gets a row.
-                if (!product.HasAnySetting(Product.ProductSettings.Voucher, Product.ProductSettings.ComplimentaryItem) 
+                if (!product.HasAnySetting(Product.ProductSettings.AskForPrice, Product.ProductSettings.KitchenOrderOnly) 
                     || item1.Price != 0)
                 {
                     sb.Append("<tr>");
@@ -349,15 +349,15 @@ namespace ZenbeNia.Public.Logic.Receipt
                     }
                     sb.Append("<strong>");
                     sb.AppendHtmlEncoded(item1.Quantity.ToStringTrimTrailingZerosV2());
-                    if (product.HasSetting(Product.ProductSettings.WeightItem))
+                    if (product.HasSetting(Product.ProductSettings.SellInKg))
                     {
                         sb.Append("kg");
                     }
-                    else if (product.HasSetting(Product.ProductSettings.VolumeItem))
+                    else if (product.HasSetting(Product.ProductSettings.SellInL))
                     {
                         sb.Append("L");
                     }
-			        else if (product.HasSetting(Product.ProductSettings.TimeItem)) 
+			        else if (product.HasSetting(Product.ProductSettings.SellInHours)) 
 			        {
 				        sb.Append("hours");
 			        }
@@ -365,31 +365,31 @@ namespace ZenbeNia.Public.Logic.Receipt
 
                     lines = new List<string>();
                     
-                    if (!profile.HasReceiptSetting(ReceiptSettings.DontPrintItemName))
+                    if (!profile.HasReceiptSetting(ReceiptSettings.NoProductName))
                     {
                         lines.Add(item1.GetName(product));
                     }
    
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowProductCode) && !String.IsNullOrEmpty(product.Code))
+                    if (profile.HasReceiptSetting(ReceiptSettings.ProductCode) && !String.IsNullOrEmpty(product.Code))
                     {
                         lines.Add(product.Code);
                     }
 
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowSupplierCode) && !String.IsNullOrEmpty(product.SupplierCode))
+                    if (profile.HasReceiptSetting(ReceiptSettings.ProductSupplierCode) && !String.IsNullOrEmpty(product.SupplierCode))
                     {
                         lines.Add(product.SupplierCode);
                     }
 
-                    // The unit price is added to the first line only. If both TaxInclusive and
-                    // ShowPriceExcludingTax are set, two "@ price" parts are added one after the
+                    // The unit price is added to the first line only. If both ProductPrice and
+                    // ProductPriceExclTax are set, two "@ price" parts are added one after the
                     // other. If the name is hidden and there are no codes, lines is empty and no
                     // price is shown.
-                    if (profile.HasReceiptSetting(ReceiptSettings.TaxInclusive) && lines.Count > 0)
+                    if (profile.HasReceiptSetting(ReceiptSettings.ProductPrice) && lines.Count > 0)
                     {
                         lines[0] += " @ " + Finance.Format(item1.Price);				
                     }
 
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowPriceExcludingTax) && lines.Count > 0)
+                    if (profile.HasReceiptSetting(ReceiptSettings.ProductPriceExclTax) && lines.Count > 0)
                     {
                         lines[0] += " @ " + Finance.Format(item1.Price - Finance.GetTaxAfterInclusion(taxRate, item1.Price));
                     }
@@ -402,10 +402,10 @@ namespace ZenbeNia.Public.Logic.Receipt
                     {
                         switch (item1.DiscountType)
                         {
-                            case ProductDiscountType.Percentage:
+                            case ProductDiscountType.Percent:
                                 sb.Append("<i>&nbsp;" + item1.DiscountAmount.ToStringTrimTrailingZeros() + "% off </i>");
                                 break;
-                            case ProductDiscountType.Rand:
+                            case ProductDiscountType.Dollar:
                                 sb.Append("<i>&nbsp;" + Finance.Format(item1.DiscountAmount) + " off </i>");
                                 break;
                         }
@@ -420,7 +420,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                     {
                         sb.Append("<td class=\"bold right\">");
                     }
-                    if (profile.HasReceiptSetting(ReceiptSettings.TaxExclusive))
+                    if (profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax))
                     {
                         // The tax figure is worked out from the total with the flag set to false,
                         // and then taken away from the total with the flag set to true.
@@ -434,13 +434,13 @@ namespace ZenbeNia.Public.Logic.Receipt
 
                     sb.Append("</tr>");
 
-                    if (profile.HasReceiptSetting(ReceiptSettings.ShowItemOptions) && item1.SelectedOptions != null && item1.SelectedOptions.Length > 0)
+                    if (profile.HasReceiptSetting(ReceiptSettings.ItemOptionsAll) && item1.SelectedOptions != null && item1.SelectedOptions.Length > 0)
                     {
                         sb.Append("<tr class=\"item-options\"><td colspan=\"2\">");
-                        sb.AppendHtmlEncoded(String.Join(" / ", item1.SelectedOptions.Select(o => FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ShowOptionPrice)))));
+                        sb.AppendHtmlEncoded(String.Join(" / ", item1.SelectedOptions.Select(o => FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ItemOptionsShowPrice)))));
                         sb.Append("</td></tr>");
                     }
-                    else if (profile.HasReceiptSetting(ReceiptSettings.ShowAdditionalItemOptions) && item1.SelectedOptions != null)
+                    else if (profile.HasReceiptSetting(ReceiptSettings.ItemOptionsWithPrice) && item1.SelectedOptions != null)
                     {
                         // When the full options list is not shown, only options that add to the
                         // price are listed. This row prints only if at least one such option
@@ -449,15 +449,15 @@ namespace ZenbeNia.Public.Logic.Receipt
                         if (optionCount > 0)
                         {
                             sb.Append("<tr class=\"item-options\"><td colspan=\"2\">");
-                            sb.AppendHtmlEncoded(String.Join(" / ", item1.SelectedOptions.Where(o => o.AddToPrice > 0).Select(o => FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ShowOptionPrice)))));
+                            sb.AppendHtmlEncoded(String.Join(" / ", item1.SelectedOptions.Where(o => o.AddToPrice > 0).Select(o => FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ItemOptionsShowPrice)))));
                             sb.Append("</td></tr>");
                         }
                     }
 
                     // Item notes are shown only for standard products that are not complimentary
                     // for all customers.
-                    if (!String.IsNullOrEmpty(item1.Notes) && profile.HasReceiptSetting(ReceiptSettings.ShowItemNote)
-                        && !product.HasSetting(Product.ProductSettings.ComplimentaryForAllCustomers) && product.ProductType == ProductType.Standard)
+                    if (!String.IsNullOrEmpty(item1.Notes) && profile.HasReceiptSetting(ReceiptSettings.ItemNotes)
+                        && !product.HasSetting(Product.ProductSettings.NotesIsName) && product.ProductType == ProductType.Product)
                     {
                         sb.Append("<tr><td colspan=\"2\"><strong>");
                         sb.AppendHtmlEncoded(item1.Notes);
@@ -491,7 +491,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             }
 
             sb.Append("<tr><td class=\"bb\"  class=\"included-tax\">");
-            if (profile.HasReceiptSetting(ReceiptSettings.TaxExclusive))
+            if (profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax))
             {
                 sb.Append("Tax");
             }

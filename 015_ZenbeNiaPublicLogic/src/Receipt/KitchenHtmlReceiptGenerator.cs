@@ -7,7 +7,7 @@ using System.Text;
 
 namespace ZenbeNia.Public.Logic.Receipt
 {
-    public static class KitchenHtmlReceiptGenerator
+    public static partial class KitchenHtmlReceiptGenerator
     {
         public static void AppendHtmlEncodedParagraphUpper(this StringBuilder sb, string text, bool upper)
         {
@@ -58,13 +58,13 @@ namespace ZenbeNia.Public.Logic.Receipt
         private static void AppendCategorisedItems(StringBuilder sb, BusinessProfile profile, Product[] products, ProductOption2Item[] options, List<IGrouping<ProductCategory, SaleItem>> categorisedItems)
         {
             // Read once per ticket; every item line reads the same setting again for itself.
-            var kitchenTicketUpper = profile.HasKitchenTicketSetting(KitchenTicketSettings.UppercasePrinting);
+            var kitchenTicketUpper = profile.HasKitchenTicketSetting(KitchenTicketSettings.UpperCase);
             int categoryCount = 0;
             // A null grouping list is treated as empty, so the ticket simply has no items.
             foreach (var g in categorisedItems ?? [])
             {
                 categoryCount++;
-                if (!profile.HasKitchenTicketSetting(KitchenTicketSettings.HideCategories))
+                if (!profile.HasKitchenTicketSetting(KitchenTicketSettings.GroupByCategoryHideNames))
                 {
                     sb.Append("<p class='receipt center lm bold item-category-name'>");
                     // A null category key is printed as "Other" rather than failing on its name.
@@ -106,7 +106,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
         private static void KitchenPrintLineItem(StringBuilder sb, SaleItem item, BusinessProfile profile, Product[] products, ProductOption2Item[] options)
         {
-            var kitchenTicketUpper = profile.HasKitchenTicketSetting(KitchenTicketSettings.UppercasePrinting);
+            var kitchenTicketUpper = profile.HasKitchenTicketSetting(KitchenTicketSettings.UpperCase);
 
             var product = products.FirstOrDefault(p => p.Id == item.ProductId) ?? Product.DeletedProduct;
 
@@ -114,19 +114,19 @@ namespace ZenbeNia.Public.Logic.Receipt
             var name = !string.IsNullOrEmpty(product.KitchenName) ? product.KitchenName : product.Name ?? "DELETED";
             // For products with this setting, the item notes replace the printed name, and the
             // notes paragraph further down is then skipped so they are not printed twice.
-            if (product.HasSetting(Product.ProductSettings.OverrideKithenNameFromNotes) && !string.IsNullOrEmpty(item.Notes))
+            if (product.HasSetting(Product.ProductSettings.NotesIsName) && !string.IsNullOrEmpty(item.Notes))
                 name = item.Notes;
 
             sb.Append("<p class='receipt text-3x item-product-name'>");
 
             // A zero-priced title product prints its name only, with no quantity.
-            if (product.HasSetting(Product.ProductSettings.MenuTitleNoPrice) && item.Price == decimal.Zero)
+            if (product.HasSetting(Product.ProductSettings.KitchenOrderOnly) && item.Price == decimal.Zero)
             {
                 sb.AppendHtmlEncodedUpper(name, kitchenTicketUpper); //Title only For kitchen display
             }
             else
             {
-                if (profile.HasKitchenTicketSetting(KitchenTicketSettings.QuantiatyFirst))
+                if (profile.HasKitchenTicketSetting(KitchenTicketSettings.QuantityThenName))
                 {
                     // Quantity is written with trailing zeros trimmed, so 2.000 prints as 2; the
                     // markup here is literal and only the name is encoded.
@@ -146,7 +146,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             if (item.SelectedOptions != null && item.SelectedOptions.Length > 0)
             {
                 sb.Append("<p class='receipt text-2x item-product-options'>");
-                if (profile.HasKitchenTicketSetting(KitchenTicketSettings.PrintModifierAsLine))
+                if (profile.HasKitchenTicketSetting(KitchenTicketSettings.OptionsOnSingleLine))
                 {
                     // Four non-breaking spaces indent modifiers under the product name; plain
                     // spaces would collapse in HTML.
@@ -167,7 +167,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             if (item.SelectedOptions2 != null && item.SelectedOptions2.Length > 0)
             {
                 sb.Append("<p class='receipt text-2x item-product-options'>");
-                if (profile.HasKitchenTicketSetting(KitchenTicketSettings.PrintModifierAsLine))
+                if (profile.HasKitchenTicketSetting(KitchenTicketSettings.OptionsOnSingleLine))
                 {
                     sb.Append("&nbsp;&nbsp;&nbsp;&nbsp;");
                     // The second option set is resolved to text through the options catalogue,
@@ -186,7 +186,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 sb.Append("</p>");
             }
 
-            if (!string.IsNullOrEmpty(item.Notes) && profile.HasKitchenTicketSetting(KitchenTicketSettings.PrintSaleItemSpecialNotes) && !product.HasSetting(Product.ProductSettings.OverrideKithenNameFromNotes))
+            if (!string.IsNullOrEmpty(item.Notes) && profile.HasKitchenTicketSetting(KitchenTicketSettings.ItemNotes) && !product.HasSetting(Product.ProductSettings.NotesIsName))
             {
                 sb.Append("<p class='receipt text-2x text-italic item-notes'>");
                 sb.Append("&nbsp;&nbsp;&nbsp;&nbsp;");

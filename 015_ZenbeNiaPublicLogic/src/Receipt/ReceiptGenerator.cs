@@ -14,7 +14,7 @@ namespace ZenbeNia.Public.Logic.Receipt
     {
         public static string Html(BusinessProfile profile, Sale sale, ProductCategory[] productCategories, Product[] products, Customer customer, Staff staff, Store store, LocalDateTime saleTime, bool style = true, string logo = "", Payment refundPayment = null, bool customerBalancesCurrent = true, bool calculateLoyalty = false, SplitItem[] splitItems = null, PeopleSplitPayment peopleSplitPayments = null)
         {
-            return HtmlReceiptGenerator.Generate(profile, sale, productCategories, products, customer, store, staff, saleTime, style, logo, refundPayment, customerBalancesCurrent, calculateLoyalty, splitItems, peopleSplitPayments);
+            return Receipt.Html.HtmlReceiptGenerator.Generate(profile, sale, productCategories, products, customer, store, staff, saleTime, style, logo, refundPayment, customerBalancesCurrent, calculateLoyalty, splitItems, peopleSplitPayments);
         }
         public static string OrderNumberHtml(int orderNumber, bool style = true)
         {
@@ -29,12 +29,12 @@ namespace ZenbeNia.Public.Logic.Receipt
         {
             // Generate takes customer, store, staff in that order here, while Html above receives
             // staff before store and reorders them.
-            return HtmlReceiptGenerator.WrapHtmlReceipt(profile, HtmlReceiptGenerator.Generate(profile, sale, productCategories, products, customer, store, staff, currentTime, true, string.Empty, null, customerBalancesCurrent, calculateLoyalty, null, null));
+            return Receipt.Html.HtmlReceiptGenerator.WrapHtmlReceipt(profile, Receipt.Html.HtmlReceiptGenerator.Generate(profile, sale, productCategories, products, customer, store, staff, currentTime, true, string.Empty, null, customerBalancesCurrent, calculateLoyalty, null, null));
         }
 
         public static byte[] Custom(IPrinterDataBuilder customReceiptGenerator, BusinessProfile profile, Sale sale, ProductCategory[] productCategories, Product[] products, Customer customer, Store store, Staff staff, LocalDateTime saleTime, Payment refundPayment, SplitItem[] splitItems = null, PeopleSplitPayment peopleSplitPayments = null)
         {
-            return CustomReceiptGenerator.Generate(customReceiptGenerator, profile, sale, productCategories, products, customer, store, staff, saleTime, refundPayment, splitItems, peopleSplitPayments);
+            return Receipt.Custom.CustomReceiptGenerator.Generate(customReceiptGenerator, profile, sale, productCategories, products, customer, store, staff, saleTime, refundPayment, splitItems, peopleSplitPayments);
         }
 
         /// <summary>

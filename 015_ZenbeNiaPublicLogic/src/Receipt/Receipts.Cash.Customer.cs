@@ -19,23 +19,23 @@ namespace ZenbeNia.Public.Logic.Receipt
             decimal newBalance)
         {
             dataBuilder.BeginPrint();
-            dataBuilder.PrintLine(LineSpace.Small);
+            dataBuilder.PrintLine();
             dataBuilder.PrintCenter("Account Payment", TextSize.Normal);
             dataBuilder.PrintCenter(DateTime.Now.ToString(), TextSize.Normal);
-            dataBuilder.PrintLine(LineSpace.Small);
+            dataBuilder.PrintLine();
             dataBuilder.PrintCenter("Customer", TextSize.Normal);
             dataBuilder.PrintCenter(customer.GetFullName(), TextSize.Double);
-            dataBuilder.PrintLine(LineSpace.Small);
+            dataBuilder.PrintLine();
             dataBuilder.PrintCenter("Amount Received", TextSize.Normal);
             // The amount line is built by PaymentDisplay from the payment and the profile, so
             // labels follow the business's own payment names.
             dataBuilder.PrintCenter(PaymentDisplay.TotalTypeToString(payment, businessProfile), TextSize.Double);
-            dataBuilder.PrintLine(LineSpace.Tiny);
+            dataBuilder.PrintLine();
             dataBuilder.PrintCenter("New Balance", TextSize.Normal);
             // The balance goes through the customer-account format, not the plain money Format
             // used elsewhere.
             dataBuilder.PrintCenter(newBalance.FormatCustomerAccount(), TextSize.Normal);
-            dataBuilder.PrintLine(LineSpace.Single);
+            dataBuilder.PrintLine();
             dataBuilder.CutPaper();
 
             return dataBuilder.EndPrint();

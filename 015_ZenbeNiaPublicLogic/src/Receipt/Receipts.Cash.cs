@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 
 using ZenbeNia.Public.Model.CashDrawer;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 using ZenbeNia.Public.Logic.Receipt.Html;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Time;
@@ -47,7 +48,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             decimal startingBalance, string registerName, Staff staff)
         {
             customReceiptGenerator.BeginPrint();
-            customReceiptGenerator.PrintLine(LineSpace.Single);
+            customReceiptGenerator.PrintLine();
             customReceiptGenerator.PrintCenter("Open Register", TextSize.Normal);
             customReceiptGenerator.PrintCenter(registerName, TextSize.Normal);
             if (staff != null)
@@ -57,7 +58,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             customReceiptGenerator.PrintCenter("Float", TextSize.Normal);
             customReceiptGenerator.PrintCenter(startingBalance.Format(), TextSize.Double);
-            customReceiptGenerator.PrintLine(LineSpace.Single);
+            customReceiptGenerator.PrintLine();
             // Cutting happens before EndPrint so that the cut command is part of the returned
             // data.
             customReceiptGenerator.CutPaper();
@@ -104,7 +105,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             // movement the same way.
             string cashInOrOut = amount >= 0 || type == CashWidthDrawalType.BankDeposit ? "Out" : "In";
             customReceiptGenerator.BeginPrint();
-            customReceiptGenerator.PrintLine(LineSpace.Single);
+            customReceiptGenerator.PrintLine();
             customReceiptGenerator.PrintCenter(type.ToString() + " Cash " + cashInOrOut, TextSize.Normal);
             customReceiptGenerator.PrintCenter(registerName, TextSize.Normal);
             if (staff != null)
@@ -115,11 +116,11 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             if (!string.IsNullOrEmpty(notes))
             {
-                customReceiptGenerator.PrintLine(LineSpace.Tiny);
+                customReceiptGenerator.PrintLine();
                 customReceiptGenerator.PrintCenter("Notes: " + notes, TextSize.Normal);
             }
 
-            customReceiptGenerator.PrintLine(LineSpace.Single);
+            customReceiptGenerator.PrintLine();
             customReceiptGenerator.CutPaper();
             return customReceiptGenerator.EndPrint();
         }
@@ -141,7 +142,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             // Store is read only when this setting is on, so a null store is tolerated only when
             // it is off.
-            if (profile.HasSetting(BusinessSettings.CashdrawerShowStoreName))
+            if (profile.HasSetting(BusinessSettings.MultiStore))
                 HtmlReceiptHelpers.Center(sb, store.Name, "");
 
             HtmlReceiptHelpers.CenterLarge(sb, "Close Register", true);
@@ -178,8 +179,8 @@ namespace ZenbeNia.Public.Logic.Receipt
             if (HtmlReceiptHelpers.SplitTable(sb, HtmlReceiptHelpers.RemoveZeros(
                 new string[] { PaymentDisplay.TypeToString(PaymentType.Bank, profile), (closingBalance.BankSales ?? 0).Format() },
                 new string[] { PaymentDisplay.TypeToString(PaymentType.Centrapay, profile), (closingBalance.CentrapaySales ?? 0).Format() },
-                new string[] { PaymentDisplay.TypeToString(PaymentType.CustomerAccount, profile), closingBalance.CustomerAccountSales.Format() },
-                new string[] { PaymentDisplay.TypeToString(PaymentType.GiftCard, profile), (closingBalance.GiftCardSales ?? 0).Format() },
+                new string[] { PaymentDisplay.TypeToString(PaymentType.Account, profile), closingBalance.CustomerAccountSales.Format() },
+                new string[] { PaymentDisplay.TypeToString(PaymentType.GiftVoucher, profile), (closingBalance.GiftCardSales ?? 0).Format() },
                 new string[] { PaymentDisplay.TypeToString(PaymentType.Custom, profile), closingBalance.CustomSales.Format() },
                 new string[] { PaymentDisplay.TypeToString(PaymentType.Custom2, profile), closingBalance.Custom2Sales.Format() },
                 new string[] { PaymentDisplay.TypeToString(PaymentType.Custom3, profile), closingBalance.Custom3Sales.Format() },
@@ -246,15 +247,15 @@ namespace ZenbeNia.Public.Logic.Receipt
             BusinessProfile profile, Store store, Staff staff)
         {
             customReceiptGenerator.BeginPrint();
-            customReceiptGenerator.PrintLine(LineSpace.Small);
-            if (profile.HasSetting(BusinessSettings.CashdrawerShowStoreName))
+            customReceiptGenerator.PrintLine();
+            if (profile.HasSetting(BusinessSettings.MultiStore))
                 customReceiptGenerator.PrintCenter(store.Name, TextSize.Normal);
             customReceiptGenerator.PrintCenter("Close Register", TextSize.Normal);
             customReceiptGenerator.PrintCenter(closingBalance.PointName, TextSize.Normal);
             if (staff != null)
                 customReceiptGenerator.PrintCenter("By: " + staff.FullName, TextSize.Normal);
             customReceiptGenerator.PrintCenter(DateTime.Now.ToString(), TextSize.Normal);
-            customReceiptGenerator.PrintLine(LineSpace.Small);
+            customReceiptGenerator.PrintLine();
 
             customReceiptGenerator.PrintHorizontalRule();
 
@@ -267,7 +268,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             
             customReceiptGenerator.PrintHorizontalRule();
 
-            customReceiptGenerator.PrintLine(LineSpace.Small);
+            customReceiptGenerator.PrintLine();
 
             // Only a positive balance shows this section; zero or negative customer account sales
             // are left off.
@@ -293,7 +294,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             {
                 customReceiptGenerator.PrintHorizontalRule();
 
-                PrintSplitIf(customReceiptGenerator, PaymentDisplay.TypeToString(PaymentType.GiftCard, profile), closingBalance.GiftCardSales);
+                PrintSplitIf(customReceiptGenerator, PaymentDisplay.TypeToString(PaymentType.GiftVoucher, profile), closingBalance.GiftCardSales);
                 PrintSplitIf(customReceiptGenerator, PaymentDisplay.TypeToString(PaymentType.Bank, profile), closingBalance.BankSales);
                 PrintSplitIf(customReceiptGenerator, PaymentDisplay.TypeToString(PaymentType.Custom, profile), closingBalance.CustomSales);
                 PrintSplitIf(customReceiptGenerator, PaymentDisplay.TypeToString(PaymentType.Custom2, profile), closingBalance.Custom2Sales);
@@ -314,7 +315,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             customReceiptGenerator.PrintHorizontalRule();
 
-            customReceiptGenerator.PrintLine(LineSpace.Small);
+            customReceiptGenerator.PrintLine();
 
             var refunds = GetNonEftposCashRefunds(closingBalance.Refunds);
             if (refunds.Length > 0)
@@ -338,7 +339,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                 PrintSplit(customReceiptGenerator, "Total Sales (Less Refunds)", closingBalance.TotalSalesLessRefunds);
 
             customReceiptGenerator.PrintHorizontalRule();
-            customReceiptGenerator.PrintLine(LineSpace.Small);
+            customReceiptGenerator.PrintLine();
             customReceiptGenerator.PrintHorizontalRule();
 
             PrintSplit(customReceiptGenerator, "Float", closingBalance.StartCash);
@@ -360,13 +361,13 @@ namespace ZenbeNia.Public.Logic.Receipt
             }
 
             if (closingBalanceResult.RegisterZTapeReport != null && closingBalanceResult.RegisterZTapeReport.HasItems()) {
-                customReceiptGenerator.PrintLine(LineSpace.Small);
+                customReceiptGenerator.PrintLine();
                 ReportGenerator.Custom(customReceiptGenerator, closingBalanceResult.RegisterZTapeReport, profile, "Register Report");
                 customReceiptGenerator.PrintHorizontalRule();
             }
 
             if (closingBalanceResult.TodayZTapeReport != null && closingBalanceResult.TodayZTapeReport.HasItems()) {
-                customReceiptGenerator.PrintLine(LineSpace.Small);
+                customReceiptGenerator.PrintLine();
                 ReportGenerator.Custom(customReceiptGenerator, closingBalanceResult.TodayZTapeReport, profile, "Today's Report");
                 customReceiptGenerator.PrintHorizontalRule();
             }

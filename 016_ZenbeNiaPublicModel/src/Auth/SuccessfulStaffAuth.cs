@@ -1,6 +1,5 @@
 namespace ZenbeNia.Public.Model.Auth
 {
-    using Stores;
 
     /// <summary>
     /// Returned after staff sign in, with their access key and permissions.

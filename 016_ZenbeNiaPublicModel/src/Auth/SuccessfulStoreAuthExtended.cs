@@ -1,6 +1,5 @@
 namespace ZenbeNia.Public.Model.Auth
 {
-    using Stores;
 
     /// <summary>
     /// Returned after an extended store sign-in, naming both the store and the user.

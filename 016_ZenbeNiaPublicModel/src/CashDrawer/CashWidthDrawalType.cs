@@ -6,6 +6,7 @@ namespace ZenbeNia.Public.Model.CashDrawer
     public enum CashWidthDrawalType
     {
         Petty = 0,
-        Eftpos = 1
+        Eftpos = 1,
+        BankDeposit = 2
     }
 }

@@ -1,4 +1,3 @@
-using ZenbeNia.Public.Model.Stores;
 
 namespace ZenbeNia.Public.Model.Ecommerce
 {

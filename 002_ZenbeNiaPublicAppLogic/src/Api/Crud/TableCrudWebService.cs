@@ -1,7 +1,6 @@
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Meta;
 
 
 

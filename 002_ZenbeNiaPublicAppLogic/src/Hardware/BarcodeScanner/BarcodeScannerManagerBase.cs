@@ -1,6 +1,9 @@
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using System;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 

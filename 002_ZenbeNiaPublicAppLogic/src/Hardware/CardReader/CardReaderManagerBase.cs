@@ -1,6 +1,7 @@
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
+using System.Collections.Generic;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.CardReader;
 

@@ -14,7 +14,6 @@ using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model.CashDrawer;
 using ZenbeNia.Public.Model.Ecommerce;
 using ZenbeNia.Public.Model.Report;
-using ZenbeNia.Public.Model.StoreConfiguration;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.KitchenDisplay
 {

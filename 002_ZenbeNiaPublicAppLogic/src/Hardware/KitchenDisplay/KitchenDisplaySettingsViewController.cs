@@ -1,14 +1,8 @@
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
-using ZenbeNia.Public.AppLogic.Model.Documents;
-using ZenbeNia.Public.AppLogic.Naming;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.ViewController.Settings;
-using ZenbeNia.Public.Logic.Printing;
-using ZenbeNia.Public.Logic.Services;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Printing;
-using ZenbeNia.Public.Model.Printing.Documents;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.KitchenDisplay
 {

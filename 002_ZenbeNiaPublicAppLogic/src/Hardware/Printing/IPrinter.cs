@@ -9,6 +9,7 @@ using ZenbeNia.Public.Model.Ecommerce;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Settings.TokenPrinting;
 using ZenbeNia.Public.Model.Time;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.Printing
 {

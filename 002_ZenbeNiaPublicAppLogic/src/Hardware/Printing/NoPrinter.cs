@@ -5,9 +5,9 @@ using ZenbeNia.Public.AppLogic.ViewController.Settings;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.CashDrawer;
 using ZenbeNia.Public.Model.Ecommerce;
-using ZenbeNia.Public.Model.EziPayModel;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Time;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.Printing
 {

@@ -5,10 +5,10 @@ using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.CashDrawer;
 using ZenbeNia.Public.Model.Ecommerce;
-using ZenbeNia.Public.Model.EziPayModel;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Settings.TokenPrinting;
 using ZenbeNia.Public.Model.Time;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.Printing
 {

@@ -1,4 +1,3 @@
-using ZenbeNia.RemoteDisplay.CustomerDisplay;
 
 namespace ZenbeNia.Public.AppLogic.RemoteDisplay.Customer
 {

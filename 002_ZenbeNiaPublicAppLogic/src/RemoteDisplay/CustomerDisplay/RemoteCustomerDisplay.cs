@@ -6,16 +6,10 @@ using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Hardware.CustomerDisplay;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
-using ZenbeNia.Public.AppLogic.Sale.Model;
-using ZenbeNia.Public.AppLogic.Sale.Model.Products;
-using ZenbeNia.Public.AppLogic.Sale.Model.TransactionTypes;
-using ZenbeNia.Public.AppLogic.Sale.Model.Units;
-using ZenbeNia.Public.AppLogic.Sale.Model.Vouchers;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Sync;
 using ZenbeNia.Public.AppLogic.UserSession;
-using ZenbeNia.Public.Config;
 using ZenbeNia.Public.Model.Service;
 using ZenbeNia.RemoteDisplay.Logic.Broadcaster;
 

@@ -18,6 +18,7 @@ using ZenbeNia.Public.Model.Epay.Epay.Response;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Settings.TokenPrinting;
 using ZenbeNia.Public.Model.Time;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 
 namespace ZenbeNia.Public.AppLogic.RemoteDisplay.KitchenDisplay
 {

@@ -4,7 +4,6 @@ using ZenbeNia.Public.AppLogic.Sync;
 using ZenbeNia.Public.AppLogic.ViewModel;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.ProductGrid;
-using ZenbeNia.Public.Util.ExtensionMethod;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -9,7 +9,6 @@ using ZenbeNia.Public.AppLogic.TakeAway;
 using ZenbeNia.Public.AppLogic.View.Kiosk;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model.Service;
-using PrintHelpers = ZenbeNia.Public.AppLogic.Helpers.PrintHelpers;
 using ZenbeNia.Public.Model;
 using System;
 using System.Collections.Generic;

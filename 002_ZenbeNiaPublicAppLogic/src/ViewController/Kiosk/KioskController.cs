@@ -7,7 +7,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
     using Helpers;
     using Hardware;
     using Products;
-    using Settings;
+    using AppLogic.Settings;
     using SaleManager;
     using UserSession;
     using Public.Logic;

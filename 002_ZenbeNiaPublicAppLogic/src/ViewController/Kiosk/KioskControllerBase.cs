@@ -4,7 +4,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
     using Model.Settings.Model;
     using SaleManager;
     using Platform;
-    using Settings;
+    using AppLogic.Settings;
     using Helpers;
     using System.Linq;
 

@@ -5,7 +5,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
     using AppLogic.Kiosk;
     using Platform;
     using Helpers;
-    using Settings;
+    using AppLogic.Settings;
     using SaleManager;
     using Controls;
 

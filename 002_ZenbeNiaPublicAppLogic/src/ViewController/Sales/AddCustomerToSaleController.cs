@@ -30,7 +30,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         private readonly IStoreManager _storeManager;
         private readonly ISyncService _syncService;
         private readonly IUserSession _userSession;
-        private readonly Settings.IExtendedSettingsHelper _extendedSettings;
+        private readonly AppLogic.Settings.IExtendedSettingsHelper _extendedSettings;
 
         /// <summary>
         /// An empty filter makes the first load list customers without a search term.
@@ -46,7 +46,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             IStoreManager storeManager,
             ISyncService syncService, 
             IUserSession userSession, 
-            Settings.IExtendedSettingsHelper extendedSettings)
+            AppLogic.Settings.IExtendedSettingsHelper extendedSettings)
             : base(viewService, messageBox)
         {
             _saleManager = saleManager;

@@ -1,16 +1,13 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ZenbeNia.Public.AppLogic.Controls;
-using ZenbeNia.Public.AppLogic.Decorators;
 using ZenbeNia.Public.AppLogic.Hardware.CardReader;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Sync;
-using ZenbeNia.Public.AppLogic.View.Authentication;
 using ZenbeNia.Public.AppLogic.View.Sales;
 using ZenbeNia.Public.AppLogic.View.Sales.Refund;
-using ZenbeNia.Public.AppLogic.ViewController.Customer;
 using ZenbeNia.Public.AppLogic.ViewModel;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;

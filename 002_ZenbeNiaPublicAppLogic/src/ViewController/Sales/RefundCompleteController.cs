@@ -19,7 +19,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         private readonly ISaleManager _saleManager;
         private readonly ICashDrawerManager _cashDrawerManager;
         private readonly Printing.IPrinterManager _printerManager;
-        private readonly Settings.ISystemSettings _systemSettings;
+        private readonly AppLogic.Settings.ISystemSettings _systemSettings;
 
         public RefundCompleteController(
             ISaleManager saleManager,
@@ -27,7 +27,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             Platform.IMessageBox messageBox,
             ICashDrawerManager cashDrawerManager,
             Printing.IPrinterManager printerManager,
-            Settings.ISystemSettings systemSettings) : base(viewService, messageBox)
+            AppLogic.Settings.ISystemSettings systemSettings) : base(viewService, messageBox)
         {
             _saleManager = saleManager;
             _cashDrawerManager = cashDrawerManager;

@@ -1,8 +1,5 @@
 using ZenbeNia.Public.AppLogic.Controls;
-using ZenbeNia.Public.AppLogic.Controls.Lookup;
-using ZenbeNia.Public.AppLogic.Extensions;
 using ZenbeNia.Public.AppLogic.Platform;
-using ZenbeNia.Public.AppLogic.Remote.Action;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.View.Sales.Refund;

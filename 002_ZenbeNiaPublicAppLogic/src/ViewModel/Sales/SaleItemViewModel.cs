@@ -1,6 +1,7 @@
 using System.Linq;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Logic;
+using ZenbeNia.Public.Model.Service;
 
 namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
 {

@@ -24,11 +24,11 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
         {
             customReceiptGenerator.BeginPrint();
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowProfileName))
+            if (profile.HasReceiptSetting(ReceiptSettings.Name))
             {
-                // A store name is only used when the store has one and opts in with ShowName;
+                // A store name is only used when the store has one and opts in with ReceiptUseStoreName;
                 // otherwise the profile name is printed.
-                if (store != null && !string.IsNullOrWhiteSpace(store.Name) && store.HasSetting(StoreSettings.ShowName))
+                if (store != null && !string.IsNullOrWhiteSpace(store.Name) && store.HasSetting(StoreSettings.ReceiptUseStoreName))
                     customReceiptGenerator.PrintCenter(store.Name, TextSize.Double);
                 else
                     customReceiptGenerator.PrintCenter(profile.Name, TextSize.Double);
@@ -46,7 +46,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
             // only appears after a non-empty header block.
             var hasHeader = false;
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowAddress))
+            if (profile.HasReceiptSetting(ReceiptSettings.Address))
             {
                 // The store address takes priority; the profile address is only a fallback when
                 // the store has no usable address.
@@ -62,7 +62,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowPhone) &&
+            if (profile.HasReceiptSetting(ReceiptSettings.BusinessPhone) &&
                 !string.IsNullOrEmpty(profile.GetPhone(store)))
             {
                 customReceiptGenerator.PrintCenter("Phone: " + profile.GetPhone(store), TextSize.Normal);
@@ -96,17 +96,17 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
 
 
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowSubtitle))
+            if (profile.HasReceiptSetting(ReceiptSettings.SubTitle))
             {
                 customReceiptGenerator.Print(profile.ReceiptTextSettings.Subtitle, TextSize.Normal);
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowTaxInfo))
+            if (profile.HasReceiptSetting(ReceiptSettings.TaxInfo))
             {
                 customReceiptGenerator.Print(profile.ReceiptTextSettings.TaxInfo, TextSize.Normal);
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowSaleId))
+            if (profile.HasReceiptSetting(ReceiptSettings.SaleId))
             {
                 // The check passes if either id is set, but the printed value prefers RecallId
                 // over Id.
@@ -117,9 +117,9 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
 
             if (customer != null)
             {
-                if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerName) ||
-                    profile.HasReceiptSetting(ReceiptSettings.ShowCustomerDetails) ||
-                    profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress))
+                if (profile.HasReceiptSetting(ReceiptSettings.CustomerName) ||
+                    profile.HasReceiptSetting(ReceiptSettings.CustomerPhone) ||
+                    profile.HasReceiptSetting(ReceiptSettings.CustomerAddress))
                 {
                     AppendCustomerDetails(customer, profile, customReceiptGenerator);
                 }
@@ -131,7 +131,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
 
             customReceiptGenerator.PrintLine();
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowNotes))
+            if (profile.HasReceiptSetting(ReceiptSettings.Notes))
             {
                 if (!string.IsNullOrEmpty(sale.Notes))
                 {
@@ -144,7 +144,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
 
             customReceiptGenerator.PrintLine();
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowDate))
+            if (profile.HasReceiptSetting(ReceiptSettings.TimeAndDate))
             {
                 if (saleTime != null)
                 {
@@ -152,7 +152,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowSalesPerson))
+            if (profile.HasReceiptSetting(ReceiptSettings.SalesPerson))
             {
                 // The sales person line is also gated on saleTime being set, not only on the
                 // setting.
@@ -176,7 +176,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowFooter))
+            if (profile.HasReceiptSetting(ReceiptSettings.Footer))
             {
                 customReceiptGenerator.PrintCenter(profile.ReceiptTextSettings.Footer, TextSize.Normal);
             }
@@ -190,14 +190,14 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
 
         private static void AppendCustomerDetails(Customer customer, BusinessProfile profile, IPrinterDataBuilder sb)
         {
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerName))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerName))
             {
                 sb.Print(customer.GetFullName(), TextSize.Normal);
             }
 
             // A "Phone: " or "Mobile: " label is only added when both numbers are present, so the
             // two can be told apart; a single number prints bare.
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerDetails) &&
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerPhone) &&
                 !string.IsNullOrEmpty(customer.Phone))
             {
                 if (!string.IsNullOrEmpty(customer.Mobile))
@@ -210,7 +210,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerDetails) &&
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerPhone) &&
                 !string.IsNullOrEmpty(customer.Mobile))
             {
                 if (!string.IsNullOrEmpty(customer.Phone))
@@ -223,7 +223,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress) &&
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerAddress) &&
                 !string.IsNullOrEmpty(customer.Address))
             {
                 // The "Address:" label is only needed when a different shipping address follows
@@ -236,7 +236,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 sb.Print(customer.Address, TextSize.Normal);
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress) &&
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerAddress) &&
                 !string.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
             {
                 if (!string.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
@@ -322,26 +322,26 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
 
                 // Zero-priced items from products that allow or ask for a price are left off the
                 // receipt.
-                if (product.HasAnySetting(Product.ProductSettings.CanSetZeroPrice, 
-                    Product.ProductSettings.RequestPrice) && item.Price == 0)
+                if (product.HasAnySetting(Product.ProductSettings.AskForPrice, 
+                    Product.ProductSettings.KitchenOrderOnly) && item.Price == 0)
                 {
                     continue;
                 }
 
-                if (product.ProductType == ProductType.Menu && product.HasSetting2(ProductSettings2.HideFromReceipt))
+                if (product.ProductType == ProductType.CardSurcharge && product.HasSetting2(ProductSettings2.NotDisplaySurchargeOnReceipt))
                     continue;
 
                 var segments = new List<string>();
 
-                if (product.HasSetting(Product.ProductSettings.ByKilo))
+                if (product.HasSetting(Product.ProductSettings.SellInKg))
                 {
                     segments.Add(item.Quantity.ToStringTrimTrailingZerosV2() + "kg");
                 }
-                else if (product.HasSetting(Product.ProductSettings.ByLiter))
+                else if (product.HasSetting(Product.ProductSettings.SellInL))
                 {
                     segments.Add(item.Quantity.ToStringTrimTrailingZerosV2() + "L");
                 }
-                else if (product.HasSetting(Product.ProductSettings.ByHour))
+                else if (product.HasSetting(Product.ProductSettings.SellInHours))
                 {
                     segments.Add(item.Quantity.ToStringTrimTrailingZerosV2() + "hours");
                 }
@@ -350,17 +350,17 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                     segments.Add(item.Quantity.ToStringTrimTrailingZerosV2());
                 }
 
-                if (!profile.HasReceiptSetting(ReceiptSettings.HideProductName))
+                if (!profile.HasReceiptSetting(ReceiptSettings.NoProductName))
                 {
                     segments.Add(item.GetName(product));
                 }
 
-                if (profile.HasReceiptSetting(ReceiptSettings.IncludeUnitCostInclTax))
+                if (profile.HasReceiptSetting(ReceiptSettings.ProductPrice))
                 {
                     segments.Add("@ " + Finance.Format(item.Price));
                 }
 
-                else if (profile.HasReceiptSetting(ReceiptSettings.IncludeUnitCostExclTax))
+                else if (profile.HasReceiptSetting(ReceiptSettings.ProductPriceExclTax))
                 {
                     // The price is treated as tax-inclusive, so the tax included in it is
                     // subtracted to get the net unit price.
@@ -373,11 +373,11 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 {
                     switch (item.DiscountType)
                     {
-                        case ProductDiscountType.Percentage:
+                        case ProductDiscountType.Percent:
                             segments.Add(item.DiscountAmount.ToStringTrimTrailingZerosV2() + "% off");
                             break;
 
-                        case ProductDiscountType.Amount:
+                        case ProductDiscountType.Dollar:
                             segments.Add(Finance.Format(item.DiscountAmount) + " off");
                             break;
                     }
@@ -385,7 +385,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 
                 var totalAmount = Finance.Format(SaleCalculator.TotalAmount(item, false));
 
-                if (profile.HasReceiptSetting(ReceiptSettings.IncludeItemAmountExclTax))
+                if (profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax))
                 {
                     totalAmount = Finance.Format(SaleCalculator.TotalAmount(item, false) -
                                                      Finance.GetTaxAfterInclusion(tax,
@@ -396,31 +396,31 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
 
                 var extraLines = new List<string>();
 
-                if (profile.HasReceiptSetting(ReceiptSettings.ShowItemCode) && !string.IsNullOrEmpty(product.Code))
+                if (profile.HasReceiptSetting(ReceiptSettings.ProductCode) && !string.IsNullOrEmpty(product.Code))
                 {
                     extraLines.Add(product.Code);
                 }
 
-                if (profile.HasReceiptSetting(ReceiptSettings.ShowSupplierCode) &&
+                if (profile.HasReceiptSetting(ReceiptSettings.ProductSupplierCode) &&
                     !string.IsNullOrEmpty(product.SupplierCode))
                 {
                     extraLines.Add(product.SupplierCode);
                 }
 
-                // ShowItemOptionsOnBothReceipts lists every option; otherwise ShowItemOptions only
+                // ItemOptionsAll lists every option; otherwise ItemOptionsWithPrice only
                 // lists options that add to the price.
-                if (profile.HasReceiptSetting(ReceiptSettings.ShowItemOptionsOnBothReceipts) &&
+                if (profile.HasReceiptSetting(ReceiptSettings.ItemOptionsAll) &&
                     item.SelectedOptions != null && item.SelectedOptions.Length > 0)
                 {
                     extraLines.Add(String.Join(" / ",
-                        item.SelectedOptions.Select(o => o.FormatItemOption(profile.HasReceiptSetting(ReceiptSettings.IncludeOptionPriceInReceipt)))));
+                        item.SelectedOptions.Select(o => o.FormatItemOption(profile.HasReceiptSetting(ReceiptSettings.ItemOptionsShowPrice)))));
                 }
-                else if (profile.HasReceiptSetting(ReceiptSettings.ShowItemOptions) && item.SelectedOptions != null)
+                else if (profile.HasReceiptSetting(ReceiptSettings.ItemOptionsWithPrice) && item.SelectedOptions != null)
                 {
                     if (item.SelectedOptions.Any(o => o.AddToPrice > 0))
                     {
                         extraLines.Add(string.Join(" / ", item.SelectedOptions.Where(o => o.AddToPrice > 0)
-                            .Select(o => o.FormatItemOption(profile.HasReceiptSetting(ReceiptSettings.IncludeOptionPriceInReceipt)))));
+                            .Select(o => o.FormatItemOption(profile.HasReceiptSetting(ReceiptSettings.ItemOptionsShowPrice)))));
                     }
                 }
 
@@ -429,11 +429,11 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                     receipt.Print(extraLine, TextSize.Normal);
                 }
 
-                // Item notes are only printed for plain products (NotDefined type, no modifiers).
+                // Item notes are only printed for plain products (Product type, no modifiers).
                 if (!String.IsNullOrEmpty(item.Notes) && 
-                    profile.HasReceiptSetting(ReceiptSettings.ShowItemNotesOnBothReceipts) && 
-                    !product.HasSetting(Product.ProductSettings.UseModifiers) && 
-                    product.ProductType==ProductType.NotDefined)
+                    profile.HasReceiptSetting(ReceiptSettings.ItemNotes) && 
+                    !product.HasSetting(Product.ProductSettings.NotesIsName) && 
+                    product.ProductType==ProductType.Product)
                 {
                     receipt.Print(item.Notes, TextSize.Normal, TextWeight.Italic);
                 }

@@ -11,19 +11,6 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
     public static class HtmlReceiptGenerator
     {
         /// <summary>
-        /// Encoding runs first so the inserted &lt;br /&gt; tags are not escaped. "\r\n" is
-        /// replaced before "\n" so a Windows line break becomes one break, not two. Null or empty
-        /// text appends nothing.
-        /// </summary>
-        private static void AppendHtmlEncoded(this StringBuilder sb, string text)
-        {
-            if (string.IsNullOrEmpty(text)) return;
-            sb.Append(WebUtility.HtmlEncode(text)
-                .Replace("\r\n", "<br />")
-                .Replace("\n", "<br />"));
-        }
-
-        /// <summary>
         /// Builds a standalone order-number block, for example "Order #42" in extra-large centred
         /// text. Pass style false when the result is embedded in a page that already carries the
         /// receipt styles.
@@ -74,11 +61,11 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                 HtmlReceiptHelpers.CenterLarge(sb, "* REFUNDED SALE *", true);
                 HtmlReceiptHelpers.AppendHtmlNewLine(sb);
             }
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCompanyName))
+            if (profile.HasReceiptSetting(ReceiptSettings.Name))
             {
                 // The store name replaces the business name only when the store has a non-blank
                 // name and its own setting to include it. Otherwise the business name is used.
-                if (store != null && !string.IsNullOrWhiteSpace(store.Name) && store.HasSetting(StoreSettings.StoreReceiptIncludeName))
+                if (store != null && !string.IsNullOrWhiteSpace(store.Name) && store.HasSetting(StoreSettings.ReceiptUseStoreName))
                 {
                     HtmlReceiptHelpers.CenterLarge(sb, store.Name, false);
                 }
@@ -94,7 +81,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
             }
 
             // Display Address if Available and set to display
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowAddress))
+            if (profile.HasReceiptSetting(ReceiptSettings.Address))
             {
                 // With no store or the main store, the business address is used. A branch store
                 // prints its own address, and prints nothing when that address is empty, with no
@@ -108,7 +95,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                     HtmlReceiptHelpers.Center(sb, store.Address);
                 }
             }
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowPhoneNumber))
+            if (profile.HasReceiptSetting(ReceiptSettings.BusinessPhone))
             {
                 var phone = profile.Phone;
                 // A store phone number overrides the business one. When both are empty, no phone
@@ -143,27 +130,27 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                 HtmlReceiptHelpers.AppendHtmlNewLine(sb);
             }
             // Subtitle for receipt
-            if (profile.HasReceiptSetting(ReceiptSettings.ReceiptSubtitle))
+            if (profile.HasReceiptSetting(ReceiptSettings.SubTitle))
                 HtmlReceiptHelpers.Plain(sb, print.Subtitle);
 
             // Tax information (GST No.)
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowGSTNumber))
+            if (profile.HasReceiptSetting(ReceiptSettings.TaxInfo))
                 HtmlReceiptHelpers.Plain(sb, print.TaxInfo);
 
             // Sale ID
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowSaleNumber) && (sale.Id ?? sale.RecallId).HasValue)
+            if (profile.HasReceiptSetting(ReceiptSettings.SaleId) && (sale.Id ?? sale.RecallId).HasValue)
                 HtmlReceiptHelpers.Plain(sb, print.SaleId + (sale.RecallId ?? sale.Id));
 
             if (customer != null)
             {
                 // A heading rule is drawn only when at least one customer field is enabled. Each
                 // field is then checked again inside AppendCustomerDetails.
-                if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerName) || profile.HasReceiptSetting(ReceiptSettings.ShowCustomerPhone) || profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress))
+                if (profile.HasReceiptSetting(ReceiptSettings.CustomerName) || profile.HasReceiptSetting(ReceiptSettings.CustomerPhone) || profile.HasReceiptSetting(ReceiptSettings.CustomerAddress))
                     AppendCustomerDetails(customer, profile, sb);
             }
 
             // Notes
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowNotes) && !string.IsNullOrEmpty(sale.Notes))
+            if (profile.HasReceiptSetting(ReceiptSettings.Notes) && !string.IsNullOrEmpty(sale.Notes))
             {
                 HtmlReceiptHelpers.Hr(sb);
                 sb.Append("<p class='notes receipt'>");
@@ -176,11 +163,11 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
 
             // Balance
 
-            if (!profile.HasReceiptSetting(ReceiptSettings.ShowNoBalance))
+            if (!profile.HasReceiptSetting(ReceiptSettings.DisableChargeAccountBalance))
             {
                 if (customer != null)
                 {
-                    if (profile.HasSetting(BusinessSettings.UseChargeAccount))
+                    if (profile.HasSetting(BusinessSettings.CustomerChargeAccount))
                     {
                         // If the stored balance does not yet include this sale, the balance after
                         // the sale is computed instead. A positive balance is owed by the customer
@@ -200,7 +187,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
 
             // Loyalty is shown only when the customer's balances already include this sale, so the
             // printed balance matches the earned amount.
-            if (!profile.HasReceiptSetting(ReceiptSettings.ShowNoLoyalty) && customer != null && profile.LoyaltyEnabled && profile.LoyaltyRequired > 0 && customerBalancesCurrent)
+            if (!profile.HasReceiptSetting(ReceiptSettings.DisableLoyaltyBalance) && customer != null && profile.LoyaltyEnabled && profile.LoyaltyRequired > 0 && customerBalancesCurrent)
             {
                 var earned = SaleCalculator.LoyaltyEarned(profile, sale, products);
 
@@ -216,11 +203,11 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
             }
 
             // Date
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowDate) && saleTime != null)
+            if (profile.HasReceiptSetting(ReceiptSettings.TimeAndDate) && saleTime != null)
                 HtmlReceiptHelpers.Center(sb, saleTime.ToString(), "date-time");
 
             // Sales person
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowStaffName) && saleTime != null)
+            if (profile.HasReceiptSetting(ReceiptSettings.SalesPerson) && saleTime != null)
             {
 
                 // Without a staff member, the business name stands in. Only the text before the
@@ -239,7 +226,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
             }
 
             // Footer
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowFooter))
+            if (profile.HasReceiptSetting(ReceiptSettings.Footer))
             {
                 // A store footer overrides the business footer from the print settings.
                 if (store != null && !string.IsNullOrEmpty(store.ReceiptFooter))
@@ -259,14 +246,14 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
         {
             HtmlReceiptHelpers.Hr(sb);
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerName))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerName))
             {
                 if (!string.IsNullOrEmpty(customer.Company))
                     HtmlReceiptHelpers.Plain(sb, customer.Company);
                 HtmlReceiptHelpers.Plain(sb, customer.GetFullName());
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerPhone))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerPhone))
             {
                 if (!string.IsNullOrEmpty(customer.Phone))
                 {
@@ -283,7 +270,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerPhone))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerPhone))
             {
                 if (!string.IsNullOrEmpty(customer.Mobile))
                 {
@@ -298,7 +285,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                 }
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress) && !string.IsNullOrEmpty(customer.Address))
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerAddress) && !string.IsNullOrEmpty(customer.Address))
             {
                 sb.Append("<p class='receipt'>");
 
@@ -312,7 +299,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                 sb.Append("</p>");
             }
 
-            if (profile.HasReceiptSetting(ReceiptSettings.ShowCustomerAddress) && !string.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
+            if (profile.HasReceiptSetting(ReceiptSettings.CustomerAddress) && !string.IsNullOrEmpty(customer.AddressShipping) && customer.AddressShipping != customer.Address)
             {
                 sb.Append("<p class='receipt'>");
 
@@ -363,14 +350,14 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                 // the business tax.
                 var tax = productCategory?.CustomTax ?? product.CustomTax ?? profile.Tax;
 
-                var thisItemIsCompletelyRefunded = item.GetSetting(SaleItemSettings.CompletelyRefunded);
+                var thisItemIsCompletelyRefunded = item.GetSetting(SaleItemSettings.Refunded);
 
                 // Department and printer-notes department products are hidden unless they carry a
                 // price.
-                if (!product.HasAnySetting(Product.ProductSettings.ProductIsDepartment, Product.ProductSettings.PrinterNotesDepartment) || item.Price != 0)
+                if (!product.HasAnySetting(Product.ProductSettings.AskForPrice, Product.ProductSettings.KitchenOrderOnly) || item.Price != 0)
                 {
-                    // Weight-and-price products of type QuantityCalculated2 get no line at all.
-                    if (product.ProductType != ProductType.QuantityCalculated2 || !product.HasSetting2(ProductSettings2.ProductIsWeightAndPriceProduct))
+                    // Card surcharges marked not to show on the receipt get no line at all.
+                    if (product.ProductType != ProductType.CardSurcharge || !product.HasSetting2(ProductSettings2.NotDisplaySurchargeOnReceipt))
                     {
                         sb.Append("<tr>");
 
@@ -378,39 +365,39 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                         sb.Append(thisItemIsCompletelyRefunded ? "<td class=\"strike\">" : "<td>");
                         sb.Append("<strong>");
                         sb.AppendHtmlEncoded(item.Quantity.ToStringTrimTrailingZerosV2());
-                        if (product.HasSetting(Product.ProductSettings.ProductIsWeighted))
+                        if (product.HasSetting(Product.ProductSettings.SellInKg))
                             sb.Append("kg");
-                        else if (product.HasSetting(Product.ProductSettings.TypeIsLiquid))
+                        else if (product.HasSetting(Product.ProductSettings.SellInL))
                             sb.Append("L");
-                        else if (product.HasSetting(Product.ProductSettings.ProductIsHourly))
+                        else if (product.HasSetting(Product.ProductSettings.SellInHours))
                             sb.Append("hours");
 
                         sb.Append("</strong> ");
 
                         var names = new List<string>();
-                        if (!profile.HasReceiptSetting(ReceiptSettings.ShowNoItemNames))
+                        if (!profile.HasReceiptSetting(ReceiptSettings.NoProductName))
                         {
                             names.Add(item.GetName(product));
                         }
 
-                        if (profile.HasReceiptSetting(ReceiptSettings.ShowItemProductCode))
+                        if (profile.HasReceiptSetting(ReceiptSettings.ProductCode))
                         {
                             if (!string.IsNullOrEmpty(product.Code)) names.Add(product.Code);
                         }
 
-                        if (profile.HasReceiptSetting(ReceiptSettings.ShowItemProductSupplierCode))
+                        if (profile.HasReceiptSetting(ReceiptSettings.ProductSupplierCode))
                         {
                             if (!string.IsNullOrEmpty(product.SupplierCode)) names.Add(product.SupplierCode);
                         }
 
                         // Both price settings can be on together. In that case the first name gets
                         // two " @ " suffixes.
-                        if (profile.HasReceiptSetting(ReceiptSettings.ShowTotalPricePlusTax) && names.Count > 0)
+                        if (profile.HasReceiptSetting(ReceiptSettings.ProductPrice) && names.Count > 0)
                         {
                             names[0] += " @ " + Finance.Format(item.Price);
                         }
 
-                        if (profile.HasReceiptSetting(ReceiptSettings.ShowTotalPriceExTax) && names.Count > 0)
+                        if (profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax) && names.Count > 0)
                         {
                             names[0] += " @ " + Finance.Format(item.Price - Finance.GetTaxAfterInclusion(tax, item.Price));
                         }
@@ -426,7 +413,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                                 case ProductDiscountType.Percent:
                                     sb.Append($"<i>&nbsp;{item.DiscountAmount.ToStringTrimTrailingZeros()}% off </i>");
                                     break;
-                                case ProductDiscountType.Value:
+                                case ProductDiscountType.Dollar:
                                     sb.Append($"<i>&nbsp;{Finance.Format(item.DiscountAmount)} off </i>");
                                     break;
                                 default:
@@ -439,7 +426,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                         // With ex-tax pricing, the displayed line total comes from
                         // TotalAmount(item, true), but the tax removed is computed on
                         // TotalAmount(item, false).
-                        sb.Append(profile.HasReceiptSetting(ReceiptSettings.PriceExTax) ?
+                        sb.Append(profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax) ?
                             Finance.Format(SaleCalculator.TotalAmount(item, true) - Finance.GetTaxAfterInclusion(tax, SaleCalculator.TotalAmount(item, false)))
                              : Finance.Format(SaleCalculator.TotalAmount(item, true)));
                         sb.Append("</td>");
@@ -447,25 +434,25 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
 
                         // The first setting lists every selected option. The second is used only
                         // when the first is off, and lists only options that add to the price.
-                        if (profile.HasReceiptSetting(ReceiptSettings.ShowItemProductOptions) && item.SelectedOptions?.Length > 0)
+                        if (profile.HasReceiptSetting(ReceiptSettings.ItemOptionsAll) && item.SelectedOptions?.Length > 0)
                         {
                             sb.Append("<tr class=\"item-options\"><td colspan=\"2\">");
-                            sb.AppendHtmlEncoded(string.Join(" / ", item.SelectedOptions.Select(o => FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ShowPriceWithProductOptions)))));
+                            sb.AppendHtmlEncoded(string.Join(" / ", item.SelectedOptions.Select(o => FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ItemOptionsShowPrice)))));
                             sb.Append("</td></tr>");
                         }
-                        else if (profile.HasReceiptSetting(ReceiptSettings.ShowItemProductOptionsWithPrice) && item.SelectedOptions != null)
+                        else if (profile.HasReceiptSetting(ReceiptSettings.ItemOptionsWithPrice) && item.SelectedOptions != null)
                         {
                             if (item.SelectedOptions.Count(o => o.AddToPrice > 0) > 0)
                             {
                                 sb.Append("<tr class=\"item-options\"><td colspan=\"2\">");
 
-                                sb.AppendHtmlEncoded(string.Join(" / ", item.SelectedOptions.Where(o => o.AddToPrice > 0).Select(o => FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ShowPriceWithProductOptions)))));
+                                sb.AppendHtmlEncoded(string.Join(" / ", item.SelectedOptions.Where(o => o.AddToPrice > 0).Select(o => FormatItemOption(o, profile.HasReceiptSetting(ReceiptSettings.ItemOptionsShowPrice)))));
                                 sb.Append("</td></tr>");
                             }
                         }
 
                         // Display notes
-                        if (!string.IsNullOrEmpty(item.Notes) && profile.HasReceiptSetting(ReceiptSettings.ShowItemNotes) && !product.HasSetting(Product.ProductSettings.ShowPrinterNotes) && product.ProductType == ProductType.None)
+                        if (!string.IsNullOrEmpty(item.Notes) && profile.HasReceiptSetting(ReceiptSettings.ItemNotes) && !product.HasSetting(Product.ProductSettings.NotesIsName) && product.ProductType == ProductType.Product)
                         {
                             sb.Append("<tr><td colspan=\"2\"><strong>");
                             sb.AppendHtmlEncoded(item.Notes);
@@ -508,7 +495,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                 }
             }
             sb.Append("<tr><td class=\"bb\"  class=\"included-tax\">");
-            sb.Append(profile.HasReceiptSetting(ReceiptSettings.PriceExTax) ? "Tax" : "Included Tax");
+            sb.Append(profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax) ? "Tax" : "Included Tax");
             sb.Append("</td>");
             sb.Append("<td style=\"text-align:right\" class=\"bb\">");
             // Tax is computed over the whole sale with the same category, product and business
@@ -570,7 +557,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
             sb.Append("</div>");
         }
 
-        public static string FormatItemOption(ProductOption o, bool showPrice)
+        public static string FormatItemOption(this ProductOption o, bool showPrice)
         {
             // Options that add nothing to the price show only their name, even when prices are
             // requested.

@@ -150,7 +150,7 @@ td.bb {
         /// specificity overrides it. A null settings object or empty CustomCss adds only the base
         /// block.
         /// </summary>
-        public static void AppendStyle(this StringBuilder sb, Model.ReceiptTextSettings ts)
+        public static void AppendStyle(this StringBuilder sb, Model.ReceiptTextSettings ts = null)
         {
             sb.AppendLine("<style>");
             sb.AppendLine(Style);
@@ -284,7 +284,7 @@ td.bb {
         /// Drops rows whose last cell equals the formatted zero amount. The comparison is on
         /// strings, so it depends on Finance.Format producing the same text for every zero value.
         /// </summary>
-        internal static string[][] RemoveZeros(this string[][] data)
+        internal static string[][] RemoveZeros(params string[][] data)
         {
             // Last() throws on an empty row, so every row must have at least one cell.
             return data.Where(d => d.Last() != Finance.Format(0m)).ToArray();
@@ -294,7 +294,7 @@ td.bb {
         /// Writes a full-width table in which the last cell of each row is right-aligned, so
         /// amounts line up. Returns false and writes nothing when there are no rows.
         /// </summary>
-        internal static bool SplitTable(this StringBuilder sb, string[][] data)
+        internal static bool SplitTable(this StringBuilder sb, params string[][] data)
         {
 
             if (data.Length == 0) return false;

@@ -52,6 +52,7 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic
                 }
                 catch (Exception) 
                 {
+                    Message = null;
                 }
                 finally
                 {

@@ -21,6 +21,7 @@ using ZenbeNia.Public.Model.Ecommerce;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Settings;
 using ZenbeNia.Public.Model.Time;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.Printing.EscPosPrinter
 {

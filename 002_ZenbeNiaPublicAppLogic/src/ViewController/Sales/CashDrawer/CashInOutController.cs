@@ -13,6 +13,8 @@ using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.CashDrawer;
+using CashWithdrawal = ZenbeNia.Public.Model.CashDrawer.CashWithdrawal;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 
 #nullable enable
 

@@ -7,7 +7,6 @@ using ZenbeNia.Public.AppLogic.Hardware.CardReader;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
-using ZenbeNia.Public.AppLogic.StatusManager;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.ThirdParty;
 using ZenbeNia.Public.Logic;

@@ -1,5 +1,3 @@
-using ZenbeNia.Public.AppLogic.ExchangeRates;
-using ZenbeNia.Public.AppLogic.Formatters;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.View.Sales.Refund;

@@ -7,20 +7,16 @@ using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.Payments.Centrapay.Payment;
 using ZenbeNia.Public.AppLogic.Platform;
-using ZenbeNia.Public.AppLogic.Rest;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Sync;
 using ZenbeNia.Public.AppLogic.ThirdParty;
 using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.AppLogic.View.Sales.Refund;
-using ZenbeNia.Public.AppLogic.ViewController.SaleItemManagement;
 using ZenbeNia.Public.AppLogic.ViewModel;
 using ZenbeNia.Public.Logic;
-using ZenbeNia.Public.Logic.Utility;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Account;
-using ZenbeNia.Public.Model.Product;
+using static ZenbeNia.Public.Model.Product;
 using ZenbeNia.Public.Model.Service;
 
 namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund

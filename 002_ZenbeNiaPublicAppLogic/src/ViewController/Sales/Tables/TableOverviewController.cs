@@ -110,7 +110,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
 
       // A client role fetches once and never polls; other roles poll every ten seconds until the
       // view unloads.
-      if (MasterManagerX.Role == ClientRole.Client)
+      if (MasterManagerX.Role == MasterXRole.Client)
       {
         // Not awaited, so ViewLoaded returns before the first fetch completes.
         OnTimerElapsed();

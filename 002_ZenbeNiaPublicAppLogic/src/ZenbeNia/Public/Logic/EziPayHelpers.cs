@@ -6,12 +6,13 @@ using System.Xml;
 using System.Net;
 using ZenbeNia.Public.Model.Epay.EziPay;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Epay.EziPay.Response;
+using ZenbeNia.Public.Model.Epay.Response;
 using ZenbeNia.Public.AppLogic.Logging;
 using System.Xml.Schema;
 using System.Text.RegularExpressions;
 using ZenbeNia.Public.Model.Epay.Epay;
 using System.Security.Cryptography;
+using ZenbeNia.Public.Model.Epay.EziPay.Config;
 
 namespace ZenbeNia.Public.Logic
 {

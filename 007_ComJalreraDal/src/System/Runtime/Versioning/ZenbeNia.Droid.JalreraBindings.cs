@@ -507,17 +507,12 @@ namespace Com.Jalrera.Dal
 	///   com/jalrera/dal/IBase
 	/// </java-name>
 	[global::Android.Runtime.Register ("com/jalrera/dal/IBase", DoNotGenerateAcw=true)]
-	internal class IBaseInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.IBase {
-		IntPtr class_ref;
+	internal partial class IBaseInvoker : global::Java.Lang.Object, global::Com.Jalrera.Dal.IBase {
 
 		/// <summary>
 		/// This is bound to the invoker type, so wrapped IBase handles resolve to this class.
 		/// </summary>
 		static readonly JniPeerMembers _members =  new XAPeerMembers ("com/jalrera/dal/IBase", typeof (IBaseInvoker));
-
-		static IntPtr java_class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
 
 		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -541,16 +536,6 @@ namespace Com.Jalrera.Dal
 		public static IBase GetObject (nint handle, global::Android.Runtime.JniHandleOwnership transfer)
 			=> global::Java.Lang.Object.GetObject<IBase> (handle, transfer)!;
 
-		static IntPtr Validate (IntPtr handle)
-		{
-			// A handle whose object does not implement com.jalrera.dal.IBase is rejected before the
-			// base constructor stores it. The exception names both types.
-			if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
-				throw new global::System.InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
-						global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle), "com.jalrera.dal.IBase"));
-			return handle;
-		}
-
 		protected override void Dispose (bool disposing)
 		{
 			// The global class reference is released exactly once. It is then zeroed, so a second
@@ -571,8 +556,6 @@ namespace Com.Jalrera.Dal
 			this.class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (local_ref);
 			global::Android.Runtime.JNIEnv.DeleteLocalRef (local_ref);
 		}
-
-		static Delegate cb_getBaseExInfo;
 #pragma warning disable 0169
 		static Delegate GetGetBaseExInfoHandler ()
 		{
@@ -587,22 +570,6 @@ namespace Com.Jalrera.Dal
 			return global::Android.Runtime.JNIEnv.ToLocalJniHandle (__this.BaseExInfo);
 		}
 #pragma warning restore 0169
-
-		IntPtr id_getBaseExInfo;
-		public global::Com.Jalrera.Dal.Entity.BaseExInfo BaseExInfo {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.jalrera.dal']/interface[@name='IBase']/method[@name='getBaseExInfo' and count(parameter)=0]"
-			get {
-				// The method ID is looked up once per wrapper instance on its own class and reused
-				// on later calls. A zero ID means it has not been looked up yet.
-				if (id_getBaseExInfo == IntPtr.Zero)
-					id_getBaseExInfo = JNIEnv.GetMethodID (class_ref, "getBaseExInfo", "()Lcom/jalrera/dal/entity/BaseExInfo;");
-				// The returned local reference is handed to the wrapper, which becomes responsible
-				// for releasing it.
-				return global::Java.Lang.Object.GetObject<global::Com.Jalrera.Dal.Entity.BaseExInfo> (JNIEnv.CallObjectMethod (Handle, id_getBaseExInfo), JniHandleOwnership.TransferLocalRef)!;
-			}
-		}
-
-		static Delegate cb_baseReboot;
 #pragma warning disable 0169
 		static Delegate GetBaseRebootHandler ()
 		{
@@ -619,15 +586,6 @@ namespace Com.Jalrera.Dal
 #pragma warning restore 0169
 
 		IntPtr id_baseReboot;
-		public void BaseReboot ()
-		{
-			if (id_baseReboot == IntPtr.Zero)
-				id_baseReboot = JNIEnv.GetMethodID (class_ref, "baseReboot", "()V");
-			// Calls the reboot method on the concrete Java object through the cached method ID.
-			JNIEnv.CallVoidMethod (Handle, id_baseReboot);
-		}
-
-		static Delegate cb_updateBaseFirmware_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetUpdateBaseFirmware_Ljava_lang_String_Handler ()
 		{
@@ -646,18 +604,6 @@ namespace Com.Jalrera.Dal
 #pragma warning restore 0169
 
 		IntPtr id_updateBaseFirmware_Ljava_lang_String_;
-		public unsafe void UpdateBaseFirmware (string? p0)
-		{
-			if (id_updateBaseFirmware_Ljava_lang_String_ == IntPtr.Zero)
-				id_updateBaseFirmware_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "updateBaseFirmware", "(Ljava/lang/String;)V");
-			// The firmware argument is converted to a Java string local reference, passed as the
-			// only argument, and deleted after the call returns.
-			IntPtr native_p0 = JNIEnv.NewString (p0);
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_p0);
-			JNIEnv.CallVoidMethod (Handle, id_updateBaseFirmware_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_p0);
-		}
 
 	}
 }

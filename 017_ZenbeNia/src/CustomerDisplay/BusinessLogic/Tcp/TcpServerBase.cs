@@ -17,7 +17,7 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic.Tcp
         private TcpListener _listener;
         private CancellationTokenSource _cancellation;
 
-        public abstract void OnNewConnection(TcpClient client);
+        public abstract void OnNewConnection(TcpClient client, CancellationToken cancellationToken);
 
         public void Start()
         {
@@ -58,7 +58,7 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic.Tcp
             {
                 try
                 {
-                    OnNewConnection(await _listener.AcceptTcpClientAsync().WithCancellation(_cancellation.Token));
+                    OnNewConnection(await _listener.AcceptTcpClientAsync().WithCancellation(_cancellation.Token), _cancellation.Token);
                 }
                 catch (OperationCanceledException)
                 {

@@ -23,14 +23,14 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic.Tcp
             _messageMap = messageMap;
         }
 
-        public void Start()
+        public void Start(CancellationToken cancellationToken)
         {
             if (_readCancelToken != null)
             {
                 throw new InvalidOperationException("Already started");
             }
 
-            _readCancelToken = new CancellationTokenSource();
+            _readCancelToken = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
 
             Task.Run(StreamReadThread);
         }

@@ -18,6 +18,8 @@ namespace ZenbeNia.RemoteDisplay.Logic.Broadcaster
     public abstract class RemoteDisplayBroadcaster
     {
         internal const string BoardcastIpAddress = "238.212.223.51";
+        // Where the announcements go; the display app or a test may point it elsewhere.
+        public static string BroadcastAddress { get; set; } = "255.255.255.255";
         private readonly int _port;
         private readonly string _clientType;
         private readonly Guid _deviceId;
@@ -37,13 +39,13 @@ namespace ZenbeNia.RemoteDisplay.Logic.Broadcaster
                 {
                     using (var client = new UdpClient())
                     {
-                        client.Client.Bind(new IPEndPoint(IPAddress.Any, _port));
+                        client.Client.Bind(new IPEndPoint(IPAddress.Any, 0));
                         while (true)
                         {
                             try
                             {
                                 var data = Encoding.UTF8.GetBytes($"{_clientType} {_deviceId}\r\n");
-                                client.Send(data, data.Length, "255.255.255.255", _port);
+                                client.Send(data, data.Length, BroadcastAddress, _port);
                                 Task.Delay(1000).Wait();
                             }
                             catch (Exception)

@@ -19,6 +19,7 @@ using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Service;
 using PaymentMethodEnum = ZenbeNia.Public.Model.PaymentMethods;
+using IPaymentView = ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess.IPaymentView;
 
 namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMethod
 {

@@ -10,6 +10,7 @@ using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
+using IPaymentView = ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess.IPaymentView;
 
 namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMethod
 {

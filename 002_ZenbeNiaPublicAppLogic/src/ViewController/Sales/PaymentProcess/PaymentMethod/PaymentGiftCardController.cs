@@ -15,6 +15,7 @@ using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using Newtonsoft.Json;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
+using IPaymentView = ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess.IPaymentView;
 
 namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMethod
 {

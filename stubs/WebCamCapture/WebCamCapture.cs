@@ -1,0 +1,32 @@
+// Stands in for the WebCam_Capture library (WebCamCapture, WebcamEventArgs): a device. This
+// plain stand-in has no camera behind it, so Start opens nothing and no frame is ever captured.
+using System;
+using System.Drawing;
+
+namespace WebCam_Capture
+{
+    public class WebcamEventArgs : EventArgs
+    {
+        public Image WebCamImage { get; set; }
+        public ulong FrameNumber { get; set; }
+    }
+
+    public delegate void WebCamEventHandler(object source, WebcamEventArgs e);
+
+    public class WebCamCapture
+    {
+        public ulong FrameNumber { get; set; }
+        public int TimeToCapture_milliseconds { get; set; }
+        public bool Running { get; private set; }
+
+        public event WebCamEventHandler ImageCaptured;
+
+        public void Start(ulong frameNumber)
+        {
+            FrameNumber = frameNumber;
+            Running = true;
+        }
+
+        public void Stop() => Running = false;
+    }
+}
