@@ -13,7 +13,7 @@ namespace Com.Cydarex.Retail.Library.Api {
 
 		// Receives the failure value as a plain Java object because T is erased at runtime. Cast
 		// or wrap it before use.
-		[Register ("invoke", "(Ljava/lang/Object;)V", "GetInvoke_Ljava_lang_Object_Handler:Com.Cydarex.Retail.Library.Api.IFailureInvoker, ZenbeNia.Droid.BrasaVan")]
+		[Register ("invoke", "(Ljava/lang/Object;)V", "GetInvoke_Ljava_lang_Object_Handler:Com.Cydarex.Retail.Library.Api.IFailureInvoker, ZenbeNia.Droid.WelnolioBinding")]
 		void Invoke (global::Java.Lang.Object? result);
 
 	}

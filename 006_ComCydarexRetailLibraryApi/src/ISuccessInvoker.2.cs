@@ -13,7 +13,7 @@ namespace Com.Cydarex.Retail.Library.Api {
 
 		// Receives the success value as a plain Java object because T is erased at runtime. Check
 		// its type before casting.
-		[Register ("invoke", "(Ljava/lang/Object;)V", "GetInvoke_Ljava_lang_Object_Handler:Com.Cydarex.Retail.Library.Api.ISuccessInvoker, ZenbeNia.Droid.BrasaVan")]
+		[Register ("invoke", "(Ljava/lang/Object;)V", "GetInvoke_Ljava_lang_Object_Handler:Com.Cydarex.Retail.Library.Api.ISuccessInvoker, ZenbeNia.Droid.WelnolioBinding")]
 		void Invoke (global::Java.Lang.Object? result);
 
 	}

@@ -14,7 +14,7 @@ namespace Com.Cydarex.Retail.Library.Api {
 		/// The connector string names the invoker type and assembly that route Java calls here.
 		/// Renaming either breaks dispatch.
 		/// </summary>
-		[Register ("invoke", "()V", "GetInvokeHandler:Com.Cydarex.Retail.Library.Api.ISuccessWithoutResultInvoker, ZenbeNia.Droid.BrasaVan")]
+		[Register ("invoke", "()V", "GetInvokeHandler:Com.Cydarex.Retail.Library.Api.ISuccessWithoutResultInvoker, ZenbeNia.Droid.WelnolioBinding")]
 		void Invoke ();
 
 	}

@@ -8,7 +8,7 @@ namespace ZenbeNia.Public.Logic
 	{
 		public static IEnumerable<Product> ExcludeNonCommerce(this IEnumerable<Product> products)
 		{
-			return products.Where(p => !p.HasSetting(Product.ProductSettings.ShippingMethod) && !p.HasSetting(Product.ProductSettings.PaymentSurcharge));
+			return products.Where(p => !p.HasSetting2(ProductSettings2.ExcludeFromOnlineStoreAndApiSales) && !p.HasSetting2(ProductSettings2.ShowOnlyInCustomerPortal));
 		}
 
 		public static T[] AddToArray<T>(T[] items, T item)

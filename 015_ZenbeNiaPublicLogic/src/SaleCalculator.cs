@@ -280,7 +280,7 @@ namespace ZenbeNia.Public.Logic
 		    if (product == null) return i.Quantity;
 		    // Shipping, surcharge and donation lines add nothing to the item count.
 		    if (product.HasSetting(Product.ProductSettings.ShippingMethod) || product.HasSetting(Product.ProductSettings.PaymentSurcharge) ||
-		        product.HasSetting2(ProductSettings2.NonRevenue)) return 0;
+		        product.HasSetting2(ProductSettings2.IsDonationProduct)) return 0;
 		    
 		    // Each giftcard is 1 so it will mark on the ticket as 1
 		    if (product.HasSetting(Product.ProductSettings.GiftVoucher)) return 1;
@@ -577,9 +577,9 @@ namespace ZenbeNia.Public.Logic
 			    return 0;
 		    }
 		    
-		    // The IsAnyXForYDiscount flag is masked off so an overridden price still takes the
+		    // The PriceOverriden flag is masked off so an overridden price still takes the
 		    // discount branch of its base type.
-		    var mask = type & ~ProductDiscountType.IsAnyXForYDiscount;
+		    var mask = type & ~ProductDiscountType.PriceOverridden;
 		    switch (mask)
 		    {
 			    //percent

@@ -171,9 +171,9 @@ namespace ZenbeNia.Public.Logic
         public static bool ShowNotes(Product product, SaleItem item)
         {
             return (!string.IsNullOrEmpty(item.Notes)) && (!NotesIsName(product, item))
-                   && (!product.HasSetting(Product.ProductSettings.KitchenOrderOnly))
-                   && (product.ProductType != ProductType.Epay) && (product.ProductType != ProductType.EpayEpay)
-                   && (product.ProductType != ProductType.CardSurcharge);
+                   && (!product.HasSetting2(ProductSettings2.NotesUsageAsMessage))
+                   && (product.ProductType != ProductType.SoftkeyHistory) && (product.ProductType != ProductType.OrderEntryKeyboard)
+                   && (product.ProductType != ProductType.PaymentSectionTab);
         }
     }
 }

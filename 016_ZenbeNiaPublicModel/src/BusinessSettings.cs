@@ -4,7 +4,7 @@ namespace ZenbeNia.Public.Model
 {
     /// <summary>
     /// Each member is its own power of two. Obsolete members keep their bits so old stored values
-    /// still decode. The next free bit is 536870912; the type is int, so bits 29 and 30 remain
+    /// still decode. The next free bit is 1073741824; the type is int, so bit 30 remains
     /// before the sign bit.
     /// </summary>
     [Flags]
@@ -42,6 +42,7 @@ namespace ZenbeNia.Public.Model
         DisableProductButtonImages = 33554432,
         MultiStore = 67108864,
         AllowSetPriceIfZero = 134217728,
-        CombineItems = 268435456
+        CombineItems = 268435456,
+        CashdrawerShowStoreName = 536870912
     }
 }

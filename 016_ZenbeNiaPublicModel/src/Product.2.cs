@@ -35,7 +35,8 @@ namespace ZenbeNia.Public.Model
         /// <summary>
         /// (Also called Sale Percent) 
         /// </summary>
-        IsAnyXForYDiscount=4
+        IsAnyXForYDiscount=4,
+        PriceOverridden=8
     }
     /// <summary>
     /// Course1 to Course4 are separate bits, 8 to 64.
@@ -53,6 +54,22 @@ namespace ZenbeNia.Public.Model
         Course4 = 64,
         Prompt = 128,
         NotDisplaySurchargeOnReceipt = 256,
+        ExcludeFromOnlineStoreAndApiSales = 512,
+        ShowOnlyInCustomerPortal = 1024,
+        IsDonationProduct = 2048,
+        CanSetZeroPrice = 4096,
+        Priced = 8192,
+        ProductIsDepartment = 16384,
+        PrinterNotesDepartment = 32768,
+        ComplimentaryItem = 65536,
+        UseModifiers = 131072,
+        KitchenNotesOnly = 262144,
+        ShowPrinterNotes = 524288,
+        ComplimentaryForAllCustomers = 1048576,
+        HIDE_QUANTITY_WHEN_FREE = 2097152,
+        MenuTitleNoPrice = 4194304,
+        NotesUsageAsMessage = 8388608,
+        ProductIsWeightAndPriceProduct = 16777216,
     }
 
     /// <summary>
@@ -75,7 +92,12 @@ namespace ZenbeNia.Public.Model
         EpayEpay=3,
         ///<summary>Exchange-IT Only</summary>
         XchangeIT = 5,
-        MembershipProducts=6
+        MembershipProducts=6,
+        Menu=7,
+        QuantityCalculated2=8,
+        SoftkeyHistory=9,
+        OrderEntryKeyboard=10,
+        PaymentSectionTab=11
     }
 
 }

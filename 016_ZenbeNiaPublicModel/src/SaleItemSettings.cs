@@ -55,6 +55,7 @@ namespace ZenbeNia.Public.Model
         DineIn=16777216,
         TakeAway=33554432,
         Refunded=67108864,
-        IgnoreSaleDiscount=134217728
+        IgnoreSaleDiscount=134217728,
+        Discounted=268435456
     }
 }

@@ -17,13 +17,12 @@ namespace Android.Runtime
         public string Signature { get; set; }
         public string Connector { get; set; }
         public bool DoNotGenerateAcw { get; set; }
-        public int ApiSince { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue | AttributeTargets.Property)]
     public sealed class GeneratedEnumAttribute : Attribute { }
 
-    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1 }
 
     public interface IJavaObject : IDisposable
     {
@@ -123,9 +122,9 @@ namespace Android.Runtime
 
         public static IntPtr NewGlobalRef(IntPtr jobject) => jobject;
         public static void DeleteLocalRef(IntPtr jobject) => GetRef(jobject, JniHandleOwnership.TransferLocalRef);
-        public static void DeleteGlobalRef(IntPtr jobject) => GetRef(jobject, JniHandleOwnership.TransferGlobalRef);
+        public static void DeleteGlobalRef(IntPtr jobject) => GetRef(jobject, JniHandleOwnership.TransferLocalRef);
 
-        public static IntPtr GetObjectClass(IntPtr jobject) => GetRef(jobject, JniHandleOwnership.DoNotTransfer) is Java.Lang.Object peer ? peer.JniPeerMembers.JniPeerType.PeerReference.Handle : IntPtr.Zero;
+        public static IntPtr GetObjectClass(IntPtr jobject) => GetRef(jobject, JniHandleOwnership.DoNotTransfer) is Java.Interop.IJavaPeerable peer ? peer.JniPeerMembers.JniPeerType.PeerReference.Handle : IntPtr.Zero;
         public static string GetClassNameFromInstance(IntPtr jobject)
         {
             var jclass = GetObjectClass(jobject);
@@ -151,16 +150,12 @@ namespace Android.Runtime
         public static unsafe sbyte CallSByteMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
         public static unsafe sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
-        public static short CallShortMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
-        public static unsafe short CallShortMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
         public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
         public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
         public static unsafe float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
-        public static unsafe double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => IntPtr.Zero;
         public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => IntPtr.Zero;
         public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] args) => IntPtr.Zero;
@@ -179,6 +174,11 @@ namespace Android.Runtime
     {
         public static IntPtr ToLocalJniHandle(ICollection<T> items) => items == null ? IntPtr.Zero : JNIEnv.NewRef(items);
         public static ICollection<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JNIEnv.GetRef(handle, transfer) as ICollection<T>;
+    }
+
+    public class JavaDictionary
+    {
+        public static IntPtr ToLocalJniHandle(System.Collections.IDictionary items) => items == null ? IntPtr.Zero : JNIEnv.NewRef(items);
     }
 
     public class JavaDictionary<K, V>

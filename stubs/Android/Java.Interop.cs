@@ -18,7 +18,6 @@ namespace Java.Interop
     {
         public JniObjectReference(IntPtr handle) { Handle = handle; }
         public IntPtr Handle { get; }
-        public bool IsValid => Handle != IntPtr.Zero;
     }
 
     public struct JniArgumentValue
@@ -35,8 +34,7 @@ namespace Java.Interop
 
     public sealed class JniType
     {
-        public JniType(string name) { Name = name; PeerReference = new JniObjectReference(JNIEnv.FindClass(name)); }
-        public string Name { get; }
+        public JniType(string name) { PeerReference = new JniObjectReference(JNIEnv.FindClass(name)); }
         public JniObjectReference PeerReference { get; }
     }
 
@@ -75,6 +73,7 @@ namespace Java.Interop
 
             public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
             public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+            public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
             public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
             public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
@@ -88,7 +87,6 @@ namespace Java.Interop
         {
             public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) { }
             public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => false;
-            public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => 0;
             public long InvokeInt64Method(string encodedMember, JniArgumentValue* parameters) => 0;
             public double InvokeDoubleMethod(string encodedMember, JniArgumentValue* parameters) => 0;
             public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => default;

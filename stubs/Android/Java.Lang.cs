@@ -53,11 +53,7 @@ namespace Java.Lang
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Throwable", typeof(Throwable));
 
-        public Throwable(IntPtr handle, JniHandleOwnership transfer)
-        {
-            Handle = handle;
-            JNIEnv.SetRef(handle, this);
-        }
+        public Throwable(IntPtr handle, JniHandleOwnership transfer) { SetHandle(handle, transfer); }
 
         public IntPtr Handle { get; private set; }
         public JniObjectReference PeerReference => new JniObjectReference(Handle);
@@ -94,18 +90,7 @@ namespace Java.Lang
         protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
-    public sealed class Integer : Object
-    {
-        public Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
-    public sealed class Long : Object
-    {
-        public Long(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
-    public sealed class Boolean : Object
-    {
-        public Boolean(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
+    public sealed class Integer : Object { }
+    public sealed class Long : Object { }
+    public sealed class Boolean : Object { }
 }

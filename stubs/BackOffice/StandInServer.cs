@@ -74,6 +74,7 @@ namespace ZenbeNia.Stubs.BackOffice
         /// <summary>"http://127.0.0.1:port/"</summary>
         public string Address => "http://127.0.0.1:" + Port + "/";
 
+        /// <summary>Port 0 takes a free port, then read from Port.</summary>
         public void Start(int port)
         {
             var builder = WebApplication.CreateSlimBuilder();
@@ -82,7 +83,7 @@ namespace ZenbeNia.Stubs.BackOffice
             _app = builder.Build();
             _app.Run(HandleAsync);
             _app.StartAsync().GetAwaiter().GetResult();
-            Port = port;
+            Port = new Uri(_app.Urls.First()).Port;
         }
 
         public void Stop()

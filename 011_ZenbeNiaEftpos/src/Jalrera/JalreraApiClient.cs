@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using ZenbeNia.Eftpos.Jalrera.Model;
 using ZenbeNia.Eftpos.Jalrera.Model.Request;
 using ZenbeNia.Eftpos.Jalrera.Model.Response;
+using PurchaseResponse = ZenbeNia.Eftpos.Jalrera.Model.Response.PurchaseResponse;
 using ZenbeNia.Public.AppLogic.Logging;
 
 namespace ZenbeNia.Eftpos.Jalrera

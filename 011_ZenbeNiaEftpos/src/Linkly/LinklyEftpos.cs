@@ -36,7 +36,7 @@ public class LinklyEftpos : EftposBase
     public override bool CheckLastTransactionResultRequired => false;
     public override bool HasConfigController => true;
 
-    public override void CheckLastTransactionResult(Action<decimal> accepted)
+    public override void CheckLastTransactionResult(Action<EftposAmount> accepted)
     {
         throw new NotImplementedException();
     }
@@ -54,10 +54,10 @@ public class LinklyEftpos : EftposBase
         return new LinklyConfigureController(_linklySettings, viewService, messageBox);
     }
 
-    public override void Purchase(decimal amount, decimal cash, Action<decimal> accepted)
+    public override void Purchase(decimal amount, decimal cash, Action<EftposAmount> accepted)
     {
         // Each purchase runs as its own short-lived object sharing one API client.
-        new Purchase(_apiClient, EftposPrompt, _systemSettings, amount, cash, accepted).Start();
+        new Purchase(_apiClient, EftposPrompt, _systemSettings, amount, cash, a => accepted(new EftposAmount(a))).Start();
     }
 
     public override void Refund(decimal amount, Action accepted)

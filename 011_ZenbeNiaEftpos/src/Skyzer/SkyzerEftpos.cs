@@ -6,7 +6,6 @@ using ZenbeNia.Eftpos.Skyzer.Messages;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
-using ZenbeNia.Public.AppLogic.Localisation;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;

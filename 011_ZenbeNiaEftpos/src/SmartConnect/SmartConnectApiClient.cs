@@ -9,8 +9,6 @@ using ZenbeNia.Public.AppLogic.Logging;
 using System.Net.Http;
 using System.Net;
 using System.Net.Http.Headers;
-using ZenbeNia.Public.AppLogic.SeldaDor.Helper;
-using ZenbeNia.Public.Model.Helpers;
 
 namespace ZenbeNia.Eftpos.SmartConnect;
 

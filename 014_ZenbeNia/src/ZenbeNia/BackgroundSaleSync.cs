@@ -5,7 +5,7 @@ using System.Net;
 using System.Threading.Tasks;
 using ZenbeNia.Api;
 using ZenbeNia.BusinessLogic;
-using ZenbeNia.Legacy.BusinessLogic.UiThread;
+using static ZenbeNia.Legacy.BusinessLogic.UiThread;
 using ZenbeNia.Helpers;
 using ZenbeNia.Master.Tables;
 using ZenbeNia.Legacy.BusinessLogic.Mapping;

@@ -1,4 +1,4 @@
-using ApiResponse;
+using static ZenbeNia.Api.ApiResponse;
 
 using System;
 using System.Collections.Generic;

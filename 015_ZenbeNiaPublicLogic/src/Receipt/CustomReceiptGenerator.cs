@@ -275,9 +275,9 @@ namespace ZenbeNia.Public.Logic.Receipt
                 // then the profile default.
                 decimal itemTaxRate = productCategory?.CustomTax ?? product.CustomTax ?? profile.Tax;
 
-                // Items without the AskForPrice or KitchenOrderOnly settings always print. Items with either
+                // Items without the AskForPrice or Priced settings always print. Items with either
                 // setting are left out when their price is zero.
-                if (!product.HasAnySetting(Product.ProductSettings.AskForPrice, Product.ProductSettings.KitchenOrderOnly)
+                if (!(product.HasSetting(Product.ProductSettings.AskForPrice) || product.HasSetting2(ProductSettings2.Priced))
                     || item.Price != decimal.Zero)
                 {
                     List<string> itemSubtitle = new List<string>();
@@ -393,7 +393,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
                     // Item Notes
                     if (!string.IsNullOrEmpty(item.Notes) && profile.HasReceiptSetting(ReceiptSettings.ItemNotes)
-                        && !product.HasSetting(Product.ProductSettings.NotesIsName) && product.ProductType == ProductType.Product)
+                        && !product.HasSetting2(ProductSettings2.KitchenNotesOnly) && product.ProductType == ProductType.Product)
                     {
                         receipt.Print(item.Notes, TextSize.Normal, TextWeight.Italic);
                     }

@@ -331,11 +331,11 @@ namespace ZenbeNia.Public.Logic.Receipt
                 // A category's custom tax takes priority over the product's custom tax, and the
                 // business default tax is used last.
                 var taxRate = category?.CustomTax ?? product.CustomTax ?? profile.Tax;
-                discounted = item1.HasOriginalAmount();
+                discounted = item1.GetSetting(SaleItemSettings.Discounted);
                 
                 // Vouchers and complimentary items priced at zero are left off the receipt. Any
                 // other item, or one of these with a non-zero price, gets a row.
-                if (!product.HasAnySetting(Product.ProductSettings.AskForPrice, Product.ProductSettings.KitchenOrderOnly) 
+                if (!(product.HasSetting(Product.ProductSettings.GiftVoucher) || product.HasSetting2(ProductSettings2.ComplimentaryItem)) 
                     || item1.Price != 0)
                 {
                     sb.Append("<tr>");
@@ -457,7 +457,7 @@ namespace ZenbeNia.Public.Logic.Receipt
                     // Item notes are shown only for standard products that are not complimentary
                     // for all customers.
                     if (!String.IsNullOrEmpty(item1.Notes) && profile.HasReceiptSetting(ReceiptSettings.ItemNotes)
-                        && !product.HasSetting(Product.ProductSettings.NotesIsName) && product.ProductType == ProductType.Product)
+                        && !product.HasSetting2(ProductSettings2.ComplimentaryForAllCustomers) && product.ProductType == ProductType.Product)
                     {
                         sb.Append("<tr><td colspan=\"2\"><strong>");
                         sb.AppendHtmlEncoded(item1.Notes);

@@ -86,10 +86,10 @@ namespace ZenbeNia.Public.Logic.Receipt
 			// twice.
 			if (product.HasSetting(Product.ProductSettings.NotesIsName) && !string.IsNullOrEmpty(item.Notes)) printName = item.Notes;
 			var parts = new List<string>();
-			// A free item of a KitchenOrderOnly product prints only its name. Because the
+			// A free item of a HIDE_QUANTITY_WHEN_FREE product prints only its name. Because the
 			// parts are joined with spaces, a quantity of 2 prints as "2  x  Soup" or "Soup  x
 			// 2".
-			if (product.HasSetting(Product.ProductSettings.KitchenOrderOnly) && item.Price == 0m) parts.Add(printName);
+			if (product.HasSetting2(ProductSettings2.HIDE_QUANTITY_WHEN_FREE) && item.Price == 0m) parts.Add(printName);
 			else if (profile.HasKitchenTicketSetting(KitchenTicketSettings.QuantityThenName)) { parts.Add(item.Quantity.ToStringTrimTrailingZerosV2()); parts.Add(" x "); parts.Add(printName); }
 			else { parts.Add(printName); parts.Add(" x "); parts.Add(item.Quantity.ToStringTrimTrailingZerosV2()); }
 			builder.Print(Upper(string.Join(" ", parts), upper), TextSize.Double);

@@ -120,7 +120,7 @@ namespace ZenbeNia.Public.Logic.Receipt
             sb.Append("<p class='receipt text-3x item-product-name'>");
 
             // A zero-priced title product prints its name only, with no quantity.
-            if (product.HasSetting(Product.ProductSettings.KitchenOrderOnly) && item.Price == decimal.Zero)
+            if (product.HasSetting2(ProductSettings2.MenuTitleNoPrice) && item.Price == decimal.Zero)
             {
                 sb.AppendHtmlEncodedUpper(name, kitchenTicketUpper); //Title only For kitchen display
             }

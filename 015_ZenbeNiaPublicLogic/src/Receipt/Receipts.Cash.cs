@@ -142,7 +142,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             // Store is read only when this setting is on, so a null store is tolerated only when
             // it is off.
-            if (profile.HasSetting(BusinessSettings.MultiStore))
+            if (profile.HasSetting(BusinessSettings.CashdrawerShowStoreName))
                 HtmlReceiptHelpers.Center(sb, store.Name, "");
 
             HtmlReceiptHelpers.CenterLarge(sb, "Close Register", true);
@@ -248,7 +248,7 @@ namespace ZenbeNia.Public.Logic.Receipt
         {
             customReceiptGenerator.BeginPrint();
             customReceiptGenerator.PrintLine();
-            if (profile.HasSetting(BusinessSettings.MultiStore))
+            if (profile.HasSetting(BusinessSettings.CashdrawerShowStoreName))
                 customReceiptGenerator.PrintCenter(store.Name, TextSize.Normal);
             customReceiptGenerator.PrintCenter("Close Register", TextSize.Normal);
             customReceiptGenerator.PrintCenter(closingBalance.PointName, TextSize.Normal);

@@ -4,16 +4,13 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using ZenbeNia.Eftpos.Helpers;
-using ZenbeNia.Eftpos.Model;
 using ZenbeNia.Eftpos.Spice.Model;
-using ZenbeNia.Eftpos.Spice.Utils;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
-using ZenbeNia.Public.AppLogic.SeldaDor.Helper;
 
 namespace ZenbeNia.Eftpos.Spice.Payments;
 

@@ -1,8 +1,5 @@
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.ApiSupport;
 using ZenbeNia.Public.Model.Reports;
-using ZenbeNiaApi.Controllers;
-using RenviLor.SaleX;
 
 namespace ZenbeNia.NewApi
 {

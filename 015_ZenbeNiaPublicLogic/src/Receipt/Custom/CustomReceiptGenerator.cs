@@ -322,13 +322,13 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
 
                 // Zero-priced items from products that allow or ask for a price are left off the
                 // receipt.
-                if (product.HasAnySetting(Product.ProductSettings.AskForPrice, 
-                    Product.ProductSettings.KitchenOrderOnly) && item.Price == 0)
+                if ((product.HasSetting2(ProductSettings2.CanSetZeroPrice) || 
+                    product.HasSetting(Product.ProductSettings.AskForPrice)) && item.Price == 0)
                 {
                     continue;
                 }
 
-                if (product.ProductType == ProductType.CardSurcharge && product.HasSetting2(ProductSettings2.NotDisplaySurchargeOnReceipt))
+                if (product.ProductType == ProductType.Menu && product.HasSetting(Product.ProductSettings.HideFromReceipt))
                     continue;
 
                 var segments = new List<string>();
@@ -432,7 +432,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Custom
                 // Item notes are only printed for plain products (Product type, no modifiers).
                 if (!String.IsNullOrEmpty(item.Notes) && 
                     profile.HasReceiptSetting(ReceiptSettings.ItemNotes) && 
-                    !product.HasSetting(Product.ProductSettings.NotesIsName) && 
+                    !product.HasSetting2(ProductSettings2.UseModifiers) && 
                     product.ProductType==ProductType.Product)
                 {
                     receipt.Print(item.Notes, TextSize.Normal, TextWeight.Italic);

@@ -354,10 +354,10 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
 
                 // Department and printer-notes department products are hidden unless they carry a
                 // price.
-                if (!product.HasAnySetting(Product.ProductSettings.AskForPrice, Product.ProductSettings.KitchenOrderOnly) || item.Price != 0)
+                if (!(product.HasSetting2(ProductSettings2.ProductIsDepartment) || product.HasSetting2(ProductSettings2.PrinterNotesDepartment)) || item.Price != 0)
                 {
-                    // Card surcharges marked not to show on the receipt get no line at all.
-                    if (product.ProductType != ProductType.CardSurcharge || !product.HasSetting2(ProductSettings2.NotDisplaySurchargeOnReceipt))
+                    // Weight-and-price products of type QuantityCalculated2 get no line at all.
+                    if (product.ProductType != ProductType.QuantityCalculated2 || !product.HasSetting2(ProductSettings2.ProductIsWeightAndPriceProduct))
                     {
                         sb.Append("<tr>");
 
@@ -397,7 +397,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                             names[0] += " @ " + Finance.Format(item.Price);
                         }
 
-                        if (profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax) && names.Count > 0)
+                        if (profile.HasReceiptSetting(ReceiptSettings.ProductPriceExclTax) && names.Count > 0)
                         {
                             names[0] += " @ " + Finance.Format(item.Price - Finance.GetTaxAfterInclusion(tax, item.Price));
                         }
@@ -452,7 +452,7 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                         }
 
                         // Display notes
-                        if (!string.IsNullOrEmpty(item.Notes) && profile.HasReceiptSetting(ReceiptSettings.ItemNotes) && !product.HasSetting(Product.ProductSettings.NotesIsName) && product.ProductType == ProductType.Product)
+                        if (!string.IsNullOrEmpty(item.Notes) && profile.HasReceiptSetting(ReceiptSettings.ItemNotes) && !product.HasSetting2(ProductSettings2.ShowPrinterNotes) && product.ProductType == ProductType.Product)
                         {
                             sb.Append("<tr><td colspan=\"2\"><strong>");
                             sb.AppendHtmlEncoded(item.Notes);

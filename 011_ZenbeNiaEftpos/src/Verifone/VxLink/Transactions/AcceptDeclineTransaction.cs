@@ -135,7 +135,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
             {
                 switch (resultExtras.Result)
                 {
-                    case VXLinkResult.OK:
+                    case VXLinkResult.Approved:
                         OnAccept(new EftposAmount(AmountHelpers.AmountToDecimal(Total.GetValueOrDefault()) + resultExtras.Surcharge + resultExtras.Tip, resultExtras.Surcharge, resultExtras.Tip, TransactionId.ToString()));
                         break;
                     case VXLinkResult.Declined:
@@ -165,7 +165,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
             {
                 switch (result.Result)
                 {
-                    case VXLinkResult.OK:
+                    case VXLinkResult.Approved:
                         // Without extras the accepted amount is only the base total, with no
                         // surcharge or tip.
                         OnAccept(new EftposAmount(AmountHelpers.AmountToDecimal(Total.GetValueOrDefault())));

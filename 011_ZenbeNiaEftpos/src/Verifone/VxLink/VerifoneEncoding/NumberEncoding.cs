@@ -11,7 +11,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.VerifoneEncoding
         /// <summary>
         /// One shared instance of each format; the shown encodings keep no state between calls.
         /// </summary>
-        static private MSBEncoding msb_ = new MSBEncoding();
+        static private NumberEncoding msb_ = new MSBNumberEncoding();
         static private LSBEncoding lsb_ = new LSBEncoding();
         static private BCDEncoding bcd_ = new BCDEncoding();
 

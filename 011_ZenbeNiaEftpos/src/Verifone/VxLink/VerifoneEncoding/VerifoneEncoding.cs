@@ -424,7 +424,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.VerifoneEncoding
 	/// <summary>
 	/// A text encoder for hexadecimal (base-16) strings
 	/// </summary>
-	public class HexEncoding : Encoding
+	public class HexEncoding : PODEncoding
 	{
 		private static char[] hexMap_ = new char[] {
 			'0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F'
