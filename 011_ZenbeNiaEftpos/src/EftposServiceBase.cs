@@ -227,11 +227,11 @@ namespace ZenbeNia.Eftpos
             // Drawer failures are swallowed so they cannot block completing a paid sale.
             try
             {
-                var (printer, _) = _printerManager.GetPrinterSafe(TargetPrinter.Docket);
+                var (printer, _) = _printerManager.GetPrinterSafe(TargetPrinter.Receipt);
 
                 // Newer printers can open drawers themselves
-                if (printer.CanOpenCashDrawer(TargetPrinter.Docket))
-                    printer.OpenCashDrawer(TargetPrinter.Docket);
+                if (printer.CanOpenCashDrawer(TargetPrinter.Receipt))
+                    printer.OpenCashDrawer(TargetPrinter.Receipt);
                     
                 // Fallback for cash drawer hardware
                 else if (_cashDrawer.Selected.CanOpen)

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Threading;
 using ZenbeNia.Windows.Controls;
 
-namespace ZenbeNia.Windows
+namespace ZenbeNia.Windows.Views
 {
     /// <summary>
     /// Dialog variant of View that takes the dialog background brush and moves focus to an input

@@ -6,7 +6,7 @@ using ZenbeNia.Windows.Controls;
 using ZenbeNia.Public.AppLogic.Controls;
 namespace ZenbeNia.Windows
 {
-	public static class Extensions
+	public static class UiExtensions
 	{
 		public static void SetText(this ExtendedTextBox textBox, string text)
 		{
@@ -199,6 +199,17 @@ namespace ZenbeNia.Windows
 			System.Diagnostics.Debugger.Break();
 			return ExtendedButtonIcon.None;
 		}
+
+		/// <summary>
+		/// The icon's path geometry from the application resources (key: icon name + "Icon"), or
+		/// null when none is defined, which leaves the icon blank.
+		/// </summary>
+		public static StreamGeometry ConvertToIconResource(this ExtendedButtonIcon icon)
+		{
+			return icon == ExtendedButtonIcon.None ? null : Application.Current.TryFindResource(icon + "Icon") as StreamGeometry;
+		}
+
+		internal static StreamGeometry ConvertToIconResource(this ButtonIcon icon) => ConvertToIcon(icon).ConvertToIconResource();
 
 		internal static ExtendedButtonIcon? ConvertToIcon(ButtonIcon? icon)
 		{

@@ -15,7 +15,7 @@ using ZenbeNia.Windows.Platform;
 using Control = ZenbeNia.Windows.Controls.Control;
 using Size = System.Drawing.Size;
 
-namespace ZenbeNia.Windows;
+namespace ZenbeNia.Windows.Views;
 
 /// <summary>
 ///     A ZenbeNia <see cref="View" /> for Windows.

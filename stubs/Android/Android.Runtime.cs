@@ -22,6 +22,14 @@ namespace Android.Runtime
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue | AttributeTargets.Property)]
     public sealed class GeneratedEnumAttribute : Attribute { }
 
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class ResourceDesignerAttribute : Attribute
+    {
+        public ResourceDesignerAttribute(string fullName) { FullName = fullName; }
+        public string FullName { get; }
+        public bool IsApplication { get; set; }
+    }
+
     public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1 }
 
     public interface IJavaObject : IDisposable

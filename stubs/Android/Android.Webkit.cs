@@ -1,7 +1,28 @@
 // A plain stand-in of the Android host for compiling here: the android.webkit classes of Mono.Android.
-// Only the types the code names, as plain peers.
+// A web view keeps the address and settings it is given; no page is loaded.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
 namespace Android.Webkit
 {
-    public class WebView : Java.Lang.Object { }
+    public class WebView : Android.Views.ViewGroup
+    {
+        public WebView(Context context) : base(context) { }
+        public WebView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
     public class WebResourceResponse : Java.Lang.Object { }
+    public class WebViewClient : Java.Lang.Object { }
+    public class WebChromeClient : Java.Lang.Object
+    {
+        public abstract class FileChooserParams : Java.Lang.Object { }
+    }
+    public interface IWebResourceRequest : IJavaObject { }
+    public abstract class WebResourceError : Java.Lang.Object { }
+    public class JsResult : Java.Lang.Object { }
+    public class JsPromptResult : JsResult { }
+    public interface IValueCallback : IJavaObject { }
 }

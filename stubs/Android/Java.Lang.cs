@@ -90,6 +90,37 @@ namespace Java.Lang
         protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
+    public interface ICharSequence : IJavaObject { }
+
+    public sealed class String : Object, ICharSequence
+    {
+        readonly string _value;
+        public String(string value) { _value = value; }
+        public override string ToString() => _value;
+    }
+
+    /// <summary>A Java class, standing for the managed peer type it is made from.</summary>
+    public sealed class Class : Object
+    {
+        Class(string name, Type type) { Name = name; Type = type; }
+        public string Name { get; }
+        internal Type Type { get; }
+
+        public static Class FromType(Type type) => new Class(type.FullName, type);
+        public static Class ForName(string className) => new Class(className, null);
+
+        public Reflect.Field GetDeclaredField(string name)
+        {
+            var field = Type?.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+            if (field == null)
+                throw new Exception(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+            return new Reflect.Field(field);
+        }
+
+        public Reflect.Method[] GetDeclaredMethods()
+            => Type == null ? new Reflect.Method[0] : System.Array.ConvertAll(Type.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly), m => new Reflect.Method(m));
+    }
+
     public sealed class Integer : Object { }
     public sealed class Long : Object { }
     public sealed class Boolean : Object { }

@@ -13,9 +13,12 @@ namespace ZenbeNia.Public.AppLogic.Api {
     /// the server answers.
     /// </summary>
     public static class ApiFunctionsBase {
+        /// <summary>
+        /// The back office address, from the BackOfficeUrl system setting.
+        /// </summary>
         internal static string BaseUrl {
             get {
-                return "https://pos-backoffice.example/";
+                return IoC.Resolve<Settings.ISystemSettings>().Values.BackOfficeUrl;
             }
         }
         /// <summary>

@@ -8,6 +8,7 @@ namespace ZenbeNia.Public.AppLogic.Settings
     /// </summary>
     public class SystemSettingsModel
     {
+        public string BackOfficeUrl { get; set; } = "https://pos-backoffice.example/";
         public string PointName { get; set; }
         public int StoreId { get; set; }
         public SystemEnvironment Environment { get; set; }

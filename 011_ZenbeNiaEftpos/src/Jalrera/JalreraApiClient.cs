@@ -186,7 +186,7 @@ namespace ZenbeNia.Eftpos.Jalrera
             {
                 _logger.Exception(
                     $"Failed to handle other response with error {response.StatusCode}", e);
-                throw new CloudPaymentException(e.Message, e, isUncertain: true);
+                throw new CloudPaymentException(e.Message, e, canRetry: true);
             }
         }
 

@@ -116,7 +116,7 @@ namespace ZenbeNia.Eftpos.Jalrera
                 {
                     CanCancel = true,
                     Title = "Enter RKI Username",
-                    Keyboard = TextBoxKeyboard.Email,
+                    Keyboard = TextBoxKeyboard.Qwerty,
                     AllowBlank = false
                 },
                 (username) =>
@@ -126,7 +126,7 @@ namespace ZenbeNia.Eftpos.Jalrera
                         {
                             CanCancel = true,
                             Title = "Enter RKI Password",
-                            Keyboard = TextBoxKeyboard.Email,
+                            Keyboard = TextBoxKeyboard.Qwerty,
                             AllowBlank = false
                         },
                         (password) => PerformRki(username, password));

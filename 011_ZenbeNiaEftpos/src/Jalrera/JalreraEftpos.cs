@@ -52,7 +52,7 @@ namespace ZenbeNia.Eftpos.Jalrera
         }
 
         // If we don't want the customer receipt, then we don't need the printer for anything
-        public override bool RequiresPrinter => JalreraSettings.CustomerReceipt != JalreraPrintSettings.DoNotPrint;
+        public override bool RequiresPrinter => JalreraSettings.CustomerReceipt != JalreraPrintSettings.DontPrint;
 
         /// <summary>
         /// Cash-out is allowed both with a purchase and on its own, so Purchase may receive a zero

@@ -49,7 +49,7 @@ namespace ZenbeNia.Eftpos.JalreraPosLink
 
         private void UpdateInterfaceControls()
         {
-            JalreraPosLinkInterface selectedInterface = _interface.SelectedItem.GetSelectedItem<JalreraPosLinkInterface>();
+            JalreraPosLinkInterface selectedInterface = ComboBoxItemHelper.GetSelectedItem<JalreraPosLinkInterface>(_interface.SelectedItem);
             foreach (KeyValuePair<JalreraPosLinkInterface, IEnumerable<IViewControl>> keyValuePair in _interfaceControls)
             {
                 bool visible = keyValuePair.Key == selectedInterface;
@@ -62,14 +62,14 @@ namespace ZenbeNia.Eftpos.JalreraPosLink
 
         private void Accept_Clicked(object sender, System.EventArgs e)
         {
-            JalreraPosLinkInterface selectedInterface = _interface.SelectedItem.GetSelectedItem<JalreraPosLinkInterface>();
+            JalreraPosLinkInterface selectedInterface = ComboBoxItemHelper.GetSelectedItem<JalreraPosLinkInterface>(_interface.SelectedItem);
             _settings.SelectedInterface = selectedInterface.Name;
             selectedInterface.Save();
         }
 
         protected override bool Validate()
         {
-            JalreraPosLinkInterface selectedInterface = _interface.SelectedItem.GetSelectedItem<JalreraPosLinkInterface>();
+            JalreraPosLinkInterface selectedInterface = ComboBoxItemHelper.GetSelectedItem<JalreraPosLinkInterface>(_interface.SelectedItem);
             return selectedInterface.SettingsValid();
         }
     }

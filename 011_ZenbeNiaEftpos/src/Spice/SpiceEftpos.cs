@@ -162,7 +162,7 @@ namespace ZenbeNia.Eftpos.Spice
         {
             // Only used to warn when no text printer is set up; the receipt is still offered
             // either way.
-            var printer = _printerManager.GetPrinterSafe(TargetPrinter.Primary)?.Item1;
+            var printer = _printerManager.GetPrinterSafe(TargetPrinter.Receipt)?.Item1;
             if (printer?.CanPrintText != true)
             {
                 await _messageBox.ShowMessage("Error", "No text printer configured.");
@@ -201,8 +201,8 @@ namespace ZenbeNia.Eftpos.Spice
 
             try
             {
-                var (printer, _) = _printerManager.GetPrinterSafe(TargetPrinter.Primary);
-                printer.PrintText(TargetPrinter.Primary, receiptText);
+                var (printer, _) = _printerManager.GetPrinterSafe(TargetPrinter.Receipt);
+                printer.PrintText(TargetPrinter.Receipt, receiptText);
             }
             catch (Exception ex)
             {

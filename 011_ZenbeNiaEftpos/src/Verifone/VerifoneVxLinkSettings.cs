@@ -156,7 +156,7 @@ namespace ZenbeNia.Eftpos.Verifone
             var res = await MessageBox.ShowQuestion("Reset State", "Transaction data may be lost!", "Cancel", "Reset State", null, MessageBoxButtonStyle.Destructive);
             // Only the negative button returns, so dismissing the question any other way still
             // resets.
-            if (res == MessageBoxButton.Negative)
+            if (res == MessageBoxButton.Button1)
                 return;
             _verifoneVXLink.ResetState();
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Runtime.InteropServices;
+using Microsoft.Win32;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Settings.Parameters;
@@ -35,5 +37,26 @@ namespace ZenbeNia.Windows.Platform
         {
             RemoteSupport.Start();
         }
+
+        public string Manufacturer => ReadBios("SystemManufacturer");
+        public string Model => ReadBios("SystemProductName");
+
+        private static string ReadBios(string name)
+        {
+            using var key = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\BIOS");
+            return key?.GetValue(name)?.ToString() ?? string.Empty;
+        }
+
+        private const uint EsContinuous = 0x80000000, EsSystemRequired = 0x1, EsDisplayRequired = 0x2;
+
+        [DllImport("kernel32.dll")]
+        private static extern uint SetThreadExecutionState(uint flags);
+
+        /// <summary>
+        /// Keeps the display and the machine awake until RestoreSleep.
+        /// </summary>
+        public void PreventSleep() => SetThreadExecutionState(EsContinuous | EsSystemRequired | EsDisplayRequired);
+
+        public void RestoreSleep() => SetThreadExecutionState(EsContinuous);
     }
 }

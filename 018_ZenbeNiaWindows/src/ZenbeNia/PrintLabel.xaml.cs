@@ -21,7 +21,7 @@ using ZenbeNia.Windows.Views.LabelPrinting;
 
 namespace ZenbeNia
 {
-    public partial class PrintLabel : ZenbeNia.Windows.DialogView
+    public partial class PrintLabel : ZenbeNia.Windows.Views.DialogView
     {
         private Action _closed;
         private Product[] _products;

@@ -148,7 +148,7 @@ namespace ZenbeNia.Public.AppLogic.MasterX.Tables
                 // table ids.
                 var table = new Table(GetNextTempTableId())
                 {
-                    Type = TableType.TemporaryTable,
+                    Type = TableType.Temp,
                     Name = tableName
                 };
                 _tempTables.Add(table);

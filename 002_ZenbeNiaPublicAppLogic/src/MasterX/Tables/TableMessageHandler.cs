@@ -117,7 +117,7 @@ namespace ZenbeNia.Public.AppLogic.MasterX.Tables
             }
             catch (TableLockedExceptionX tle)
             {
-                tableMessageResult = MasterMessageType.TableLocked;
+                tableMessageResult = MasterMessageType.TableLockedException;
                 result = JsonConvert.SerializeObject(tle.Table);
             }
             catch (Exception e)

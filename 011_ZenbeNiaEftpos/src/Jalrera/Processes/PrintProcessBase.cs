@@ -42,7 +42,7 @@ namespace ZenbeNia.Eftpos.Jalrera.Processes
 
         internal static void PrintReceipt(IPrinterManager printerManager, string receipt, string receiptType)
         {
-            var printer = printerManager.GetPrinterOrNone(TargetPrinter.CheckIn);
+            var printer = printerManager.GetPrinterOrNone(TargetPrinter.Receipt);
 
             // With no check-in printer configured, nothing prints and no error is raised.
             if(printer == null)
@@ -53,13 +53,13 @@ namespace ZenbeNia.Eftpos.Jalrera.Processes
 
             if(receiptType == "1")
             {
-                printer.PrintHtml(TargetPrinter.CheckIn, FixShittyHtmlByStupidDevelopersFromStupidCompany(receipt));
+                printer.PrintHtml(TargetPrinter.Receipt, FixShittyHtmlByStupidDevelopersFromStupidCompany(receipt));
             }
             else
             {
                 // Text receipts are dropped on printers that cannot print text.
                 if(printer.CanPrintText)
-                    printer.PrintText(TargetPrinter.CheckIn, receipt);
+                    printer.PrintText(TargetPrinter.Receipt, receipt);
             }
         }
 

@@ -81,7 +81,7 @@ namespace ZenbeNia.Eftpos.Jalrera.Processes
 
         private void PrintReceipt(MerchantResponseData response)
         {
-            JalreraPrintHelper.PrintSettlementReceipt(_printerManager, TargetPrinter.CheckIn, response);
+            JalreraPrintHelper.PrintSettlementReceipt(_printerManager, TargetPrinter.Receipt, response);
             HidePrompt();
         }
     }

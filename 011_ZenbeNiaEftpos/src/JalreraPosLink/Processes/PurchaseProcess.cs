@@ -38,8 +38,8 @@ namespace ZenbeNia.Eftpos.JalreraPosLink.Processes
         {
             var amount = new AmountRequest
             {
-                TransactionAmount = _amount == 0 ? AmountHelpers.DecimalToAmountString(_cashOut) : AmountHelpers.DecimalToAmountString(_amount),
-                CashBackAmount = _amount > 0 && _cashOut > 0 ? AmountHelpers.DecimalToAmountString(_cashOut) : null
+                TransactionAmount = _amount == 0 ? Helpers.AmountHelpers.DecimalToAmountString(_cashOut) : Helpers.AmountHelpers.DecimalToAmountString(_amount),
+                CashBackAmount = _amount > 0 && _cashOut > 0 ? Helpers.AmountHelpers.DecimalToAmountString(_cashOut) : null
             };
             
             var request = new DoCreditRequest

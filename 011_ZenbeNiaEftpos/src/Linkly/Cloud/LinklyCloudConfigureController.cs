@@ -36,7 +36,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
             View.Title = "Linkly Cloud Configuration";
             _userName = AddTextBox("Username", "Enter username");
             _password = AddTextBox("Password", "Enter password");
-            _password.KeyboardType = TextBoxKeyboard.NumericPad;
+            _password.KeyboardType = TextBoxKeyboard.IntegerPassword;
             _pairCode = AddTextBox("Pair Code", "Enter pair code");
             _pair = AddButton();
             _pair.Text = "Pair";
@@ -137,11 +137,11 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
                     "Keep Pairing",
                     "Unpair",
                     null,
-                    MessageBoxButtonStyle.Right);
+                    MessageBoxButtonStyle.Destructive);
 
                 // Left is the "Keep Pairing" button; any other answer, including a dismissal, goes
                 // on to unpair.
-                if (result == MessageBoxButton.Left)
+                if (result == MessageBoxButton.Button1)
                     return;
                 
                 _linklyCloudSettings.Unpair();

@@ -45,7 +45,7 @@ internal class SmartConnectPurchase : SmartConnectPaymentBase
     {
         try
         {
-            _startTransactionResult = await _apiClient.StartPurchase(_amount, _cash);
+            _startTransactionResult = await _apiClient.StartPurchaseAsync(_amount, _cash);
             // The flag and poll URL are stored together straight after the start succeeds so a
             // restart can resume this transaction.
             _settings.CheckLastTransactionResultRequired = true;

@@ -41,7 +41,7 @@ internal class SmartConnectRefund : SmartConnectPaymentBase
     {
         try
         {
-            _startTransactionResult = await _apiClient.StartRefund(_amount);
+            _startTransactionResult = await _apiClient.StartRefundAsync(_amount);
             // Stored right after the start succeeds so an unfinished refund can be resumed after a
             // restart.
             _settings.CheckLastTransactionResultRequired = true;

@@ -82,7 +82,7 @@ namespace ZenbeNia.Eftpos.SmartConnect.Processes
 
             if (GetTransactionResult(pollResult) == TransactionResultStatus.Accepted)
             {
-                ShowTemporaryPrompt(PromptParameters.Accepted(result.ToString()), Stop, _systemSettings.Values.SuccessMessageDuration);
+                ShowTemporaryPrompt(PromptParameters.Accepted(result.ToString(), null), Stop, _systemSettings.Values.SuccessMessageDuration);
             }
             else
             {

@@ -84,8 +84,8 @@ namespace ZenbeNia.Eftpos.Spice.Payments
                     return;
                 }
 
-                var (printer, _) = _printerManager.GetPrinterSafe(TargetPrinter.Primary);
-                printer.PrintText(TargetPrinter.Primary, receiptText);
+                var (printer, _) = _printerManager.GetPrinterSafe(TargetPrinter.Receipt);
+                printer.PrintText(TargetPrinter.Receipt, receiptText);
             }
             catch (Exception ex)
             {

@@ -90,11 +90,11 @@ internal class SpiceRefund : SpicePaymentBase
             ShowTemporaryPrompt("Accepted", () =>
             {
                 _accepted?.Invoke();
-            });
+            }, _systemSettings.Values.SuccessMessageDuration);
         }
         else
         {
-            ShowTemporaryPrompt(result?.Response?.ErrorDetail ?? "Failed To Load Error");
+            ShowTemporaryPrompt(result?.Response?.ErrorDetail ?? "Failed To Load Error", _systemSettings.Values.FailedMessageDuration);
         }
 
         PrintReceipt(result?.Response?.CustomerReceipt, result?.Response?.MerchantReceipt);

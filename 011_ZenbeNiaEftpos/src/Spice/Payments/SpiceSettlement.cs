@@ -42,7 +42,7 @@ internal class SpiceSettlement : SpicePaymentBase
         }
         else
         {
-            ShowTemporaryPrompt("Error");
+            ShowTemporaryPrompt("Error", 2);
         }
         return true;
     }
@@ -62,13 +62,13 @@ internal class SpiceSettlement : SpicePaymentBase
         // One line per scheme, as "name - count - value", used both for display and for the
         // printed copy.
         var schemesText = string.Join(Environment.NewLine, schemes.Select((ss) => $"{ss.Name} - {ss.TotalCount} - {ss.TotalValue}"));
-        var answer = await messageBox.ShowQuestion("Settlement", schemesText, "Print");
-        if (answer == MessageBoxButton.Positive1)
+        var answer = await messageBox.ShowQuestion("Settlement", schemesText, "Print", "Close");
+        if (answer == MessageBoxButton.Button1)
         {
             // Printing is skipped silently when the printer cannot print text.
-            var (printer, _) = _printerManager.GetPrinterSafe();
+            var (printer, _) = _printerManager.GetPrinterSafe(TargetPrinter.Receipt);
             if (printer.CanPrintText)
-                printer.PrintText(TargetPrinter.All, schemesText);
+                printer.PrintText(TargetPrinter.Receipt, schemesText);
         }
     }
 }

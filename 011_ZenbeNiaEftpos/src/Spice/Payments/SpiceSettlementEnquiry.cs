@@ -42,7 +42,7 @@ internal class SpiceSettlementEnquiry : SpicePaymentBase
         }
         else
         {
-            ShowTemporaryPrompt("Error");
+            ShowTemporaryPrompt("Error", 2);
         }
 
         return true;

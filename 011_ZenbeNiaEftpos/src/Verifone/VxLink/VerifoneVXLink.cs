@@ -62,15 +62,15 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink
             // With manual printing the terminal is told printing succeeded, although nothing is
             // sent to a printer here.
             if(ManualReceiptPrinting) return true;
-            var printer = _printerManager.GetPrinter(TargetPrinter.ReceiptPrinter);
+            var printer = _printerManager.GetPrinter(TargetPrinter.Receipt);
             if (printer == null || !printer.CanPrintText) return false;
-            printer.PrintText(TargetPrinter.ReceiptPrinter, receipt);
+            printer.PrintText(TargetPrinter.Receipt, receipt);
             return true;
         }
 
         private bool PrinterReadyCheck()
         {
-            var printer = _printerManager.GetPrinter(TargetPrinter.ReceiptPrinter);
+            var printer = _printerManager.GetPrinter(TargetPrinter.Receipt);
             return printer != null && printer.CanPrintText;
         }
 
@@ -149,13 +149,13 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink
                 DisplayTempMessage("No receipt to print", () => { }, 3);
                 return;
             }
-            var printer = _printerManager.GetPrinter(TargetPrinter.ReceiptPrinter);
+            var printer = _printerManager.GetPrinter(TargetPrinter.Receipt);
             if (printer == null || !printer.CanPrintText)
             {
                 DisplayTempMessage("No printer configured", () => { }, 3);
                 return;
             }
-            printer.PrintText(TargetPrinter.ReceiptPrinter, LastReceipt);
+            printer.PrintText(TargetPrinter.Receipt, LastReceipt);
         }
 
         private void Logon()
@@ -290,7 +290,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink
             {
                 ShowPrompt(new PromptParameters
                 {
-                    Icon = ButtonIcon.Loading,
+                    Icon = ButtonIcon.Spinner,
                     Title = status,
                     SubTitle = transaction.Total == null ? string.Empty : transaction.Total.Value.AmountToDecimal().Format(),
                     Button1 = "Cancel",
@@ -303,7 +303,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink
                         {
                             Title = status,
                             SubTitle = transaction.Total == null ? string.Empty : transaction.Total.Value.AmountToDecimal().Format(),
-                            Icon = ButtonIcon.Loading
+                            Icon = ButtonIcon.Spinner
                         });
                     },
                 });
@@ -315,7 +315,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink
             ShowPrompt(new PromptParameters
             {
                 Title = status,
-                Icon = ButtonIcon.Loading,
+                Icon = ButtonIcon.Spinner,
                 SubTitle = transaction.Total == null || status.ToLower() != "processing" ? string.Empty : transaction.Total.Value.AmountToDecimal().Format()
             });
         }

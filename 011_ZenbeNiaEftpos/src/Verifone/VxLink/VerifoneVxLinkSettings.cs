@@ -151,7 +151,7 @@ namespace ZenbeNia.Eftpos.Verifone.VxLink
 				if (addresses.Count == 0)
 					throw new Exception("Failed to find any terminals.");
 
-				UpdateUi(() => ViewService.ShowSelector("Select Device", addresses.Select(a => new ContextMenuItem(a, () => _address.Text = a))));
+				UpdateUi(() => ViewService.ShowSelector("Select Device", addresses.Select(a => new ContextMenuItem(a, () => _address.Text = a)), true));
 			});
 		}
 
@@ -160,7 +160,7 @@ namespace ZenbeNia.Eftpos.Verifone.VxLink
 			try
 			{
 				// The left button is "Cancel", so choosing it leaves the state untouched.
-				if (await MessageBox.ShowQuestion("Reset State", "Transaction data may be lost!", "Cancel", "Reset State", null, MessageBoxButtonStyle.Destructive) == MessageBoxButton.Left)
+				if (await MessageBox.ShowQuestion("Reset State", "Transaction data may be lost!", "Cancel", "Reset State", null, MessageBoxButtonStyle.Destructive) == MessageBoxButton.Button1)
 					return;
 
 				// Any exception from the prompt or the reset is swallowed, so a failed reset shows

@@ -47,7 +47,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud.Processes
             }
 
             // The accepted callback does nothing because a reprint changes nothing in the sale.
-            ShowTemporaryPrompt(PromptParameters.Accepted(message), () => { }, _systemSettings.Values.SuccessMessageDuration);
+            ShowTemporaryPrompt(PromptParameters.Accepted(message, null), () => { }, _systemSettings.Values.SuccessMessageDuration);
         }
     }
 }

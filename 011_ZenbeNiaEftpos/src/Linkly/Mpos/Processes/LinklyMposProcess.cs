@@ -37,16 +37,16 @@ namespace ZenbeNia.Eftpos.Linkly.Mpos.Processes
             // single first.
             if (response.Receipt != null)
             {
-                _printerManager.GetPrinter(TargetPrinter.Customer)
-                    .PrintText(TargetPrinter.Customer, string.Join("\r\n", response.Receipt.ReceiptText));
+                _printerManager.GetPrinter(TargetPrinter.Receipt)
+                    .PrintText(TargetPrinter.Receipt, string.Join("\r\n", response.Receipt.ReceiptText));
             }
 
             if (response.Receipts != null)
             {
                 foreach (var receipt in response.Receipts)
                 {
-                    _printerManager.GetPrinter(TargetPrinter.Customer)
-                        .PrintText(TargetPrinter.Customer, string.Join("\r\n", receipt.ReceiptText));
+                    _printerManager.GetPrinter(TargetPrinter.Receipt)
+                        .PrintText(TargetPrinter.Receipt, string.Join("\r\n", receipt.ReceiptText));
                 }
             }
         }

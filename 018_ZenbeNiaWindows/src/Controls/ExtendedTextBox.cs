@@ -1,0 +1,67 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using ZenbeNia.Public.AppLogic.Controls;
+
+namespace ZenbeNia.Windows.Controls;
+
+/// <summary>
+/// TextBox exposed through ITextBox. The label and hint show as the tooltip and the box's
+/// placeholder-free caption; the on-screen keyboard opens with the box's keyboard type when it
+/// takes focus, and Focused tells the keyboard which box to type into.
+/// </summary>
+public class ExtendedTextBox : TextBox, ITextBox
+{
+    public static ExtendedTextBox Focused { get; private set; }
+
+    public ExtendedTextBox()
+    {
+        TextChanged += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
+        GotKeyboardFocus += (s, e) =>
+        {
+            Focused = this;
+            MainWindow.Current?.ShowKeyboard(KeyboardType);
+        };
+        LostKeyboardFocus += (s, e) =>
+        {
+            if (Focused == this) Focused = null;
+            MainWindow.Current?.HideKeyboard();
+        };
+    }
+
+    public event EventHandler Changed;
+
+    private string _label;
+    public string Label
+    {
+        get => _label;
+        set
+        {
+            _label = value;
+            ToolTip = value;
+        }
+    }
+
+    public string Hint { get; set; }
+
+    /// <summary>
+    /// Text shown in front of the value, e.g. a currency sign; it is not part of Text.
+    /// </summary>
+    public string Prefix { get; set; }
+
+    public TextBoxKeyboard? KeyboardType { get; set; }
+
+    public string[] Autocomplete { get; set; }
+
+    public bool Enabled
+    {
+        get => IsEnabled;
+        set => IsEnabled = value;
+    }
+
+    public bool Visible
+    {
+        get => Visibility == Visibility.Visible;
+        set => Visibility = value ? Visibility.Visible : Visibility.Collapsed;
+    }
+}

@@ -1,0 +1,18 @@
+// A plain stand-in of the Android host for compiling here: the Android namespace of Mono.Android
+// (Manifest permission names and the framework's own resource ids).
+using System;
+
+namespace Android
+{
+    public sealed class Manifest : Java.Lang.Object
+    {
+        public static class Permission
+        {
+            public const string Bluetooth = "android.permission.BLUETOOTH";
+            public const string BluetoothConnect = "android.permission.BLUETOOTH_CONNECT";
+            public const string BluetoothScan = "android.permission.BLUETOOTH_SCAN";
+        }
+    }
+
+    public sealed class Resource : Java.Lang.Object { }
+}

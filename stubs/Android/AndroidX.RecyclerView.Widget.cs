@@ -1,0 +1,64 @@
+// A plain stand-in of the Android host for compiling here: AndroidX RecyclerView's androidx.recyclerview.widget classes.
+// A recycler view keeps its adapter and layout manager; an adapter's notifications reach no screen.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+
+namespace AndroidX.RecyclerView.Widget
+{
+    public class RecyclerView : ViewGroup
+    {
+        public RecyclerView(Context context) : base(context) { }
+        public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public RecyclerView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public abstract class Adapter : Java.Lang.Object
+        {
+            protected Adapter() { }
+            protected Adapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+            public abstract int ItemCount { get; }
+            public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
+            public abstract void OnBindViewHolder(ViewHolder holder, int position);
+        }
+
+        public abstract class ViewHolder : Java.Lang.Object
+        {
+            protected ViewHolder(View itemView) { ItemView = itemView; }
+            protected ViewHolder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+            public View ItemView { get; }
+        }
+
+        public abstract class LayoutManager : Java.Lang.Object { }
+
+        public abstract class ItemDecoration : Java.Lang.Object { }
+
+        public class State : Java.Lang.Object { }
+
+        public new class LayoutParams : ViewGroup.MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+        }
+
+        public class EdgeEffectFactory : Java.Lang.Object { }
+    }
+
+    public class LinearLayoutManager : RecyclerView.LayoutManager
+    {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+        public LinearLayoutManager(Context context) { Context = context; }
+        public LinearLayoutManager(Context context, int orientation, bool reverseLayout) : this(context) { Orientation = orientation; ReverseLayout = reverseLayout; }
+        public Context Context { get; }
+        public int Orientation { get; set; } = Vertical;
+        public bool ReverseLayout { get; set; }
+    }
+
+    public class GridLayoutManager : LinearLayoutManager
+    {
+        public GridLayoutManager(Context context, int spanCount) : base(context) { SpanCount = spanCount; }
+        public int SpanCount { get; set; }
+    }
+}
