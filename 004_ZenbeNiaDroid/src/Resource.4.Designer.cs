@@ -23,7 +23,7 @@ namespace ZenbeNia.Droid {
 			}
 		}
 		
-		public class Drawable {
+		public partial class Drawable {
 			
 			public const int abc_ab_share_pack_mtrl_alpha = 2131165224;
 			

@@ -4,12 +4,7 @@ namespace ZenbeNia.Droid {
 	
 	
 	/// <summary>Auto generated class.</summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
 	public partial class Resource {
-		
-		static Resource() {
-			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-		}
 		
 		public partial class Id {
 			

@@ -9,13 +9,6 @@ namespace ZenbeNia.Droid {
 	public partial class Resource {
 		
 		public partial class Id {
-			
-			static Id() {
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Id() {
-			}
 		}
 		
 		public partial class Integer {

@@ -4,11 +4,7 @@ namespace ZenbeNia.Droid {
 	/// <summary>
 	///  Helper class used to generate type-safe references to resources
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
 	public partial class Resource {
-		
-		public Resource() {
-		}
 		
 		public partial class Animation {
 			

@@ -36,9 +36,20 @@ namespace Android.App
         protected virtual void OnPause() { }
         protected virtual void OnRestart() { }
         protected virtual void OnDestroy() { }
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnBackPressed() { Finish(); }
         public virtual void Finish() { IsFinishing = true; }
         public bool IsFinishing { get; private set; }
+        public virtual void OnLowMemory() { }
+        public virtual void OnUserInteraction() { }
+        public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
+        public virtual ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
+
+        /// <summary>Key and touch events go to the activity's own handlers; none is handled here.</summary>
+        public virtual bool DispatchKeyEvent(KeyEvent e) { OnUserInteraction(); return false; }
+        public virtual bool DispatchTouchEvent(MotionEvent ev) { OnUserInteraction(); return false; }
     }
 
     public class Dialog : Java.Lang.Object
@@ -47,21 +58,41 @@ namespace Android.App
         public Dialog(Context context, int themeResId) : this(context) { }
         protected Dialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Context Context { get; }
+
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStop() { }
+        public virtual bool DispatchKeyEvent(KeyEvent e) => false;
     }
 
     public class AlertDialog : Dialog
     {
         protected AlertDialog(Context context) : base(context) { }
+
+        public class Builder : Java.Lang.Object
+        {
+            public Builder(Context context) { Context = context; }
+            public Context Context { get; }
+        }
     }
 
     public class DatePickerDialog : AlertDialog
     {
         public DatePickerDialog(Context context) : base(context) { }
+
+        public interface IOnDateSetListener : IJavaObject
+        {
+            void OnDateSet(Android.Widget.DatePicker view, int year, int month, int dayOfMonth);
+        }
     }
 
     public class TimePickerDialog : AlertDialog
     {
         public TimePickerDialog(Context context) : base(context) { }
+
+        public interface IOnTimeSetListener : IJavaObject
+        {
+            void OnTimeSet(Android.Widget.TimePicker view, int hourOfDay, int minute);
+        }
     }
 
     public class Presentation : Dialog

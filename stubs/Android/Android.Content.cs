@@ -45,6 +45,14 @@ namespace Android.Content
         public int Which { get; }
     }
 
+    public class DialogKeyEventArgs : EventArgs
+    {
+        public DialogKeyEventArgs(bool handled, Android.Views.Keycode keyCode, Android.Views.KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; }
+        public bool Handled { get; set; }
+        public Android.Views.Keycode KeyCode { get; }
+        public Android.Views.KeyEvent Event { get; }
+    }
+
     public enum FileCreationMode { Private = 0 }
 
     public interface ISharedPreferences : IJavaObject { }

@@ -55,6 +55,26 @@ namespace Android.Runtime
         public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType) { }
     }
 
+    public class RaiseThrowableEventArgs : EventArgs
+    {
+        public RaiseThrowableEventArgs(Exception exception) { Exception = exception; }
+        public Exception Exception { get; }
+        public bool Handled { get; set; }
+    }
+
+    /// <summary>Exceptions surfacing from "Java" would be raised here; with no Java VM none come.</summary>
+    public static class AndroidEnvironment
+    {
+        public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
+    }
+
+    /// <summary>Brings a library's resource ids up to the application's; here the ids are final as generated.</summary>
+    public static class ResourceIdManager
+    {
+        public static bool Updated { get; private set; }
+        public static void UpdateIdValues() { Updated = true; }
+    }
+
     public static class JNINativeWrapper
     {
         public static Delegate CreateDelegate(Delegate dlg) => dlg;

@@ -15,9 +15,21 @@ namespace Android.Webkit
     }
 
     public class WebResourceResponse : Java.Lang.Object { }
-    public class WebViewClient : Java.Lang.Object { }
+    public class WebViewClient : Java.Lang.Object
+    {
+        public virtual void OnPageFinished(WebView view, string url) { }
+        public virtual void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error) { }
+        public virtual bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request) => false;
+    }
+
     public class WebChromeClient : Java.Lang.Object
     {
+        public virtual bool OnJsAlert(WebView view, string url, string message, JsResult result) => false;
+        public virtual bool OnJsConfirm(WebView view, string url, string message, JsResult result) => false;
+        public virtual bool OnJsPrompt(WebView view, string url, string message, string defaultValue, JsPromptResult result) => false;
+        public virtual void OnProgressChanged(WebView view, int newProgress) { }
+        public virtual bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams) => false;
+
         public abstract class FileChooserParams : Java.Lang.Object { }
     }
     public interface IWebResourceRequest : IJavaObject { }

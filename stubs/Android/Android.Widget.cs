@@ -16,6 +16,21 @@ namespace Android.Widget
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public class EditorActionEventArgs : EventArgs
+        {
+            public EditorActionEventArgs(bool handled, Android.Views.InputMethods.ImeAction actionId, KeyEvent e) { Handled = handled; ActionId = actionId; Event = e; }
+            public bool Handled { get; set; }
+            public Android.Views.InputMethods.ImeAction ActionId { get; }
+            public KeyEvent Event { get; }
+        }
+    }
+
+    public class EdgeEffect : Java.Lang.Object
+    {
+        public EdgeEffect(Context context) { }
+        public Android.Graphics.Color Color { get; set; }
+        public void SetColor(Android.Graphics.Color color) => Color = color;
     }
 
     public class EditText : TextView
@@ -40,6 +55,8 @@ namespace Android.Widget
         protected CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected CompoundButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual bool Checked { get; set; }
     }
 
     public class CheckBox : CompoundButton

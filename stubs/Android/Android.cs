@@ -14,5 +14,18 @@ namespace Android
         }
     }
 
-    public sealed class Resource : Java.Lang.Object { }
+    public sealed class Resource : Java.Lang.Object
+    {
+        public sealed class Id
+        {
+            public const int Content = 16908290;
+            public const int Home = 16908332;
+        }
+
+        public sealed class String
+        {
+            public const int Cancel = 17039360;
+            public const int Ok = 17039370;
+        }
+    }
 }

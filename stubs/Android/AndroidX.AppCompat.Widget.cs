@@ -15,6 +15,13 @@ namespace AndroidX.AppCompat.Widget
         public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public Toolbar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public class MenuItemClickEventArgs : EventArgs
+        {
+            public MenuItemClickEventArgs(bool handled, IMenuItem item) { Handled = handled; Item = item; }
+            public bool Handled { get; set; }
+            public IMenuItem Item { get; }
+        }
     }
 
     public class SearchView : LinearLayoutCompat
@@ -22,6 +29,13 @@ namespace AndroidX.AppCompat.Widget
         public SearchView(Context context) : base(context) { }
         public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public class QueryTextChangeEventArgs : EventArgs
+        {
+            public QueryTextChangeEventArgs(bool handled, string newText) { Handled = handled; NewText = newText; }
+            public bool Handled { get; set; }
+            public string NewText { get; }
+        }
     }
 
     public class LinearLayoutCompat : ViewGroup

@@ -25,6 +25,9 @@ namespace AndroidX.Fragment.App
         public virtual void OnStart() { }
         public virtual void OnResume() { }
         public virtual void OnPause() { }
+        public virtual void OnDestroyView() { }
+        public virtual void OnDestroy() { }
+        public virtual void OnLowMemory() { }
     }
 
     public class DialogFragment : Fragment
@@ -32,6 +35,8 @@ namespace AndroidX.Fragment.App
         public const int StyleNoTitle = 1;
         public DialogFragment() { }
         protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => null;
     }
 
     public abstract class FragmentManager : Java.Lang.Object { }

@@ -33,7 +33,10 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class LayoutManager : Java.Lang.Object { }
 
-        public abstract class ItemDecoration : Java.Lang.Object { }
+        public abstract class ItemDecoration : Java.Lang.Object
+        {
+            public virtual void OnDrawOver(Android.Graphics.Canvas c, RecyclerView parent, State state) { }
+        }
 
         public class State : Java.Lang.Object { }
 
@@ -42,7 +45,10 @@ namespace AndroidX.RecyclerView.Widget
             public LayoutParams(int width, int height) : base(width, height) { }
         }
 
-        public class EdgeEffectFactory : Java.Lang.Object { }
+        public class EdgeEffectFactory : Java.Lang.Object
+        {
+            protected virtual Android.Widget.EdgeEffect CreateEdgeEffect(RecyclerView view, int direction) => new Android.Widget.EdgeEffect(view.Context);
+        }
     }
 
     public class LinearLayoutManager : RecyclerView.LayoutManager

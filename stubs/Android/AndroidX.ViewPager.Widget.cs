@@ -12,11 +12,23 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public class PageSelectedEventArgs : EventArgs
+        {
+            public PageSelectedEventArgs(int position) { Position = position; }
+            public int Position { get; }
+        }
     }
 
     public abstract class PagerAdapter : Java.Lang.Object
     {
         protected PagerAdapter() { }
         protected PagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public abstract int Count { get; }
+        public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
+        public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
+        public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
     }
 }

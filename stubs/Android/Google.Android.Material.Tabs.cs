@@ -15,5 +15,11 @@ namespace Google.Android.Material.Tabs
         protected TabLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public class Tab : Java.Lang.Object { }
+
+        public class TabSelectedEventArgs : EventArgs
+        {
+            public TabSelectedEventArgs(Tab tab) { Tab = tab; }
+            public Tab Tab { get; }
+        }
     }
 }

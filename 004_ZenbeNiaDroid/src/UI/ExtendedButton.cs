@@ -10,7 +10,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Google.Android.Material.Button;
-using Google.Android.Material.Shape;
 using ZenbeNia.Droid.Extensions;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Logging;

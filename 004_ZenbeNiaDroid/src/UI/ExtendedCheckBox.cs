@@ -5,7 +5,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Google.Android.Material.CheckBox;
-using Google.Android.Material.Internal;
 using ZenbeNia.Public.AppLogic.Controls;
 
 namespace ZenbeNia.Droid.UI

@@ -34,8 +34,6 @@ using Google.Android.Material.ProgressIndicator;
 using ZenbeNia.Droid.UI.Wrapper;
 using AndroidX.Lifecycle;
 using Android.Util;
-using Android.Print;
-using Android.Provider;
 using Android.Bluetooth;
 using AndroidX.Fragment.App;
 using Android.OS;

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Util;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Payment;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Droid.UI;

@@ -152,11 +152,7 @@ class SmartConnectApiClient
 
     private string BuildUrl(string function)
     {
-        // The dev setting switches the whole host, so pairing and transactions go to one
-        // environment.
-        var url = (_settings.DevEnvironment ?
-            "https://api-dev.smart-connect.cloud" :
-            "https://api.smart-connect.cloud") + function;
+        var url = _settings.ApiUrl + function;
         _logger.Info("Requesting URL " + url);
         return url;
     }

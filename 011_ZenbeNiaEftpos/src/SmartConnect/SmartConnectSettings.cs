@@ -22,6 +22,12 @@ namespace ZenbeNia.Eftpos.SmartConnect
         }
 
         /// <summary>
+        /// The service's address. The dev setting switches the whole host, so pairing and
+        /// transactions go to one environment.
+        /// </summary>
+        public string ApiUrl => _settings.GetStringDefault("SC_ApiUrl", DevEnvironment ? "https://api-dev.smart-connect.cloud" : "https://api.smart-connect.cloud");
+
+        /// <summary>
         /// Setters are internal so only this assembly can change pairing and recovery state.
         /// </summary>
         public bool IsPaired

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Graphics;
-using Android.Provider;
 using Com.Izettle.Html2bitmap;
 using Com.Izettle.Html2bitmap.Content;
 using ZenbeNia.Droid.Hardware.Printing.Jalrera;

@@ -29,7 +29,6 @@ using Color = Android.Graphics.Color;
 using Exception = Java.Lang.Exception;
 using Resources = Android.Content.Res.Resources;
 using ZenbeNia.Public.AppLogic.Logic;
-using Android.Print;
 using System.Diagnostics.Tracing;
 using ZenbeNia.Public.Logic.Model;
 

@@ -29,7 +29,6 @@ using ZenbeNia.Public.AppLogic.Stores;
 using ZenbeNia.Public.Model.Service;
 using IMenu = Android.Views.IMenu;
 using IMenuItem = Android.Views.IMenuItem;
-using ScrollView = AndroidX.AppCompat.Widget.ScrollView;
 using SearchView = AndroidX.AppCompat.Widget.SearchView;
 using View = Android.Views.View;
 

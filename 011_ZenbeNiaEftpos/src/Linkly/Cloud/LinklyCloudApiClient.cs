@@ -27,11 +27,18 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
 		private const string SandboxAuthUrl = "https://auth.sandbox.cloud.pceftpos.com/v1";
 		private const string ProductionAuthUrl = "https://auth.cloud.pceftpos.com/v1";
 		private readonly LinklyEnvironment _environment;
+		private readonly string _urlBase;
+		private readonly string _authUrl;
 		public event Action Connect;
 		
-		public LinklyCloudApiClient(LinklyEnvironment environment = LinklyEnvironment.Production)
+		/// <summary>
+		/// urlBase and authUrl, when given, stand in for the environment's service addresses.
+		/// </summary>
+		public LinklyCloudApiClient(LinklyEnvironment environment = LinklyEnvironment.Production, string urlBase = null, string authUrl = null)
 		{
 			_environment = environment;
+			_urlBase = string.IsNullOrEmpty(urlBase) ? (environment == LinklyEnvironment.Sandbox ? SandboxUrlBase : ProductionUrlBase) : urlBase;
+			_authUrl = string.IsNullOrEmpty(authUrl) ? (environment == LinklyEnvironment.Sandbox ? SandboxAuthUrl : ProductionAuthUrl) : authUrl;
 			_responseTimeout = TimeSpan.FromMinutes(ResponseTimeOutInMinutes);
 		}
 
@@ -39,8 +46,8 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
 		/// Every session call uses async=false, so the POST blocks until the terminal finishes;
 		/// this is why the timeout is minutes, not seconds.
 		/// </summary>
-		private string GetBaseUrl(string id, string part) => $"{(_environment == LinklyEnvironment.Sandbox ? SandboxUrlBase : ProductionUrlBase)}/{id}{part}?async=false";
-		private string GetAuthUrl(string part) => $"{(_environment == LinklyEnvironment.Sandbox ? SandboxAuthUrl : ProductionAuthUrl)}{part}"; 
+		private string GetBaseUrl(string id, string part) => $"{_urlBase}/{id}{part}?async=false";
+		private string GetAuthUrl(string part) => $"{_authUrl}{part}"; 
 
 		private void Log(string type, string url, string json)
 		{

@@ -87,7 +87,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
             {
                 // A fresh client is made for the environment chosen at click time, not the one
                 // saved in settings.
-                var client = new LinklyCloudApiClient(sandbox ? LinklyEnvironment.Sandbox : LinklyEnvironment.Production);
+                var client = new LinklyCloudApiClient(sandbox ? LinklyEnvironment.Sandbox : LinklyEnvironment.Production, _linklyCloudSettings.UrlBase, _linklyCloudSettings.AuthUrl);
                 var request = new PairRequest
                 {
                     Username = username,

@@ -130,7 +130,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
         /// </summary>
         private LinklyCloudApiClient CreateApiClient()
         {
-            return new LinklyCloudApiClient(_linklyCloudSettings.Sandbox ? LinklyEnvironment.Sandbox : LinklyEnvironment.Production);
+            return new LinklyCloudApiClient(_linklyCloudSettings.Sandbox ? LinklyEnvironment.Sandbox : LinklyEnvironment.Production, _linklyCloudSettings.UrlBase, _linklyCloudSettings.AuthUrl);
         }
     }
 }

@@ -65,6 +65,13 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
             set => _settings.Save("LinklyCloud.Sandbox", value);
         }
 
+        /// <summary>
+        /// Addresses of the session and auth services; unset means those of the environment.
+        /// </summary>
+        public string UrlBase => _settings.GetString("LinklyCloud.UrlBase");
+
+        public string AuthUrl => _settings.GetString("LinklyCloud.AuthUrl");
+
         public ReceiptOptions Receipt
         {
             get => (ReceiptOptions) _settings.GetInt("LinklyCloud.Receipt", (int)ReceiptOptions.PinPadPrinter);

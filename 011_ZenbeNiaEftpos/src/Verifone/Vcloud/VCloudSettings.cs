@@ -1,4 +1,3 @@
-using Newtonsoft.Json;
 using ZenbeNia.Eftpos.Verifone.Vcloud.Model;
 using ZenbeNia.Public.AppLogic.Settings;
 
@@ -45,17 +44,13 @@ namespace ZenbeNia.Eftpos.Verifone.Vcloud
         }
 
         /// <summary>
-        /// The last purchase sent, kept as JSON so an interrupted purchase can be sent again with
-        /// its reference.
+        /// The last purchase sent, kept so an interrupted purchase can be sent again with its
+        /// reference.
         /// </summary>
         public PurchaseRequest LastPurchaseRequest
         {
-            get
-            {
-                var json = _settings.GetString("VCloud_LastPurchaseRequest");
-                return string.IsNullOrEmpty(json) ? null : JsonConvert.DeserializeObject<PurchaseRequest>(json);
-            }
-            set => _settings.Save("VCloud_LastPurchaseRequest", value == null ? "" : JsonConvert.SerializeObject(value));
+            get => _settings.GetObject<PurchaseRequest>("VCloud_LastPurchaseRequest");
+            set => _settings.SaveObject("VCloud_LastPurchaseRequest", value);
         }
     }
 }

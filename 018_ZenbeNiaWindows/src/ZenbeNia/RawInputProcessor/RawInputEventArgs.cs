@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Input;
+using ZenbeNia.Windows.Hardware.BarcodeScanner.RawInputProcessor;
 
 namespace ZenbeNia.RawInputProcessor
 {

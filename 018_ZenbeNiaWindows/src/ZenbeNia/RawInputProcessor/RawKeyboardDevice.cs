@@ -1,4 +1,5 @@
 using System;
+using ZenbeNia.Windows.Hardware.BarcodeScanner.RawInputProcessor;
 
 namespace ZenbeNia.RawInputProcessor
 {

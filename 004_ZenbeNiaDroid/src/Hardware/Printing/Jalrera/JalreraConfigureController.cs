@@ -25,9 +25,7 @@ using ZenbeNia.Public.Model;
 using ZenbeNia.Droid.Views.Packaging;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
-using static Com.Jalrera.Gl.Screen.IScreen;
 using Android.Graphics;
-using Java.Nio.FileNio.Attributes;
 
 namespace ZenbeNia.Droid.Hardware.Printing.Jalrera
 {

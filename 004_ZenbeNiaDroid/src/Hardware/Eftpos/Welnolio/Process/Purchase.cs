@@ -12,6 +12,7 @@ using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
 using ZenbeNia.Public.AppLogic.Logging;
 using Object = Java.Lang.Object;
+using ILogger = ZenbeNia.Public.AppLogic.Logging.ILogger;
 
 namespace ZenbeNia.Droid.Hardware.Eftpos.Welnolio.Process
 {

@@ -10,6 +10,7 @@ using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.Logging;
 using Object = Java.Lang.Object;
+using ILogger = ZenbeNia.Public.AppLogic.Logging.ILogger;
 
 namespace ZenbeNia.Droid.Hardware.Eftpos.Welnolio.Process
 {

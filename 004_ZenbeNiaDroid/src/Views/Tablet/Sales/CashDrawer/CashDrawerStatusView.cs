@@ -9,7 +9,6 @@ using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.Views.Framework;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View.Sales.CashDrawer;
-using static Android.Provider.CallLog;
 
 namespace ZenbeNia.Droid.Views.Tablet.Sales.CashDrawer
 {

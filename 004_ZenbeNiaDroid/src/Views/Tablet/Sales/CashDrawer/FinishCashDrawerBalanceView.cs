@@ -9,7 +9,6 @@ using ZenbeNia.Public.AppLogic.View.Sales.CashDrawer;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.Views.Framework;
-using static Android.Provider.CallLog;
 using Android.Widget;
 
 namespace ZenbeNia.Droid.Views.Tablet.Sales.CashDrawer
