@@ -1,5 +1,4 @@
 using ZenbeNia.Controls.SalesList;
-using ZenbeNia.UI;
 using System;
 
 namespace ZenbeNia

@@ -138,7 +138,7 @@ namespace ZenbeNia
                 pricing.ProductId = int.Parse(pricingXml["ProductId"].InnerText);
                 pricing.Price = XmlHelper.SafeInnerDecimal(pricingXml, "Price");
                 // A missing Type element falls back to 0.
-                pricing.IdType = (Api.Types.ProductAdvancedPricingType)XmlHelper.SafeInnerInt(pricingXml, "Type", 0);
+                pricing.IdType = (ProductAdvancedPricingType)XmlHelper.SafeInnerInt(pricingXml, "Type", 0);
 
                 products.CustomerCategoryPricing.Add(pricing);
             }
@@ -163,9 +163,8 @@ namespace ZenbeNia
             {
                 foreach (XmlNode itemXml in optionXml)
                 {
-                    products.Options2Groups.Add(new ProductOption2Group
+                    products.Options2Groups.Add(new ProductOption2Group(int.Parse(itemXml["Id"].InnerText))
                     {
-                        Id = int.Parse(itemXml["Id"].InnerText),
                         Name = XmlHelper.SafeInnerText(itemXml, "Name"),
                         ProductId = XmlHelper.SafeInnerInt(itemXml, "ProductId"),
                         Min = XmlHelper.SafeInnerNullableInt(itemXml, "Min"),
@@ -179,9 +178,8 @@ namespace ZenbeNia
             {
                 foreach (XmlNode itemXml in optionItemXml)
                 {
-                    products.Options2Items.Add(new ProductOption2Item
+                    products.Options2Items.Add(new ProductOption2Item(int.Parse(itemXml["Id"].InnerText))
                     {
-                        Id = int.Parse(itemXml["Id"].InnerText),
                         GroupId = int.Parse(itemXml["GroupId"].InnerText),
                         Name = XmlHelper.SafeInnerText(itemXml, "Name"),
                         ProductId = XmlHelper.SafeInnerInt(itemXml, "ProductId"),

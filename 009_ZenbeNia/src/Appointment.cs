@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Xml;
+using ZenbeNia.Api;
 
 namespace ZenbeNia
 {

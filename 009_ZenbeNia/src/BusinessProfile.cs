@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
+using ZenbeNia.Api;
 using System.Diagnostics;
 
 namespace ZenbeNia

@@ -1,5 +1,6 @@
 using System;
 using ZenbeNia.Api;
+using ZenbeNia.Public.Model.Ecommerce;
 
 namespace ZenbeNia
 {

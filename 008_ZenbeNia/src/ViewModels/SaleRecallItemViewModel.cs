@@ -1,5 +1,3 @@
-using ZenbeNia.Extensions;
-using ZenbeNia.Exceptions;
 using ZenbeNia.Public.Model.Sales;
 
 

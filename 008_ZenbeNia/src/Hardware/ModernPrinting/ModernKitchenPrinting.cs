@@ -3,7 +3,6 @@ using ZenbeNia.BackgroundSync;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Legacy.BusinessLogic.Logging;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
-using ZenbeNia.Legacy.EntityModels;
 using ZenbeNia.ViewModels;
 using System;
 using System.Drawing.Printing;

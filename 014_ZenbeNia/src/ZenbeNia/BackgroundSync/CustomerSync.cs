@@ -1,7 +1,7 @@
+using ZenbeNia.Api;
 using ZenbeNia.Helpers;
 using ZenbeNia.NewApi;
 using ZenbeNia.Public.Model;
-using RenviLor.SaleX;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;

@@ -1,7 +1,6 @@
 using ZenbeNia.Helpers;
 using ZenbeNia.NewApi;
 using ZenbeNia.Public.Model;
-using RenviLor.SaleX;
 using System;
 using System.Collections.Generic;
 using System.Linq;

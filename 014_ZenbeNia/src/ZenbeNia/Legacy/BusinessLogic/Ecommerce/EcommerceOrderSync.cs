@@ -5,6 +5,7 @@ using ZenbeNia.Helpers;
 using ZenbeNia.Legacy.BusinessLogic.Logging;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.NewApi;
+using ZenbeNia.Public.Model.Ecommerce;
 
 namespace ZenbeNia.Legacy.BusinessLogic.Ecommerce
 {
@@ -43,7 +44,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Ecommerce
 		    try
 		    {
 				IsSyncing = true;
-				var result = ApiClient.Create($"Ecommerce/Sync2?account={Api.Settings.AccountID}&profile_key={Api.Settings.ProfileAccessKey}").Get<EcommerceSyncResult>();
+				var result = ApiClient.Create($"Ecommerce/Sync2?account={Api.Settings.AccountID}&profile_key={Api.Settings.ProfileAccessKey}").Get<EcommerceSyncResult2>();
 			    ShippingMethods = result.ShippingMethods ?? new int[0];
 			    InStorePickup = result.InStorePickup;
 			    InStorePickupWaitTime = result.InStorePickupWaitTime;

@@ -2,7 +2,6 @@ using System.Threading;
 using System.Timers;
 using ZenbeNia.Helpers;
 using ZenbeNia.Legacy.BusinessLogic.Logging;
-using ZenbeNia.Legacy.BusinessLogic.Notifications;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.NewApi;
 using Timer = System.Timers.Timer;

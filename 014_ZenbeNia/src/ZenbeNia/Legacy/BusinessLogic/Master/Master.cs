@@ -1,15 +1,8 @@
-using RenviLor.SaleX;
 using System;
 using ZenbeNia.Legacy.BusinessLogic.Printing;
 using ZenbeNia.Public.Model;
-using ZenbeNiaApi.Controllers;
 using ZenbeNia.NewApi;
-using ZenbeNia.Public.Model.ApiSupport;
 using ZenbeNia.Legacy.BusinessLogic.Logging;
-using ZenbeNia.Legacy.BusinessLogic.Printing.ReceiptPrinter;
-using ZenbeNia.Legacy.BusinessLogic.Printing.KitchenPrinter;
-using ZenbeNia.Legacy.BusinessLogic.Addin;
-using ZenbeNia.Legacy.BusinessLogic.Printing.Model;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Helpers;
 

@@ -1,4 +1,3 @@
-using ZenbeNia.Legacy.BusinessLogic.Printing.Formatting;
 using System;
 
 namespace ZenbeNia.Legacy.BusinessLogic.Master

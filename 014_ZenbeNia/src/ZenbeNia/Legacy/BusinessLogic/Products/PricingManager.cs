@@ -69,9 +69,9 @@ namespace ZenbeNia.Legacy.BusinessLogic.Products
             // values, and the rest keep their old ones.
             try
             {
-                Price2Tier = ProductSync.Products.CustomerCategoryPricing.Any(pp => pp.IdType == ProductAdvancedPricingType.Tier2Pricing);
-                Price3Tier = ProductSync.Products.CustomerCategoryPricing.Any(pp => pp.IdType == ProductAdvancedPricingType.Tier3Pricing);
-                Price4Tier = ProductSync.Products.CustomerCategoryPricing.Any(pp => pp.IdType == ProductAdvancedPricingType.Tier4Pricing);
+                Price2Tier = ProductSync.Products.CustomerCategoryPricing.Any(pp => pp.IdType == ProductAdvancedPricingType.Price2);
+                Price3Tier = ProductSync.Products.CustomerCategoryPricing.Any(pp => pp.IdType == ProductAdvancedPricingType.Price3);
+                Price4Tier = ProductSync.Products.CustomerCategoryPricing.Any(pp => pp.IdType == ProductAdvancedPricingType.Price4);
             }
             catch (Exception ex)
             {
@@ -88,7 +88,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Products
             // We must use the selected pricing tier for this product (when the option is selected).
             if (Tier == 2)
             {
-                var tier = GetTeirPrice(product, ProductAdvancedPricingType.Tier2Pricing);
+                var tier = GetTeirPrice(product, ProductAdvancedPricingType.Price2);
 
                 if (tier != null)
                     return tier.Value;
@@ -96,7 +96,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Products
             // We must use the selected pricing tier for this product (when the option is selected).
             else if (Tier == 3)
             {
-                var tier = GetTeirPrice(product, ProductAdvancedPricingType.Tier3Pricing);
+                var tier = GetTeirPrice(product, ProductAdvancedPricingType.Price3);
 
                 if (tier != null)
                     return tier.Value;
@@ -104,16 +104,16 @@ namespace ZenbeNia.Legacy.BusinessLogic.Products
             // We must use the selected pricing tier for this product (when the option is selected).
             else if (Tier == 4)
             {
-                var tier = GetTeirPrice(product, ProductAdvancedPricingType.Tier4Pricing);
+                var tier = GetTeirPrice(product, ProductAdvancedPricingType.Price4);
 
                 if (tier != null)
                     return tier.Value;
             }
 
             // Store specific pricing is only used when a store is set.
-            if (Settings.StoreID != -1)
+            if (Api.Settings.StoreID != -1)
             {
-                var store = GetStorePrice(product, Settings.StoreID);
+                var store = GetStorePrice(product, Api.Settings.StoreID);
 
                 if (store != null)
                     return store.Value;
@@ -130,7 +130,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Products
         private static decimal? GetStorePrice(Product product, int storeID)
         {
             // If several rows match, the first one wins.
-            var price = ProductSync.Products.CustomerCategoryPricing.FirstOrDefault(cp => cp.IdType == ProductAdvancedPricingType.StorePricing && cp.ItemId == storeID && cp.ProductId == product.ID);
+            var price = ProductSync.Products.CustomerCategoryPricing.FirstOrDefault(cp => cp.IdType == ProductAdvancedPricingType.Store && cp.ItemId == storeID && cp.ProductId == product.ID);
 
             return price == null ? null : price.Price;
         }

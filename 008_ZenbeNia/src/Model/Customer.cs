@@ -1,0 +1,106 @@
+using System;
+using System.Xml;
+using ZenbeNia.Api;
+using ZenbeNia.BackgroundSync;
+
+namespace ZenbeNia
+{
+    /// <summary>
+    /// A customer of the business, read from a Customer element of the XML API's GetCustomers and kept in
+    /// the local customer list.
+    /// </summary>
+    public class Customer
+    {
+        public Customer()
+        {
+        }
+
+        public Customer(XmlNode node)
+        {
+            ID = XmlHelper.SafeInnerInt(node, "ID");
+            Name = XmlHelper.SafeInnerText(node, "Name");
+            LastName = XmlHelper.SafeInnerText(node, "LastName");
+            Email = XmlHelper.SafeInnerText(node, "Email");
+            Phone = XmlHelper.SafeInnerText(node, "Phone");
+            PhoneMob = XmlHelper.SafeInnerText(node, "PhoneMob");
+            Address = XmlHelper.SafeInnerText(node, "Address");
+            AddressShipping = XmlHelper.SafeInnerText(node, "AddressShipping");
+            Company = XmlHelper.SafeInnerText(node, "Company");
+            CardNumber = XmlHelper.SafeInnerText(node, "CardNumber");
+            Notes = XmlHelper.SafeInnerText(node, "Notes");
+            CategoryId = XmlHelper.SafeInnerNullableInt(node, "CategoryId");
+            Male = node["Male"] == null || node["Male"].InnerText == string.Empty ? (bool?)null : XmlHelper.SafeInnerBool(node, "Male");
+            VaccinationStatus = (VaccinationStatus)XmlHelper.SafeInnerInt(node, "VaccinationStatus");
+            LoyaltyDollars = XmlHelper.SafeInnerDecimal(node, "LoyaltyDollars");
+            ChargeBalance = XmlHelper.SafeInnerDecimal(node, "ChargeBalance");
+            ChargeAccountLimit = XmlHelper.SafeInnerNullableDecimal(node, "ChargeAccountLimit");
+            LastUpdate = XmlHelper.SafeInnerDateTime(node["LastUpdate"]);
+        }
+
+        public int ID { get; set; }
+        public string Name { get; set; }
+        public string LastName { get; set; }
+        public string Email { get; set; }
+        public string Phone { get; set; }
+        public string PhoneMob { get; set; }
+        public string Address { get; set; }
+        public string AddressShipping { get; set; }
+        public string Company { get; set; }
+        public string CardNumber { get; set; }
+        public string Notes { get; set; }
+        public int? CategoryId { get; set; }
+        public bool? Male { get; set; }
+        public VaccinationStatus VaccinationStatus { get; set; }
+        public decimal LoyaltyDollars { get; set; }
+        public decimal ChargeBalance { get; set; }
+        public decimal? ChargeAccountLimit { get; set; }
+        public DateTime LastUpdate { get; set; }
+
+        public string CompleteName => string.IsNullOrEmpty(LastName) ? Name : Name + " " + LastName;
+
+        /// <summary>
+        /// The mobile number when there is one, else the other phone.
+        /// </summary>
+        public string AnyPhone => string.IsNullOrEmpty(PhoneMob) ? Phone : PhoneMob;
+
+        public CustomerCategory GetCategory() => CustomerSync.GetCategory(this);
+
+        /// <summary>
+        /// Whether the name, a phone number, the email, the company or the card number holds the text, in any case.
+        /// </summary>
+        public bool MatchesSearch(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+                return true;
+            foreach (var value in new[] { CompleteName, Phone, PhoneMob, Email, Company, CardNumber })
+                if (value != null && value.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                    return true;
+            return false;
+        }
+
+        public override string ToString() => CompleteName;
+    }
+
+    /// <summary>
+    /// A customer category; its customers get DiscountPercent off.
+    /// </summary>
+    public class CustomerCategory
+    {
+        public CustomerCategory()
+        {
+        }
+
+        public CustomerCategory(XmlNode node)
+        {
+            ID = XmlHelper.SafeInnerInt(node, "ID");
+            Name = XmlHelper.SafeInnerText(node, "Name");
+            DiscountPercent = XmlHelper.SafeInnerInt(node, "DiscountPercent");
+        }
+
+        public int ID { get; set; }
+        public string Name { get; set; }
+        public int DiscountPercent { get; set; }
+
+        public override string ToString() => Name;
+    }
+}
