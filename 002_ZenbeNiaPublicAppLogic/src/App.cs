@@ -59,7 +59,7 @@ namespace ZenbeNia.Public.AppLogic
             IoC.RegisterSingleton<ISignInManager, SignInManager>();
             IoC.RegisterSingleton<ISyncService, SyncService>();
             IoC.RegisterSingleton<ILookupService, LookupService>();
-            IoC.RegisterSingleton<IReports, Reports>();
+            IoC.RegisterSingleton<IReports, Reports.Reports>();
             IoC.RegisterSingleton<ISaleManager, SaleManager.SaleManager>();
             IoC.RegisterSingleton<ICashDrawerBalancer, CashDrawerBalancer>();
             IoC.RegisterSingleton<ISystemSettings, SystemSettings>();

@@ -38,7 +38,8 @@ namespace ZenbeNia.Public.AppLogic
 			if (UseApiSubDomain && (uriStr.StartsWith("/api/") || uriStr.StartsWith("api/")))
 			{
 				var host = baseUri.Host;
-				if (host.StartsWith("api.", StringComparison.OrdinalIgnoreCase) == false)
+				// An address set in BackOfficeUrl is used as it is.
+				if (host.StartsWith("api.", StringComparison.OrdinalIgnoreCase) == false && string.IsNullOrEmpty(systemSettings.Values.BackOfficeUrl))
 				{
 					// Only the host changes; scheme, port and path of the base address are kept. A
 					// host already starting with "api." is left alone, so it is never prefixed
@@ -59,9 +60,12 @@ namespace ZenbeNia.Public.AppLogic
 
 		public static Uri GetBaseUri(this ISystemSettings systemSettings, string store = "")
 		{
+			// The back office address from the settings, when set, stands in for the environment's server.
+			if (!string.IsNullOrEmpty(systemSettings.Values.BackOfficeUrl))
+				return new Uri(systemSettings.Values.BackOfficeUrl);
 			var server = SystemEnvironmentHelper.GetServer(systemSettings.Values.Environment);
-			// A store name becomes a subdomain in front of the server name, but never in DevEnv.
-			if (!string.IsNullOrEmpty(store) && systemSettings.Values.Environment != Public.Model.SystemEnvironment.DevEnv)
+			// A store name becomes a subdomain in front of the server name, but never in Development.
+			if (!string.IsNullOrEmpty(store) && systemSettings.Values.Environment != Public.Model.SystemEnvironment.Development)
 				server = store + "." + server;
 			server = (systemSettings.Values.UseHttps ? "https://" : "http://") + server;
 			return new Uri(server);

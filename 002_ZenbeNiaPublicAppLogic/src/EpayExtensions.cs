@@ -10,6 +10,7 @@ using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Epay.EziPay;
 using ZenbeNia.Public.Model.Epay.EziPay.Product;
+using EziPaySaleItemDetails = ZenbeNia.Public.Model.Epay.EpaySaleItemDetails;
 
 namespace ZenbeNia.Public.AppLogic
 {
@@ -56,7 +57,7 @@ namespace ZenbeNia.Public.AppLogic
 		/// <summary>
 		/// Same cents rule; text that does not parse gives zero.
 		/// </summary>
-		internal static decimal ValueToAmount(string value)
+		internal static decimal ValueToAmount(this string value)
 		{
 			int amountInt;
 			if (int.TryParse(value, out amountInt))
@@ -66,14 +67,14 @@ namespace ZenbeNia.Public.AppLogic
 			return decimal.Zero;
 		}
 
-		internal static string AmountToValue(decimal amount)
+		internal static string AmountToValue(this decimal amount)
 		{
 			// The cast truncates toward zero: 12.345 gives "1234". Amounts beyond the int range
 			// throw OverflowException.
 			return (((int)(amount * 100))).ToString();
 		}
 
-		internal static string GetLabel(TransactionTypeItem b)
+		internal static string GetLabel(this TransactionTypeItem b)
 		{
 			if (!string.IsNullOrEmpty(b.Title))
 				return b.Title;
@@ -81,7 +82,7 @@ namespace ZenbeNia.Public.AppLogic
 				return ValueToAmountFinance(b.Value);
 		}
 
-		internal static string AmountText(TransactionTypeItem transactionTypeItem)
+		internal static string AmountText(this TransactionTypeItem transactionTypeItem)
 		{
 			var a = new List<string>();
 
@@ -105,7 +106,7 @@ namespace ZenbeNia.Public.AppLogic
 			public string Ean { get; internal set; }
 		}
 
-		internal static EpayProductResult GetProduct(List<Product> epayProducts, CardTrackData parsedCard)
+		internal static EpayProductResult GetProduct(this List<Product> epayProducts, CardTrackData parsedCard)
 		{
 			// An 11-digit code before the first space of the track one name is read as an EAN. A
 			// leading zero and a check digit make it 13 digits. The card number then comes from
@@ -151,7 +152,7 @@ namespace ZenbeNia.Public.AppLogic
 	    /// Tries card track data first, then a gift-card barcode carrying both EAN and PAN, and
 	    /// finally the raw barcode as an EAN.
 	    /// </summary>
-	    internal static EpayProductResult GetProduct(List<Product> epayProducts, string barcode)
+	    internal static EpayProductResult GetProduct(this List<Product> epayProducts, string barcode)
 		{
 			CardTrackData cardTrackData;
 			if (CardTrackParser.TryParse(barcode, out cardTrackData))
@@ -227,7 +228,7 @@ namespace ZenbeNia.Public.AppLogic
 			return barcode.Substring(0, bin.Length) == bin;
 		}
 
-		internal static TransactionTypeItem GetFirstTransactionTypeItem(EpayProductSettings epaySettings)
+		internal static TransactionTypeItem GetFirstTransactionTypeItem(this EpayProductSettings epaySettings)
 		{
 			// Only settings with exactly one transaction type yield an item; two or more give
 			// null.
@@ -240,7 +241,7 @@ namespace ZenbeNia.Public.AppLogic
 			return epaySettings.TransactionTypes[0].Items[0];
 		}
 
-		internal static bool TryGetTransactionTypeValue(TransactionTypeItem transactionTypeItem, out int value)
+		internal static bool TryGetTransactionTypeValue(this TransactionTypeItem transactionTypeItem, out int value)
 		{
 			int result;
 			if (!string.IsNullOrEmpty(transactionTypeItem.Value) && int.TryParse(transactionTypeItem.Value, out result))
@@ -257,13 +258,13 @@ namespace ZenbeNia.Public.AppLogic
 			return false;
 		}
 
-		internal static void SetDetails(SaleItem item, EziPaySaleItemDetails epaySaleItemDetails)
+		internal static void SetDetails(this SaleItem item, EziPaySaleItemDetails epaySaleItemDetails)
 		{
 			// The details are stored as JSON in Notes, replacing whatever Notes held.
 			item.Notes = GetDetailsString(epaySaleItemDetails);
 		}
 
-		internal static string GetDetailsString(EziPaySaleItemDetails epaySaleItemDetails)
+		internal static string GetDetailsString(this EziPaySaleItemDetails epaySaleItemDetails)
 		{
 			return JsonConvert.SerializeObject(epaySaleItemDetails);
 		}
@@ -271,7 +272,7 @@ namespace ZenbeNia.Public.AppLogic
 		/// <summary>
 		/// Empty or unparsable notes give a fresh, empty details object rather than an exception.
 		/// </summary>
-		internal static EziPaySaleItemDetails GetDetailsSafe(SaleItem item)
+		internal static EziPaySaleItemDetails GetDetailsSafe(this SaleItem item)
 		{
 			if (string.IsNullOrEmpty(item.Notes))
 				return new EziPaySaleItemDetails();

@@ -98,7 +98,7 @@ namespace ZenbeNia.Public.AppLogic
 
         public IEnumerable<Product> LookupXchangeITProducts(string filter, int? storeId)
         {
-            var products = _syncService.GetAllProducts(ProductType.Thirdpart);
+            var products = _syncService.GetAllProducts(ProductType.XchangeIT);
             // An empty filter skips matching and returns the first twenty third-party products
             // unfiltered.
             if (string.IsNullOrEmpty(filter))
@@ -130,7 +130,7 @@ namespace ZenbeNia.Public.AppLogic
             }
 
             var result = new List<Product>();
-            foreach (var product in products.Where(s => s.IsAvailableInStore(storeId) && (s.ProductType == ProductType.Product) && s.AvailableForSale && !s.HasSetting(Product.ProductSettings.SecondDisplayExcluded)))
+            foreach (var product in products.Where(s => s.IsAvailableInStore(storeId) && (s.ProductType == ProductType.Product) && s.AvailableForSale && !s.HasSetting2(ProductSettings2.SecondDisplayExcluded)))
             {
                 if (product.Code.ContainsInsentive(filter) || product.Name.ContainsInsentive(filter))
                 {
@@ -192,12 +192,12 @@ namespace ZenbeNia.Public.AppLogic
         {
             // First throws InvalidOperationException when no third-party product has this code;
             // with duplicate codes the first in sync order wins.
-            return _syncService.GetAllProducts(ProductType.Thirdpart).First(c => c.Code == transactionProductId).Id;
+            return _syncService.GetAllProducts(ProductType.XchangeIT).First(c => c.Code == transactionProductId).Id;
         }
 
         public Product ExchangeItProduct(string transactionProductId)
         {
-            return _syncService.GetAllProducts(ProductType.Thirdpart).First(c => c.Code == transactionProductId);
+            return _syncService.GetAllProducts(ProductType.XchangeIT).First(c => c.Code == transactionProductId);
         }
     }
 }

@@ -28,9 +28,9 @@ namespace ZenbeNia.Public.AppLogic
             var noGroupP = new List<Product>();
             // Gift cards are collected whether or not they are visible on the sales screen, and
             // are kept out of the category groups below.
-            var giftCardProducts = products.Where(p => p.HasSetting(Product.ProductSettings.IsGiftCard)).ToList();
+            var giftCardProducts = products.Where(p => p.HasSetting(Product.ProductSettings.GiftVoucher)).ToList();
 
-            foreach (var productGroup in products.Where(p => p.HasSetting(Product.ProductSettings.VisibleOnSaleScreen) && !p.HasSetting(Product.ProductSettings.IsGiftCard)).GroupBy(p => p.CategoryId))
+            foreach (var productGroup in products.Where(p => p.HasSetting(Product.ProductSettings.ShowOnSalesScreen) && !p.HasSetting(Product.ProductSettings.GiftVoucher)).GroupBy(p => p.CategoryId))
             {
                 // A missing category id, or no category list at all, puts the products in the
                 // no-category group.
@@ -88,11 +88,11 @@ namespace ZenbeNia.Public.AppLogic
             var fastCategories = productCategories.ToDictionary(c => c.Id);
             var noGroupP = new List<Product>();
 
-            var giftCardProducts = products.Where(p => p.HasSetting(Product.ProductSettings.IsGiftCard)).ToList();
+            var giftCardProducts = products.Where(p => p.HasSetting(Product.ProductSettings.GiftVoucher)).ToList();
 
             var productCategoryMap = new List<Product>();
             // Products are sorted before grouping, so each group's list keeps that order.
-            foreach (var product in products.Where(p => (ignoreSaleScreen || p.HasSetting(Product.ProductSettings.VisibleOnSaleScreen)) && !p.HasSetting(Product.ProductSettings.IsGiftCard)).ProductSort())
+            foreach (var product in products.Where(p => (ignoreSaleScreen || p.HasSetting(Product.ProductSettings.ShowOnSalesScreen)) && !p.HasSetting(Product.ProductSettings.GiftVoucher)).ProductSort())
             {
                 if (GetCategory(product, fastCategories) == null)
                 {

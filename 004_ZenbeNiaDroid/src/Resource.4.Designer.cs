@@ -3,12 +3,7 @@
 namespace ZenbeNia.Droid {
 	
 	
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
 	public partial class Resource {
-		
-		static Resource() {
-			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-		}
 		
 		private Resource() {
 		}

@@ -52,6 +52,7 @@ namespace ZenbeNia.Droid {
 			public const int splitbuttonedge = 2131099655;
 			public const int spacing_small = 2131099656;
 			public const int spacing_tiny = 2131099657;
+			public const int activity_horizontal_margin = 2131099658;
 		}
 		
 		public partial class Drawable {
@@ -739,6 +740,7 @@ namespace ZenbeNia.Droid {
 			public const int View_Signin_QuickCodeTab = 2131427666;
 			public const int Terminal = 2131427667;
 			public const int WebBrowser = 2131427668;
+			public const int usercontrol_busymessage = 2131427669;
 		}
 		
 		public partial class Menu {

@@ -40,7 +40,7 @@ namespace ZenbeNia.Droid
 			IoC.Register<ILogHistory, Platform.Logging.LogHistory>();
 			IoC.Register<IMessageBox, Platform.MessageBox>();
 			IoC.RegisterSingleton<IViewService, Platform.ViewService>();
-			IoC.Register<IDataStorage, Platform.DataStorage>();
+			IoC.Register<Public.AppLogic.Settings.IDataStorage, Platform.DataStorage>();
 			IoC.RegisterSingleton<Public.AppLogic.ImageCache.IImageCache, Platform.ImageCache>();
 
 			//// Hardware

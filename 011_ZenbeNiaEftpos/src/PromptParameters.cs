@@ -1,8 +1,8 @@
 namespace ZenbeNia.Eftpos
 {
     /// <summary>
-    /// Input for DisplayAsyncHandler: two text lines and the buttons to show on the terminal
-    /// prompt.
+    /// Input for DisplayAsyncHandler: the text and the buttons to show on the terminal prompt,
+    /// with what each button does.
     /// </summary>
     public class PromptParameters
     {
@@ -12,5 +12,15 @@ namespace ZenbeNia.Eftpos
         public string Line2;
         
         public DisplayButtons DisplayButtons;
+
+        public string Message;
+        public string SubMessage;
+
+        public string Button1;
+        public string Button2;
+        public string Button3;
+        public System.Action Button1CallBack;
+        public System.Action Button2CallBack;
+        public System.Action Button3CallBack;
     }
 }

@@ -97,13 +97,13 @@ namespace ZenbeNia.Public.Logic
 			return 0M;
 		}
 
-		public static long DecimalToInt(decimal amount)
+		public static long DecimalToInt(this decimal amount)
 		{
 			// Converts to cents, e.g. 12.34 becomes 1234; the int cast drops fractions of a cent.
 			return (int)(amount * 100);
 		}
 
-		public static decimal IntToDecimal(long amount)
+		public static decimal IntToDecimal(this long amount)
 		{
 			// Converts cents back to the amount, e.g. 1234 becomes 12.34.
 			return (decimal)amount / 100;

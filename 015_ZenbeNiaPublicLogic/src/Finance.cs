@@ -51,7 +51,7 @@ namespace ZenbeNia.Public.Logic
         /// <summary>
         ///     Formats a number with NumberFormatInfo.CurrentInfo, decimals and a thousands separator but no currency symbol.
         /// </summary>
-        public static string FormatWithoutCurrency(decimal amount)
+        public static string FormatWithoutCurrency(this decimal amount)
         {
             // "N2" rounds to two places and uses the current culture's group and decimal
             // separators.
@@ -151,14 +151,14 @@ namespace ZenbeNia.Public.Logic
         /// <summary>
         ///     True if the value is unchanged by the profile's cash rounding.
         /// </summary>
-        public static bool CashAmountAllowed(decimal value, BusinessProfile businessProfile)
+        public static bool CashAmountAllowed(this decimal value, BusinessProfile businessProfile)
         {
             // With no rounding method, or a null profile, every value passes because CashRound
             // returns it unchanged.
             return (CashRound(value, businessProfile) == value);
         }
 
-        public static string CashAmountNotAllowedMessage(BusinessProfile businessProfile)
+        public static string CashAmountNotAllowedMessage(this BusinessProfile businessProfile)
         {
             // Without the 10c method the message names 0.05, even when the profile rounds neither
             // way.
@@ -183,7 +183,7 @@ namespace ZenbeNia.Public.Logic
             return 0;
         }
 
-        public static decimal CashRound(decimal amount, BusinessProfile profile)
+        public static decimal CashRound(this decimal amount, BusinessProfile profile)
         {
             if (profile != null)
             {

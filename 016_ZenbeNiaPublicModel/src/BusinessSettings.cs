@@ -4,8 +4,7 @@ namespace ZenbeNia.Public.Model
 {
     /// <summary>
     /// Each member is its own power of two. Obsolete members keep their bits so old stored values
-    /// still decode. The next free bit is 1073741824; the type is int, so bit 30 remains
-    /// before the sign bit.
+    /// still decode. All 32 bits of the int are in use.
     /// </summary>
     [Flags]
     public enum BusinessSettings
@@ -43,6 +42,8 @@ namespace ZenbeNia.Public.Model
         MultiStore = 67108864,
         AllowSetPriceIfZero = 134217728,
         CombineItems = 268435456,
-        CashdrawerShowStoreName = 536870912
+        CashdrawerShowStoreName = 536870912,
+        ButtonToAddNewRowsOfAnyItemToSales = 1073741824,
+        HideTablesFromRegister = int.MinValue
     }
 }

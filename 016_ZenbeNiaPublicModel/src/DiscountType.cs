@@ -5,6 +5,6 @@ namespace ZenbeNia.Public.Model
     /// </summary>
     public enum DiscountType
     {
-        Percent = 0, Dollar = 1, AnyForPrice = 2, XthFree = 3, SalePercent = 4
+        Percent = 0, Dollar = 1, AnyForPrice = 2, XthFree = 3, SalePercent = 4, SetPrice = 5
     }
 }

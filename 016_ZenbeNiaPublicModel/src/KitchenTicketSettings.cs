@@ -37,6 +37,7 @@ namespace ZenbeNia.Public.Model
         CustomerPhone = 1048576,
         CustomerAddress = 2097152,
         GroupByCategoryUseParent = 4194304,
-        UsesCustomNames = 8388608
+        UsesCustomNames = 8388608,
+        PrintOrderItemTicketIfPrintingTicketPerItem = 16777216
     }
 }

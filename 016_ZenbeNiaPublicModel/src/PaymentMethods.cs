@@ -32,7 +32,8 @@ namespace ZenbeNia.Public.Model
         Bank = 4096,
         CustomPayment4Enabled = 8192,
         CustomPayment5Enabled = 16384, 
-        CustomPayment6Enabled = 32768 
+        CustomPayment6Enabled = 32768,
+        CashSmartAmounts = 65536
 
     }
 }

@@ -32,6 +32,17 @@ namespace ZenbeNia.Public.Model
         Centrapay,
         CashChange,
         EftposCashOut,
-        CashTotal 
+        CashTotal,
+        Adjust,
+        Coke,
+        MoneyOrder,
+        Promotion,
+        Barter,
+        Chit,
+        Manual,
+        EziPay,
+        Store,
+        Cafu,
+        LinkQr
     }
 }

@@ -19,6 +19,9 @@ namespace ZenbeNia.Public.Model
         DisableEmailReceipt = 128,
         DisableItemPriceChange = 256,
         DisableItemDiscountChange = 512,
-        DisableAddDiscount = 1024
+        DisableAddDiscount = 1024,
+        AllowDiscount = 2048,
+        AllowUnlockTables = 4096,
+        DisableHtmlReceipt = 8192
     }
 }

@@ -42,7 +42,7 @@ namespace ZenbeNia.Public.Model
     /// Course1 to Course4 are separate bits, 8 to 64.
     /// </summary>
     [Flags]
-    public enum ProductSettings2
+    public enum ProductSettings2 : long
     {
         None = 0,
         AskForNotes = 1,
@@ -70,6 +70,15 @@ namespace ZenbeNia.Public.Model
         MenuTitleNoPrice = 4194304,
         NotesUsageAsMessage = 8388608,
         ProductIsWeightAndPriceProduct = 16777216,
+        ChoseInMultipleCourses = 1L << 25,
+        AutoSetMacDealsGiftCard = 1L << 26,
+        DisableAcceptAndPrintButton = 1L << 27,
+        DisableShippingMethod = 1L << 28,
+        EanName = 1L << 29,
+        NoNotes = 1L << 30,
+        UseMilligram = 1L << 31,
+        UseMilliLiter = 1L << 32,
+        SecondDisplayExcluded = 1L << 33,
     }
 
     /// <summary>
@@ -82,7 +91,7 @@ namespace ZenbeNia.Public.Model
         Matrix 
     }
     /// <summary>
-    /// Value 4 is unused. XchangeIT is 5, the same number as ProductCategoryType.XchangeIT.
+    /// XchangeIT is 5, the same number as ProductCategoryType.XchangeIT.
     /// </summary>
     public enum ProductType
     {
@@ -90,6 +99,7 @@ namespace ZenbeNia.Public.Model
         Epay = 1,
         CardSurcharge=2,
         EpayEpay=3,
+        EziPay=4,
         ///<summary>Exchange-IT Only</summary>
         XchangeIT = 5,
         MembershipProducts=6,
@@ -97,7 +107,12 @@ namespace ZenbeNia.Public.Model
         QuantityCalculated2=8,
         SoftkeyHistory=9,
         OrderEntryKeyboard=10,
-        PaymentSectionTab=11
+        PaymentSectionTab=11,
+        Charge=12,
+        Service=13,
+        Tab=14,
+        Card=15,
+        Food=16
     }
 
 }

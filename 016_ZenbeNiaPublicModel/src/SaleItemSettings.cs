@@ -56,6 +56,13 @@ namespace ZenbeNia.Public.Model
         TakeAway=33554432,
         Refunded=67108864,
         IgnoreSaleDiscount=134217728,
-        Discounted=268435456
+        Discounted=268435456,
+        Activated=536870912,
+        ActivationFailed=1073741824,
+        IsExchange=int.MinValue,
+        /// <summary>
+        /// Takes the bit of the unused PartiallyRefunded.
+        /// </summary>
+        HandledRecommendations=4194304
     }
 }

@@ -10,6 +10,11 @@ namespace ZenbeNia.Public.Model
         Completed,
         PartiallyRefunded,
         Overpaid,
-        Refunded
+        Refunded,
+        UncommittedMutation,
+        Failed,
+        Aborted,
+        Cancelled,
+        ExchangeToRefund
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace ZenbeNia.Public.Model
 {
     /// <summary>
-    /// The bits run from 1 up to 8388608 with no gaps.
+    /// The bits run from 1 up to 268435456 with no gaps.
     /// </summary>
     [Flags]
     public enum StaffSettings
@@ -40,6 +40,11 @@ namespace ZenbeNia.Public.Model
         QuickCodeLength8=1048576,
         DisableAddCustomer=2097152,
         DisableSwitch = 4194304,
-        SwitchRequiresAuth = 8388608
+        SwitchRequiresAuth = 8388608,
+        BalanceCashDrawer = 16777216,
+        CashInOut = 33554432,
+        DEFAULT_TO_LAST_SIGNED_USER = 67108864,
+        EmployeesSignIn = 134217728,
+        ImmediateSignOut = 268435456
     }
 }

@@ -18,6 +18,8 @@ namespace ZenbeNia.Public.Model
         WallVertical,
         Temp, 
         TempCompleted,
-        Desk
+        Desk,
+        Takeaway,
+        SaleTransferTo
     }
 }

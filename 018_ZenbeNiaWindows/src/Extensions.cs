@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using ZenbeNia.Windows.Controls;
+using ZenbeNia.Windows.Views;
 using ZenbeNia.Public.AppLogic.Controls;
 namespace ZenbeNia.Windows
 {

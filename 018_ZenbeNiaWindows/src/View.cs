@@ -12,7 +12,6 @@ using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.ViewController;
 using ZenbeNia.Windows.Controls.Dialog;
 using ZenbeNia.Windows.Platform;
-using Control = ZenbeNia.Windows.Controls.Control;
 using Size = System.Drawing.Size;
 
 namespace ZenbeNia.Windows.Views;

@@ -1,4 +1,4 @@
-// A plain stand-in of the Android host for compiling here: the android.content.pm enums of Mono.Android.
+// A plain stand-in of the Android host for compiling here: the android.content.pm classes of Mono.Android.
 using System;
 
 namespace Android.Content.PM
@@ -8,4 +8,6 @@ namespace Android.Content.PM
     [Flags]
     public enum ConfigChanges { Orientation = 128, KeyboardHidden = 32, ScreenSize = 1024 }
     public enum Permission { Denied = -1, Granted = 0 }
+
+    public class PackageManager : Java.Lang.Object { }
 }

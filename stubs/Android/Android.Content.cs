@@ -1,6 +1,8 @@
 // A plain stand-in of the Android host for compiling here: the android.content classes of Mono.Android
 // (contexts, intents, broadcast receivers, shared preferences).
-// A context keeps what it is given and hands it back; there is no Android system behind it.
+// There is no Android system behind a context: system services are plain objects made on first ask,
+// shared preferences are kept in memory per name for the process, and started activities and
+// registered receivers are kept in lists.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -9,8 +11,68 @@ namespace Android.Content
 {
     public abstract class Context : Java.Lang.Object
     {
+        public const string ActivityService = "activity";
+        public const string ClipboardService = "clipboard";
+        public const string DisplayService = "display";
+        public const string InputMethodService = "input_method";
+        public const string LayoutInflaterService = "layout_inflater";
+        public const string UsbService = "usb";
+
+        static readonly Dictionary<string, SharedPreferences> _preferences = new Dictionary<string, SharedPreferences>();
+        readonly Dictionary<string, Java.Lang.Object> _services = new Dictionary<string, Java.Lang.Object>();
+
         protected Context() { }
         protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public virtual Res.Resources Resources { get; } = new Res.Resources();
+        public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager();
+        public IList<Intent> StartedActivities { get; } = new List<Intent>();
+        public IList<KeyValuePair<BroadcastReceiver, IntentFilter>> Receivers { get; } = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
+
+        public virtual Java.Lang.Object GetSystemService(string name)
+        {
+            lock (_services)
+            {
+                if (!_services.TryGetValue(name, out var service))
+                    _services[name] = service = CreateService(name);
+                return service;
+            }
+        }
+
+        Java.Lang.Object CreateService(string name)
+        {
+            switch (name)
+            {
+                case ActivityService: return new Android.App.ActivityManager();
+                case ClipboardService: return new ClipboardManager();
+                case DisplayService: return new Android.Hardware.Display.DisplayManager();
+                case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
+                case LayoutInflaterService: return Android.Views.LayoutInflater.From(this);
+                case UsbService: return new Android.Hardware.Usb.UsbManager();
+                default: return null;
+            }
+        }
+
+        public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
+        {
+            lock (_preferences)
+            {
+                if (!_preferences.TryGetValue(name, out var prefs))
+                    _preferences[name] = prefs = new SharedPreferences();
+                return prefs;
+            }
+        }
+
+        public Android.Graphics.Color GetColor(int id) => new Android.Graphics.Color(Resources.GetColor(id, null));
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id) => Resources.GetDrawable(id, null);
+
+        public virtual void StartActivity(Intent intent) => StartedActivities.Add(intent);
+
+        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
+        {
+            Receivers.Add(new KeyValuePair<BroadcastReceiver, IntentFilter>(receiver, filter));
+            return null;
+        }
     }
 
     public class ContextWrapper : Context
@@ -21,13 +83,68 @@ namespace Android.Content
         public Context BaseContext { get; }
     }
 
+    [Flags]
+    public enum ActivityFlags { NewTask = 268435456, ClearTask = 32768, ClearTop = 67108864, SingleTop = 536870912 }
+
     public class Intent : Java.Lang.Object
     {
+        readonly Dictionary<string, object> _extras = new Dictionary<string, object>();
+
         public Intent() { }
         public Intent(string action) { Action = action; }
         public Intent(Context packageContext, Type type) { Component = type; }
         public string Action { get; set; }
         public Type Component { get; }
+        public ActivityFlags Flags { get; private set; }
+        public Android.Net.Uri Data { get; set; }
+        public ClipData ClipData { get; set; }
+
+        public string Type { get; private set; }
+        public IList<string> Categories { get; } = new List<string>();
+        public Intent SetType(string type) { Type = type; return this; }
+        public Intent AddCategory(string category) { Categories.Add(category); return this; }
+
+        public Intent SetFlags(ActivityFlags flags)
+        {
+            Flags = flags;
+            return this;
+        }
+
+        public Intent PutExtra(string name, bool value) { _extras[name] = value; return this; }
+        public Intent PutExtra(string name, Java.Lang.Object value) { _extras[name] = value; return this; }
+        public bool GetBooleanExtra(string name, bool defaultValue) => _extras.TryGetValue(name, out var v) && v is bool b ? b : defaultValue;
+        public Java.Lang.Object GetParcelableExtra(string name) => _extras.TryGetValue(name, out var v) ? v as Java.Lang.Object : null;
+
+        /// <summary>The activity that handles this intent: its component, when it names one.</summary>
+        public ComponentName ResolveActivity(PM.PackageManager pm) => Component == null ? null : new ComponentName(Component);
+    }
+
+    public sealed class ComponentName : Java.Lang.Object
+    {
+        public ComponentName(Type type) { ClassName = type.FullName; }
+        public string ClassName { get; }
+    }
+
+    public class ClipData : Java.Lang.Object
+    {
+        readonly List<Item> _items = new List<Item>();
+        public ClipData(params Item[] items) { _items.AddRange(items); }
+        public int ItemCount => _items.Count;
+        public Item GetItemAt(int index) => _items[index];
+
+        public class Item : Java.Lang.Object
+        {
+            public Item(Android.Net.Uri uri) { Uri = uri; }
+            public Item(string text) { Text = text; }
+            public Android.Net.Uri Uri { get; }
+            public string Text { get; }
+        }
+    }
+
+    public class IntentFilter : Java.Lang.Object
+    {
+        public IntentFilter(string action) { Action = action; }
+        public string Action { get; }
     }
 
     public abstract class BroadcastReceiver : Java.Lang.Object
@@ -35,14 +152,32 @@ namespace Android.Content
         public abstract void OnReceive(Context context, Intent intent);
     }
 
-    public interface IDialogInterface : IJavaObject { }
-    public interface IDialogInterfaceOnClickListener : IJavaObject { }
-    public interface IDialogInterfaceOnKeyListener : IJavaObject { }
+    public interface IDialogInterface : IJavaObject
+    {
+        void Dismiss();
+    }
+
+    public interface IDialogInterfaceOnClickListener : IJavaObject
+    {
+        void OnClick(IDialogInterface dialog, int which);
+    }
+
+    public interface IDialogInterfaceOnKeyListener : IJavaObject
+    {
+        bool OnKey(IDialogInterface dialog, Android.Views.Keycode keyCode, Android.Views.KeyEvent e);
+    }
 
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }
         public int Which { get; }
+    }
+
+    public class DialogMultiChoiceClickEventArgs : EventArgs
+    {
+        public DialogMultiChoiceClickEventArgs(int which, bool isChecked) { Which = which; IsChecked = isChecked; }
+        public int Which { get; }
+        public bool IsChecked { get; }
     }
 
     public class DialogKeyEventArgs : EventArgs
@@ -53,10 +188,89 @@ namespace Android.Content
         public Android.Views.KeyEvent Event { get; }
     }
 
+    public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
+
     public enum FileCreationMode { Private = 0 }
 
-    public interface ISharedPreferences : IJavaObject { }
-    public interface ISharedPreferencesEditor : IJavaObject { }
+    public interface ISharedPreferences : IJavaObject
+    {
+        IDictionary<string, object> All { get; }
+        bool GetBoolean(string key, bool defValue);
+        int GetInt(string key, int defValue);
+        string GetString(string key, string defValue);
+        ISharedPreferencesEditor Edit();
+    }
 
-    public class ClipboardManager : Java.Lang.Object { }
+    public interface ISharedPreferencesEditor : IJavaObject
+    {
+        ISharedPreferencesEditor PutBoolean(string key, bool value);
+        ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor PutString(string key, string value);
+        ISharedPreferencesEditor Remove(string key);
+        ISharedPreferencesEditor Clear();
+        bool Commit();
+    }
+
+    /// <summary>Preferences kept in memory; an editor's changes land on Commit.</summary>
+    sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
+    {
+        readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+
+        public IDictionary<string, object> All { get { lock (_values) return new Dictionary<string, object>(_values); } }
+        public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
+        public int GetInt(string key, int defValue) => Get(key, defValue);
+        public string GetString(string key, string defValue) => Get(key, defValue);
+        public ISharedPreferencesEditor Edit() => new Editor(this);
+
+        T Get<T>(string key, T defValue)
+        {
+            lock (_values)
+                return _values.TryGetValue(key, out var v) && v is T t ? t : defValue;
+        }
+
+        sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
+        {
+            readonly SharedPreferences _prefs;
+            readonly List<Action<Dictionary<string, object>>> _changes = new List<Action<Dictionary<string, object>>>();
+            public Editor(SharedPreferences prefs) { _prefs = prefs; }
+
+            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Change(d => d[key] = value);
+            public ISharedPreferencesEditor PutInt(string key, int value) => Change(d => d[key] = value);
+            public ISharedPreferencesEditor PutString(string key, string value) => Change(d => d[key] = value);
+            public ISharedPreferencesEditor Remove(string key) => Change(d => d.Remove(key));
+            public ISharedPreferencesEditor Clear() => Change(d => d.Clear());
+
+            ISharedPreferencesEditor Change(Action<Dictionary<string, object>> change)
+            {
+                _changes.Add(change);
+                return this;
+            }
+
+            public bool Commit()
+            {
+                lock (_prefs._values)
+                    foreach (var change in _changes)
+                        change(_prefs._values);
+                _changes.Clear();
+                return true;
+            }
+        }
+    }
+
+    /// <summary>The clipboard: keeps the text put on it and tells when it changes.</summary>
+    public class ClipboardManager : Java.Lang.Object
+    {
+        string _text;
+        public event EventHandler PrimaryClipChanged;
+
+        public string Text
+        {
+            get => _text;
+            set
+            {
+                _text = value;
+                PrimaryClipChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+    }
 }

@@ -1,6 +1,10 @@
 // A plain stand-in of the Android host for compiling here: the android.graphics classes of Mono.Android
-// (colours, bitmaps, canvas, typefaces). A colour is its ARGB value; nothing is drawn.
+// (colours, bitmaps, canvas, typefaces). A colour is its ARGB value and a bitmap its pixels; nothing is drawn
+// on a screen. No image format is decoded here, so BitmapFactory finds no image (null, as Android does for
+// data it cannot decode); Compress writes PNG.
 using System;
+using System.IO;
+using System.IO.Compression;
 using Android.Runtime;
 
 namespace Android.Graphics
@@ -18,6 +22,20 @@ namespace Android.Graphics
         public byte B => (byte)_argb;
         public static implicit operator int(Color c) => c._argb;
 
+        public static Color Argb(int alpha, int red, int green, int blue) => new Color(alpha, red, green, blue);
+
+        /// <summary>Reads #RRGGBB or #AARRGGBB.</summary>
+        public static Color ParseColor(string colorString)
+        {
+            var hex = colorString.TrimStart('#');
+            var value = Convert.ToUInt32(hex, 16);
+            if (hex.Length == 6)
+                value |= 0xFF000000;
+            else if (hex.Length != 8)
+                throw new ArgumentException("Unknown color");
+            return new Color(unchecked((int)value));
+        }
+
         public static Color Transparent => new Color(0);
         public static Color Black => new Color(255, 0, 0, 0);
         public static Color White => new Color(255, 255, 255, 255);
@@ -26,10 +44,116 @@ namespace Android.Graphics
         public static Color Brown => new Color(255, 165, 42, 42);
     }
 
-    public sealed class Bitmap : Java.Lang.Object { }
-    public class Canvas : Java.Lang.Object { }
-    public class Paint : Java.Lang.Object { }
-    public class Rect : Java.Lang.Object { }
+    [Flags]
+    public enum PaintFlags { AntiAlias = 1, UnderlineText = 8, StrikeThruText = 16 }
+
+    /// <summary>An ARGB pixel grid.</summary>
+    public sealed class Bitmap : Java.Lang.Object
+    {
+        readonly int[] _pixels;
+
+        Bitmap(int width, int height) { Width = width; Height = height; _pixels = new int[width * height]; }
+
+        public int Width { get; }
+        public int Height { get; }
+        public int GetPixel(int x, int y) => _pixels[y * Width + x];
+        public void SetPixel(int x, int y, Color color) => _pixels[y * Width + x] = color.ToArgb();
+
+        public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height);
+
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
+        {
+            var dst = new Bitmap(dstWidth, dstHeight);
+            for (int y = 0; y < dstHeight; y++)
+                for (int x = 0; x < dstWidth; x++)
+                    dst._pixels[y * dstWidth + x] = src.GetPixel(x * src.Width / dstWidth, y * src.Height / dstHeight);
+            return dst;
+        }
+
+        /// <summary>Writes the pixels as an 8-bit RGBA PNG; quality does not apply to PNG.</summary>
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            var raw = new MemoryStream();
+            using (var z = new ZLibStream(raw, CompressionLevel.Optimal, true))
+                for (int y = 0; y < Height; y++)
+                {
+                    z.WriteByte(0);
+                    for (int x = 0; x < Width; x++)
+                    {
+                        var c = new Color(GetPixel(x, y));
+                        z.Write(new[] { c.R, c.G, c.B, c.A }, 0, 4);
+                    }
+                }
+            stream.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
+            var header = new byte[13];
+            BigEndian(header, 0, Width);
+            BigEndian(header, 4, Height);
+            header[8] = 8;
+            header[9] = 6;
+            WriteChunk(stream, "IHDR", header);
+            WriteChunk(stream, "IDAT", raw.ToArray());
+            WriteChunk(stream, "IEND", new byte[0]);
+            return true;
+        }
+
+        static void BigEndian(byte[] b, int at, int v) { b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v; }
+
+        static void WriteChunk(Stream s, string type, byte[] data)
+        {
+            var b = new byte[data.Length + 12];
+            BigEndian(b, 0, data.Length);
+            System.Text.Encoding.ASCII.GetBytes(type, 0, 4, b, 4);
+            Buffer.BlockCopy(data, 0, b, 8, data.Length);
+            uint crc = 0xFFFFFFFF;
+            for (int i = 4; i < b.Length - 4; i++)
+            {
+                crc ^= b[i];
+                for (int k = 0; k < 8; k++)
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+            }
+            BigEndian(b, b.Length - 4, (int)~crc);
+            s.Write(b, 0, b.Length);
+        }
+
+        public sealed class Config : Java.Lang.Object
+        {
+            Config() { }
+            public static Config Argb8888 { get; } = new Config();
+        }
+
+        public sealed class CompressFormat : Java.Lang.Object
+        {
+            CompressFormat() { }
+            public static CompressFormat Png { get; } = new CompressFormat();
+        }
+    }
+
+    public class BitmapFactory : Java.Lang.Object
+    {
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => null;
+        public static Bitmap DecodeFile(string pathName) => null;
+    }
+
+    public class Canvas : Java.Lang.Object
+    {
+        public Canvas(Bitmap bitmap) { Bitmap = bitmap; }
+        public Bitmap Bitmap { get; }
+    }
+
+    public class Rect : Java.Lang.Object
+    {
+        public Rect(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+        public int Left { get; }
+        public int Top { get; }
+        public int Right { get; }
+        public int Bottom { get; }
+    }
+
     public class Typeface : Java.Lang.Object { }
     public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+
+    public class PorterDuff : Java.Lang.Object
+    {
+        public enum Mode { SrcIn = 5, SrcAtop = 9 }
+    }
 }

@@ -4,5 +4,8 @@ using System;
 
 namespace Android.Hardware.Display
 {
-    public sealed class DisplayManager : Java.Lang.Object { }
+    public sealed class DisplayManager : Java.Lang.Object
+    {
+        public Android.Views.Display[] GetDisplays(string category) => category == null ? new[] { new Android.Views.Display() } : new Android.Views.Display[0];
+    }
 }

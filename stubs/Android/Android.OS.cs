@@ -1,5 +1,6 @@
 // A plain stand-in of the Android host for compiling here: the android.os classes of Mono.Android.
-// Only the types the code names, as plain peers.
+// Build describes this machine as Android would describe an unknown device ("unknown"); its values can be set.
+using System;
 using Android.Runtime;
 
 namespace Android.OS
@@ -10,4 +11,30 @@ namespace Android.OS
 
     public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
     public interface IParcelable : IJavaObject { }
+
+    public sealed class ParcelUuid : Java.Lang.Object
+    {
+        public ParcelUuid(Java.Util.UUID uuid) { Uuid = uuid; }
+        public Java.Util.UUID Uuid { get; }
+    }
+
+    public enum BuildVersionCodes { Q = 29, R = 30, S = 31, Tiramisu = 33, UpsideDownCake = 34 }
+
+    public static class Build
+    {
+        public static string Brand { get; set; } = "unknown";
+        public static string Manufacturer { get; set; } = "unknown";
+        public static string Model { get; set; } = "unknown";
+
+        public static class VERSION
+        {
+            public static BuildVersionCodes SdkInt { get; set; } = BuildVersionCodes.UpsideDownCake;
+        }
+    }
+
+    public static class Process
+    {
+        public static int MyPid() => Environment.ProcessId;
+        public static void KillProcess(int pid) => System.Diagnostics.Process.GetProcessById(pid).Kill();
+    }
 }

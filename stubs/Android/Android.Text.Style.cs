@@ -22,3 +22,8 @@ namespace Android.Text.Style
         public int ForegroundColor { get; }
     }
 }
+
+namespace Android.Text.Style
+{
+    public class StrikethroughSpan : Java.Lang.Object { }
+}

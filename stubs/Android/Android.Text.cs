@@ -1,20 +1,47 @@
 // A plain stand-in of the Android host for compiling here: the android.text classes of Mono.Android.
+// A spannable string keeps its text and the spans set on it.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Android.Text
 {
     [Flags]
-    public enum InputTypes { Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, ClassDatetime = 4, NumberFlagSigned = 4096, NumberFlagDecimal = 8192, TextVariationPassword = 128, TextVariationEmailAddress = 32 }
+    public enum InputTypes
+    {
+        Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, ClassDatetime = 4,
+        TextVariationEmailAddress = 32, TextVariationPassword = 128, TextVariationPhonetic = 192,
+        NumberFlagSigned = 4096, NumberFlagDecimal = 8192, TextFlagMultiLine = 131072
+    }
 
-    public class TextChangedEventArgs : EventArgs { }
-    public class AfterTextChangedEventArgs : EventArgs { }
+    public class TextChangedEventArgs : EventArgs
+    {
+        public TextChangedEventArgs(Java.Lang.ICharSequence text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
+        public Java.Lang.ICharSequence Text { get; }
+        public int Start { get; }
+        public int BeforeCount { get; }
+        public int AfterCount { get; }
+    }
 
-    public interface ISpannable : IJavaObject { }
+    [Flags]
+    public enum SpanTypes { ExclusiveExclusive = 33 }
+
+    public interface ISpannable : Java.Lang.ICharSequence { }
+
     public class SpannableString : Java.Lang.Object, ISpannable
     {
-        public SpannableString(string source) { Source = source; }
-        public string Source { get; }
+        readonly string _text;
+        readonly List<(Java.Lang.Object what, int start, int end, SpanTypes flags)> _spans = new List<(Java.Lang.Object, int, int, SpanTypes)>();
+
+        public SpannableString(string source) { _text = source; }
+        public IReadOnlyList<(Java.Lang.Object what, int start, int end, SpanTypes flags)> Spans => _spans;
+        public override string ToString() => _text;
+
+        public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
+        {
+            if (start < 0 || end > _text.Length || start > end)
+                throw new Java.Lang.IndexOutOfBoundsException();
+            _spans.Add((what, start, end, flags));
+        }
     }
-    public enum SpanTypes { ExclusiveExclusive = 33 }
 }

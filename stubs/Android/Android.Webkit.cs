@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: the android.webkit classes of Mono.Android.
-// A web view keeps the address and settings it is given; no page is loaded.
+// A web view keeps the address or HTML, settings and clients it is given; no page is loaded and no script runs.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -12,9 +12,38 @@ namespace Android.Webkit
         public WebView(Context context) : base(context) { }
         public WebView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public WebSettings Settings { get; } = new WebSettings();
+        public WebViewClient WebViewClient { get; private set; }
+        public WebChromeClient WebChromeClient { get; private set; }
+        public string Url { get; private set; }
+        public string Data { get; private set; }
+        public bool Destroyed { get; private set; }
+
+        public void SetWebViewClient(WebViewClient client) => WebViewClient = client;
+        public void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
+        public void LoadUrl(string url) => Url = url;
+
+        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
+        {
+            Url = baseUrl;
+            Data = data;
+        }
+
+        public void EvaluateJavascript(string script, IValueCallback resultCallback) => resultCallback?.OnReceiveValue(null);
+        public void Destroy() => Destroyed = true;
+    }
+
+    public class WebSettings : Java.Lang.Object
+    {
+        public bool JavaScriptEnabled { get; set; }
+        public bool DomStorageEnabled { get; set; }
+        public bool AllowFileAccess { get; set; }
+        public bool AllowContentAccess { get; set; }
     }
 
     public class WebResourceResponse : Java.Lang.Object { }
+
     public class WebViewClient : Java.Lang.Object
     {
         public virtual void OnPageFinished(WebView view, string url) { }
@@ -30,11 +59,35 @@ namespace Android.Webkit
         public virtual void OnProgressChanged(WebView view, int newProgress) { }
         public virtual bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams) => false;
 
-        public abstract class FileChooserParams : Java.Lang.Object { }
+        public abstract class FileChooserParams : Java.Lang.Object
+        {
+            public abstract Intent CreateIntent();
+        }
     }
-    public interface IWebResourceRequest : IJavaObject { }
+
+    public interface IWebResourceRequest : IJavaObject
+    {
+        Android.Net.Uri Url { get; }
+    }
+
     public abstract class WebResourceError : Java.Lang.Object { }
-    public class JsResult : Java.Lang.Object { }
-    public class JsPromptResult : JsResult { }
-    public interface IValueCallback : IJavaObject { }
+
+    /// <summary>The answer a page's dialog gets.</summary>
+    public class JsResult : Java.Lang.Object
+    {
+        public bool? Confirmed { get; private set; }
+        public void Confirm() => Confirmed = true;
+        public void Cancel() => Confirmed = false;
+    }
+
+    public class JsPromptResult : JsResult
+    {
+        public string Result { get; private set; }
+        public void Confirm(string result) { Result = result; Confirm(); }
+    }
+
+    public interface IValueCallback : IJavaObject
+    {
+        void OnReceiveValue(Java.Lang.Object value);
+    }
 }

@@ -11,6 +11,8 @@ namespace Android
             public const string Bluetooth = "android.permission.BLUETOOTH";
             public const string BluetoothConnect = "android.permission.BLUETOOTH_CONNECT";
             public const string BluetoothScan = "android.permission.BLUETOOTH_SCAN";
+            public const string Camera = "android.permission.CAMERA";
+            public const string Flashlight = "android.permission.FLASHLIGHT";
         }
     }
 

@@ -11,10 +11,46 @@ namespace AndroidX.AppCompat.Widget
 {
     public class Toolbar : ViewGroup
     {
-        public Toolbar(Context context) : base(context) { }
-        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public Toolbar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public Toolbar(Context context) : base(context) { Menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(context); }
+        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { Menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(context); }
+        public Toolbar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { Menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(context); }
+        protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(Context); }
+
+        public IMenu Menu { get; private set; }
+        public string Title { get; set; }
+        public string Subtitle { get; set; }
+        public Android.Graphics.Drawables.Drawable NavigationIcon { get; set; }
+        public int ExpandedActionViewCollapses { get; private set; }
+        public System.Collections.Generic.List<int> InflatedMenus { get; } = new System.Collections.Generic.List<int>();
+
+        public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
+        public event EventHandler<NavigationClickEventArgs> NavigationClick;
+
+        IMenu MenuOrNew => Menu ??= new AndroidX.AppCompat.View.Menu.MenuBuilder(Context);
+
+        /// <summary>There are no menu resources here: the menu keeps the resource ids inflated into it.</summary>
+        public void InflateMenu(int resId)
+        {
+            InflatedMenus.Add(resId);
+            new MenuInflater(Context).Inflate(resId, MenuOrNew);
+        }
+
+        public void CollapseActionView() => ExpandedActionViewCollapses++;
+
+        public bool PerformMenuItemClick(IMenuItem item)
+        {
+            var args = new MenuItemClickEventArgs(false, item);
+            MenuItemClick?.Invoke(this, args);
+            return args.Handled;
+        }
+
+        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs(this));
+
+        public class NavigationClickEventArgs : EventArgs
+        {
+            public NavigationClickEventArgs(Android.Views.View view) { View = view; }
+            public Android.Views.View View { get; }
+        }
 
         public class MenuItemClickEventArgs : EventArgs
         {
@@ -29,6 +65,16 @@ namespace AndroidX.AppCompat.Widget
         public SearchView(Context context) : base(context) { }
         public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public string QueryHint { get; set; }
+        public string Query { get; private set; } = "";
+        public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
+
+        public void SetQuery(string query, bool submit)
+        {
+            Query = query ?? "";
+            QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, Query));
+        }
 
         public class QueryTextChangeEventArgs : EventArgs
         {
@@ -67,6 +113,8 @@ namespace AndroidX.AppCompat.Widget
         public AppCompatButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public AppCompatButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected AppCompatButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Android.Content.Res.ColorStateList SupportBackgroundTintList { get; set; }
     }
 
     public class AppCompatCheckBox : CheckBox
@@ -99,5 +147,10 @@ namespace AndroidX.AppCompat.Widget
         public AppCompatImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public AppCompatImageButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected AppCompatImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public class PopupMenu : Android.Widget.PopupMenu
+    {
+        public PopupMenu(Context context, Android.Views.View anchor) : base(context, anchor) { }
     }
 }

@@ -1,4 +1,6 @@
 // A plain stand-in of the Android host for compiling here: AndroidX Core's androidx.core.app classes.
+// There is no permission prompt here: a request is kept by the activity and answered as granted through
+// OnRequestPermissionsResult, the way a device whose user allows it answers.
 using System;
 using Android.Runtime;
 
@@ -10,5 +12,11 @@ namespace AndroidX.Core.App
         protected ComponentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    public class ActivityCompat : AndroidX.Core.Content.ContextCompat { }
+    public class ActivityCompat : AndroidX.Core.Content.ContextCompat
+    {
+        public static bool ShouldShowRequestPermissionRationale(Android.App.Activity activity, string permission) => false;
+
+        public static void RequestPermissions(Android.App.Activity activity, string[] permissions, int requestCode)
+            => activity.OnRequestPermissionsResult(requestCode, permissions, Array.ConvertAll(permissions, p => Android.Content.PM.Permission.Granted));
+    }
 }

@@ -12,5 +12,13 @@ namespace AndroidX.DrawerLayout.Widget
         public DrawerLayout(Context context) : base(context) { }
         public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected DrawerLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>Whether a drawer is open; opening and closing take no time here.</summary>
+        public bool IsOpen { get; private set; }
+        public void OpenDrawer(int gravity) => IsOpen = true;
+        public void OpenDrawer(int gravity, bool animate) => IsOpen = true;
+        public void CloseDrawer(int gravity) => IsOpen = false;
+        public void CloseDrawer(int gravity, bool animate) => IsOpen = false;
+        public void CloseDrawers() => IsOpen = false;
     }
 }

@@ -10,14 +10,37 @@ namespace AndroidX.Fragment.App
 {
     public class FragmentActivity : AndroidX.Activity.ComponentActivity
     {
-        public FragmentActivity() { }
-        protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public FragmentActivity() { SupportFragmentManager = new FragmentManager(this); }
+        protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { SupportFragmentManager = new FragmentManager(this); }
+
+        public FragmentManager SupportFragmentManager { get; }
     }
 
     public class Fragment : Java.Lang.Object
     {
         public Fragment() { }
         protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public FragmentActivity Activity { get; internal set; }
+        public Context Context => Activity;
+        public Android.Content.Res.Resources Resources => Context?.Resources;
+        public Fragment ParentFragment { get; internal set; }
+        public View View { get; internal set; }
+        public string Tag { get; internal set; }
+        public void StartActivity(Intent intent) => Context.StartActivity(intent);
+
+        /// <summary>Runs the fragment's creation steps, as the fragment manager does when it is added.</summary>
+        internal void Attach(FragmentActivity activity, string tag)
+        {
+            Activity = activity;
+            Tag = tag;
+            OnCreate(null);
+            View = OnCreateView(LayoutInflater.From(activity), null, null);
+            if (View != null)
+                OnViewCreated(View, null);
+            OnStart();
+            OnResume();
+        }
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -36,8 +59,42 @@ namespace AndroidX.Fragment.App
         public DialogFragment() { }
         protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public virtual Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => null;
+        public bool Cancelable { get; set; } = true;
+        public int Style { get; private set; }
+        public int Theme { get; private set; }
+        public Android.App.Dialog Dialog { get; private set; }
+
+        public void SetStyle(int style, int theme) { Style = style; Theme = theme; }
+
+        public virtual Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => new Android.App.Dialog(Context);
+
+        public virtual void Show(FragmentManager manager, string tag)
+        {
+            manager.Add(this, tag);
+            Dialog = OnCreateDialog(null);
+            Attach(manager.Activity, tag);
+            Dialog?.Show();
+        }
+
+        public virtual void Dismiss()
+        {
+            Dialog?.Dismiss();
+            OnPause();
+            OnDestroyView();
+            OnDestroy();
+            Activity?.SupportFragmentManager.Remove(this);
+        }
     }
 
-    public abstract class FragmentManager : Java.Lang.Object { }
+    /// <summary>Keeps the fragments added to an activity.</summary>
+    public class FragmentManager : Java.Lang.Object
+    {
+        readonly System.Collections.Generic.List<Fragment> _fragments = new System.Collections.Generic.List<Fragment>();
+        internal FragmentManager(FragmentActivity activity) { Activity = activity; }
+        internal FragmentActivity Activity { get; }
+        public System.Collections.Generic.IList<Fragment> Fragments => _fragments.AsReadOnly();
+        internal void Add(Fragment fragment, string tag) => _fragments.Add(fragment);
+        internal void Remove(Fragment fragment) => _fragments.Remove(fragment);
+        public Fragment FindFragmentByTag(string tag) => _fragments.Find(f => f.Tag == tag);
+    }
 }

@@ -15,6 +15,43 @@ namespace AndroidX.RecyclerView.Widget
         public RecyclerView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        readonly System.Collections.Generic.List<ItemDecoration> _decorations = new System.Collections.Generic.List<ItemDecoration>();
+        readonly System.Collections.Generic.Dictionary<int, ViewHolder> _holders = new System.Collections.Generic.Dictionary<int, ViewHolder>();
+
+        public Adapter GetAdapter() => _adapter;
+        Adapter _adapter;
+        public LayoutManager GetLayoutManager() => _layoutManager;
+        LayoutManager _layoutManager;
+        public EdgeEffectFactory EdgeEffects { get; private set; }
+        public int ScrolledToPosition { get; private set; }
+        public System.Collections.Generic.IReadOnlyList<ItemDecoration> ItemDecorations => _decorations;
+
+        public void SetAdapter(Adapter adapter)
+        {
+            _adapter = adapter;
+            _holders.Clear();
+        }
+
+        public void SetLayoutManager(LayoutManager layout) => _layoutManager = layout;
+        public void AddItemDecoration(ItemDecoration decor) => _decorations.Add(decor);
+        public void SetEdgeEffectFactory(EdgeEffectFactory edgeEffectFactory) => EdgeEffects = edgeEffectFactory;
+        public void ScrollToPosition(int position) => ScrolledToPosition = position;
+        public void SmoothScrollToPosition(int position) => ScrolledToPosition = position;
+
+        /// <summary>The holder for a position, made and bound by the adapter on first ask (nothing is laid out
+        /// here to make it sooner).</summary>
+        public ViewHolder FindViewHolderForAdapterPosition(int position)
+        {
+            if (_adapter == null || position < 0 || position >= _adapter.ItemCount)
+                return null;
+            if (!_holders.TryGetValue(position, out var holder))
+            {
+                _holders[position] = holder = _adapter.OnCreateViewHolder(this, 0);
+                _adapter.OnBindViewHolder(holder, position);
+            }
+            return holder;
+        }
+
         public abstract class Adapter : Java.Lang.Object
         {
             protected Adapter() { }
@@ -22,6 +59,13 @@ namespace AndroidX.RecyclerView.Widget
             public abstract int ItemCount { get; }
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
+
+            /// <summary>Counts the change notifications; no list is on a screen to redraw.</summary>
+            public int Notifications { get; private set; }
+            public void NotifyDataSetChanged() => Notifications++;
+            public void NotifyItemChanged(int position) => Notifications++;
+            public void NotifyItemInserted(int position) => Notifications++;
+            public void NotifyItemRemoved(int position) => Notifications++;
         }
 
         public abstract class ViewHolder : Java.Lang.Object

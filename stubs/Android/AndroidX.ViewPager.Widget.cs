@@ -13,6 +13,33 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        PagerAdapter _adapter;
+        int _currentItem;
+
+        public PagerAdapter Adapter
+        {
+            get => _adapter;
+            set
+            {
+                _adapter = value;
+                _currentItem = 0;
+            }
+        }
+
+        public int CurrentItem
+        {
+            get => _currentItem;
+            set
+            {
+                if (_currentItem == value)
+                    return;
+                _currentItem = value;
+                PageSelected?.Invoke(this, new PageSelectedEventArgs(value));
+            }
+        }
+
+        public event EventHandler<PageSelectedEventArgs> PageSelected;
+
         public class PageSelectedEventArgs : EventArgs
         {
             public PageSelectedEventArgs(int position) { Position = position; }
@@ -30,5 +57,9 @@ namespace AndroidX.ViewPager.Widget
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
+
+        /// <summary>Counts the change notifications; no pager is on a screen to redraw.</summary>
+        public int Notifications { get; private set; }
+        public void NotifyDataSetChanged() => Notifications++;
     }
 }

@@ -1,4 +1,5 @@
-// A plain stand-in of the Android host for compiling here: Material Components' com.google.android.material.bottomsheet.BottomSheetDialog.
+// A plain stand-in of the Android host for compiling here: Material Components' com.google.android.material.bottomsheet classes.
+// A bottom sheet dialog keeps its content and its behaviour's settings.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -9,5 +10,14 @@ namespace Google.Android.Material.BottomSheet
     {
         public BottomSheetDialog(Context context) : base(context) { }
         public BottomSheetDialog(Context context, int theme) : base(context, theme) { }
+
+        public BottomSheetBehavior Behavior { get; } = new BottomSheetBehavior();
+    }
+
+    public class BottomSheetBehavior : Java.Lang.Object
+    {
+        public int PeekHeight { get; set; }
+        public bool Draggable { get; set; } = true;
+        public int State { get; set; }
     }
 }

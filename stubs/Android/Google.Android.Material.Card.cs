@@ -12,5 +12,9 @@ namespace Google.Android.Material.Card
         public MaterialCardView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public MaterialCardView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected MaterialCardView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public bool Checkable { get; set; }
+        public bool Checked { get; set; }
+        public global::Android.Content.Res.ColorStateList StrokeColor { get; set; }
     }
 }

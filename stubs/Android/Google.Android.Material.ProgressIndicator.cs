@@ -11,6 +11,11 @@ namespace Google.Android.Material.ProgressIndicator
         protected BaseProgressIndicator(Context context) : base(context) { }
         protected BaseProgressIndicator(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected BaseProgressIndicator(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public int[] IndicatorColor { get; private set; } = new int[0];
+        public int TrackColor { get; set; }
+        public void SetIndicatorColor(params int[] indicatorColors) => IndicatorColor = indicatorColors;
+        public void SetProgressCompat(int progress, bool animated) => Progress = progress;
     }
 
     public sealed class LinearProgressIndicator : BaseProgressIndicator

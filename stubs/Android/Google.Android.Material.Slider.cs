@@ -11,6 +11,12 @@ namespace Google.Android.Material.Slider
         public Slider(Context context) : base(context) { }
         public Slider(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected Slider(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public float Value { get; set; }
+        public float ValueFrom { get; set; }
+        public float ValueTo { get; set; } = 1;
+        public float StepSize { get; set; }
+        public bool TickVisible { get; set; } = true;
     }
 
     public interface IBaseOnChangeListener : IJavaObject { }

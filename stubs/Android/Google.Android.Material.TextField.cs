@@ -11,6 +11,16 @@ namespace Google.Android.Material.TextField
         public TextInputLayout(Context context) : base(context) { }
         public TextInputLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected TextInputLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public const int EndIconNone = 0;
+        public const int EndIconPasswordToggle = 1;
+
+        public string Hint { get; set; }
+        public string PrefixText { get; set; }
+        public string SuffixText { get; set; }
+        public int BoxStrokeColor { get; set; }
+        public int EndIconMode { get; set; }
+        public global::Android.Content.Res.ColorStateList HintTextColor { get; set; }
     }
 
     public class TextInputEditText : AndroidX.AppCompat.Widget.AppCompatEditText

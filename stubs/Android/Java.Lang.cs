@@ -29,6 +29,15 @@ namespace Java.Lang
             JNIEnv.SetRef(value, this);
         }
 
+        /// <summary>A Java array of the given peers, as one object.</summary>
+        public static implicit operator Object(Object[] value) => value == null ? null : new ArrayPeer(value);
+
+        sealed class ArrayPeer : Object
+        {
+            public ArrayPeer(Object[] items) { Items = items; }
+            public Object[] Items { get; }
+        }
+
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
             => JNIEnv.GetRef(handle, transfer) as T;
 
@@ -83,6 +92,11 @@ namespace Java.Lang
     public class Exception : Throwable
     {
         public Exception(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public class IndexOutOfBoundsException : Exception
+    {
+        public IndexOutOfBoundsException() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
     }
 
     public abstract class Enum : Object

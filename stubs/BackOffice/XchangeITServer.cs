@@ -1,7 +1,6 @@
 // Stands in for the XchangeIT terminal-connect service (XchangeITAPIClient, reached at the
 // "XChangeITApiConnect" extended setting's DomainUrl): other terminals leave transaction slips
-// (messages) for the till to take into a sale. The till's client is not in the code, so the shape
-// here is this stand-in's own, from what XchangeITHelper and XchangeITController use:
+// (messages) for the till to take into a sale. It answers the requests XchangeITAPIClient sends:
 //   POST login {StoreIdentifier, UserName, Password} -> {Token}        (401 when not known)
 //   GET messages -> Message[];  GET messages/{SessionUpc} -> Message (404);  DELETE messages/{SessionUpc}
 // with "Authorization: Bearer <Token>". A test adds the stores and the slips.

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ZenbeNia.Public.Model.Refund;
 using ZTapeReport = ZenbeNia.Public.Model.Report.ZTapeReport;
+using CashWithdrawal = ZenbeNia.Public.Model.CashDrawer.CashWithdrawal;
 
 namespace ZenbeNia.Public.AppLogic.Api
 {

@@ -18,7 +18,7 @@ namespace ZenbeNia.Public.AppLogic.Api {
         /// </summary>
         internal static string BaseUrl {
             get {
-                return IoC.Resolve<Settings.ISystemSettings>().Values.BackOfficeUrl;
+                return IoC.Resolve<Settings.ISystemSettings>().Values.BackOfficeUrl ?? "https://pos-backoffice.example/";
             }
         }
         /// <summary>

@@ -13,6 +13,7 @@ using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.CashDrawer;
 using ZenbeNia.Public.Model.Refund;
 using CashWithdrawal = ZenbeNia.Public.Model.CashDrawer.CashWithdrawal;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 
 namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
 {
@@ -123,25 +124,25 @@ namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
         /// <summary>
         /// Float cash payments count as cash in the drawer alongside ordinary cash.
         /// </summary>
-        public decimal CashSales => GetPaymentTotal(PaymentType.Cash) + GetPaymentTotal(PaymentType.FloatCash);
-        public decimal EftposIntake => GetPaymentTotal(PaymentType.Eftpos) + _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.EftPosCashOut).Sum(s => s.Amount);
-        public decimal EftposSales => GetPaymentTotal(PaymentType.Eftpos) + GetPaymentTotal(PaymentType.FloatEftpos);
-        public decimal CustomerAccountSales => GetPaymentTotal(PaymentType.CustomerAccount);
-        public decimal Custom1Sales => GetPaymentTotal(PaymentType.Custom1);
+        public decimal CashSales => GetPaymentTotal(PaymentType.Cash) + GetPaymentTotal(PaymentType.CashChange);
+        public decimal EftposIntake => GetPaymentTotal(PaymentType.Eftpos) + _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.Eftpos).Sum(s => s.Amount);
+        public decimal EftposSales => GetPaymentTotal(PaymentType.Eftpos) + GetPaymentTotal(PaymentType.EftposCashOut);
+        public decimal CustomerAccountSales => GetPaymentTotal(PaymentType.Account);
+        public decimal Custom1Sales => GetPaymentTotal(PaymentType.Custom);
         public decimal Custom2Sales => GetPaymentTotal(PaymentType.Custom2);
         public decimal Custom3Sales => GetPaymentTotal(PaymentType.Custom3);
         public decimal Custom4Sales => GetPaymentTotal(PaymentType.Custom4);
         public decimal Custom5Sales => GetPaymentTotal(PaymentType.Custom5);
         public decimal Custom6Sales => GetPaymentTotal(PaymentType.Custom6);
-        public decimal GiftCardSales => GetPaymentTotal(PaymentType.GiftCard);
+        public decimal GiftCardSales => GetPaymentTotal(PaymentType.GiftVoucher);
         public decimal BankSales => GetPaymentTotal(PaymentType.Bank);
 
-        public decimal AccountSales => GetPaymentTotal(PaymentType.CustomerAccount);
+        public decimal AccountSales => GetPaymentTotal(PaymentType.Account);
         /// <summary>
         /// FloatEftpos totals are negated so that float EFTPOS amounts count as cash handed out,
         /// plus any recorded EFTPOS cash-out withdrawals.
         /// </summary>
-        public decimal EftposCashOut => -GetPaymentTotal(PaymentType.FloatEftpos) + _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.EftPosCashOut).Sum(s => s.Amount);
+        public decimal EftposCashOut => -GetPaymentTotal(PaymentType.EftposCashOut) + _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.Eftpos).Sum(s => s.Amount);
 
         /// <summary>
         /// Worked example: start 100, cash sales 250, cash-out 40, cash refunds 10, other
@@ -152,14 +153,14 @@ namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
                                               + CashSales
                                               - EftposCashOut
                                               - CashRefunds
-                                              - _cashWithdrawals.Where(w => w.WithdrawalType != CashWidthDrawalType.EftPosCashOut).Sum(c => c.Amount);
+                                              - _cashWithdrawals.Where(w => w.WithdrawalType != CashWidthDrawalType.Eftpos).Sum(c => c.Amount);
 
         /// <summary>
         /// Petty cash entries with a negative amount are money put into the drawer; they are
         /// reported as positive.
         /// </summary>
-        public decimal PettyCashIn => _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.PettyCash && c.Amount < 0).Sum(c => -c.Amount);
-        public decimal PettyCashOut => _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.PettyCash && c.Amount > 0).Sum(c => c.Amount);
+        public decimal PettyCashIn => _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.Petty && c.Amount < 0).Sum(c => -c.Amount);
+        public decimal PettyCashOut => _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.Petty && c.Amount > 0).Sum(c => c.Amount);
 
         public decimal TotalSales => _totalSales;
         public decimal TotalSalesLessRefunds => TotalSales - RefundsTotal;
@@ -234,7 +235,7 @@ namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
                 Custom6Sales = Custom6Sales,
                 PettyCashIn = PettyCashIn,
                 PettyCashOut = PettyCashOut,
-                GiftCardSales = GetPaymentTotal(PaymentType.GiftCard),
+                GiftCardSales = GetPaymentTotal(PaymentType.GiftVoucher),
                 BankSales = GetPaymentTotal(PaymentType.Bank),
                 CentrapaySales = GetPaymentTotal(PaymentType.Centrapay),
                 Date = DateTime.UtcNow,

@@ -23,7 +23,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
         /// </summary>
         internal void Process(List<Discount> discounts)
         {
-            var itemDiscounts = discounts.Where(d => d.Type == DiscountType.AmountOff || d.Type == DiscountType.SetPrice);
+            var itemDiscounts = discounts.Where(d => d.Type == DiscountType.Dollar || d.Type == DiscountType.SetPrice);
             foreach (var discount in itemDiscounts)
                 HandleItemDiscount(discount);
         }
@@ -34,7 +34,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
             foreach (var item in items)
             {
                 // SetPrice maps to FixedPrice on the item.
-                var itemDiscountType = discount.Type == DiscountType.AmountOff ? ProductDiscountType.AmountOff : ProductDiscountType.FixedPrice;
+                var itemDiscountType = discount.Type == DiscountType.Dollar ? ProductDiscountType.Dollar : ProductDiscountType.PriceOverridden;
                 var newItemDiscount = discount.Amount;
 
                 // Skip if there is no discount to change to.

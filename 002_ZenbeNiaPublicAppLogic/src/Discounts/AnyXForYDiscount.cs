@@ -31,7 +31,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
         {
             // Only the first matching AnyXForY discount counts for each item; others are dropped
             // here.
-            discounts = discounts.Where( d => d.Type == DiscountType.AnyXForY ).ToList();
+            discounts = discounts.Where( d => d.Type == DiscountType.AnyForPrice ).ToList();
             if ( discounts.Count == 0 )
             {
                 return;
@@ -56,11 +56,11 @@ namespace ZenbeNia.Public.AppLogic.Discounts
 
                 // Clears earlier promotion discounts and the XForY counts before groups are
                 // rebuilt, so a rerun does not stack discounts.
-                foreach ( SaleItem processedItem in _saleManager.Sale.Items.Where( i => i.Quantity > 0 && ( i.DiscountType == ProductDiscountType.Promotion || ( i.DiscountType == ProductDiscountType.Custom && i.DiscountAmount == 0 ) ) && discount.AppliesTo( _syncService.GetProduct( item.ProductId ) ) ) )
+                foreach ( SaleItem processedItem in _saleManager.Sale.Items.Where( i => i.Quantity > 0 && ( i.DiscountType == ProductDiscountType.IsAnyXForYDiscount || ( i.DiscountType == ProductDiscountType.Percent && i.DiscountAmount == 0 ) ) && discount.AppliesTo( _syncService.GetProduct( item.ProductId ) ) ) )
                 {
                     BlockUpdate = true;
-                    _saleManager.SetItemDiscount( processedItem, ProductDiscountType.Custom, 0 );
-                    processedItem.DiscountedXForYQuantity = 0;
+                    _saleManager.SetItemDiscount( processedItem, ProductDiscountType.Percent, 0 );
+                    processedItem.XForYCount = 0;
                     BlockUpdate = false;
                 }
             }
@@ -94,7 +94,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
             foreach ( SaleItem item in items )
             {
                 // Items whose whole quantity is already in a group are skipped.
-                if ( item.DiscountedXForYQuantity == item.Quantity )
+                if ( item.XForYCount == item.Quantity )
                 {
                     continue;
                 }
@@ -111,7 +111,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
                     {
                         return;
                     }
-                    decimal amount = lastItem.Quantity - lastItem.DiscountedXForYQuantity - 1;
+                    decimal amount = lastItem.Quantity - lastItem.XForYCount - 1;
                     decimal xf = ( lastItem.Quantity - amount ) / lastItem.Quantity;
                     decimal priceWithDiscount = lastItem.Price - dc;
                     decimal newDiscount = decimal.Round( priceWithDiscount * xf, 2 );
@@ -119,9 +119,9 @@ namespace ZenbeNia.Public.AppLogic.Discounts
                     // to the last discounted item.
                     remainder += decimal.Round( priceWithDiscount, 3 ) - decimal.Round( priceWithDiscount, 2 );
 
-                    _saleManager.SetItemDiscount( lastItem, ProductDiscountType.Promotion, newDiscount );
-                    lastItem.DiscountedXForYQuantity += 1;
-                    if ( lastItem.DiscountedXForYQuantity >= lastItem.Quantity )
+                    _saleManager.SetItemDiscount( lastItem, ProductDiscountType.IsAnyXForYDiscount, newDiscount );
+                    lastItem.XForYCount += 1;
+                    if ( lastItem.XForYCount >= lastItem.Quantity )
                     {
                         xs.Remove( lastItem );
                     }
@@ -133,7 +133,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
             // Leftovers of one cent or less are ignored.
             if ( remainder > .01m && lastUsedItem is not null )
             {
-                _saleManager.SetItemDiscount( lastUsedItem, ProductDiscountType.Promotion, lastUsedItem.DiscountAmount + ( remainder / lastUsedItem.Quantity ) );
+                _saleManager.SetItemDiscount( lastUsedItem, ProductDiscountType.IsAnyXForYDiscount, lastUsedItem.DiscountAmount + ( remainder / lastUsedItem.Quantity ) );
             }
         }
     }

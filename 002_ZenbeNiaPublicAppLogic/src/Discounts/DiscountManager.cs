@@ -27,7 +27,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
         private readonly IStoreManager _storeManager;
         private readonly ISaleManager _saleManager;
         private readonly EveryXthFreeDiscount _everyXthFreeDiscount;
-        private readonly AnyXForYDiscount _anyForYDiscount;
+        private readonly AnyFor.AnyXForYDiscount _anyForYDiscount;
         private readonly AmountDiscount _amountDiscount;
         private readonly SaleDiscountSurcharge _saleDiscountSurcharge;
         private readonly CustomerCategoryDiscount _customerCategoryDiscount;
@@ -45,7 +45,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
 
             _everyXthFreeDiscount = new EveryXthFreeDiscount(saleManager, lookupService, syncService, apiFunctionsAsync, userSession);
             _everyXthFreeDiscount.LoadingCustomerHistoryChanged += (s, e) => { LoadingCustomerHistoryChanged?.Invoke(s, e); };
-            _anyForYDiscount = new AnyXForYDiscount(saleManager, lookupService, syncService);
+            _anyForYDiscount = new AnyFor.AnyXForYDiscount(saleManager, lookupService, syncService);
             _amountDiscount = new AmountDiscount(saleManager, syncService);
             _saleDiscountSurcharge = new SaleDiscountSurcharge(saleManager);
             _customerCategoryDiscount = new CustomerCategoryDiscount(saleManager, syncService, messageBox);

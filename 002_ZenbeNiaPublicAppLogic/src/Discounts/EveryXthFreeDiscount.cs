@@ -187,7 +187,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
                 if (fullFreeSaleItem != null)
                 {
                     _itemAdded.DiscountAmount = 100;
-                    _itemAdded.DiscountType = ProductDiscountType.Percentage;
+                    _itemAdded.DiscountType = ProductDiscountType.Percent;
                     _itemAdded.DiscountId = fullFreeSaleItem.DiscountId;
                     currentlyFree++;
                     currentlyPaid--;
@@ -208,7 +208,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
                 if (fullPaidSaleItem != null && fullFreeSaleItem != null)
                 {
                     fullPaidSaleItem.DiscountAmount = 100;
-                    fullPaidSaleItem.DiscountType = ProductDiscountType.Percentage;
+                    fullPaidSaleItem.DiscountType = ProductDiscountType.Percent;
                     fullPaidSaleItem.DiscountId = fullFreeSaleItem.DiscountId;
                     _saleManager.RefreshItem(fullPaidSaleItem);
                     currentlyFree += diffFree;
@@ -253,7 +253,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
                         ProductId = fullFreeSaleItem.ProductId,
                         Price = fullFreeSaleItem.Price,
                         DiscountAmount = 100,
-                        DiscountType = ProductDiscountType.Percentage,
+                        DiscountType = ProductDiscountType.Percent,
                         DiscountId = fullFreeSaleItem.DiscountId
                     };
                     _saleManager.AddSaleItem(newSaleItem, AllowPrompts);
@@ -374,7 +374,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
                             if (!saleItems[i].DiscountId.HasValue && saleItems[j].DiscountId.HasValue)
                             {
                                 saleItems[i].DiscountAmount = 100;
-                                saleItems[i].DiscountType = ProductDiscountType.Percentage;
+                                saleItems[i].DiscountType = ProductDiscountType.Percent;
                                 saleItems[i].DiscountId = saleItems[j].DiscountId;
                                 _saleManager.RefreshItem(saleItems[i]);
                                 saleItems[j].DiscountAmount = 0;
@@ -638,7 +638,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
         public void Process(List<Discount> activeDiscounts, SaleItem itemAdded)
         {
             _itemAdded = itemAdded;
-            var everyXthFreeDiscounts = activeDiscounts.Where(d => d.Type == DiscountType.EveryXthFree).ToList();
+            var everyXthFreeDiscounts = activeDiscounts.Where(d => d.Type == DiscountType.XthFree).ToList();
             if (!everyXthFreeDiscounts.Any())
             {
                 return;
@@ -648,7 +648,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
         }
 
         private static List<Discount> FilterEveryXFreeDiscount(List<Discount> list) =>
-            list.Where(d => d.Type == DiscountType.EveryXthFree).ToList();
+            list.Where(d => d.Type == DiscountType.XthFree).ToList();
 
         internal bool ShouldLoadCustomerHistory(List<Discount> discounts)
         {
@@ -680,7 +680,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
 
             // History is only worth loading when some discount asks for it automatically and the
             // sale holds a product that discount covers.
-            return everyXthFreeDiscounts.Any(d => d.Settings.HasFlag(Discount.DiscountSettings.AutomaticallyLoadCustomerHistory) && SaleHasProduct(d));
+            return everyXthFreeDiscounts.Any(d => d.Settings.HasFlag(Discount.DiscountSettings.XthFreeCustomerHistory) && SaleHasProduct(d));
         }
 
         private void ClearCustomerHistoryIfNeeded()

@@ -18,7 +18,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
         internal void Process(List<Discount> discounts)
         {
             // Applies the sale-wide discount or surcharge only when the sale has none yet.
-            foreach (var d in discounts.Where(d => d.Type == DiscountType.SaleDiscountSurchage))
+            foreach (var d in discounts.Where(d => d.Type == DiscountType.SalePercent))
             {
                 // Returns rather than continuing, so a zero amount or existing sale discount stops
                 // all remaining entries.

@@ -17,7 +17,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
         internal void Process(List<Model.Discount> discounts)
         {
             // Only SaleCash discounts are applied, in list order.
-            foreach (Model.Discount discount in discounts.Where(d => d.Type == DiscountType.SaleCash))
+            foreach (Model.Discount discount in discounts.Where(d => d.Type == DiscountType.SalePercent))
             {
                 // Checked on every pass, so once a sale discount leaves DiscountPercent nonzero,
                 // later SaleCash discounts are skipped; a zero amount stops the loop rather than

@@ -5,6 +5,7 @@ using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Ecommerce;
 using System.Threading.Tasks;
+using System;
 
 namespace ZenbeNia.Public.AppLogic.Ecommerce;
 

@@ -154,7 +154,7 @@ namespace ZenbeNia.Public.AppLogic.Ecommerce
                 try
                 {
                     // Get all new orders
-                    var result = await _ecommerceApiFunctions.GetOrdersAsync(EcommerceOrderState.New, EcommerceOrdersSort.Default);
+                    var result = await _ecommerceApiFunctions.GetOrdersAsync(EcommerceOrderState.New, EcommerceOrdersSort.DateAsc);
                     if (result?.Orders == null)
                         return;
 
@@ -176,7 +176,7 @@ namespace ZenbeNia.Public.AppLogic.Ecommerce
                         var sale = await _apiFunctionsAsync.RecallByIdStrict(_userSession.CurrentSession, order.SaleId);
 
                         // Update the state to accepted
-                        await _ecommerceApiFunctions.UpdateStateAsync(order, EcommerceOrderState.InProgress);
+                        await _ecommerceApiFunctions.UpdateStateAsync(order, EcommerceOrderState.Accepted);
 
                         // Wait a bit to let the changes propagate into Sync Service
                         await Task.Delay(1000);

@@ -9,7 +9,7 @@ namespace ZenbeNia.Public.AppLogic.Ecommerce
 		/// <summary>
 		/// Fetches orders filtered by state and ordered by sort.
 		/// </summary>
-		Task<EcommerceOrdersResult> GetOrdersAsync(EcommerceOrderState state, EcommerceOrdersSort sort);
+		Task<EcommerceOrdersResult> GetOrdersAsync(EcommerceOrderState state, EcommerceOrdersSort sort = EcommerceOrdersSort.DateDesc);
 		/// <summary>
 		/// Runs synchronously, unlike the other calls here.
 		/// </summary>

@@ -63,7 +63,7 @@ namespace ZenbeNia.Public.AppLogic.Helpers
             }
         }
 
-        public static T DecryptCredentials<T>(string encryptedCredentials)
+        public static T DecryptCredentials<T>(this string encryptedCredentials)
         {
             try
             {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.XchangeIT.XchangeITAPIClient;
+using static ZenbeNia.Public.Model.XchangeIT.XchangeITAPIClient;
 
 namespace ZenbeNia.Public.AppLogic.Helpers
 {

@@ -70,7 +70,7 @@ namespace ZenbeNia.Public.AppLogic.Helpers
         /// </summary>
         public static bool HasPrompt(this Product product)
         {
-            return product.HasOptions() || (product.OptionsFrom.HasValue || product.HasAnySetting(Product.ProductSettings.PromptForOptionSelection, Product.ProductSettings.RequiresNotes) || (product.Recommendations != null && product.Recommendations.Length > 0) || product.ProductType == ProductType.Service);
+            return product.HasOptions() || (product.OptionsFrom.HasValue || product.HasAnySetting(Product.ProductSettings.OptionForced) || product.HasSetting2(ProductSettings2.AskForNotes) || (product.Recommendations != null && product.Recommendations.Length > 0) || product.ProductType == ProductType.Service);
         }
 
         /// <summary>
@@ -80,15 +80,15 @@ namespace ZenbeNia.Public.AppLogic.Helpers
         /// </summary>
         public static string QuantitySuffix(this Product product)
         {
-            if (product.HasSetting(Product.ProductSettings.UseWeight))
+            if (product.HasSetting(Product.ProductSettings.SellInKg))
             {
                 return "kg";
             }
-            else if (product.HasSetting(Product.ProductSettings.PerHour))
+            else if (product.HasSetting(Product.ProductSettings.SellInHours))
             {
                 return "hours";
             }
-            else if (product.HasSetting(Product.ProductSettings.UseVolume))
+            else if (product.HasSetting(Product.ProductSettings.SellInL))
             {
                 return "L";
             }
@@ -98,12 +98,12 @@ namespace ZenbeNia.Public.AppLogic.Helpers
         public static string GetDisplayName(this Product product, SaleItem item)
         {
             // When the notes are set, they replace the product name.
-            if (product.HasSetting(Product.ProductSettings.NotesAreProductName) && !string.IsNullOrEmpty(item.Notes))
+            if (product.HasSetting(Product.ProductSettings.NotesIsName) && !string.IsNullOrEmpty(item.Notes))
             {
                 return item.Notes;
             }
 
-            if (product.ProductType == ProductType.GiftCard && !string.IsNullOrEmpty(item.Notes))
+            if (product.HasSetting(Product.ProductSettings.GiftVoucher) && !string.IsNullOrEmpty(item.Notes))
             {
                 // For gift cards, only the first line of the notes is shown. If the newline is at
                 // index 0 or missing, the whole note is returned, so "\nabc" is shown unchanged.

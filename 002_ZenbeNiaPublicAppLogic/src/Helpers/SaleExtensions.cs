@@ -18,7 +18,7 @@ namespace ZenbeNia.Public.AppLogic.Helpers
             foreach (var item in sale.Items ?? System.Array.Empty<SaleItem>())
             {
                 var product = lookupService.LookupProductSafe(item.ProductId);
-                if (product.HasSetting(Product.ProductSettings.RequireCustomerIdVerification) && !item.GetSetting(SaleItemSettings.CustomerIdVerificationCompleted))
+                if (product.HasSetting(Product.ProductSettings.RequiresId) && !item.GetSetting(SaleItemSettings.IdVerified))
                     return true;
             }
 

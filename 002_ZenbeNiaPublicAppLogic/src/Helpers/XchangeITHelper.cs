@@ -205,9 +205,9 @@ namespace ZenbeNia.Public.AppLogic.Helpers
         /// </summary>
         public async Task<bool> RemoveItem(Product product, SaleItem item, IMessageBox messageBox)
         {
-            if (product.ProductType == ProductType.ThirdParty && !string.IsNullOrEmpty(item.XchangeITBarcode) && item.XchangeITBarcode.StartsWith(XCHANGEIT_UNIQUE_IDENTIFIER_TERMINAL_CONNECT)) //if it's an xchangeIT slip product
+            if (product.ProductType == ProductType.XchangeIT && !string.IsNullOrEmpty(item.XchangeITBarcode) && item.XchangeITBarcode.StartsWith(XCHANGEIT_UNIQUE_IDENTIFIER_TERMINAL_CONNECT)) //if it's an xchangeIT slip product
             {
-                if ((await messageBox.ShowQuestion("Info", $"All products from Transaction Slip {item.XchangeITBarcode} will be removed.", "Cancel", "Ok")) == MessageBoxResult.No)
+                if ((await messageBox.ShowQuestion("Info", $"All products from Transaction Slip {item.XchangeITBarcode} will be removed.", "Cancel", "Ok")) == MessageBoxButton.Button1)
                     return true;
                 var xchangeITBarcode = item.XchangeITBarcode;
                 foreach (var saleItem in _saleManager.Sale.Items)
@@ -216,7 +216,7 @@ namespace ZenbeNia.Public.AppLogic.Helpers
                     {
                         // Each removal is gated by the delete permission on its own. Denied items
                         // stay, and the method still returns true.
-                        PermissionsHelper.PermissionCheck(PointRequiredPermissions.DeleteSaleItem, () =>
+                        PermissionsHelper.PermissionCheck(PointRequiredPermissions.RemoveItem, () =>
                          {
                              _saleManager.RemoveItem(saleItem);
                          });

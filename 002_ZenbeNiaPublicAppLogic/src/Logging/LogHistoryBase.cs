@@ -20,7 +20,7 @@ namespace ZenbeNia.Public.AppLogic.Logging
         {
             // create request
             var u = EnvironmentHelper.GetBaseUri(IoC.Resolve<Settings.ISystemSettings>());
-            var r = (HttpWebRequest)WebRequest.Create(u?.ToString() + "/api/utility/logs");
+            var r = (HttpWebRequest)WebRequest.Create(u?.ToString() + "api/utility/logs");
             // Buffering is off, so the declared ContentLength must match the bytes written exactly
             // or the request fails.
             r.AllowWriteStreamBuffering = false;

@@ -9,6 +9,7 @@ namespace ZenbeNia.Public.AppLogic.Platform
     {
         bool IsPhone { get; }
         bool IsTablet { get; }
+        bool HasMultipleDisplays { get; }
         Platforms Platform { get; }
         string OSVersion { get; }
         DisplayOverride DisplayOverride { get; set; }

@@ -4,6 +4,8 @@ namespace ZenbeNia.Public.AppLogic.Platform
     {
         iOS,
         Windows,
-        Android
+        Android,
+        None,
+        Printing
     }
 }

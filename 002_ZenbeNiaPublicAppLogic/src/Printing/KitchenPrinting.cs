@@ -100,13 +100,13 @@ namespace ZenbeNia.Public.AppLogic.Printing
                 
                 // Each target gets its own groups, so an item whose product prints to more than
                 // one target appears in each of those groups.
-                var receiptItems = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.ProductPrintsReceipt)),lookupService);
+                var receiptItems = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.ReceiptPrintOrder)),lookupService);
                 
                 var k1Items = FilterAndGroup(items, i => Prints(i, p => p.PrintKitchen),lookupService);
-                var k2Items = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.ProductPrintsKitchen2)),lookupService);
-                var k3Items = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.ProductPrintsKitchen3)),lookupService);
-                var k4Items = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.ProductPrintsKitchen4)),lookupService);
-                var k5Items = FilterAndGroup(items, i => Prints(i, p => p.HasSetting2(ProductSettings2.ProductPrintsKitchen5)),lookupService);
+                var k2Items = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.KitchenOrderAuxiliary)),lookupService);
+                var k3Items = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.KitchenOrderAuxiliary2)),lookupService);
+                var k4Items = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.KitchenOrderAuxiliary3)),lookupService);
+                var k5Items = FilterAndGroup(items, i => Prints(i, p => p.HasSetting2(ProductSettings2.KitchenOrderAuxiliary4)),lookupService);
 
                 var optionIds = items.SelectMany(o => o.SelectedOptions2 ?? Array.Empty<SaleItemOption2>()).Where(o => o != null).Select(o => o.OptionId).ToArray();
                 var allPrinterModifiers = _lookupService.Options(optionIds).ToArray();
@@ -123,7 +123,7 @@ namespace ZenbeNia.Public.AppLogic.Printing
                 // harm.
                 foreach (var item in receiptItems.Union(k1Items).Union(k2Items).Union(k3Items).Union(k4Items).Union(k5Items).SelectMany(x=>x))
                 {
-                    _saleManager.SetItemSetting(item, SaleItemSettings.KitchenPrinted, true);
+                    _saleManager.SetItemSetting(item, SaleItemSettings.HasPrinted, true);
                 }
 
                 // Runs in the background so printing does not wait on the take-away update. If the
@@ -170,7 +170,7 @@ namespace ZenbeNia.Public.AppLogic.Printing
         {
             // Items already marked KitchenPrinted are skipped, so a token prints only once per
             // item.
-            items = items.Where(i => !i.GetSetting(SaleItemSettings.KitchenPrinted)).ToArray();
+            items = items.Where(i => !i.GetSetting(SaleItemSettings.HasPrinted)).ToArray();
 
             var tokenSettings =
                 TokenPrinterHelper.GetTokenPrinterSettings(_extendedSettingsHelper);
@@ -188,7 +188,7 @@ namespace ZenbeNia.Public.AppLogic.Printing
                 // settings and printer exist.
                 foreach (var item in tokenItems)
                 {
-                    item.SetSetting(SaleItemSettings.KitchenPrinted, true);
+                    item.SetSetting(SaleItemSettings.HasPrinted, true);
                 }
             }
         }

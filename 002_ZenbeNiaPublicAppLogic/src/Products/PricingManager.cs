@@ -73,12 +73,12 @@ namespace ZenbeNia.Public.AppLogic.Products {
                 // Category auto-cost or auto-scale settings count as category pricing even when no
                 // product has an explicit category price.
                 _hasCustomerCategoryPricing = advancedPricing.Any(c => c.ItemType == ProductAdvancedPricingType.CustomerCategory) ||
-                                              categories.Any(c => c.HasSetting(CustomerCategory.CustomerCategorySettings.AutoCostPrice)) ||
-                                              categories.Any(c => c.HasSetting(CustomerCategory.CustomerCategorySettings.AutoScalePrice));
-                _hasCustomerMembershipPricing = advancedPricing.Any(c => c.ItemType == ProductAdvancedPricingType.MembershipCategory);
-                HasPricingLevel2 = advancedPricing.Any(pp => pp.ItemType == ProductAdvancedPricingType.Level2);
-                HasPricingLevel3 = advancedPricing.Any(pp => pp.ItemType == ProductAdvancedPricingType.Level3);
-                HasPricingLevel4 = advancedPricing.Any(pp => pp.ItemType == ProductAdvancedPricingType.Level4);
+                                              categories.Any(c => c.HasSetting(CustomerCategory.CustomerCategorySettings.CostPrice)) ||
+                                              categories.Any(c => c.HasSetting(CustomerCategory.CustomerCategorySettings.WholesalePrice));
+                _hasCustomerMembershipPricing = advancedPricing.Any(c => c.ItemType == ProductAdvancedPricingType.Membership);
+                HasPricingLevel2 = advancedPricing.Any(pp => pp.ItemType == ProductAdvancedPricingType.Price2);
+                HasPricingLevel3 = advancedPricing.Any(pp => pp.ItemType == ProductAdvancedPricingType.Price3);
+                HasPricingLevel4 = advancedPricing.Any(pp => pp.ItemType == ProductAdvancedPricingType.Price4);
             } catch (Exception ex) {
                 _log.Exception("Update pricing tier", ex);
             }
@@ -99,13 +99,13 @@ namespace ZenbeNia.Public.AppLogic.Products {
                 // A tier set on the till with no price for this product falls through to store and
                 // customer pricing instead of failing.
                 if (Level == PricingLevel.Level2) {
-                    var p = GetTierPrice(product, ProductAdvancedPricingType.Level2);
+                    var p = GetTierPrice(product, ProductAdvancedPricingType.Price2);
                     if (p is not null) return p.Value;
                 } else if (Level == PricingLevel.Level3) {
-                    var p = GetTierPrice(product, ProductAdvancedPricingType.Level3);
+                    var p = GetTierPrice(product, ProductAdvancedPricingType.Price3);
                     if (p is not null) return p.Value;
                 } else if (Level == PricingLevel.Level4) {
-                    var p = GetTierPrice(product, ProductAdvancedPricingType.Level4);
+                    var p = GetTierPrice(product, ProductAdvancedPricingType.Price4);
                     if (p is not null) return p.Value;
                 }
                 // The main store has no branch price, so it goes straight to customer pricing.
@@ -124,7 +124,7 @@ namespace ZenbeNia.Public.AppLogic.Products {
 
 
         static decimal? GetStorePrice(Product product, int storeId) {
-            return product?.CustomerCategoryPricing?.FirstOrDefault(cp => cp.ItemType == ProductAdvancedPricingType.Branch && cp.ItemId == storeId)?.Price;
+            return product?.CustomerCategoryPricing?.FirstOrDefault(cp => cp.ItemType == ProductAdvancedPricingType.Store && cp.ItemId == storeId)?.Price;
         }
 
         static decimal? GetTierPrice(Product product, ProductAdvancedPricingType pricing) {
@@ -159,23 +159,23 @@ namespace ZenbeNia.Public.AppLogic.Products {
             var customerPrice = default(decimal?);
             // For category pricing, the membership price for this category wins. The customer's
             // own category price is used only when that is missing.
-            if (customerCategory.CategoryType == CategoryType.CategoryPricing) {
-                customerPrice = product.CustomerCategoryPricing?.FirstOrDefault(cp => cp.ItemType == ProductAdvancedPricingType.MembershipCategory && cp.ItemId == customerCategory.Id)?.Price;
+            if (customerCategory.CategoryType == CategoryType.MembershipType) {
+                customerPrice = product.CustomerCategoryPricing?.FirstOrDefault(cp => cp.ItemType == ProductAdvancedPricingType.Membership && cp.ItemId == customerCategory.Id)?.Price;
                 if (customerPrice is null) {
                     if (customer.CategoryId is not null) {
                         customerPrice = product.CustomerCategoryPricing?.FirstOrDefault(cp => cp.ItemType == ProductAdvancedPricingType.CustomerCategory && cp.ItemId == customer.CategoryId)?.Price;
                     }
                 }
-            } else if (customerCategory.CategoryType == CategoryType.PriceLevel) {
+            } else if (customerCategory.CategoryType == CategoryType.CustomerCategoryType) {
                 customerPrice = product.CustomerCategoryPricing?.FirstOrDefault(cp => cp.ItemType == ProductAdvancedPricingType.CustomerCategory && cp.ItemId == customerCategory.Id)?.Price;
             }
             // Auto prices apply only when no explicit price matched. Wholesale is checked before
             // cost, and a zero or negative value is skipped.
             if (customerPrice is null) {
-                if (product.Wholesale > 0 && customerCategory.HasSetting(CustomerCategory.CustomerCategorySettings.AutoScalePrice)) {
+                if (product.Wholesale > 0 && customerCategory.HasSetting(CustomerCategory.CustomerCategorySettings.WholesalePrice)) {
                     return product.Wholesale;
                 }
-                if (product.Cost > 0 && customerCategory.HasSetting(CustomerCategory.CustomerCategorySettings.AutoCostPrice)) {
+                if (product.Cost > 0 && customerCategory.HasSetting(CustomerCategory.CustomerCategorySettings.CostPrice)) {
                     return product.Cost;
                 }
             }

@@ -56,7 +56,7 @@ namespace ZenbeNia.Public.AppLogic.Products {
 
         static bool NotesIsName(Product product, SaleItem item) {
             // Notes replace the name only for VariableName products with non-empty notes.
-            return product.HasSetting(Product.ProductSettings.VariableName) && !string.IsNullOrEmpty(item.Notes);
+            return product.HasSetting(Product.ProductSettings.NotesIsName) && !string.IsNullOrEmpty(item.Notes);
         }
 
         public static bool ShowNotes(Product product) {
@@ -64,9 +64,9 @@ namespace ZenbeNia.Public.AppLogic.Products {
             // and for EanName products.
             return product.ProductType != ProductType.EziPay &&
                    product.ProductType != ProductType.EpayEpay &&
-                   product.ProductType != ProductType.Topup &&
-                   !product.HasSetting(Product.ProductSettings.VariableName) && 
-                   !product.HasSetting(Product.ProductSettings.EanName);
+                   product.ProductType != ProductType.EpayEpay &&
+                   !product.HasSetting(Product.ProductSettings.NotesIsName) && 
+                   !product.HasSetting2(ProductSettings2.EanName);
 
         }
 

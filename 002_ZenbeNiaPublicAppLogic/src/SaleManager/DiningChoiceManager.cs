@@ -91,9 +91,9 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
                 return;
             }
 
-            if (_saleManager.Sale.Items.Any(i => i.GetSetting(SaleItemSettings.EatIn)))
+            if (_saleManager.Sale.Items.Any(i => i.GetSetting(SaleItemSettings.DineIn)))
             {
-                DiningChoice = Model.DiningChoice.EatIn;
+                DiningChoice = Model.DiningChoice.DineIn;
                 return;
             }
 
@@ -131,7 +131,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
                 // New items take the current choice; both flags are set so exactly one is true.
                 obj.SetSetting(ZenbeNia.Public.Model.SaleItemSettings.TakeAway, DiningChoice == Model.DiningChoice.TakeAway);
 
-                obj.SetSetting(ZenbeNia.Public.Model.SaleItemSettings.EatIn, DiningChoice == Model.DiningChoice.EatIn);
+                obj.SetSetting(ZenbeNia.Public.Model.SaleItemSettings.DineIn, DiningChoice == Model.DiningChoice.DineIn);
             }
         }
 
@@ -161,7 +161,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
                 {
                     item.SetSetting(ZenbeNia.Public.Model.SaleItemSettings.TakeAway, diningChoice == Model.DiningChoice.TakeAway);
 
-                    item.SetSetting(ZenbeNia.Public.Model.SaleItemSettings.EatIn, diningChoice == Model.DiningChoice.EatIn);
+                    item.SetSetting(ZenbeNia.Public.Model.SaleItemSettings.DineIn, diningChoice == Model.DiningChoice.DineIn);
                 }
             }
 

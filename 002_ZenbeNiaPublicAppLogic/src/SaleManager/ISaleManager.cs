@@ -61,8 +61,8 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
         /// <summary>
         /// saleDiscountApplies controls whether the sale-wide discount also applies to this item.
         /// </summary>
-        void SetItemDiscount(SaleItem item, ProductDiscountType type, decimal amount, bool saleDiscountApplies);
-        void AddSaleItem(SaleItem saleItem, bool allowPrompts);
+        void SetItemDiscount(SaleItem item, ProductDiscountType type, decimal amount, bool saleDiscountApplies = true);
+        void AddSaleItem(SaleItem saleItem, bool allowPrompts = false);
         void SetRecallSale(Sale sale);
         void NewSale();
         bool CanPark { get; }
@@ -94,7 +94,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
         /// <summary>
         /// limit is the table's spending cap; null means no limit.
         /// </summary>
-        void SetTable(Table t, Sale sale, decimal? limit);
+        void SetTable(Table t, Sale sale, decimal? limit = null);
         void RefundOverpaid(Payment payment);
         /// <summary>
         /// byte values cap the order number at 255 and the guest count in SetGuests likewise; null

@@ -57,7 +57,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 
         private bool KitchenSettingsEnabled => _syncService
             .BusinessProfile
-            ?.HasAnyKitchenTicketSetting(ZenbeNia.Public.Model.KitchenTicketSettings.PrintOrderNumbers) ?? false;
+            ?.HasAnyKitchenTicketSetting(ZenbeNia.Public.Model.KitchenTicketSettings.SequentialNumber) ?? false;
 
         private bool ConfigEnabled => _config != null;
 

@@ -229,7 +229,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 			SaleItem surcharge = null;
 			if (amount.Surcharge != 0m)
 			{
-				var surchargeProduct = _syncService.GetAllProducts(ProductType.Surcharge).FirstOrDefault();
+				var surchargeProduct = _syncService.GetAllProducts(ProductType.CardSurcharge).FirstOrDefault();
 				// Without a Surcharge product the surcharge is not added to the sale or to the
 				// payment amount.
 				if (surchargeProduct != null)
@@ -237,7 +237,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 					surcharge = SaleItem.FromProduct(surchargeProduct);
 					surcharge.Price = amount.Surcharge;
 					surcharge.Notes = amount.Reference;
-					surcharge.SetSetting(SaleItemSettings.DiscountApplies, true);
+					surcharge.SetSetting(SaleItemSettings.IgnoreSaleDiscount, true);
 					AddSaleItem(surcharge, false);
 					payment.Amount += amount.Surcharge;
 				}
@@ -468,7 +468,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 			if (button == MessageBoxButton.Button2)
 			{
 				// The staff event is posted only for new sales in standalone mode.
-				if (!SaleIsRecall && _systemSettings.Mode == OperationalMode.Standalone)
+				if (!SaleIsRecall && _systemSettings.Mode == SalesMode.Pos)
 				{
 					PostDiscardStaffEvent();
 				}
@@ -491,9 +491,9 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 				return;
 
 			if (SaleCalculator.IsPaid(Sale) || SaleCalculator.PaymentsTotal(Sale) > 0)
-				StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.DiscardSale, $"{Sale.Items.Length.Pluralise("item")} ({Finance.Format(SaleCalculator.TotalAmountWithDiscount(Sale))}), Paid ({Finance.Format(SaleCalculator.PaymentsTotal(Sale))})");
+				StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.CancelSale, $"{Sale.Items.Length.Pluralise("item")} ({Finance.Format(SaleCalculator.TotalAmountWithDiscount(Sale))}), Paid ({Finance.Format(SaleCalculator.PaymentsTotal(Sale))})");
 			else
-				StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.DiscardSale, $"{Sale.Items.Length.Pluralise("item")} ({Finance.Format(SaleCalculator.TotalAmountWithDiscount(Sale))})");
+				StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.CancelSale, $"{Sale.Items.Length.Pluralise("item")} ({Finance.Format(SaleCalculator.TotalAmountWithDiscount(Sale))})");
 
 		}
 
@@ -506,9 +506,9 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 
 		public async Task Refund(RefundItem[] items, Payment payment, Customer customer)
 		{
-			// Only Paid or partly refunded sales that already have a server Id can be refunded.
+			// Only completed or partly refunded sales that already have a server Id can be refunded.
 			// Refund payments must not be positive.
-			if (State != SaleState.Paid && State != SaleState.Partialrefund) throw new Exception($"{State} Sale cannot be refunded");
+			if (State != SaleState.Completed && State != SaleState.PartiallyRefunded) throw new Exception($"{State} Sale cannot be refunded");
 			if (!Sale.Id.HasValue) throw new Exception("Cannot refund unsynced sale");
 			if (payment.Amount > 0) throw new Exception($"Cannot refund a positive amount");
 			if (payment.Type == PaymentType.Account && customer == null) throw new Exception("Cannot refund to account without a customer.");
@@ -524,7 +524,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 
 		public async Task RefundWithPayments(RefundItem[] items, Payment[] payments, Customer customer)
 		{
-			if (State != SaleState.Paid && State != SaleState.Partialrefund) throw new Exception($"{State} Sale cannot be refunded");
+			if (State != SaleState.Completed && State != SaleState.PartiallyRefunded) throw new Exception($"{State} Sale cannot be refunded");
 			if (!Sale.Id.HasValue) throw new Exception("Cannot refund unsynced sale");
 			if (payments == null || payments.Length == 0) throw new Exception("At least one payment is required");
 			foreach (var p in payments)
@@ -674,7 +674,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 			var originalQty = lastItem?.Quantity ?? -1;
 			var lastItemDiscount = Sale?.Items?.LastOrDefault(item => item.DiscountId.HasValue && item.ProductId == product.Id && item.Price == price && item.CanCombine(product));
 			var originalDiscountedQty = lastItemDiscount?.Quantity ?? -1;
-			if (lastItem != null && (_syncService.BusinessProfile?.HasSetting(BusinessSettings.CombineIdenticalSaleItems) ?? false) && !_syncService.Options2Holder.HasOptions2(product) && !forceNewLine)
+			if (lastItem != null && (_syncService.BusinessProfile?.HasSetting(BusinessSettings.CombineItems) ?? false) && !_syncService.Options2Holder.HasOptions2(product) && !forceNewLine)
 			{
 				lastItem.Quantity += 1;
 				OnItemChanged(lastItem);
@@ -938,10 +938,10 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 
 		public void SetItemCourse(SaleItem item, SaleItemSettings itemCourse)
 		{
-			item.SetSetting(SaleItemSettings.FirstCourse, itemCourse == SaleItemSettings.FirstCourse);
-			item.SetSetting(SaleItemSettings.SecondCourse, itemCourse == SaleItemSettings.SecondCourse);
-			item.SetSetting(SaleItemSettings.ThirdCourse, itemCourse == SaleItemSettings.ThirdCourse);
-			item.SetSetting(SaleItemSettings.FourthCourse, itemCourse == SaleItemSettings.FourthCourse);
+			item.SetSetting(SaleItemSettings.Course1, itemCourse == SaleItemSettings.Course1);
+			item.SetSetting(SaleItemSettings.Course2, itemCourse == SaleItemSettings.Course2);
+			item.SetSetting(SaleItemSettings.Course3, itemCourse == SaleItemSettings.Course3);
+			item.SetSetting(SaleItemSettings.Course4, itemCourse == SaleItemSettings.Course4);
 			OnItemChanged(item);
 			SaveProgress();
 		}
@@ -1017,9 +1017,9 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 			// When a line discount is set, the sale-wide discount flag on the item is the opposite
 			// of saleDiscountApplies. With no line discount it is cleared.
 			if (amount != 0)
-				item.SetSetting(SaleItemSettings.DiscountApplies, !saleDiscountApplies);
+				item.SetSetting(SaleItemSettings.IgnoreSaleDiscount, !saleDiscountApplies);
 			else
-				item.SetSetting(SaleItemSettings.DiscountApplies, false);
+				item.SetSetting(SaleItemSettings.IgnoreSaleDiscount, false);
 
 			SaveProgress();
 			OnItemChanged(item);
@@ -1133,7 +1133,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 		/// </summary>
 		private void CombineItems()
 		{
-			if (_syncService.BusinessProfile?.HasSetting(BusinessSettings.CombineIdenticalSaleItems) ?? false)
+			if (_syncService.BusinessProfile?.HasSetting(BusinessSettings.CombineItems) ?? false)
 			{
 				return;
 			}

@@ -8,7 +8,10 @@ namespace ZenbeNia.Public.AppLogic.Settings
     /// </summary>
     public class SystemSettingsModel
     {
-        public string BackOfficeUrl { get; set; } = "https://pos-backoffice.example/";
+        /// <summary>
+        /// The back office address; unset, the environment's server is used.
+        /// </summary>
+        public string BackOfficeUrl { get; set; }
         public string PointName { get; set; }
         public int StoreId { get; set; }
         public SystemEnvironment Environment { get; set; }

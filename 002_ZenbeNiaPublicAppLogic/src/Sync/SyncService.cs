@@ -712,12 +712,12 @@ while (true)
                 SyncRequest syncRequest2 = syncRequest;
                 // Tables and option versions are requested only when the business profile enables
                 // those features. Otherwise those versions keep their request defaults.
-                if (BusinessProfile?.HasSetting(BusinessSettings.UseTablesAndOpenTickets) ?? false)
+                if (BusinessProfile?.HasSetting(BusinessSettings.Tables) ?? false)
                 {
                     syncRequest2.TablesVersion = GetMaxVersion(_tables);
                 }
 
-                if (BusinessProfile?.HasSetting(BusinessSettings.UseProductOption2) ?? false)
+                if (BusinessProfile?.HasSetting(BusinessSettings.Options2) ?? false)
                 {
                     syncRequest2.Options2GroupsVersion = GetMaxVersion(_options2Groups);
                     syncRequest2.Options2ItemsVersion = GetMaxVersion(_options2Items);

@@ -55,12 +55,12 @@ namespace ZenbeNia.Public.AppLogic.Tables
 
         public bool TablesEnabled
         {
-            get { return _syncService.BusinessProfile.HasSetting(BusinessSettings.HasTables); }
+            get { return _syncService.BusinessProfile.HasSetting(BusinessSettings.Tables); }
         }
 
         public bool GuestsEnabled
         {
-            get { return _syncService.BusinessProfile.HasSetting(BusinessSettings.GuestCount); }
+            get { return _syncService.BusinessProfile.HasSetting(BusinessSettings.TableCaptureGuests); }
         }
 
         public async Task CompleteAsync()

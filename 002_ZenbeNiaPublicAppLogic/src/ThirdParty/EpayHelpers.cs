@@ -99,7 +99,7 @@ public static class EpayHelpers
 		return !string.IsNullOrEmpty(tti.Value) && int.TryParse(tti.Value, out var parsedValue) && parsedValue > 0 && item.Price == (decimal)parsedValue / 100m;
 	}
 
-	public static EpayItemNotesParts GetNotesParts(SaleItem item)
+	public static EpayItemNotesParts GetNotesParts(this SaleItem item)
 	{
 		// Notes store parts joined by newline; null notes give no parts and throw.
 		string[] parts = item.Notes?.Split('\n') ?? Array.Empty<string>();
@@ -108,7 +108,7 @@ public static class EpayHelpers
 			throw new NotSupportedException("Unknown scenario: " + item.Notes);
 		}
 		// Epay items hold exactly product name and host transaction id.
-		if (item.GetSetting(SaleItemSettings.IsEpayProduct))
+		if (item.GetSetting(SaleItemSettings.Activated))
 		{
 			if (parts.Length != 2)
 			{
@@ -144,7 +144,7 @@ public static class EpayHelpers
 	/// Inverse of GetNotesParts. A host transaction id marks the item as Epay; otherwise an
 	/// identifier is required and the item must not already be Epay.
 	/// </summary>
-	public static void SetNotesParts(SaleItem item, EpayItemNotesParts parts)
+	public static void SetNotesParts(this SaleItem item, EpayItemNotesParts parts)
 	{
 		if (string.IsNullOrEmpty(parts.ProductName))
 		{
@@ -152,12 +152,12 @@ public static class EpayHelpers
 		}
 		if (!string.IsNullOrEmpty(parts.HostTransactionId))
 		{
-			item.SetSetting(SaleItemSettings.IsEpayProduct, value: true);
+			item.SetSetting(SaleItemSettings.Activated, value: true);
 			item.Notes = string.Join('\n'.ToString(), parts.ProductName, parts.HostTransactionId);
 		}
 		else
 		{
-			if (string.IsNullOrEmpty(parts.ProductIdentifier) || item.GetSetting(SaleItemSettings.IsEpayProduct))
+			if (string.IsNullOrEmpty(parts.ProductIdentifier) || item.GetSetting(SaleItemSettings.Activated))
 			{
 				throw new NotSupportedException("Unknown scenario: " + parts.ProductName + " " + parts.HostTransactionId + " " + parts.ProductIdentifier + " " + parts.PAN);
 			}

@@ -16,6 +16,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
+using EziPayException = ZenbeNia.Public.Model.Epay.EpayException;
 
 namespace ZenbeNia.Public.AppLogic.ThirdParty
 {
@@ -172,7 +173,7 @@ namespace ZenbeNia.Public.AppLogic.ThirdParty
             // Only items of type Product become buttons; any other product type code is left out
             // of the sale screen.
             var allProducts = _productProvider.GetProducts()
-                .Where(p => p.ProductTypeCode == EpayProductType.Product)
+                .Where(p => p.ProductTypeCode == EpayProductType.PIN)
                 .ToList();
             var groups = allProducts
                 .GroupBy(p => p.ProductCategoryCode)
@@ -216,7 +217,7 @@ namespace ZenbeNia.Public.AppLogic.ThirdParty
                     {
                         Name = productName,
                         CategoryId = categoryId,
-                        Settings = Product.ProductSettings.UsePrice,
+                        Settings = Product.ProductSettings.AskForPrice,
                         Code = firstEpayProduct.BarCode,
                         ProductType = ProductType.Epay,
                         Picture = firstEpayProduct.ReceiptLogo1
@@ -319,7 +320,7 @@ namespace ZenbeNia.Public.AppLogic.ThirdParty
             catch (EziPayException ex)
             {
                 _logger.Value.Exception("Failed to activate card.", ex);
-                _saleManager.SetItemSetting(epayItem, SaleItemSettings.EpayVoid, true);
+                _saleManager.SetItemSetting(epayItem, SaleItemSettings.Refunded, true);
                 _saleManager.SaveProgress();
             }
             catch (Exception ex)
@@ -386,7 +387,7 @@ namespace ZenbeNia.Public.AppLogic.ThirdParty
             {
                 _logger.Value.Exception("Failed to cancel card", ex);
             }
-            _saleManager.SetItemSetting(epayItem, SaleItemSettings.EpayVoid, true);
+            _saleManager.SetItemSetting(epayItem, SaleItemSettings.Refunded, true);
             _saleManager.SaveProgress();
         }
 

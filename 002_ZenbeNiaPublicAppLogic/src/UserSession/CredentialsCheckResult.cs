@@ -20,5 +20,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
     public int UserId { get; set; }
 
     public string Picture { get; set; }
+
+    public ZenbeNia.Public.Model.StaffCustomPermissions CustomPermissions { get; set; }
   }
 }

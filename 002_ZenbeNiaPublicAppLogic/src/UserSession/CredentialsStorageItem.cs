@@ -21,5 +21,16 @@ namespace ZenbeNia.Public.AppLogic.UserSession
     public int UserId { get; set; }
 
     public string Picture { get; set; }
+
+    public ZenbeNia.Public.Model.StaffCustomPermissions CustomPermissions { get; set; }
+
+    internal ZenbeNia.Public.Model.Staff ToStaff() => new ZenbeNia.Public.Model.Staff(UserId)
+    {
+      FullName = FullName,
+      UserName = Username,
+      Picture = Picture,
+      Permission = Permissions,
+      CustomPermissions = CustomPermissions
+    };
   }
 }

@@ -50,7 +50,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 				i.Forget();
 			MasterManagerX.ClearCaches();
 
-			if (deviceInfo.Platform == Platform.Platform.Android)
+			if (deviceInfo.Platform == Platforms.Android)
 			{
 				viewService.PopToView<SetupController>();
 			}

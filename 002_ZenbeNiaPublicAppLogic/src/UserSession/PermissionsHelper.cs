@@ -87,7 +87,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 			if (syncService?.BusinessProfile == null || userSession?.CurrentSession == null)
 				return false;
 
-			var result = !syncService.BusinessProfile.HasStaffSetting(StaffSettings.HideTotalAmounts);
+			var result = !syncService.BusinessProfile.HasStaffSetting(StaffSettings.HideCashRegisterExpectedAmount);
 			if (userSession.CurrentSession.IsAccountOwner || userSession.CurrentSession.Permissions == Staff.StaffPermission.Reports || userSession.CurrentSession.Permissions == Staff.StaffPermission.StockAdmin || userSession.CurrentSession.Permissions == Staff.StaffPermission.Admin)
 				result = true;
 

@@ -31,7 +31,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
             if (sessionSettings != null)
             {
                 _auth = sessionSettings;
-                _userSession.SetCurrentSession(_auth);
+                _userSession.SetCurrentSession(new UserAuth { UserId = _auth.UserId, Username = _auth.Username, AccessKey = _auth.AccessKey });
             }
 
             Profile = _settings.GetObject<BusinessProfile>(BusinessProfileSettingsKeyName);
@@ -49,7 +49,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
             private set
             {
                 _auth = value;
-                _userSession.SetCurrentSession(_auth);
+                _userSession.SetCurrentSession(new UserAuth { UserId = _auth.UserId, Username = _auth.Username, AccessKey = _auth.AccessKey });
             }
         }
 
@@ -82,7 +82,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
             _settings.DeleteObject(SessionSettingsKeyName);
             _settings.DeleteObject(BusinessProfileSettingsKeyName);
 
-            _userSession.ForgetEverything();
+            (_userSession as IForgets)?.Forget();
         }
     }
 }

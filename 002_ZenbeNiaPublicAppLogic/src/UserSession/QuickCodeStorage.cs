@@ -86,7 +86,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 		public string Picture { get; set; }
 		public int UserId { get; set; }
 		public Staff.StaffPermission Permissions { get; set; }
-		public StaffCustomPermissions CustomPermissions { get; set; } = null;
+		public StaffCustomPermissions CustomPermissions { get; set; }
 		
 		internal Staff ToStaff()
 		{

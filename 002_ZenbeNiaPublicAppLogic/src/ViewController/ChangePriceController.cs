@@ -84,9 +84,9 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // product's retail price.
             SetupButton(View.Standard, "Standard", _product.Retail, Item != null && _product.Retail != Item.Price);
             SetupButton(View.Cost, "Cost", _product.Cost,
-                PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.CanSeeProductCost));
+                PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.HideCostPrice));
             SetupButton(View.Wholesale, "Wholesale", _product.Wholesale,
-                PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.CanSeeProductWholesale));
+                PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.HideWholesalePrice));
 
             if (UpdatePriceProduct != null)
             {
@@ -124,7 +124,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     // which would make the line total negative. The field is reset to the discount
                     // amount.
                     if (Item != null
-                        && Item.DiscountType == ProductDiscountType.PriceAmount
+                        && Item.DiscountType == ProductDiscountType.PriceOverridden
                         && p < Item.DiscountAmount
                         && Item.DiscountAmount != 0)
                     {
@@ -203,7 +203,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             if (Item != null)
             {
                 var product = _syncService.GetProduct(Item.ProductId);
-                if (product?.HasSetting(Product.ProductSettings.OpenGiftCard) == true)
+                if (product?.HasSetting(Product.ProductSettings.GiftVoucher) == true)
                 {
                     if (_printerManager.GetPrinter(TargetPrinter.Receipt)?.CanPrintGiftCard == true)
                     {
@@ -229,7 +229,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // edits post no staff event.
             if (UpdatePriceProduct == null && !NewItem && Item != null && _product != null)
             {
-                StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.PriceChange,
+                StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.ChangePrice,
                     $"{_product.Name}, old {Finance.Format(Item.Price)}, new {Finance.Format(price)}");
             }
 
@@ -246,7 +246,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 ProductId = id,
                 Retail = price
             };
-            _syncService.SyncItem(resObj, updateOnly: true);
+            _syncService.SyncItem(resObj, triggerFullSync: false);
         }
     }
 }

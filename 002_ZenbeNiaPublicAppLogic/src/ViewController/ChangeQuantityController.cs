@@ -60,7 +60,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             var product = _lookupService.LookupProductSafe(Item.ProductId);
             // The scale option appears only for products priced per unit, and only when a scale is
             // selected. With scales supported but no such product, the option is hidden.
-            if (_scaleManager.Supported && _scaleManager.SelectedScale != null && product != null && product.HasSetting(Product.ProductSettings.PricePerUnit))
+            if (_scaleManager.Supported && _scaleManager.SelectedScale != null && product != null && product.HasSetting(Product.ProductSettings.QuantityFromScales))
             {
                 _scaleManager.SelectedScale.ValueUpdated += SelectedScale_ValueUpdated;
                 View.QuantityFromScales.Text = "Quantity From Scales";
@@ -110,7 +110,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             // Gift-card lines always hold a quantity of one, so the screen closes as soon as it
             // appears and the user is told to add a separate line instead.
-            if (Item != null && _syncService.GetProduct(Item.ProductId)?.HasSetting(Model.Product.ProductSettings.GiftCard) == true)
+            if (Item != null && _syncService.GetProduct(Item.ProductId)?.HasSetting(Model.Product.ProductSettings.GiftVoucher) == true)
             {
                 PopViewController();
                 MessageBox.ShowMessage("Error", "Cannnot change quantity for a gift card.\r\nAdd another gift card line item to sell multiple cards.");

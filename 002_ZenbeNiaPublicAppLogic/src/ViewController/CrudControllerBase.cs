@@ -46,7 +46,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController {
             IsBusy = true;
             if (this.EditingItem == null) {
                 await _webService.CreateAsync(result);
-                await _syncService.Sync();
+                await _syncService.SyncNow(true);
                 return result;
             }
 
@@ -55,7 +55,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController {
             Save(EditingItem);
             await _webService.UpdateAsync(EditingItem);
             
-            await _syncService.Sync();
+            await _syncService.SyncNow(true);
             
             IsBusy = false;
             return EditingItem;

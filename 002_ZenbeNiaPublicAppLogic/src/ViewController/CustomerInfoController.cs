@@ -57,14 +57,14 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 			View.PayAccount.Text = "Pay Account";
 			// Pay Account shows only when charge accounts are enabled for the business and the
 			// signed-in staff member holds the pay-account permission.
-			View.PayAccount.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.EnableChargeAccounts) && PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.AllowPayAccount, false);
+			View.PayAccount.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.CustomerChargeAccount) && PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.EditChargeAmount, false);
 			View.PayAccount.Clicked += PayAccount_Clicked;
 			View.BuyMembership.Clicked += BuyMembership_Clicked;
 		}
 
 		private void PayAccount_Clicked(object sender, EventArgs e)
 		{
-			PushViewController<PaymentController>(vc =>
+			PushViewController<Sales.PaymentProcess.PaymentController>(vc =>
 			{
 				vc.PayAccount = Customer;
 				// Relies on the view model having been built in ViewWillShow, which happens once

@@ -83,7 +83,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             PopViewController();
 
-            _saleManager.AddPayment(Payment.Eftpos(amount.Value));
+            _saleManager.AddPayment(Payment.Eftpos(amount.Value, null));
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         /// </summary>
         public Tuple<int, int, int> GetBusinessColor()
         {
-            return new Tuple<int, int, int>(_syncService.BusinessProfile.ColorR, _syncService.BusinessProfile.ColorG, _syncService.BusinessProfile.ColorB);
+            return new Tuple<int, int, int>(_syncService.BusinessProfile.ColorR(), _syncService.BusinessProfile.ColorG(), _syncService.BusinessProfile.ColorB());
         }
     }
 }

@@ -80,10 +80,10 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // Cost and wholesale lines show only when the value is non-zero and the staff member
             // has the matching setting.
             View.Cost.Visible = Product.Cost != decimal.Zero &&
-                PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.CanSeeProductCost);
+                PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.HideCostPrice);
             View.Wholesale.Text = Finance.Format(Product.Wholesale);
             View.Wholesale.Visible = Product.Wholesale != decimal.Zero &&
-                PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.CanSeeProductWholesale);
+                PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.HideWholesalePrice);
             View.ImagePath = Product.Picture;
             View.Product = Product;
             // && binds tighter than ||, so the custom EditProduct flag is checked only for
@@ -94,7 +94,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 _userSession?.CurrentSession?.Permissions == StaffPermission.Supervisor ||
                 _userSession?.CurrentSession?.Permissions == StaffPermission.Manager
                     && ((_userSession?.CurrentSession)?.CustomPermissions).HasValue && ((_userSession?.CurrentSession)?.CustomPermissions)
-                        .Value.HasFlag(StaffCustomPermissions.EditProduct));
+                        .Value.HasFlag(StaffCustomPermissions.Products));
             View.ChangePrice.Text = "Change Price";
             if (!string.IsNullOrEmpty(Product.Description))
             {
@@ -134,7 +134,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             try
             {
                 View.StockLoading.Visible = true;
-                View.ShowStock();
+                View.ShowStock(Array.Empty<Tuple<string, string>>());
                 // Stock levels are only available on the concrete ProductCrudWebService, so any
                 // other implementation of the interface ends in the logged error below.
                 var crudService = _productCrudService as ProductCrudWebService;;

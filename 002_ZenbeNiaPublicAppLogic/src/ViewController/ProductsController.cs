@@ -29,7 +29,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
 		private void ShowProducts()
 		{
-			var products = _syncService.Products.OrderBy (p => p.Name);
+			var products = _syncService.GetAllProducts().OrderBy (p => p.Name);
             View.ShowProducts (products.ToArray ());  
 		}
 

@@ -341,7 +341,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 		{
 			var result = await MessageBox.ShowQuestion("Clear All Parked", "Are you sure you want to clear all parked sales?\r\n\r\nThis doesn't delete sales, only removes it from this list.", "Keep Parked", "Clear Parked Sales", null, MessageBoxButtonStyle.Destructive);
 			// Option1 is "Keep Parked", so only the destructive choice goes on to clear.
-			if (result == MessageBoxResult.Option1)
+			if (result == MessageBoxButton.Button1)
 				return;
 			_saleManager.ClearAllParked();
 			RefreshParked();
@@ -412,7 +412,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 		private async void ClearAllRecent()
 		{
 			var result = await MessageBox.ShowQuestion("Clear All Recent", "Are you sure you want to clear all recent sales?\r\n\r\nThis doesn't delete sales, only removes it from this list.", "Keep Recent", "Clear Recent Sales", null, MessageBoxButtonStyle.Destructive);
-			if (result == MessageBoxResult.Option1)
+			if (result == MessageBoxButton.Button1)
 				return;
 			_saleManager.ClearAllRecent();
 			RefreshRecent();

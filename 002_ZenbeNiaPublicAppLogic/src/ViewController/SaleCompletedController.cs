@@ -33,7 +33,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 			base.ViewLoaded (view);
 
             // Change of zero or less shows as no change, not as a zero or negative amount.
-            var change = _saleManager.Sale.CalculateChange();
+            var change = _saleManager.Sale.GetOverpaidAmount();
             // A sale without a customer, or a customer with no email, starts with an empty receipt
             // email field.
             var customer = _saleManager.Sale.CustomerId.HasValue ? _lookupService.LookupCustomer (_saleManager.Sale.CustomerId.Value) : null;
@@ -50,7 +50,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             // The receipt names the staff member from the active session matching the signed-in
             // user; with no match it gets null.
-            View.DisplayHtmlReceipt (ReceiptGenerator.Html (_syncService.BusinessProfile, _saleManager.Sale, _syncService.Products, _userSession.ActiveSessions.FirstOrDefault(s=>s.UserId == _userSession.UserAuth.UserId)?.ConvertToStaff(), new LocalDateTime(DateTime.Now)));
+            View.DisplayHtmlReceipt (ReceiptGenerator.Html (_syncService.BusinessProfile, _saleManager.Sale, _syncService.ProductCategories, _syncService.GetAllProducts().ToArray(), customer, _userSession.ActiveSessions.FirstOrDefault(s=>s.UserId == _userSession.CurrentSession.UserId)?.ToStaff(), null, new LocalDateTime(DateTime.Now)));
 		}
 
         private void RemoveLastPayment()
@@ -59,7 +59,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // still open.
             PopViewController ();
 
-            _saleManager.RemoveLastPayment();
+            _saleManager.RemovePayment(_saleManager.Sale.Payments.Last());
         }
 
         private void NewSale()

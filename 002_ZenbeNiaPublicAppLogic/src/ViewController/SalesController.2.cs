@@ -54,7 +54,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             switch (saleState)
             {
-                case SaleState.Refund:
+                case SaleState.Completed:
                 case SaleState.ExchangeToRefund:
 
                     // Once a refund or exchange has changes, the button switches to completing it
@@ -103,7 +103,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     }
 
                     break;
-                case SaleState.Finalise:
+                case SaleState.Refunded:
 
                     View.PayText = "New Sale";
                     View.PayEnabled = true;
@@ -113,7 +113,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     View.RemainingVisible = false;
 
                     break;
-                case SaleState.Complete:
+                case SaleState.Paid:
 
                     View.PayText = "Complete";
                     View.PayEnabled = true;
@@ -135,7 +135,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     View.RemainingText = Finance.Format(_saleManager.OverpaidAmount);
 
                     break;
-                case SaleState.Open:
+                case SaleState.Unpaid:
                 {
                     var payMenu = new List<ContextMenuItem>();
                     
@@ -145,9 +145,9 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     }
 
                     if (_saleManager.Sale.CustomerId.HasValue &&
-                        _syncService.BusinessProfile.HasSetting(BusinessSettings.CAS_Enabled))
+                        _syncService.BusinessProfile.HasSetting(BusinessSettings.CustomerChargeAccount))
                     {
-                        payMenu.Add(new ContextMenuItem("Customer Account", () => HandlePayAll(PaymentType.CreditBalance)));
+                        payMenu.Add(new ContextMenuItem("Customer Account", () => HandlePayAll(PaymentType.Account)));
                     }
 
                     View.PayText = "Pay";
@@ -179,7 +179,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             // The point setting hides both note controls, overriding the visibility worked out
             // above.
-            if (PermissionsHelper.HasPointSetting(_syncService, PointSettings.APP_HIDE_SALE_NOTE, false))
+            if (PermissionsHelper.HasPointSetting(_syncService, PointSettings.DisableNotes, false))
             {
                 View.NotesEdit.Visible = false;
                 View.NotesAdd.Visible = false;
@@ -273,13 +273,13 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             switch (saleState)
             {
-                case SaleState.Refund:
-                case SaleState.Finalise:
+                case SaleState.Refunded:
+                case SaleState.Completed:
                     View.Discount.Visible = _saleManager.Sale.DiscountPercent != 0;
                     View.Discount.Enabled = false;
                     break;
-                case SaleState.Open:
-                case SaleState.Complete:
+                case SaleState.Unpaid:
+                case SaleState.Paid:
                     View.Discount.Enabled = true;
                     View.Discount.Visible = true;
                     break;
@@ -363,7 +363,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // still gets a sequence.
             View.TaxTotalText = Finance.Format(SaleCalculator.TaxAmount(_saleManager.Sale, _syncService.ProductCategories, _syncService.GetProducts(_saleManager.Sale?.Items?.Select(i => i.ProductId) ?? Array.Empty<int>()), _syncService.BusinessProfile.Tax)) + " Tax";
             View.TotalText = Finance.Format(SaleCalculator.TotalAmountWithDiscount(_saleManager.Sale));
-            View.TotalLabel = saleState == SaleState.Finalise ? "Total Refunded" : "Total";
+            View.TotalLabel = saleState == SaleState.Refunded ? "Total Refunded" : "Total";
             View.TotalCount = _saleManager.Sale.Items.Sum(i => i.Quantity).Pluralise("Item", true);
             // A zero total hides the total text, including sales whose items sum to zero.
             View.TotalTextVisible = SaleCalculator.TotalAmountWithDiscount(_saleManager.Sale) != 0;
@@ -380,7 +380,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // "1 item".
             View.ItemsCount.Text = count > 1 ? $"{count.ToStringTrimTrailingZerosV2()} items" : $"{count.ToStringTrimTrailingZerosV2()} item";
 
-            View.Recall.Visible = !PermissionsHelper.HasPointSetting(_syncService, PointSettings.APP_HIDE_RECALL_SALES, false) && _saleManager.CanRecall;
+            View.Recall.Visible = !PermissionsHelper.HasPointSetting(_syncService, PointSettings.DisableRecall, false) && _saleManager.CanRecall;
             View.Discard.Visible = _saleManager.CanDiscard;
             View.CloseSale.Visible = _saleManager.CanClose;
             View.CloseSale.Text = "New Sale";
@@ -421,7 +421,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // Calendar
             //-------------------
 
-            View.Calendar.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.CAL_Enabled);
+            View.Calendar.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.Calendar);
 
             // UpdateParkButton must run before the check below, because that check reads
             // Park.Visible.
@@ -483,7 +483,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         
         void HandlePayAll(PaymentType paymentType)
         {
-            PushViewController<PaymentController>(vc => { vc.PayAll = paymentType; }, true);
+            PushViewController<Sales.PaymentProcess.PaymentController>(vc => { vc.PayAll = paymentType; }, true);
         }
 
         /// <summary>
@@ -521,7 +521,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
                 // Payments drawn from the customer's credit or loyalty balance belong to this
                 // customer, so removal is blocked while any exist. Null Payments counts as none.
-                if (_saleManager.Sale.Payments?.Any(p => p.Type == PaymentType.CreditBalance || p.Type == PaymentType.LoyaltyBalance) ?? false)
+                if (_saleManager.Sale.Payments?.Any(p => p.Type == PaymentType.Account || p.Type == PaymentType.Loyalty) ?? false)
                 {
                     await MessageBox.ShowMessage("Cannot remove payment", "There is a payment using the customer loyalty balance or account balance. Please remove the payment first.");
                     return;
@@ -576,7 +576,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         void FullRefund()
         {
-            PermissionsHelper.PermissionCheck(PointRequiredPermissions.AllowRefund, () =>
+            PermissionsHelper.PermissionCheck(PointRequiredPermissions.Refund, () =>
             {
                 PushViewController<RefundController>(vc =>
                 {
@@ -587,7 +587,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         void PartialRefund()
         {
-            PermissionsHelper.PermissionCheck(PointRequiredPermissions.AllowRefund, () =>
+            PermissionsHelper.PermissionCheck(PointRequiredPermissions.Refund, () =>
             {
                 PushViewController<RefundController>(true);
             });
@@ -595,7 +595,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         void ExchangeRefund()
         {
-            PermissionsHelper.PermissionCheck(PointRequiredPermissions.AllowRefund, () =>
+            PermissionsHelper.PermissionCheck(PointRequiredPermissions.Refund, () =>
             {
                 PushViewController<ExchangePart1Controller>(true);
             });
@@ -646,7 +646,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             // Reports appear for report and admin staff, and for cash-drawer-only staff granted
             // the ViewSalesTotals custom permission.
-            if (_userSession.HasCurrentSession && (PermissionsHelper.IsReports(_userSession) || PermissionsHelper.IsAdmin(_userSession) || (_userSession.CurrentSession?.Permissions == StaffPermission.CashDrawerAccessOnly && _userSession.CurrentSession?.CustomPermissions.HasFlag(StaffCustomPermissions.ViewSalesTotals) == true)))
+            if (_userSession.HasCurrentSession && (PermissionsHelper.IsReports(_userSession) || PermissionsHelper.IsAdmin(_userSession) || (_userSession.CurrentSession?.Permissions == StaffPermission.CashDrawerAccessOnly && _userSession.CurrentSession?.CustomPermissions.HasFlag(StaffCustomPermissions.Reports) == true)))
             {
                 list.Add(new ContextMenuItem("Reports", PrintReports));
             }

@@ -55,33 +55,13 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     // show message
                     await MessageBox.ShowMessage("Error", "Invalid Email");
                     // Reopens the entry dialog prefilled with what was typed, so the user corrects
-                    // the address instead of retyping it; the return stops the sale being finished
-                    // with a bad address.
+                    // the address instead of retyping it; the return stops the receipt being sent
+                    // to a bad address.
                     DoEmailReceipt(email);
                     return;
                 }
 
-                DoSafe(() =>
-                {
-                    // The email is queued, not sent here, so finishing the sale does not wait on
-                    // the network.
-                    _deferEmailManager.QueueDeferedEmail(email, _saleManager.Sale);
-
-                    ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer.CloseRegisterController.PrintCurrentRegisterSummaryIfRequired(_startUpMessageManager, _syncService, _printing, _systemSettings);
-
-                    // Only sales with a named customer go through kitchen printing before
-                    // completion; a cash sale completes at once without it.
-                    if (_saleManager.Sale.CustomerId != (int)NumericId.CashSale)
-                    {
-                        // DoSale and Finish run inside the kitchen-print callback so the sale is
-                        // only completed after the order number and kitchen print step are done.
-                        // The return keeps them from running twice.
-                        ProcessAutoKitchenPrint(() => { DoSale(); Finish(); }, null, _saleManager.Sale.TakeAwayItem);
-                        return;
-                    }
-                    DoSale();
-                    Finish();
-                }, "Error");
+                DoSafe(() => EmailSaleReceipt(email), "Error");
             }
             catch
             {
@@ -104,7 +84,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // permission check passes.
             PermissionsHelper.PermissionCheck(PointRequiredPermissions.OpenCashDrawer, () =>
             {
-            StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.CashDrawerOpened);
+            StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.OpenCashDrawer);
             _cashDrawer.Selected.Open();
             });
         }
@@ -367,7 +347,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             // Whether the button is visible is decided separately from the menu, so Park can show
             // with no menu and park directly.
-            View.Park.Visible = !PermissionsHelper.HasPointSetting(_syncService, PointSettings.HidePark) && _saleManager.CanPark;
+            View.Park.Visible = !PermissionsHelper.HasPointSetting(_syncService, PointSettings.DisablePark) && _saleManager.CanPark;
         }
 
         private void ShowCustomerAdd(Action<Customer> done = null)

@@ -199,24 +199,24 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     return;
                 }
 
-                if (product.ProductType == ProductType.EftposPayment
+                if (product.ProductType == ProductType.EpayEpay
 	                || product.ProductType == ProductType.Epay)
                 {
-	                if (item.GetSetting(SaleItemSettings.Redeemed))
+	                if (item.GetSetting(SaleItemSettings.Activated))
                     {
 	                    await MessageBox.ShowMessage("Error", "Cannot remove a redeemed epay product.");
 	                    return;
                     }
                 }
 
-                if (product.ProductType == ProductType.Surcharge)
+                if (product.ProductType == ProductType.CardSurcharge)
                 {
                     await MessageBox.ShowMessage("Error", "Cannot remove a surcharge, remove payment to remove item.");
                     return;
                 }
 
                 // Button1 is "Keep Item", so only "Remove Item" lets removal go on.
-                if (item.GetSetting(SaleItemSettings.SentToKitchen)
+                if (item.GetSetting(SaleItemSettings.HasPrinted)
                     && await MessageBox.ShowQuestion("Item Printed", "This item has been printed in the kitchen.\r\nAre you sure you want to remove it?", "Keep Item", "Remove Item") == MessageBoxButton.Button1)
                 {
                     return;
@@ -230,7 +230,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
                 // The removal runs only if the permission check passes; the coke product step
                 // after it runs either way.
-                PermissionsHelper.PermissionCheck(PointRequiredPermissions.AllowRemoveItem, () => _saleManager.RemoveItem(item));
+                PermissionsHelper.PermissionCheck(PointRequiredPermissions.RemoveItem, () => _saleManager.RemoveItem(item));
 
                 await RemoveCokeProductFromCurrentSaleItems(product.Code);
             }
@@ -469,7 +469,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         {
 	        // Counts are not kept on the printing platform or when the product button count
 	        // setting is off; _oldProductTotal is left untouched in that case.
-	        if(_deviceInfo.Platform == PlatformName.Printing 
+	        if(_deviceInfo.Platform == Platforms.Printing 
 	           || !_systemSettings.Values.ProductButtonCount)
 	        {
 		        return;
@@ -714,7 +714,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         {
             // Completed and refunded sales keep their discount; the change screen opens only after
             // the permission check.
-            if (_saleManager.State == SaleState.Complete)
+            if (_saleManager.State == SaleState.Completed)
             {
                 _messageBox.ShowMessage("Error", "Cannot change discount on completed sale.");
                 return;
@@ -726,7 +726,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 return;
             }
 
-            PermissionsHelper.PermissionCheck(PointRequiredPermissions.AllowDiscountAndSurcharge, () => { PushViewController<ZenbeNia.Public.AppLogic.ViewController.Sales.ChangeSaleDiscountController>(true); });
+            PermissionsHelper.PermissionCheck(PointRequiredPermissions.SaleDiscount, () => { PushViewController<ZenbeNia.Public.AppLogic.ViewController.Sales.ChangeSaleDiscountController>(true); });
         }
 
 	    private void syncService_SyncQueueChanged(object sender, EventArgs e)
@@ -784,7 +784,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             }
 
             // A missing business profile counts as the setting being off.
-            var autoParkTable = _syncService.BusinessProfile?.HasSetting(BusinessSettings.AutoParkTableSelection) == true
+            var autoParkTable = _syncService.BusinessProfile?.HasSetting(BusinessSettings.AlwaysParkTables) == true
                                 && _saleManager.Table == null;
 
             // The order of checks sets priority: take-away queue first, then auto table selection,
@@ -848,72 +848,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private void SaleManager_ItemAdded(SaleItem item, bool allowPrompts)
         {
-            UpdateUi(() =>
-            {
-                UpdateDeviceArea();
-                View.ItemAdded(item);
-                ShowWarningIfItemMightBeBeyondLimits(item);
-
-                UpdateProductCountButtons();
-
-                if (allowPrompts)
-                {
-                    var product = _lookupService.LookupProduct(item.ProductId);
-
-                    if (product != null)
-                    {
-					    switch (product.ProductType)
-					    {
-						    case ProductType.Surcharge:
-						    {
-							    // The fee question is asked only for cash sales with a decimal fee
-							    // and only once per item, because the flag is set before the
-							    // prompt.
-							    if (_saleManager.IsCashSale
-								    && product.GetProperty(ProductProperties.SurchargeFee) is decimal feeForCash
-								    && !item.GetSetting(SaleItemSettings.HandledSurchargeFeeQuestion))
-							    {
-								    item.Settings |= SaleItemSettings.HandledSurchargeFeeQuestion;
-								    OnSale_PromptSurchargeFee(item, product, feeForCash);
-							    }
-
-							    break;
-						    }
-						    case ProductType.Charge:
-						    {
-							    OnSale_PromptCharge(item, product);
-							    break;
-						    }
-						    case ProductType.ProductChoice:
-						    {
-							    OnAdd_PromptChoice(product);
-							    break;
-						    }
-						    default:
-						    {
-							    if (!item.GetSetting(SaleItemSettings.ExcludeFromRecommendations)
-							        && !item.GetSetting(SaleItemSettings.HandledRecommendations))
-							    {
-								    // Marked before showing, so the item is not offered
-								    // recommendations twice; the unit amount prompt follows either
-								    // way.
-								    item.Settings |= SaleItemSettings.HandledRecommendations;
-								    OnAdd_ShowRecommendations(item, () =>
-								    {
-									    OnSale_PromptUnitAmount(item, product);
-								    });
-							    }
-							    else
-							    {
-								    OnSale_PromptUnitAmount(item, product);
-							    }
-
-							    break;
-						    }
-					    }
-                    }
-                }
-            });
+            AddItem(item, allowPrompts);
         }
 
         private void OnAdd_ShowRecommendations(SaleItem item, Action complete)

@@ -52,7 +52,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         {
             // Products with Options2 are skipped here because OnAdd_ShowOptions2 handles them.
             // This keeps the two option screens from both appearing for one item.
-            if (!product.HasOptionsOrLookup(_lookupService, _syncService, forSale: false) || _syncService.Options2Holder.HasOptions2(product))
+            if (!product.HasOptionsOrLookup(_lookupService, _syncService, allowOptions2: false) || _syncService.Options2Holder.HasOptions2(product))
             {
                 complete();
                 return;
@@ -87,8 +87,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // With the business-wide prompt on, a zero-retail plain product gets a price screen
             // even without its own prompt flag. Passing UpdatePriceProduct here ties the entered
             // price to the product as well as the sale item.
-            if (_syncService.BusinessProfile.HasSetting(BusinessSettings.PromptForItemPrice)&& product.Retail == decimal.Zero && 
-                ! product.HasSetting(Product.ProductSettings.PromptForPriceAtPOS ) && product.ProductType == ProductType.Product)
+            if (_syncService.BusinessProfile.HasSetting(BusinessSettings.AllowSetPriceIfZero)&& product.Retail == decimal.Zero && 
+                ! product.HasSetting(Product.ProductSettings.AskForPrice ) && product.ProductType == ProductType.Product)
             {
                 PushViewController(delegate(ChangePriceController vc)
                 {
@@ -97,7 +97,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     vc.Item = item;
                     vc.UpdatePriceProduct = product;
                 });
-            }else if (product != null && product.HasSetting(Product.ProductSettings.PromptForPriceAtPOS))
+            }else if (product != null && product.HasSetting(Product.ProductSettings.AskForPrice))
             {
                 PushViewController(delegate(ChangePriceController vc)
                 {
@@ -119,7 +119,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         {
             // Free-text notes are only asked for when the product's second settings set requests
             // them.
-            if (!product.HasSetting2(ProductSettings2.PromptForTextAtPOS))
+            if (!product.HasSetting2(ProductSettings2.AskForNotes))
             {
                 complete();
                 return;
@@ -134,7 +134,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         void OnAdd_ShowName(SaleItem item, Product product, Action complete)
         {
-            if (!product.HasSetting(Product.ProductSettings.PromptForNameAtPOS))
+            if (!product.HasSetting(Product.ProductSettings.NotesIsName))
             {
                 complete();
                 return;
@@ -171,7 +171,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         void OnAdd_CheckGiftCard(SaleItem item, Product product, Action complete)
         {
-            if (!product.HasSetting(Product.ProductSettings.GiftCard))
+            if (!product.HasSetting(Product.ProductSettings.GiftVoucher))
             {
                 complete();
                 return;
@@ -180,21 +180,20 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // enum. A value that matches no case neither pushes a screen nor calls complete.
             switch ((GiftCardOperation)_settings.GetInt("GiftCard.Operation"))
             {
-                case GiftCardOperation.PrintOnly:
+                case GiftCardOperation.FirstTime:
                     // The question is awaited off the UI thread. The screen push happens inside
                     // the task after the answer.
                     Task.Run(async () =>
                     {
                         // Button index 0 is the first button, "Print and Email"; any other answer
                         // just adds the card to the sale.
-                        if ((int)await MessageBox.ShowQuestion(ResourceH.Default.GetString("This Gift Card can also be printed vouchers and sent to patrons via email") , ResourceH.Default.GetString("Would you like to include printing and emailing?"), ResourceH.Default.GetString("Print and Email"), ResourceH.Default.GetString("Add to sale"), default(MessageBoxButtonStyle?), MessageBoxButtonStyle.Primary) == 0)
+                        if ((int)await MessageBox.ShowQuestion("This Gift Card can also be printed vouchers and sent to patrons via email" , "Would you like to include printing and emailing?", "Print and Email", "Add to sale", default(MessageBoxButtonStyle?), MessageBoxButtonStyle.Primary) == 0)
                         {
                             // This path does not hand complete to the print and email screen, so
                             // the later add steps are not chained from here.
                             PushViewController(delegate(ItemGiftCardPrintAndEmailController vc)
                             {
-                                vc.PrintAndEmail = true;
-                                vc.SaleItem = item;
+                                vc.Item = item;
                             }, true);
                         }
                         else
@@ -205,22 +204,21 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                         }
                     });
                     break;
-                case GiftCardOperation.LinkOnly:
+                case GiftCardOperation.Scan:
                     // The number screen receives complete, so the chain continues once a card
                     // number is linked.
                     PushViewController(
                         delegate(ItemGiftCardNumberController vc)
                         {
-                            vc.SaleItem = item;
-                            vc.CompleteAction = complete;
+                            vc.Item = item;
+                            vc.Done = complete;
                         },
                         true);
                     break;
                 case GiftCardOperation.PrintAndEmail:
                     PushViewController(delegate(ItemGiftCardPrintAndEmailController vc)
                     {
-                        vc.PrintAndEmail = false;
-                        vc.SaleItem = item;
+                        vc.Item = item;
                     }, true);
                     break;
             }
@@ -232,10 +230,10 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // this mark to skip the prompt.
             Action passAction = delegate
             {
-                item.SetSetting(SaleItemSettings.IdCheck);
+                item.SetSetting(SaleItemSettings.IdVerified, true);
                 complete();
             };
-            if (!product.HasSetting(Product.ProductSettings.IdCheck))
+            if (!product.HasSetting(Product.ProductSettings.RequiresId))
             {
                 complete();
             }
@@ -243,7 +241,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             {
                 // When the business has ID checks turned off, a product's IdCheck flag has no
                 // effect.
-                if (!_syncService.BusinessProfile.HasSetting(BusinessSettings.DoIdChecks))
+                if (!_syncService.BusinessProfile.HasSetting(BusinessSettings.AskForIDOnScan))
                 {
                     complete();
                     return;
@@ -258,7 +256,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
                 // One passed ID check covers the whole sale. If any item already carries the
                 // IdCheck mark, the new item passes without asking again.
-                if (SaleCalculator.HasItems(_saleManager.Sale) && _saleManager.Sale.Items.Any(i => i.GetSetting(SaleItemSettings.IdCheck)))
+                if (SaleCalculator.HasItems(_saleManager.Sale) && _saleManager.Sale.Items.Any(i => i.GetSetting(SaleItemSettings.IdVerified)))
                 {
                     passAction();
                 }
@@ -290,22 +288,22 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             }
             // Fixed-course flags are tested in order 1 to 4 and the first one set wins. A product
             // with none of these flags never calls complete from here.
-            if (product.HasSetting2(ProductSettings2.ChoseInCourse1))
+            if (product.HasSetting2(ProductSettings2.Course1))
             {
                 SetItemCourse(SaleItemSettings.Course1, item, complete);
                 return;
             }
-            if (product.HasSetting2(ProductSettings2.ChoseInCourse2))
+            if (product.HasSetting2(ProductSettings2.Course2))
             {
                 SetItemCourse(SaleItemSettings.Course2, item, complete);
                 return;
             }
-            if (product.HasSetting2(ProductSettings2.ChoseInCourse3))
+            if (product.HasSetting2(ProductSettings2.Course3))
             {
                 SetItemCourse(SaleItemSettings.Course3, item, complete);
                 return;
             }
-            if (product.HasSetting2(ProductSettings2.ChoseInCourse4))
+            if (product.HasSetting2(ProductSettings2.Course4))
             {
                 SetItemCourse(SaleItemSettings.Course4, item, complete);
             }
@@ -385,7 +383,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         void OnAdd_ShowQuantity(SaleItem item, Product product, Action complete)
         {
-            if (product.HasSetting(Product.ProductSettings.ScaleRequired))
+            if (product.HasSetting(Product.ProductSettings.QuantityFromScales))
             {
                 // Reads the scale only when scales are supported and one is selected; otherwise
                 // the reading is null.
@@ -412,7 +410,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 }
             }
             // Scale products with no reading fall through to the normal quantity prompt rule.
-            if (!product.HasSetting(Product.ProductSettings.PromptForQuantityAtPOS))
+            if (!product.HasSetting(Product.ProductSettings.AskForQuantity))
             {
                 complete();
             }
@@ -615,7 +613,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private CustomGridData GetCustomGrid()
         {
-            var customGridBlob = _syncService.BusinessProfile?.HasSetting(BusinessSettings.UseCustomProductGridBlob) ?? false;
+            var customGridBlob = _syncService.BusinessProfile?.HasSetting(BusinessSettings.DisableAutoProductGrid) ?? false;
             // The custom grid is used only on Windows, only with the business setting on, and only
             // when a stored grid string exists. An undecodable string yields whatever
             // LoadGridDataSafe returns.
@@ -635,7 +633,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 return false;
             }
 
-            var epayProducts = _syncService.GetAllProducts(ProductType.Epay).Where(p => p.HasSetting(Product.ProductSettings.ShowOnButtonGrid)).ToList();
+            var epayProducts = _syncService.GetAllProducts(ProductType.Epay).Where(p => p.HasSetting(Product.ProductSettings.ShowOnSalesScreen)).ToList();
             if (_epayProductController.HasButtons)
             {
                 // Products from the Epay controller replace the synced Epay list when it has
@@ -704,7 +702,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             var result = new List<ProductButtonContextMenuItem>();
 
             // Only offer the price change to users who are allowed to change prices
-            if ((_userSession.CurrentSession?.IsAccountOwner ?? false) || (_userSession.CurrentSession?.Permissions == StaffPermission.Manager) || ((_userSession.CurrentSession?.Permissions == StaffPermission.Cashier) && (_userSession.CurrentSession?.CustomPermissions.HasFlag(StaffCustomPermissions.CanChangePrice) ?? false)))
+            if ((_userSession.CurrentSession?.IsAccountOwner ?? false) || (_userSession.CurrentSession?.Permissions == StaffPermission.Manager) || ((_userSession.CurrentSession?.Permissions == StaffPermission.Cashier) && (_userSession.CurrentSession?.CustomPermissions.HasFlag(StaffCustomPermissions.Products) ?? false)))
             {
                 result.Add(new ProductButtonContextMenuItem("Change Price", delegate (Product p)
                 {
@@ -736,7 +734,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         void UpdateGiftCardButton()
         {
-            View.GiftCard.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.EnableGiftCards);
+            View.GiftCard.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.GiftCards);
         }
 
         private async Task PayClicked()
@@ -757,15 +755,15 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 // still pending goes to payment after the pre-payment checks.
                 if (SaleCalculator.IsCompleted(_saleManager.Sale))
                 {
-                    if (_saleManager.State == SaleState.PaymentReceived)
+                    if (_saleManager.State == SaleState.Completed)
                     {
                         _saleManager.NewSale();
                     }
-                    else if (_saleManager.State == SaleState.Pending)
+                    else if (_saleManager.State == SaleState.Unpaid)
                     {
                         PrePaymentChecks(delegate
                         {
-                            PushViewController<PaymentController>();
+                            PushViewController<Sales.PaymentProcess.PaymentController>();
                         });
                     }
                 }
@@ -800,7 +798,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     {
                         PrePaymentChecks(delegate
                         {
-                            PushViewController(delegate (PaymentController pvc)
+                            PushViewController(delegate (Sales.PaymentProcess.PaymentController pvc)
                             {
                                 pvc.XchangeITHelper = _xchangeITHelper;
                             });

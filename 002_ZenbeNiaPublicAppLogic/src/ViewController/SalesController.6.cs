@@ -122,7 +122,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             {
                 var product = _syncService.GetProduct(saleItem.ProductId);
 
-                if (product != null && product.HasSetting(Product.ProductSettings.AutoSetMacDealsGiftCard) && string.IsNullOrEmpty(saleItem.Notes))
+                if (product != null && product.HasSetting2(ProductSettings2.AutoSetMacDealsGiftCard) && string.IsNullOrEmpty(saleItem.Notes))
                 {
 
                     OnAdd_CheckGiftCard(saleItem, product, () =>
@@ -147,7 +147,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             ShowCheckForId(()=> {
                 foreach (var item in _saleManager.Sale.Items)
                 {
-                    item.SetSetting(SaleItemSettings.Id18,true);
+                    item.SetSetting(SaleItemSettings.IdVerified,true);
                 }
                 complete.Invoke();
             }, null);
@@ -158,7 +158,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // Customer selection must always be required when a client compels the opening of a
             // new or existing transaction to prompt for a customer. This is so that loyalty rules can be applied at the
             // item level.
-            if (_syncService.BusinessProfile.HasSetting(BusinessSettings.RequireCustomerToAlwaysBeAssigned))
+            if (_syncService.BusinessProfile.HasSetting(BusinessSettings.SaleRequiresCustomer))
             {
                 // The chain continues once the customer screen reports back, whatever customer it
                 // passes.
@@ -282,7 +282,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             var signOut = await MessageBox.ShowQuestion("Error Signing Out", exMessage, "Cancel Sign Out",
                 "Sign Out Offline",
-                buttonStyle2: MessageBoxButtonStyle.Destructive);
+                button2Style: MessageBoxButtonStyle.Destructive);
 
             if (signOut == MessageBoxButton.Button2)
             {
@@ -314,8 +314,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // Items already sent to the kitchen or printer groups cannot be changed; this check
             // runs before either options screen opens. Products with neither kind of options do
             // nothing.
-            if (item.GetSetting(SaleItemSettings.PrintedToKitchen) ||
-                item.GetSetting(SaleItemSettings.AustralianPrinterGroupsPrinted))
+            if (item.GetSetting(SaleItemSettings.HasPrinted) ||
+                item.GetSetting(SaleItemSettings.HasPrinted))
             {
                 _messageBox.ShowMessage("Error", "Cannot change quantity for an item that has already printed.");
                 return;
@@ -342,13 +342,13 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         {
             // Only AllCenters products allow discount, price, quantity and notes edits; every
             // other product type is refused before any permission check runs.
-            if (_lookupService.LookupProductSafe(saleItem.ProductId).ProductType != ProductType.AllCenters)
+            if (_lookupService.LookupProductSafe(saleItem.ProductId).ProductType != ProductType.Product)
             {
                 _messageBox.ShowMessage("Error", "Cannot change discount for this product.");
                 return;
             }
 
-            PermissionsHelper.PermissionCheck(PointRequiredPermissions.ChangeDiscount, () => {
+            PermissionsHelper.PermissionCheck(PointRequiredPermissions.ItemDiscount, () => {
 
                 PushViewController<ChangeItemDiscountController>(vc =>
                 {
@@ -372,7 +372,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         private void ChangePrice(SaleItem item)
         {
 
-            if (_lookupService.LookupProductSafe(item.ProductId).ProductType != ProductType.AllCenters)
+            if (_lookupService.LookupProductSafe(item.ProductId).ProductType != ProductType.Product)
             {
                 _messageBox.ShowMessage("Error", "Cannot change price for this product.");
                 return;
@@ -388,7 +388,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private void ChangeQuantity(SaleItem item)
         {
-            if (_lookupService.LookupProductSafe(item.ProductId).ProductType != ProductType.AllCenters)
+            if (_lookupService.LookupProductSafe(item.ProductId).ProductType != ProductType.Product)
             {
                 _messageBox.ShowMessage("Error", "Cannot change quantity for this product.");
                 return;
@@ -396,7 +396,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             // The printed check runs before the permission prompt, so staff are not asked for a
             // permission the edit would then refuse.
-            if (item.GetSetting(SaleItemSettings.PrintedToKitchen) || item.GetSetting(SaleItemSettings.AustralianPrinterGroupsPrinted))
+            if (item.GetSetting(SaleItemSettings.HasPrinted) || item.GetSetting(SaleItemSettings.HasPrinted))
             {
                 _messageBox.ShowMessage("Error", "Cannot change quantity for a product that has already printed.");
                 return;
@@ -413,7 +413,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private void ChangeCourse(SaleItem item)
         {
-            if (item.GetSetting(SaleItemSettings.PrintedToKitchen) || item.GetSetting(SaleItemSettings.AustralianPrinterGroupsPrinted))
+            if (item.GetSetting(SaleItemSettings.HasPrinted) || item.GetSetting(SaleItemSettings.HasPrinted))
             {
                 _messageBox.ShowMessage("Error", "Cannot change course for an item that has already printed.");
                 return;
@@ -426,13 +426,13 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private void ChangeItemNotes(SaleItem item)
         {
-            if (_lookupService.LookupProductSafe(item.ProductId).HasSetting(Product.ProductSettings.NoNotes) || _lookupService.LookupProductSafe(item.ProductId).ProductType != ProductType.AllCenters)
+            if (_lookupService.LookupProductSafe(item.ProductId).HasSetting2(ProductSettings2.NoNotes) || _lookupService.LookupProductSafe(item.ProductId).ProductType != ProductType.Product)
             {
                 _messageBox.ShowMessage("Error", "Cannot add or change notes for this product.");
                 return;
             }
 
-            if (item.GetSetting(SaleItemSettings.PrintedToKitchen) || item.GetSetting(SaleItemSettings.AustralianPrinterGroupsPrinted))
+            if (item.GetSetting(SaleItemSettings.HasPrinted) || item.GetSetting(SaleItemSettings.HasPrinted))
             {
                 _messageBox.ShowMessage("Error", "Cannot change notes for a product that has already printed.");
                 return;
@@ -608,7 +608,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
                 // On Android, returning to the view during payment shows the payment-received
                 // screen again after a half-second delay.
-                if (_saleManager.State == SaleState.PaymentProcess && _deviceInfo.Platform == Platforms.Android)
+                if (_saleManager.State == SaleState.Unpaid && _deviceInfo.Platform == Platforms.Android)
                 {
                     await Task.Delay(500);
                     PushViewController<PaymentReceivedController>();

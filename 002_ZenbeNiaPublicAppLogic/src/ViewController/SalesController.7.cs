@@ -42,11 +42,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             AddItem(item);
         }
 
-        private void AddItem(SaleItem item)
+        private void AddItem(SaleItem item, bool allowPrompts = true)
         {
-            // This is read before the UI callback so the flag is captured as it was when the add
-            // began.
-            var allowPrompts = item.AllowPrompts;
             UpdateUi(() =>
             {
                 // Counts are refreshed before the add-start notification so the button labels
@@ -132,7 +129,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private void EmailSaleReceipt(string email)
         {
-            BackgroundProcessingTask.BackgroundAction(() =>
+            Task.Run(() =>
             {
                 Customer customer = _saleManager.Sale.CustomerId is null
                     ? null
@@ -148,7 +145,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 };
                 // The receipt HTML is queued through the sync service instead of being emailed
                 // directly, and it is kept out of the log.
-                _syncService.SyncItem(receipt, writeToLog: false);
+                _syncService.SyncItem(receipt);
             });
         }
     }

@@ -18,7 +18,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             _printerManager.GetPrinterOrNone(TargetPrinter.Receipt).PrintReceipt(TargetPrinter.Receipt, _saleManager.Sale, () =>
             {
 
-            }, isPaid: SaleCalculator.IsPaid(_saleManager.Sale));
+            }, false, SaleCalculator.IsPaid(_saleManager.Sale));
         }
 
         private void ShowViewReceipt()

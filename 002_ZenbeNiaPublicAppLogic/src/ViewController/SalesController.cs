@@ -345,7 +345,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private bool CanAddProduct()
         {
-            return PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.Products);
+            return PermissionsHelper.HasPermission(_userSession, _syncService.BusinessProfile, StaffSettings.AddProduct);
         }
 
         /// <summary>
@@ -414,7 +414,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
                 // Only active sales with items are scanned; a completed or empty sale leaves the
                 // QR display cleared.
-                if (_saleManager.Sale.Items.Any() && _saleManager.State == SaleState.Active)
+                if (_saleManager.Sale.Items.Any() && _saleManager.State == SaleState.Unpaid)
                 {
                     foreach (var saleItem in _saleManager.Sale.Items)
                     {

@@ -89,7 +89,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             View.ForgetAccount.Text = "Forget Account";
             // Forgetting the account is gated by a permission check and asks for confirmation
             // first, unlike the forced path above.
-            View.ForgetAccount.Clicked += (s, e) => PermissionsHelper.PermissionCheck(PointRequiredPermissions.ForgetAccount, () => ForgetAccount.AskForget(MessageBox,
+            View.ForgetAccount.Clicked += (s, e) => PermissionsHelper.PermissionCheck(PointRequiredPermissions.ForgetStore, () => ForgetAccount.AskForget(MessageBox,
                                                                                                                 _storeManager,
                                                                                                                 _deviceInfo,
                                                                                                                 ViewService,
@@ -100,7 +100,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             View.Support.Clicked += (s, e) => PushViewController<SupportController>();
 
             View.HardwareSettings.Text = "Register Settings";
-            View.HardwareSettings.Clicked += (s, e) => PermissionsHelper.PermissionCheck(PointRequiredPermissions.HardwareSettings, () => PushViewController<HardwareSettingsController>());
+            View.HardwareSettings.Clicked += (s, e) => PermissionsHelper.PermissionCheck(PointRequiredPermissions.RegisterSettings, () => PushViewController<HardwareSettingsController>());
 
             View.Username.Changed += (s, e) => DoSigninControlLogic();
             View.Password.Changed += (s, e) => DoSigninControlLogic();
@@ -189,9 +189,9 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // submission in flight is not repeated by further typing.
             if (!IsBusy)
             {
-                var requireFourDigitPin = _syncService.BusinessProfile.HasStaffSetting(StaffSettings.QuickCode4Digit) && View.QuickCode.Text.Length == 4;
-                var requireSixDigitPin = _syncService.BusinessProfile.HasStaffSetting(StaffSettings.QuickCode6Digit) && View.QuickCode.Text.Length == 6;
-                var requireEightDigitPin = _syncService.BusinessProfile.HasStaffSetting(StaffSettings.QuickCode8Digit) && View.QuickCode.Text.Length == 8;
+                var requireFourDigitPin = _syncService.BusinessProfile.HasStaffSetting(StaffSettings.QuickCodeLength4) && View.QuickCode.Text.Length == 4;
+                var requireSixDigitPin = _syncService.BusinessProfile.HasStaffSetting(StaffSettings.QuickCodeLength6) && View.QuickCode.Text.Length == 6;
+                var requireEightDigitPin = _syncService.BusinessProfile.HasStaffSetting(StaffSettings.QuickCodeLength8) && View.QuickCode.Text.Length == 8;
                 if (requireFourDigitPin || requireSixDigitPin || requireEightDigitPin)
                 {
                     QuickCodeAccept_Clicked(sender, e);
@@ -289,7 +289,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             }
 
             View.ShowBusinessProfile(_syncService.BusinessProfile, SyncServiceHelpers.GetLogo(_syncService, _systemSettings));
-            View.QuickCodeAvailable = !_syncService.BusinessProfile.HasStaffSetting(StaffSettings.DisableQuickCodes);
+            View.QuickCodeAvailable = !_syncService.BusinessProfile.HasStaffSetting(StaffSettings.HideQuickCode);
 
             if (!View.QuickCodeAvailable && View.SelectedTab == SignInTab.QuickCode)
             {

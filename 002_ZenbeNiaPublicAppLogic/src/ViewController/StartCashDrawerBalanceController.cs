@@ -46,7 +46,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
                 // The fallback of 0 only applies if the enabled check is bypassed, since Complete
                 // needs a parsable amount.
-                await _cashDrawerBalancer.Start (View.StartingBalance.ToDecimalSafe(0));
+                _cashDrawerBalancer.Start (View.StartingBalance.ToDecimalSafe(0));
 
                 // Closes only after the start balance is sent; on error the screen stays for
                 // another try.

@@ -24,6 +24,7 @@ using ZenbeNia.Public.AppLogic.ViewController.Sales.Epay;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.ThirdParty;
 using ZenbeNia.Public.Model.Epay.EziPay;
+using ZenbeNia.Public.Model.Epay.EziPay.Config;
 using ZenbeNia.Public.Model.Epay.Epay;
 using ZenbeNia.Public.Model.Report;
 
@@ -268,7 +269,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private void Refund(Sale sale)
         {
-            PermissionsHelper.PermissionCheck(PointRequiredPermissions.IssueRefunds, () =>
+            PermissionsHelper.PermissionCheck(PointRequiredPermissions.Refund, () =>
             {
                 PushViewController<RefundController>(vc => vc.FullRefund = true, true);
             });
@@ -329,7 +330,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 {
                     return;
                 }
-                else if (product.ProductType == ProductType.Ezipay)
+                else if (product.ProductType == ProductType.EziPay)
                 {
                     _eziPayProductController.HandleNewSaleItem(item, product, Pay);
                     return;
@@ -438,7 +439,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private void HandleEftposPurchase(decimal cashAmount)
         {
-            _eftposService.Purchase(SaleCalculator.TotalAmount(_saleManager.Sale), cashAmount: cashAmount, completed: a =>
+            _eftposService.Purchase(SaleCalculator.TotalAmount(_saleManager.Sale), cash: cashAmount, accepted: a =>
             {
                 // The EFTPOS payment is added only once activation finishes. The cash-out reminder
                 // comes last, after the sale is complete.
@@ -448,7 +449,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     _saleManager.Complete();
                     await ShowGiveCashPrompt(cashAmount);
                 }, true);
-            }, simplePurchase: false);
+            }, secondary: false);
         }
 
         private void View_ProductClicked(Product product)
@@ -457,7 +458,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             {
                 // Only Ezipay and Card products can be sold from buttons. Card products go through
                 // the ePay controller instead of being added directly.
-                if (product.ProductType != ProductType.Ezipay && product.ProductType != ProductType.Card)
+                if (product.ProductType != ProductType.EziPay && product.ProductType != ProductType.Card)
                 {
                     MessageBox.ShowMessage("Error", $"Product {product.Name} of type {product.ProductType} not supported.");
                     return;
@@ -472,8 +473,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                         _epayProductController.HandleAddProductToSale(product);
                         return;
                     }
-                    _saleManager.AddProduct(product, product.Retail, null, suppressAddedEvent: false, checkForExistingSoldItemInNewSales: true);
-                }, caption: "Error");
+                    _saleManager.AddProduct(product, product.Retail, null, forceNewLine: false, allowPrompts: true);
+                }, errorMessage: "Error");
             });
         }
 
@@ -483,7 +484,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             {
                 // Cash out applies only to Ezipay products. Other types are ignored without a
                 // message.
-                if (product.ProductType != ProductType.Ezipay)
+                if (product.ProductType != ProductType.EziPay)
                 {
                     return;
                 }
@@ -492,7 +493,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 // Pay. Pay reads _plusCash to skip the EFTPOS/Cash selector and go straight to the
                 // cash prompt.
                 _plusCash = true;
-                _saleManager.AddProduct(product, product.Retail, null, suppressAddedEvent: false, checkForExistingSoldItemInNewSales: true);
+                _saleManager.AddProduct(product, product.Retail, null, forceNewLine: false, allowPrompts: true);
             });
         }
 
@@ -564,7 +565,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             {
                 // Without ePay buttons, only Ezipay products marked available at sale are shown.
                 products = _syncService.GetAllProducts()
-                    .Where(p => p.ProductType == ProductType.Ezipay && p.HasSetting(Product.ProductSettings.AvailableAtSale)).ToList();
+                    .Where(p => p.ProductType == ProductType.EziPay && p.HasSetting(Product.ProductSettings.ShowOnSalesScreen)).ToList();
             }
             // With no products, the product panel is hidden instead of showing empty categories.
             if (products.Count == 0)
@@ -677,7 +678,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 MessageBox.ShowMessage("Error", "Please enter a valid amount.");
                 return;
             }
-            _eftposService.Purchase(amount.Value, 0m, a => UpdateUi(() => View.Amount.Text = Finance.Format(0m)), simplePurchase: false);
+            _eftposService.Purchase(amount.Value, 0m, a => UpdateUi(() => View.Amount.Text = Finance.Format(0m)), secondary: false);
         }
 
         private void PayPlusCash_Clicked(object sender, EventArgs e)
@@ -686,13 +687,13 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             var eftposAmount = GetAmount() ?? 0m;
             ShowCashPrompt(cashAmount =>
             {
-                _eftposService.Purchase(eftposAmount, cashAmount: cashAmount, completed: a => UpdateUi(async () =>
+                _eftposService.Purchase(eftposAmount, cash: cashAmount, accepted: a => UpdateUi(async () =>
                 {
                     // The cash reminder is shown before the amount is reset. The box clears only
                     // after staff dismiss the reminder.
                     await ShowGiveCashPrompt(cashAmount);
                     View.Amount.Text = Finance.Format(0m);
-                }), simplePurchase: false);
+                }), secondary: false);
             });
         }
 

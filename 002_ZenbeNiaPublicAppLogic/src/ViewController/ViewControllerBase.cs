@@ -17,9 +17,21 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         protected T View { get; private set; } = default(T);
 
-        protected abstract void ViewLoaded();
+        protected virtual void ViewLoaded() => ViewLoaded(View);
+
+        /// <summary>
+        /// The older screens' hook: they take the view here and set it through the base.
+        /// </summary>
+        public virtual void ViewLoaded(object view) => SetView(view);
 
         protected ViewControllerBase(IViewService viewService, IMessageBox messageBox) : base(viewService, messageBox)
+        {
+        }
+
+        /// <summary>
+        /// The older screens take their services from the container.
+        /// </summary>
+        protected ViewControllerBase() : this(IoC.Resolve<IViewService>(), IoC.Resolve<IMessageBox>())
         {
         }
 
@@ -211,7 +223,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 if (!isMasterXFunction)
                 {
                     if (showBusyMessage)
-                        View.ClearBusyMessage();
+                        View.HideBusyMessage();
                     if (View != null)
                         IsBusy = false;
                 }
@@ -240,8 +252,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             Action completedSuccessfullyAction = null)
         {
             var message = ExceptionTranslation.Translate(exception);
-            var result = await MessageBox.ShowMessage(errorMessage, message, MessageBoxButtons.RetryCancel);
-            if (result == MessageBoxButton.Retry)
+            var result = await MessageBox.ShowQuestion(errorMessage, message, "Cancel", "Retry");
+            if (result == MessageBoxButton.Button2)
             {
                 // isMasterXFunction is not passed on, so a retried run always clears the busy
                 // state when it succeeds.
@@ -250,7 +262,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             else
             {
                 if (showBusyMessage)
-                    View.ClearBusyMessage();
+                    View.HideBusyMessage();
                 IsBusy = false;
                 if (cancelAction != null)
                     cancelAction();

@@ -55,7 +55,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
         public string LoyaltyBalanceFormatted => LoyaltyBalance.HasValue ? Finance.Format(LoyaltyBalance.GetValueOrDefault()) : Finance.Format(Customer.Loyalty) + " - Cached";
 
         public decimal? ChargeAccount { get; private set; }
-        public bool HasChargeAccount => _syncService.BusinessProfile?.HasSetting(BusinessSettings.ChargeAccountsEnabled) ?? false;
+        public bool HasChargeAccount => _syncService.BusinessProfile?.HasSetting(BusinessSettings.CustomerChargeAccount) ?? false;
 
         /// <summary>
         /// Negative balances are credit, positive debit, e.g. -12.50 reads as 12.50 Credit. With

@@ -34,7 +34,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
             get
             {
                 // Day and month without leading zeros, e.g. 5/3/2024 for the fifth of March.
-                return StartDate?.ToString("d/M/yyyy") ?? String.Empty;
+                return StartDate?.Value.ToString("d/M/yyyy") ?? String.Empty;
             }
         }
 
@@ -42,7 +42,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
         {
             get
             {
-                return EndDate?.ToString("d/M/yyyy") ?? String.Empty;
+                return EndDate?.Value.ToString("d/M/yyyy") ?? String.Empty;
             }
         }
     }

@@ -29,9 +29,11 @@ namespace ZenbeNia.Droid.Platform
             get { return Tablet; }
         }
 
+        public bool HasMultipleDisplays => UI.UiExtensions.GetSecondaryDisplay(Application.Context) != null;
+
         public Platforms Platform
         {
-            get { return Platforms.Droid; }
+            get { return Platforms.Android; }
         }
 
         public string OSVersion
@@ -98,16 +100,16 @@ namespace ZenbeNia.Droid.Platform
         {
             try
             {
-                _displayOverride = (DisplayOverride)new Settings().GetInt(DisplayOverrideKey, (int)DisplayOverride.Default);
+                _displayOverride = (DisplayOverride)new Settings().GetInt(DisplayOverrideKey, (int)DisplayOverride.None);
 
                 // Forcing a mode marks initialization done even when the resource read failed.
-                if (_displayOverride == DisplayOverride.ForceTablet)
+                if (_displayOverride == DisplayOverride.Tablet)
                 {
                     _isTablet = true;
                     _isPhone = false;
                     _initalized = true;
                 }
-                else if (_displayOverride == DisplayOverride.ForcePhone)
+                else if (_displayOverride == DisplayOverride.Phone)
                 {
                     _isTablet = false;
                     _isPhone = true;
@@ -116,7 +118,7 @@ namespace ZenbeNia.Droid.Platform
             }
             catch (Exception)
             {
-                _displayOverride = DisplayOverride.Default;
+                _displayOverride = DisplayOverride.None;
             }
         }
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Android.App;
+using Android.Content;
 using Newtonsoft.Json;
 using ZenbeNia.Public.AppLogic.Helpers;
 using ZenbeNia.Public.AppLogic.Logging;

@@ -33,6 +33,7 @@ using ZenbeNia.Public.AppLogic.ViewController.Kiosk;
 using ZenbeNia.Public.AppLogic.ViewController.Sales;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess;
+using PaymentController = ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentController;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.Refund;
 using ZenbeNia.Public.AppLogic.ViewController.SelfCheckout;
 using ZenbeNia.Public.AppLogic.ViewController.Sales.Tables;

@@ -3,7 +3,6 @@ using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 using Google.Android.Material.TextField;
-using ZenbeNia.Droid.Controls;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View;
 using System;
@@ -34,7 +33,7 @@ namespace ZenbeNia.Droid.UI
          // Both children take weight 1, so the label and the input each get half of the row width.
          _label = new ExtendedTextBlock(Context, null, Resource.Style.CurrencyText)
          {
-            LayoutParameters = ZenbeNia.Droid.UiExtensions.CreateMatchParentWrapContent(lp =>
+            LayoutParameters = ZenbeNia.Droid.UI.UiExtensions.CreateMatchParentWrapContent(lp =>
             {
                lp.Weight = 1;
                lp.Gravity = GravityFlags.CenterVertical;
@@ -45,7 +44,7 @@ namespace ZenbeNia.Droid.UI
          };
          _input = new ExtendedTextBox(Context)
          {
-            LayoutParameters = ZenbeNia.Droid.UiExtensions.CreateMatchParentWrapContent(lp =>
+            LayoutParameters = ZenbeNia.Droid.UI.UiExtensions.CreateMatchParentWrapContent(lp =>
             {
                lp.Weight = 1;
                lp.MarginEnd = Context.ResourceDimen(Resource.Dimension.activity_horizontal_margin);

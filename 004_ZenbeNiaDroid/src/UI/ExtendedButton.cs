@@ -10,11 +10,9 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Google.Android.Material.Button;
-using ZenbeNia.Droid.Extensions;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.View;
-using ZenbeNia.Public.AppLogic.ViewModel.Profile;
 
 namespace ZenbeNia.Droid.UI
 {

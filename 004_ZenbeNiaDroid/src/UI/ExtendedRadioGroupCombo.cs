@@ -6,7 +6,6 @@ using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.Widget;
-using ZenbeNia.Droid.Extensions;
 using ZenbeNia.Public.AppLogic.Controls;
 
 namespace ZenbeNia.Droid.UI

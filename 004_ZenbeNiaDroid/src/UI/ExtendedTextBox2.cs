@@ -341,7 +341,7 @@ namespace ZenbeNia.Droid.UI
             return this;
         }
 
-        internal ExtendedTextBox2 SetSingleLine(bool value)
+        internal ExtendedTextBox2 SetSingleLine(bool value = true)
         {
             TextBox.SetSingleLine(value);
             return this;

@@ -123,7 +123,7 @@ namespace ZenbeNia.Droid.UI
 			vh.NotesContainer.Visibility = SaleItemDisplay.ShowNotes(product, item) ? ViewStates.Visible : ViewStates.Gone;
 
 			vh.Options.Visibility = SaleItemDisplay.DisplaySelectedOptions(item) ? ViewStates.Visible : ViewStates.Gone;
-			vh.Options.Text = SaleItemDisplay.SelectedOptionsDisplayName(item, item.SelectedOptions2.GetOptions2(SyncService.Value));
+			vh.Options.Text = SaleItemDisplay.SelectedOptionsDisplayName(item, Public.AppLogic.Helpers.ProductExtensions.GetOptions2(item.SelectedOptions2, SyncService.Value));
 
 			// Both branches set or clear the flags because view holders are recycled; otherwise a
 			// previous item's strike-through would stay.

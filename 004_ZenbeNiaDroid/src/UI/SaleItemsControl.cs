@@ -4,7 +4,6 @@ using Android.Graphics;
 using Android.Runtime;
 using Android.Util;
 using AndroidX.RecyclerView.Widget;
-using ZenbeNia.Droid.Logic;
 using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Droid.UI

@@ -38,9 +38,7 @@ using Android.Bluetooth;
 using AndroidX.Fragment.App;
 using Android.OS;
 using System.Linq.Expressions;
-using ZenbeNia.Public.Model.Discounts;
 using Android.Hardware.Display;
-using ZenbeNia.Public.AppLogic.Logic;
 
 namespace ZenbeNia.Droid.UI
 {
@@ -48,12 +46,12 @@ namespace ZenbeNia.Droid.UI
     // public static Color ToAndroidColor(this BusinessProfile profile) - Converts a business profile to an Android color
     // public static ColorStateList ToColorStateList(this Color color) - Converts an Android color to a ColorStateList
     // public static Color GetThemeColor() - Returns the theme color
-    // public static void SetThemeColor(Color color) - Sets the theme color
+    // public static void SetThemeColor(this Color color) - Sets the theme color
     // public static ColorDrawable ToDrawable(this Color color) - Converts an Android color to a ColorDrawable
     // public static Color ToAndroidColor(this int color) - Converts an integer to an Android color
     // public static Color GetColorFromResource(this Context context, int resourceId) - Gets a color from a resource in the context
     // public static IProgressBar Wrap(this LinearProgressIndicator indicator) - Wraps a linear progress indicator in an Android progress bar
-    // public static void HideKeyboard(View view) - Hides the keyboard
+    // public static void HideKeyboard(this View view) - Hides the keyboard
     // public static Drawable GetMenuIcon(this Context context, int resourceId) - Gets a menu icon from a resource in the context
     // public static void AddRedMenuItem(this MenuBuilder menuBuilder, Context context, string text, int iconResourceid, int group, int id) - Adds a red menu item
     // public static Color SetAlpha(this Color value, int alpha) - Sets the alpha of a color
@@ -71,11 +69,11 @@ namespace ZenbeNia.Droid.UI
     // public static int ResourceDimen(this Context context, int resourceId) - Gets a dimension from a resource in the context
     // public static LinearLayout.LayoutParams CreateMatchParentWrapContent(Action<LinearLayout.LayoutParams> onCreate = null) - Creates match parent wrap content layout parameters
     // public static LinearLayout.LayoutParams CreateMatchParentWrapContent(float weight) - Creates match parent wrap content layout parameters with a weight
-    // public static Display GetSecondaryDisplay(Context context) - Gets the secondary display
-    // internal static int ConvertIconToResource(ButtonIcon value) - Converts a button icon to a resource
-    // internal static void FocusControl(View view, bool delayed = false) - Focuses a control
+    // public static Display GetSecondaryDisplay(this Context context) - Gets the secondary display
+    // internal static int ConvertIconToResource(this ButtonIcon value) - Converts a button icon to a resource
+    // internal static void FocusControl(this View view, bool delayed = false) - Focuses a control
     // public static void ShowKeyboard(View view) - Shows the keyboard
-    // internal static Bitmap GetBitmapFromBase64(string imageBase64) - Gets a bitmap from a base64 string
+    // internal static Bitmap GetBitmapFromBase64(this string imageBase64) - Gets a bitmap from a base64 string
 
     public static class UiExtensions
     {
@@ -100,7 +98,7 @@ namespace ZenbeNia.Droid.UI
             return _themeColor;
         }
 
-        public static void SetThemeColor(Color color)
+        public static void SetThemeColor(this Color color)
         {
             _themeColor = color;
         }
@@ -137,7 +135,7 @@ namespace ZenbeNia.Droid.UI
             return new LinearProgressIndicatorWrapper( indicator );
         }
 
-        public static void HideKeyboard(View view)
+        public static void HideKeyboard(this View view)
         {
             try
             {
@@ -188,7 +186,7 @@ namespace ZenbeNia.Droid.UI
         /// A null keyboard maps to InputTypes.Null, which the reverse mapping below turns back into
         /// null.
         /// </summary>
-        internal static InputTypes MapKeyboardType(TextBoxKeyboard? value)
+        internal static InputTypes MapKeyboardType(this TextBoxKeyboard? value)
         {
             if (value == null)
             {
@@ -222,7 +220,7 @@ namespace ZenbeNia.Droid.UI
         /// This is not the inverse of the mapping above. Signed numbers map to CurrencyNoSymbol,
         /// any other number maps to IntegerNoSymbol, and the decimal flag is not checked.
         /// </summary>
-        internal static TextBoxKeyboard? MapKeyboardType(InputTypes value)
+        internal static TextBoxKeyboard? MapKeyboardType(this InputTypes value)
         {
             if (value == InputTypes.Null)
             {
@@ -486,7 +484,7 @@ namespace ZenbeNia.Droid.UI
         /// Returns null when there is no display service or only one display. Otherwise it returns
         /// the last display listed.
         /// </summary>
-        public static Display GetSecondaryDisplay(Context context)
+        public static Display GetSecondaryDisplay(this Context context)
         {
             if (context.GetSystemService( Context.DisplayService ) is not DisplayManager displayManager)
             {
@@ -503,7 +501,7 @@ namespace ZenbeNia.Droid.UI
             return displays.LastOrDefault();
         }
 
-        internal static int ConvertIconToResource(ButtonIcon value)
+        internal static int ConvertIconToResource(this ButtonIcon value)
         {
             switch (value)
             {
@@ -601,7 +599,7 @@ namespace ZenbeNia.Droid.UI
         /// When delayed is true, focusing is re-posted to the view's message queue and runs after
         /// the current layout pass.
         /// </summary>
-        internal static void FocusControl(View view, bool delayed = false)
+        internal static void FocusControl(this View view, bool delayed = false)
         {
             if (view == null)
             {
@@ -640,7 +638,7 @@ namespace ZenbeNia.Droid.UI
             }
         }
 
-        internal static Bitmap GetBitmapFromBase64(string imageBase64)
+        internal static Bitmap GetBitmapFromBase64(this string imageBase64)
         {
             // Throws ArgumentNullException even for empty or whitespace input. Invalid Base64
             // throws FormatException, and undecodable image bytes give a null bitmap.

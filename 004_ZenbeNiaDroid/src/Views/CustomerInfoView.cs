@@ -7,7 +7,6 @@ using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.ViewModel;
 using ZenbeNia.Droid.Views.Crud;
 using ZenbeNia.Droid.UI;
-using ZenbeNia.Public.AppLogic.ViewModel.Item;
 using Android.Views;
 
 namespace ZenbeNia.Droid.Views

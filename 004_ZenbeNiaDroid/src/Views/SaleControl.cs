@@ -10,7 +10,6 @@ using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.UI.Wrapper;
 using ZenbeNia.Public.AppLogic.Controls.Placeholder;
-using ZenbeNia.Public.ExMethods;
 using Google.Android.Material.ProgressIndicator;
 using Android.Runtime;
 using Android.Graphics;

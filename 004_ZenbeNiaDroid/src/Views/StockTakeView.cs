@@ -8,7 +8,6 @@ using ZenbeNia.Droid.Views.Framework;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.ViewModel;
-using ZenbeNia.Public.ExMethods;
 
 namespace ZenbeNia.Droid.Views
 {

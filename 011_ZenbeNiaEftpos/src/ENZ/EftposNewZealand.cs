@@ -3,7 +3,6 @@ using System.Timers;
 using ZenbeNia.Eftpos.ENZ.SendMessage;
 using ZenbeNia.Eftpos.ENZ.Transactions;
 using Timer = System.Timers.Timer;
-using Telbelio.Eftpos.PaymentProvider;
 
 namespace ZenbeNia.Eftpos.ENZ
 {

@@ -1,5 +1,3 @@
-using ZenbeNia.Eftpos.SP01;
-using ZenbeNia.Eftpos.SP01.ReceivedMessage;
 using System;
 using System.Text;
 

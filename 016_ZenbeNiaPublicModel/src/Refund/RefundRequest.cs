@@ -21,5 +21,19 @@ namespace ZenbeNia.Public.Model.Refund
         public long SaleId { get; set; }
         public RefundItem[] Items { get; set; }
         public Payment Payment { get; set; }
+        public int? CustomerId { get; set; }
+        public bool UseFlags { get; set; }
+    }
+
+    /// <summary>
+    /// Refunds the listed items of one sale through several payments.
+    /// </summary>
+    public class RefundRequestMultiPayment
+    {
+        public long SaleId { get; set; }
+        public RefundItem[] Items { get; set; }
+        public Payment[] Payments { get; set; }
+        public int? CustomerId { get; set; }
+        public bool UseFlags { get; set; }
     }
 }

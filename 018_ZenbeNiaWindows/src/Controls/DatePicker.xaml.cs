@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using ZenbeNia.Windows.Controls.Dialog;
+using ZenbeNia.Windows.Views;
 
 namespace ZenbeNia.Windows.Controls;
 

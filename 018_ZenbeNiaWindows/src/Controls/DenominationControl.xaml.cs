@@ -7,7 +7,15 @@ namespace ZenbeNia.Windows.Controls;
 
 public partial class DenominationControl : UserControl, IDenominationControl
 {
-    public DenominationControl() => InitializeComponent();
+    public DenominationControl()
+    {
+        InitializeComponent();
+        txtText.KeyDown += (s, e) => { if (e.Key == System.Windows.Input.Key.Enter) EnterPressed?.Invoke(this, EventArgs.Empty); };
+    }
+
+    public event EventHandler EnterPressed;
+
+    void IDenominationControl.Focus() => txtText.Focus();
 
     public Boolean Enabled
     {

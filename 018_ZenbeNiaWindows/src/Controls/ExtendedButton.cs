@@ -152,6 +152,8 @@ namespace ZenbeNia.Windows.Controls
             // Not focusable, so a tap does not take keyboard focus away from other till inputs.
             Focusable = false;
             base.Click += ExtendedButton_Click;
+            // With AllowClicked a tap clicks, and the menu opens on a right click (a long press on touch).
+            MouseRightButtonUp += (s, e) => { if (AllowClicked && ContextMenu?.Any() == true) ExtendedButton_Click(s, e); };
         }
 
         public string ContextMenuTitle { get; set; }
@@ -162,7 +164,7 @@ namespace ZenbeNia.Windows.Controls
             try
             {
                 //own context menu
-                if (ContextMenu != null && ContextMenu.Count() > 0)
+                if (ContextMenu != null && ContextMenu.Count() > 0 && (!AllowClicked || e is System.Windows.Input.MouseButtonEventArgs))
                 {
                     //prevent context menu from becoming visible in the moment user clicks it away
                     if ((DateTime.Now - _contextCloseTime) < TimeSpan.FromMilliseconds(200))
@@ -370,6 +372,8 @@ namespace ZenbeNia.Windows.Controls
         }
 
         public IEnumerable<ContextMenuItem> ContextMenu { get; set; }
+
+        public bool AllowClicked { get; set; }
 
         #endregion IButtonFunctions
     }

@@ -1,5 +1,6 @@
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Windows.Resources;
+using ZenbeNia.Windows.Views;
 using System;
 using System.Collections.Generic;
 using System.Windows;

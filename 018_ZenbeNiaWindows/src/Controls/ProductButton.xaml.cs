@@ -17,13 +17,13 @@ namespace ZenbeNia.Windows.Controls;
 /// <summary>
 /// Interaction logic for ProductButton.xaml
 /// </summary>
-public partial class ProductButton
+public partial class ProductButton : ZenbeNia.Windows.Controls.ProductSelector.IProductButton
 {
     /// <summary>
     /// Set by SetInfo, which must run before a click or UpdatePricing.
     /// </summary>
     private Product _product = null!;
-    public ProductButtonContextMenuItem[]? ContextMenuItems { get; internal set; }
+    public ProductButtonContextMenuItem[]? ContextMenuItems { get; set; }
 
     /// <summary>
     /// Static, so one subscriber receives taps from every product button.
@@ -42,7 +42,7 @@ public partial class ProductButton
             if (ContextMenuItems == null || ContextMenuItems.Length == 0) return;
             // The action reads _product when chosen, so it gets the product from the latest
             // SetInfo.
-            var x = ExtendedButton.CreatePopup(ContextMenuItems.Select(i => new ContextMenuItem(i.Label, () => i.Action?.Invoke(_product))),
+            var x = ExtendedButton.CreateContextMenu(ContextMenuItems.Select(i => new ContextMenuItem(i.Label, () => i.Action?.Invoke(_product))),
                 this);
             x.IsOpen = true;
         };
@@ -82,7 +82,7 @@ public partial class ProductButton
         Clicked?.Invoke(_product);
     }
 
-    internal void UpdatePricing(IPricingManager pricingManager)
+    public void UpdatePricing(IPricingManager pricingManager)
     {
         var pricing = pricingManager.GetPrice(_product);
 
@@ -103,5 +103,14 @@ public partial class ProductButton
             ProductPrice.Text = "";
             ProductPrice2.Text = "";
         }
+    }
+
+    /// <summary>
+    /// The totals are keyed by product id; a product missing from them keeps its last count.
+    /// </summary>
+    public void UpdateTotal(System.Collections.Generic.Dictionary<int, decimal> totals)
+    {
+        if (totals.TryGetValue(_product.Id, out var total))
+            ProductCounterControl.Count = total;
     }
 }

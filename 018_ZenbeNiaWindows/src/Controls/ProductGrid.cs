@@ -70,7 +70,7 @@ namespace ZenbeNia.Windows.Controls
             {
                 // The button type is chosen once, at construction, so a later change to the
                 // setting does not affect existing buttons.
-                if (WindowsSettings.ProductButtonStyle == ProductButtonStyle.Standard)
+                if (WindowsSettings.ProductButtonStyle == ProductButtonStyle.Light)
                 {
                     var button = new ProductButtonLight { ContextMenuItems = _contextMenuItems };
                     button.SetInfo(product, _category, _pricingManager);

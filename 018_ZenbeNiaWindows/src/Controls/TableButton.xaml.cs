@@ -13,7 +13,6 @@ namespace ZenbeNia.Windows.Controls
     using ZenbeNia.Public.AppLogic.MasterX.Tables;
     using ZenbeNia.Public.AppLogic.View.Sales.Tables;
     using ZenbeNia.Public.Model;
-    using ZenbeNia.Public.Model.Utilities;
 
     /// <summary>
     /// Interaction logic for TableButton.xaml
@@ -116,6 +115,8 @@ namespace ZenbeNia.Windows.Controls
         }
 
         public new ITextBlock Balance => this.txtBalance;
+
+        public string Text { get => this.TableName.Text; set => this.TableName.Text = value; }
 
         #endregion
 

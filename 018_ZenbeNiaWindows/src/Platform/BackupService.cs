@@ -4,7 +4,6 @@ using System.Linq;
 using System.Timers;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Controls;
-using ZenbeNia.Public.AppLogic.ExtensionMethods;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.Model.Settings;

@@ -16,6 +16,7 @@ namespace ZenbeNia.Windows.Platform
     {
         public bool IsPhone => false;
         public bool IsTablet => true;
+        public bool HasMultipleDisplays => System.Windows.Forms.Screen.AllScreens.Length > 1;
         public Platforms Platform => Platforms.Windows;
         public string OSVersion => Environment.OSVersion.ToString();
         public bool AllowsSurcharge => true;

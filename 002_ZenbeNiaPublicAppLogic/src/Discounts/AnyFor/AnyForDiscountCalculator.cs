@@ -59,7 +59,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
             SaleItem[] existingSaleItems,
             List<SaleItem> newSaleItems)
         {
-            var addsubRequired = _syncService.BusinessProfile?.HasSetting(BusinessSettings.AlwaysAddOrSubtractProductInOrderPage) ?? false;
+            var addsubRequired = _syncService.BusinessProfile?.HasSetting(BusinessSettings.CombineItems) ?? false;
             if (addsubRequired)
             {
                 // With this setting on, lines with the same product, discount and discount amount
@@ -373,7 +373,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
                         // example, prices 5, 4 and 3 in an any-3-for-10 deal give a saving of 12 -
                         // 10 = 2 per set, counted as 2 × the number of sets.
                         normalSaleItem.DiscountAmount = list.Sum(p => p.Price) - discount.AnyForPrice;
-                        normalSaleItem.DiscountType = ProductDiscountType.AnyXForPrice;
+                        normalSaleItem.DiscountType = ProductDiscountType.IsAnyXForYDiscount;
                         normalSaleItem.DiscountId = discount.Id;
                         diffFromCallback += normalSaleItem.DiscountAmount * normalSaleItem.Quantity;
                         usedInPermutation.AddRange(list);

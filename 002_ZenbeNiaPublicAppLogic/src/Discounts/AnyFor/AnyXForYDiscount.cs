@@ -26,7 +26,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
         public void Process(System.Collections.Generic.List<Discount> activeDiscounts, SaleItem itemAdded)
         {
             // Only AnyFor deals are handled here; with none active the sale is left untouched.
-            var anyXForYDiscounts = activeDiscounts.Where(d => d.Type == DiscountType.AnyFor).ToList();
+            var anyXForYDiscounts = activeDiscounts.Where(d => d.Type == DiscountType.AnyForPrice).ToList();
 
             if (!anyXForYDiscounts.Any())
             {
@@ -35,7 +35,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
 
             // Items already under an AnyFor discount are recalculated along with undiscounted
             // ones, while items holding another discount type stay out.
-            var items = this._saleManager.Sale.Items.Where(p => !p.DiscountId.HasValue || p.DiscountType.HasFlag(ProductDiscountType.AnyFor)).ToArray();
+            var items = this._saleManager.Sale.Items.Where(p => !p.DiscountId.HasValue || p.DiscountType.HasFlag(ProductDiscountType.IsAnyXForYDiscount)).ToArray();
             // The calculator works on clones with the discount wiped, so the sale items themselves
             // are not changed until the result is applied.
             var autoXForYPrices = items.Select(i => i.Clone()).ToList();
@@ -44,7 +44,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
             {
                 s.DiscountId = null;
                 s.DiscountAmount = 0;
-                s.DiscountType = ProductDiscountType.None;
+                s.DiscountType = ProductDiscountType.Percent;
             }
 
             var applied = this._anyForDiscountCalculator.ProcessDictionary(items, autoXForYPrices, anyXForYDiscounts);

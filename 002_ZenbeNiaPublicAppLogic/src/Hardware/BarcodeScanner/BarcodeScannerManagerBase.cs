@@ -4,6 +4,7 @@ using ZenbeNia.Public.AppLogic.Settings;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System;
+using System.Linq;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 

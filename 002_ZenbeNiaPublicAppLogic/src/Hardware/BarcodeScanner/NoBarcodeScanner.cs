@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using System;
 using ZenbeNia.Public.AppLogic.Platform;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;

@@ -2,6 +2,8 @@ using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
 using System.Collections.Generic;
+using System;
+using System.Linq;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.CardReader;
 

@@ -1,4 +1,5 @@
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
+using System;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.CashDrawer;
 

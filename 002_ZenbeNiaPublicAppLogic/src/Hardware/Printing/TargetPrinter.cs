@@ -12,6 +12,7 @@ namespace ZenbeNia.Public.AppLogic.Hardware.Printing
         Kitchen3,
         Kitchen4,
         Kitchen5,
-        Token
+        Token,
+        NotSet
     }
 }

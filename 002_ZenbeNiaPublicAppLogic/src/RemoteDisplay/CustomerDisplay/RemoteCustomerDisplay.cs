@@ -243,7 +243,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.CustomerDisplay
                     var response = await _messageBox.ShowQuestion("Customer Display Offline", 
                         message,
                         "Update Address", "Ok");
-                    if (response == MessageBoxResult.Primary)
+                    if (response == MessageBoxButton.Button1)
                     {
                         _viewService.ShowTextEntry(new TextEntryFlags
                         {

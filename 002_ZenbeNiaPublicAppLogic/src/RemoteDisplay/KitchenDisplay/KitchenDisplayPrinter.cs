@@ -81,7 +81,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.KitchenDisplay
             throw new NotSupportedException();
         }
 
-        public void PrintAccountPaid(TargetPrinter printer, Customer customer, Payment payment, decimal newBalance)
+        public void PrintAccountPaid(TargetPrinter printer, ZenbeNia.Public.Model.Customer customer, Payment payment, decimal newBalance)
         {
             throw new NotSupportedException();
         }

@@ -167,7 +167,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Crud
                         null, MessageBoxButtonStyle.Destructive);
                 }
 
-                if (result == MessageBoxButton.Negative)
+                if (result == MessageBoxButton.Button1)
                 {
                     return;
                 }

@@ -137,7 +137,7 @@ public class ProductCrudController : DynamicViewController, IBarcodeScannerListe
 		product.Name = _name.Text.Trim();
 		product.Retail = decimal.Parse(_price.Text.Trim());
 		product.CategoryId = categoryId;
-		product.SetSetting(Product.ProductSettings.ShowOnMenu, _saleScreenButton.Checked);
+		product.SetSetting(Product.ProductSettings.ShowOnSalesScreen, _saleScreenButton.Checked);
 		// A blank or whitespace barcode leaves Code unset rather than storing an empty string.
 		if (!string.IsNullOrEmpty(_barcode.Text.Trim()))
 		{

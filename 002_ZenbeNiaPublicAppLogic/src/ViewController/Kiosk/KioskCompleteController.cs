@@ -80,7 +80,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
             _sale = _saleManager.Sale;
             // This collects kitchen items not yet flagged as printed. HandleKitchenPrint below
             // groups all items again and does not read this array.
-            _saleKitchenItems = _sale.GetKitchenPrintItems(_lookupService).Where(i => !i.GetSetting(SaleItemSettings.Kitchen1Printed)).ToArray();
+            _saleKitchenItems = _sale.GetKitchenPrintItems(_lookupService).Where(i => !i.GetSetting(SaleItemSettings.HasPrinted)).ToArray();
 
             HandleKitchenPrint();
             PrintReceipt();
@@ -97,16 +97,16 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
 
             // One item can match several filters, for example the receipt printer and Kitchen2,
             // and is then sent to each of them.
-            var rpi = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting(Public.Model.Product.ProductSettings.KpiPrintsAtReceiptPrinter)), _lookupService);
+            var rpi = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting(Public.Model.Product.ProductSettings.ReceiptPrintOrder)), _lookupService);
             var kpi1 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.PrintKitchen), _lookupService);
-            var kpi2 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting(Public.Model.Product.ProductSettings.AllowKitchen2)), _lookupService);
-            var kpi3 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting(Public.Model.Product.ProductSettings.AllowKitchen3)), _lookupService);
-            var kpi4 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting(Public.Model.Product.ProductSettings.AllowKitchen4)), _lookupService);
-            var kpi5 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting2(ProductSettings2.AllowKitchen5)), _lookupService);
+            var kpi2 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting(Public.Model.Product.ProductSettings.KitchenOrderAuxiliary)), _lookupService);
+            var kpi3 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting(Public.Model.Product.ProductSettings.KitchenOrderAuxiliary2)), _lookupService);
+            var kpi4 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting(Public.Model.Product.ProductSettings.KitchenOrderAuxiliary3)), _lookupService);
+            var kpi5 = _kitchenPrinting.FilterAndGroup(items, i => _kitchenPrinting.Prints(i, p => p.HasSetting2(ProductSettings2.KitchenOrderAuxiliary4)), _lookupService);
 
             // Items matched by no printer filter are added to Kitchen1, grouped by kitchen ticket
             // number. Membership is decided by reference equality on the items.
-            if (KioskSettings.GetSetting(KioskSettingsFlags.SendUnassignedItemsToKitchen1))
+            if (KioskSettings.GetSetting(KioskSettingsFlags.PrintNonKitchenItems))
             {
                 var assignedItems = rpi.Concat(kpi1).Concat(kpi2).Concat(kpi3).Concat(kpi4).Concat(kpi5)
                     .SelectMany(g => g);
@@ -145,7 +145,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
             // printer. The flags are then persisted by SaveProgress.
             foreach (var item in items)
             {
-                _saleManager.SetItemSetting(item, SaleItemSettings.Kitchen1Printed, true);
+                _saleManager.SetItemSetting(item, SaleItemSettings.HasPrinted, true);
             }
 
             _saleManager.SaveProgress();
@@ -178,7 +178,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
             // The empty callback means nothing happens after printing. The paid flag comes from
             // the captured sale.
             _printerManager.GetPrinterOrNone(TargetPrinter.Receipt)
-                .PrintReceipt(TargetPrinter.Receipt, _sale, () => { }, reprint: false, paid: SaleCalculator.IsPaid(_sale));
+                .PrintReceipt(TargetPrinter.Receipt, _sale, () => { }, customerBalancesCurrent: false, calculateLoyalty: SaleCalculator.IsPaid(_sale));
         }
     }
 }

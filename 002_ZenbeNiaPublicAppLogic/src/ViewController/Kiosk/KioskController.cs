@@ -194,7 +194,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
     /// </summary>
     private void EnsureOrderNumber()
     {
-        if (KioskSettings.GetSetting(KioskSettingsFlags.IncludeOrderNumber))
+        if (KioskSettings.GetSetting(KioskSettingsFlags.OrderNumbers))
         {
             RunAsyncUiTask(
                 _orderNumberManager.ForceOrderNumberAsync,
@@ -212,7 +212,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
 
     private void EnsureCustomerName()
     {
-        if (KioskSettings.GetSetting(KioskSettingsFlags.EnterName))
+        if (KioskSettings.GetSetting(KioskSettingsFlags.CustomerName))
         {
             ShowInput(new KioskInputParams
             {
@@ -334,7 +334,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
         _idleScreenTimer.Stop();
 
         // A sale completed while this view was being torn down still gets its completion screen.
-        if (_saleManager.State == SaleState.Complete)
+        if (_saleManager.State == SaleState.Paid)
             PushViewController<KioskCompleteController>(true);
     }
 
@@ -467,7 +467,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
             View.ShowProductButtons(
                 _pricingManager,
                 _syncService.GetAllProducts()
-                    .Where(p => !p.HasSetting(Product.ProductSettings.Deleted) && p.ShowOnSaleScreen(_storeManager.CurrentStoreId))
+                    .Where(p => !p.Deleted && p.ShowOnSaleScreen(_storeManager.CurrentStoreId))
                     .ToArray(),
                 _syncService.ProductCategories);
         }

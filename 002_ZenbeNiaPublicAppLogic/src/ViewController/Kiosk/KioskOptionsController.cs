@@ -150,7 +150,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
 
             // Done stays disabled while nothing is selected, only when the product has exactly one
             // option group and the product setting asks for it.
-            if (!_allOptions.SelectMany(i => i.Item2).Any(i => i.Selected) && Product.Options.Length==1 && Product.HasSetting(Product.ProductSettings.DisableAcceptAndPrintButton))
+            if (!_allOptions.SelectMany(i => i.Item2).Any(i => i.Selected) && Product.Options.Length==1 && Product.HasSetting2(ProductSettings2.DisableAcceptAndPrintButton))
             {
                 View.Done.Enabled = false;
             }

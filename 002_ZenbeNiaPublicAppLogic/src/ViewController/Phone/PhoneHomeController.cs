@@ -39,7 +39,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Phone
 
             LoadBusinessProfile();
             _syncService.SyncCompleted += syncService_SyncCompleted;
-            _syncService.StartAutoSync();
+            _syncService.Start();
         }
 
         public override void ViewClosed()
@@ -47,7 +47,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Phone
             base.ViewClosed();
 
             _syncService.SyncCompleted -= syncService_SyncCompleted;
-            _syncService.StopAutoSync();
+            _syncService.Stop();
         }
 
         private void syncService_SyncCompleted(object sender, SyncCompleteEventArgs e)

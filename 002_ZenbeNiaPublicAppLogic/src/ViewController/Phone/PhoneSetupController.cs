@@ -64,7 +64,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Phone
                 }
 
                 _phoneUserSession.Set(View.Username, View.Password, auth);
-                await _syncService.Sync();
+                await _syncService.SyncNow(true);
 
                 PushViewController<PhoneHomeController>();
             }

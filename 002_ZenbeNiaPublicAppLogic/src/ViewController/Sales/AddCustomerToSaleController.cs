@@ -97,7 +97,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 return false;
             }
 
-            return !syncService.BusinessProfile.HasStaffSetting(StaffSettings.HideAddCustomerButton) ||
+            return !syncService.BusinessProfile.HasStaffSetting(StaffSettings.DisableAddCustomer) ||
                    PermissionsHelper.IsAdmin(userSession);
         }
 
@@ -131,7 +131,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         /// </summary>
         private void ReloadItems()
         {
-            View.Customers.Items = _lookupService.LookupCustomers(_filter, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.ShowCustomerMemberships))
+            View.Customers.Items = _lookupService.LookupCustomers(_filter, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.RestrictCustomersToStore))
                 .Where(c => !c.Deactivated)
                 .OrderBy(c => c.GetFullName())
                 .Take(20)

@@ -88,7 +88,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 "Sale Discount/Surcharge Applies" :
                 _saleManager.Sale.DiscountPercent > decimal.Zero ? "Sale Discount Applies" : "Sale Surcharge Applies";
             // The box is ticked unless the item opts out of the sale-wide discount.
-            View.SaleDiscount.Checked = !Item.GetSetting(SaleItemSettings.NoSaleDiscount);
+            View.SaleDiscount.Checked = !Item.GetSetting(SaleItemSettings.IgnoreSaleDiscount);
         }
 
         public override void ViewDidShow()
@@ -98,7 +98,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             {
                 // Gift card products cannot be discounted; the screen closes and shows an error
                 // once it appears.
-                if (_syncService.GetProduct(Item.ProductId)?.HasSetting(Public.Model.Product.ProductSettings.GiftCardProduct) ?? false)
+                if (_syncService.GetProduct(Item.ProductId)?.HasSetting(Public.Model.Product.ProductSettings.GiftVoucher) ?? false)
                 {
                     PopViewController();
                     MessageBox.ShowMessage("Error", "Cannnot add a discount to a gift card.");
@@ -111,7 +111,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         {
             // Removing is a zero amount discount, and sale discounts are applied to the item
             // again.
-            _saleManager.SetItemDiscount(Item, ProductDiscountType.Amount, decimal.Zero, true);
+            _saleManager.SetItemDiscount(Item, ProductDiscountType.Dollar, decimal.Zero, true);
             PopViewController();
         }
 
@@ -163,7 +163,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 return;
             }
 
-            _saleManager.SetItemDiscount(Item, IsDollarDiscount ? ProductDiscountType.Amount : ProductDiscountType.Percent, value, View.SaleDiscount.Checked);
+            _saleManager.SetItemDiscount(Item, IsDollarDiscount ? ProductDiscountType.Dollar : ProductDiscountType.Percent, value, View.SaleDiscount.Checked);
             PopViewController();
         }
     }

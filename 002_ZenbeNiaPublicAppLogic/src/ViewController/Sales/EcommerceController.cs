@@ -157,7 +157,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                     Name = Product.EcommerceInStorePickup.Name
                 };
 
-                pickupItem.SetSetting(Product.ProductSettings.DisableShippingMethod, true);
+                pickupItem.SetSetting2(ProductSettings2.DisableShippingMethod, true);
                 pickupItem.SetShippingMethodScheduling(inStoreMethod);
                 pickupItem.SetScheduledWaitTime(inStoreWaitTime);
 
@@ -188,11 +188,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 {
                     // Minutes step by 5 and days by 1, e.g. 0 to 120 minutes in steps of 5 versus
                     // 0 to 20 days in steps of 1.
-                    slider.TickFrequency = slider.SmallChange = slider.LargeChange = item.GetShippingMethodScheduling() == ShippingMethodScheduling.Minutes ? 5 : 1;
+                    slider.TickFrequency = slider.SmallChange = slider.LargeChange = item.GetShippingMethodScheduling() == ShippingMethodScheduling.InsideBusinessHours ? 5 : 1;
                 }
 
                 slider.Min = 0;
-                slider.Max = item.GetShippingMethodScheduling() == ShippingMethodScheduling.Minutes ? 120 : 20;
+                slider.Max = item.GetShippingMethodScheduling() == ShippingMethodScheduling.InsideBusinessHours ? 120 : 20;
                 slider.Value = item.GetScheduledWaitTime();
                 slider.LeftLabel.Text = item.Name;
                 UpdateShippingProductRight(slider, item);
@@ -253,7 +253,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
         private void UpdateShippingProductRight(ISlider slider, Product product)
         {
-            if (product.GetShippingMethodScheduling() == ShippingMethodScheduling.Minutes)
+            if (product.GetShippingMethodScheduling() == ShippingMethodScheduling.InsideBusinessHours)
             {
                 slider.RightLabel.Text = slider.Value + " minutes";
             }
@@ -267,10 +267,10 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         {
             var menuData = new ContextMenuItem[]
             {
-                new ContextMenuItem("Date (Newest)", () => SetSort(EcommerceOrdersSort.DateNewest)),
-                new ContextMenuItem("Date (Oldest)", () => SetSort(EcommerceOrdersSort.DateOldest)),
-                new ContextMenuItem("Scheduled (Nearest)", () => SetSort(EcommerceOrdersSort.ScheduledNearest)),
-                new ContextMenuItem("Scheduled (Furthest)", () => SetSort(EcommerceOrdersSort.ScheduledFurthest)),
+                new ContextMenuItem("Date (Newest)", () => SetSort(EcommerceOrdersSort.DateDesc)),
+                new ContextMenuItem("Date (Oldest)", () => SetSort(EcommerceOrdersSort.DateAsc)),
+                new ContextMenuItem("Scheduled (Nearest)", () => SetSort(EcommerceOrdersSort.ScheduledAsc)),
+                new ContextMenuItem("Scheduled (Furthest)", () => SetSort(EcommerceOrdersSort.ScheduledDesc)),
             };
 
             ViewService.ShowSelector("Select Order", menuData);
@@ -451,15 +451,15 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
             await RunAsyncUiTaskAsync(async () =>
             {
-                await _ecommerceApiFunctions.UpdateStateAsync(order.Model, EcommerceOrderState.Completed);
-            }, "Completing Order", "Failed To Complete Order", completed: () =>
+                await _ecommerceApiFunctions.UpdateStateAsync(order.Model, EcommerceOrderState.Complete);
+            }, "Completing Order", "Failed To Complete Order", completedSuccessfullyAction: () =>
             {
                 if (this.View.CompletedOrderTab.Visible && this.View.CompletedOrderTab.IsSelected)
                 {
                     // Reloads the Completed list only when it is the visible tab; the order
                     // otherwise just leaves the list it came from when that list next loads.
                     this.View.CompletedOrderTab.IsSelected = true;
-                    this.LoadItems(EcommerceOrderState.Completed, this.View.CompletedOrderTab, this.View.CompletedOrderList);
+                    this.LoadItems(EcommerceOrderState.Complete, this.View.CompletedOrderTab, this.View.CompletedOrderList);
                 }
             });
         }
@@ -506,7 +506,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             await RunAsyncUiTaskAsync(async () =>
             {
                 await _ecommerceApiFunctions.UpdateStateAsync(order.Model, EcommerceOrderState.Rejected);
-            }, "Rejecting Order", "Failed To Reject Order", completed: () =>
+            }, "Rejecting Order", "Failed To Reject Order", completedSuccessfullyAction: () =>
             {
                 Sale? tableSale = null;
 
@@ -519,7 +519,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 this.RunAsyncUiTask(async () =>
                 {
                     tableSale = await _tableManager.Recall(table);
-                }, "Loading Table", "Failed To Load Table", completed: () =>
+                }, "Loading Table", "Failed To Load Table", completedSuccessfullyAction: () =>
                 {
                     if (tableSale != null && tableSale.Items.Length > 0)
                     {
@@ -543,7 +543,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
                         _tableManager.UnLockAsync(table);
                     }
-                }, throwError: true);
+                });
             });
         }
 
@@ -565,7 +565,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 {
                     tableSale = await _tableManager.Recall(table);
                 }
-            }, "Loading Table", "Failed To Load Table", completed: () =>
+            }, "Loading Table", "Failed To Load Table", completedSuccessfullyAction: () =>
             {
                 if (table != null && tableSale != null)
                 {
@@ -576,7 +576,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                         _saleManager.SetTable(table, tableSale);
                     });
                 }
-            }, throwError: true);
+            });
         }
 
         async Task UpdateState(string title, string message, string button, EcommerceOrderViewModel order, EcommerceOrderState state)
@@ -614,7 +614,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             }
             else if (this.View.Tabs.SelectedTab == this.View.CompletedOrderTab)
             {
-                this.LoadItems(EcommerceOrderState.Completed, this.View.CompletedOrderTab, this.View.CompletedOrderList);
+                this.LoadItems(EcommerceOrderState.Complete, this.View.CompletedOrderTab, this.View.CompletedOrderList);
             }
             else if (this.View.Tabs.SelectedTab == this.View.RejectedOrderTab)
             {
@@ -640,7 +640,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             RunAsyncUiTask(async () =>
             {
                 result = await _ecommerceApiFunctions.GetOrdersAsync(state, _sort);
-            }, "Loading Orders", "Failed To Load Orders Order", completed: () =>
+            }, "Loading Orders", "Failed To Load Orders Order", completedSuccessfullyAction: () =>
             {
                 // A failed or empty result shows an empty list instead of keeping stale orders.
                 listView.Items = (result?.Orders ?? Array.Empty<EcommerceOrder>()).Select(o =>

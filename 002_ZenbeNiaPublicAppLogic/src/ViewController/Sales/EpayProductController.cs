@@ -12,7 +12,7 @@ using ZenbeNia.Public.AppLogic.ViewModel;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Epay;
-using ZenbeNia.Public.Model.Epay.Product;
+using ZenbeNia.Public.Model.Epay.EziPay.Product;
 using ZenbeNia.Public.Model.Service;
 using System;
 using System.Collections.Generic;
@@ -57,7 +57,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         {
             // Non-ePay products need no extra input, so the caller's continuation runs straight
             // away.
-            if (product.ProductType != ProductType.EpayProduct)
+            if (product.ProductType != ProductType.EziPay)
             {
                 onDone();
                 return;
@@ -181,7 +181,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             },
             () => _saleManager.RemoveItem(item));
         }
-        private void ShowEpayRechargeAmountInput(Model.SaleItem item, Spv.Model.Product product, EpayProductSettings epaySettings, Model.Epay.Product.TransactionType recharge, Action onDone)
+        private void ShowEpayRechargeAmountInput(Model.SaleItem item, Spv.Model.Product product, EpayProductSettings epaySettings, TransactionType recharge, Action onDone)
         {
             // Allow user to enter amount
             _viewService.ShowTextEntry(new TextEntryFlags
@@ -231,7 +231,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         {
             // A scanned barcode adds the product at price 0 with its EAN and PAN, so the later
             // prompts fill in the amount and may skip the card scan.
-            var product = _syncService.GetAllProducts(ProductType.EpayProduct).GetProduct(barcode);
+            var product = _syncService.GetAllProducts(ProductType.EziPay).GetProduct(barcode);
             if (product != null && product.Product != null)
             {
                 _saleManager.AddProduct(product.Product, 0, new EpaySaleItemDetails { Ean = product.Ean, Pan = product.Pan }.GetDetailsString(), false, true);
@@ -243,7 +243,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         /// <summary>Return true if handled</summary>
         public bool HandleCardRead(CardTrackData cardData)
         {
-            var product = _syncService.GetAllProducts(ProductType.EpayProduct).GetProduct(cardData);
+            var product = _syncService.GetAllProducts(ProductType.EziPay).GetProduct(cardData);
             if (product != null && product.Product != null)
             {
                 _saleManager.AddProduct(product.Product, 0, new EpaySaleItemDetails { Ean = product.Ean, Pan = product.Pan }.GetDetailsString(), false, true);

@@ -207,7 +207,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
         // Without the dialog, items flagged DoNotPrintOnKitchenChit are dropped and printing is
         // not forced now, so table delay rules apply.
-        kitchenPrinting.Process(tableOverride ?? saleManager.Table, sale, KitchenPrintHelpers.GetKitchenPrintItems(sale, lookupService).Where(i => i.GetSetting(SaleItemSettings.DoNotPrintOnKitchenChit) == false).ToArray(), takeAway, ecommerceOrder, lookupService, false);
+        kitchenPrinting.Process(tableOverride ?? saleManager.Table, sale, KitchenPrintHelpers.GetKitchenPrintItems(sale, lookupService).Where(i => i.GetSetting(SaleItemSettings.HasPrinted) == false).ToArray(), takeAway, ecommerceOrder, lookupService, false);
 
         if (ecommerceOrder == null)
         {
@@ -230,7 +230,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
       }
       else
       {
-        kitchenPrinting.Process(table, sale, KitchenPrintHelpers.GetKitchenPrintItems(sale, lookupService).Where(i => i.GetSetting(SaleItemSettings.DoNotPrintOnKitchenChit) == false).ToArray(), takeAway, ecommerceOrder, lookupService, false);
+        kitchenPrinting.Process(table, sale, KitchenPrintHelpers.GetKitchenPrintItems(sale, lookupService).Where(i => i.GetSetting(SaleItemSettings.HasPrinted) == false).ToArray(), takeAway, ecommerceOrder, lookupService, false);
 
         if (ecommerceOrder == null)
         {

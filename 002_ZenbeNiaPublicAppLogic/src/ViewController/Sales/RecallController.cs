@@ -85,7 +85,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
         protected override void ViewLoaded()
         {
-            if (_systemSettings.Mode == Settings.SalesMode.PinPad)
+            if (_systemSettings.Mode == AppLogic.Settings.SalesMode.PinPad)
                 View.Title = "Refund";
             else
                 View.Title = _deviceInfo.IsTablet ? "Recall Sale" : "Recall";
@@ -123,7 +123,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             // A stored 0 means no saved tab: PinPad mode opens on Parked, other modes on Date; any
             // other stored value is cast straight back to a tab.
             View.Mode = _settings.GetInt(RecallModeSettingsKey, 0) == 0
-                ? _systemSettings.Mode == Settings.SalesMode.PinPad ? RecallViewMode.Parked : RecallViewMode.Date
+                ? _systemSettings.Mode == AppLogic.Settings.SalesMode.PinPad ? RecallViewMode.Parked : RecallViewMode.Date
                 : (RecallViewMode)_settings.GetInt(RecallModeSettingsKey, 0);
 
             View.ModeChanged += (s, e) => UpdateModeTabs();
@@ -258,7 +258,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             // At most 50 customers, ordered by full name, are listed for the current filter and
             // store.
             View.Customers.Items = _lookupService
-                .LookupCustomers(View.CustomerFilter.Text, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.ContactsAreCustomers))
+                .LookupCustomers(View.CustomerFilter.Text, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.RestrictCustomersToStore))
                 .OrderBy(c => c.GetFullName())
                 .Take(50)
                 .Select(c => new CustomerListItemViewModel(c, CustomerSelected));
@@ -365,7 +365,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                     "Keep Parked",
                     "Clear Parked Sales",
                     null,
-                    MessageBoxButtonStyle.Destructive) == MessageBoxResult.Negative)
+                    MessageBoxButtonStyle.Destructive) == MessageBoxButton.Button1)
                     return;
 
                 _saleManager.ClearAllParked();
@@ -453,7 +453,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                     "Keep Recent",
                     "Clear Recent Sales",
                     null,
-                    MessageBoxButtonStyle.Destructive) == MessageBoxResult.Negative)
+                    MessageBoxButtonStyle.Destructive) == MessageBoxButton.Button1)
                     return;
 
                 _saleManager.ClearAllRecent();

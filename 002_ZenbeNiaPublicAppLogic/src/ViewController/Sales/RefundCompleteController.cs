@@ -18,7 +18,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
     {
         private readonly ISaleManager _saleManager;
         private readonly ICashDrawerManager _cashDrawerManager;
-        private readonly Printing.IPrinterManager _printerManager;
+        private readonly Hardware.Printing.IPrinterManager _printerManager;
         private readonly AppLogic.Settings.ISystemSettings _systemSettings;
 
         public RefundCompleteController(
@@ -26,7 +26,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             Platform.IViewService viewService,
             Platform.IMessageBox messageBox,
             ICashDrawerManager cashDrawerManager,
-            Printing.IPrinterManager printerManager,
+            Hardware.Printing.IPrinterManager printerManager,
             AppLogic.Settings.ISystemSettings systemSettings) : base(viewService, messageBox)
         {
             _saleManager = saleManager;
@@ -71,7 +71,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             View.PrintReceipt.Text = "Print Receipt";
             // Without a receipt printer the checkbox is hidden and unticked and the print setting
             // is ignored.
-            if (_printerManager.GetPrinter(Printing.TargetPrinter.Receipt) == null)
+            if (_printerManager.GetPrinter(Hardware.Printing.TargetPrinter.Receipt) == null)
             {
                 View.PrintReceipt.Visible = false;
                 View.PrintReceipt.Checked = false;
@@ -83,22 +83,22 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 default:
                     // do nothing
                     break;
-                case PrintDisplaySettings.NoVisiblePrintChecked:
+                case PrintDisplaySettings.Never:
                     View.PrintReceipt.Visible = false;
                     View.PrintReceipt.Checked = false;
                     break;
                 // Prints at once on load; the box is hidden and unticked so pressing New Sale does
                 // not print again.
-                case PrintDisplaySettings.PrintCustomerReceipt:
+                case PrintDisplaySettings.Always:
                     View.PrintReceipt.Visible = false;
                     View.PrintReceipt.Checked = false;
                     PrintReceipt();
                     break;
-                case PrintDisplaySettings.CheckboxPrintUnchecked:
+                case PrintDisplaySettings.AskDefaultOff:
                     View.PrintReceipt.Visible = true;
                     View.PrintReceipt.Checked = false;
                     break;
-                case PrintDisplaySettings.CheckboxPrintChecked:
+                case PrintDisplaySettings.AskDefaultOn:
                     View.PrintReceipt.Visible = true;
                     View.PrintReceipt.Checked = true;
                     break;
@@ -107,8 +107,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
         private void PrintReceipt()
         {
-            _printerManager.GetPrinterOrNone(Printing.TargetPrinter.Receipt).PrintReceipt(
-                Printing.TargetPrinter.Receipt,
+            _printerManager.GetPrinterOrNone(Hardware.Printing.TargetPrinter.Receipt).PrintReceipt(
+                Hardware.Printing.TargetPrinter.Receipt,
                 _saleManager.Sale,
                 () => { },
                 false,

@@ -84,16 +84,16 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                         break;
                     // This mode prints at once when the screen loads, so HandleReceipt skips it
                     // because its check covers only the two Optional modes.
-                    case PrintDisplaySettings.AlwaysWithoutPreview:
+                    case PrintDisplaySettings.Always:
                         View.PrintReceipt.Visible = false;
                         View.PrintReceipt.Checked = false;
                         PrintReceipt();
                         break;
-                    case PrintDisplaySettings.Optional:
+                    case PrintDisplaySettings.AskDefaultOn:
                         View.PrintReceipt.Visible = true;
                         View.PrintReceipt.Checked = true;
                         break;
-                    case PrintDisplaySettings.OptionalDefaultOff:
+                    case PrintDisplaySettings.AskDefaultOff:
                         View.PrintReceipt.Visible = true;
                         View.PrintReceipt.Checked = false;
                         break;
@@ -104,7 +104,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             var logoHtml = _deviceInfo.IsPhone ? "" : HtmlPrinterLogo.TryGet(_syncService, _imageCache);
             // The receipt is built once here with the current local time, and this same HTML is
             // later sent by email.
-            _htmlReceipt = ReceiptGenerator.Html(_syncService.BusinessProfile, _saleManager.Sale, _syncService.ProductCategories, _syncService.GetProducts(_saleManager.Sale?.Items?.Select(i => i.ProductId) ?? Array.Empty<int>()), customer, _userSession.CurrentSession?.ToStaff(), _storeManager.GetStoreSafe(_saleManager.Sale?.StoreId), new LocalDateTime(DateTime.Now), true, logoHtml, suspended: false);
+            _htmlReceipt = ReceiptGenerator.Html(_syncService.BusinessProfile, _saleManager.Sale, _syncService.ProductCategories, _syncService.GetProducts(_saleManager.Sale?.Items?.Select(i => i.ProductId) ?? Array.Empty<int>()), customer, _userSession.CurrentSession?.ToStaff(), _storeManager.GetStoreSafe(_saleManager.Sale?.StoreId), new LocalDateTime(DateTime.Now), true, logoHtml, calculateLoyalty: false);
 
             // When HTML receipts are disabled, printing is also hidden and unchecked; this
             // overrides the PrintDisplay choice made above.
@@ -143,7 +143,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 // unless the business setting below turns it off.
                 View.EmailReceipt.Checked = !string.IsNullOrEmpty(cusEmail);
 
-                if (_syncService.BusinessProfile.HasSetting(BusinessSettings.EmailReceiptsDisabledByDefault))
+                if (_syncService.BusinessProfile.HasSetting(BusinessSettings.DisableAutoEmail))
                 {
                     View.EmailReceipt.Checked = false;
                 }
@@ -218,19 +218,19 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
         private void HandleReceipt(Action completedAction)
         {
-            if ((_systemSettings.Values.PrintDisplay == PrintDisplaySettings.OptionalDefaultOff || _systemSettings.Values.PrintDisplay == PrintDisplaySettings.Optional)
+            if ((_systemSettings.Values.PrintDisplay == PrintDisplaySettings.AskDefaultOff || _systemSettings.Values.PrintDisplay == PrintDisplaySettings.AskDefaultOn)
                 && View.PrintReceipt.Checked)
             {
                 PrintReceipt();
             }
             else if (_orderNumberManager.AlwaysPrintOrderNumber)
             {
-                if (_saleManager.Sale.OrderNumber.HasValue && !_saleManager.Sale.GetSetting(Model.SaleSettings.OrderNumberPrinted))
+                if (_saleManager.Sale.OrderNumber.HasValue && !_saleManager.Sale.GetSetting(Model.SaleSettings.PrintedOrderNumber))
                 {
                     var printer = _printService.GetPrinterSafe(TargetPrinter.Receipt).Item1;
 
                     printer.PrintOrderNumber(TargetPrinter.Receipt, _saleManager.Sale.OrderNumber.Value);
-                    _saleManager.Sale.SetSetting(Model.SaleSettings.OrderNumberPrinted, true);
+                    _saleManager.Sale.SetSetting(Model.SaleSettings.PrintedOrderNumber, true);
                 }
             }
 

@@ -4,7 +4,7 @@ using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.ViewController.Dynamic;
 using ZenbeNia.Public.AppLogic.ViewModel;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.XchangeIT.XchangeITAPIClient;
+using static ZenbeNia.Public.Model.XchangeIT.XchangeITAPIClient;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -185,7 +185,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.SelfCheckout
 
             // If the sale is already complete when this view loads, go straight to the completion
             // screen.
-            if (_saleManager.State == SaleState.Complete)
+            if (_saleManager.State == SaleState.Paid)
             {
                 PushViewController<SelfCheckoutCompleteController>(true);
             }
@@ -252,14 +252,14 @@ namespace ZenbeNia.Public.AppLogic.ViewController.SelfCheckout
         /// </summary>
         private void OnPaymentAccepted(EftposAmount amount)
         {
-            _beepPlayer.PlayPositive();
+            _beepPlayer.PlayPositive(1);
             UpdateUi(() => 
             {
                 _saleManager.AddEftposPayment(amount);
 
                 // Any state other than Complete after a payment shows an error. The state name
                 // goes in the title.
-                if (_saleManager.State == SaleState.Complete)
+                if (_saleManager.State == SaleState.Paid)
                 {
                     PushViewController<SelfCheckoutCompleteController>(true);
                 }
@@ -392,7 +392,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.SelfCheckout
         private void _signInManager_OfflineCountChanged(object sender, EventArgs e)
         {
             // Resync as soon as we are back online
-            _syncService.SyncNow(wait: false);
+            _syncService.SyncNow(false);
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.SelfCheckout
             }
             else
             {
-                View.ShowIdleScreen("Scan or Tap to Start", 0);
+                View.ShowIdleScreen("Scan or Tap to Start", 0, null);
             }
         }
 

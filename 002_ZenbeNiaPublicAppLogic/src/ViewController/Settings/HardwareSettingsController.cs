@@ -272,7 +272,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Settings
             View.Mode.SelectedItem = modes.FirstOrDefault(m => m.Value == _systemSettings.Mode);
 
             View.ForgetAccount.Text = "Forget Account";
-            View.ForgetAccount.Clicked += (s, e) => PermissionsHelper.PermissionCheck(PointRequiredPermissions.ForgetAccount, () => ForgetAccount.AskForget(MessageBox, _storeManager, _deviceInfo, ViewService, _tableManager, _diningChoiceManager));
+            View.ForgetAccount.Clicked += (s, e) => PermissionsHelper.PermissionCheck(PointRequiredPermissions.ForgetStore, () => ForgetAccount.AskForget(MessageBox, _storeManager, _deviceInfo, ViewService, _tableManager, _diningChoiceManager));
 
             View.KonamiCode += (s, e) =>
             {

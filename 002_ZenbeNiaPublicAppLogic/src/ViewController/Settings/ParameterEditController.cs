@@ -178,7 +178,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Settings
 						"Are you sure you want to cancel your changes?",
 						"Cancel Changes",
 						"Keep Changes",
-						MessageBoxButtonStyle.Destructive) == MessageBoxResult.Yes)
+						MessageBoxButtonStyle.Destructive) == MessageBoxButton.Button1)
 				{
 					PopViewController();
 				}

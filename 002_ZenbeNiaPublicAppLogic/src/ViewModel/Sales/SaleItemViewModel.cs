@@ -135,13 +135,13 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
             {
                 // Checks run in this order, so a product with several unit settings shows only the
                 // first that matches.
-                if (_product.HasSetting(Product.ProductSettings.UsePeso))
+                if (_product.HasSetting(Product.ProductSettings.SellInKg))
                     return Quantity.ToStringTrimTrailingZeros() + "kg";
-                if (_product.HasSetting(Product.ProductSettings.UseLiter))
+                if (_product.HasSetting(Product.ProductSettings.SellInL))
                     return Quantity.ToStringTrimTrailingZeros() + "L";
-                if (_product.HasSetting(Product.ProductSettings.UseMilligram))
+                if (_product.HasSetting2(ProductSettings2.UseMilligram))
                     return Quantity.ToStringTrimTrailingZeros() + "mg";
-                if (_product.HasSetting(Product.ProductSettings.UseMilliLiter))
+                if (_product.HasSetting2(ProductSettings2.UseMilliLiter))
                     return Quantity.ToStringTrimTrailingZeros() + "mL";
                 return Quantity.ToStringTrimTrailingZeros();
             }
@@ -151,9 +151,9 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
             get{
                 // Only the kg and mL settings give a per-unit suffix, and mL products show "/L";
                 // other units show the bare price.
-                if (_product.HasSetting(Product.ProductSettings.UsePeso))
+                if (_product.HasSetting(Product.ProductSettings.SellInKg))
                     return Finance.Format(Price) + "/kg";
-                if (_product.HasSetting(Product.ProductSettings.UseMilliLiter))
+                if (_product.HasSetting2(ProductSettings2.UseMilliLiter))
                     return Finance.Format(Price) + "/L";
                 return Finance.Format(Price);
             }

@@ -58,7 +58,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
             get{ return _items; }
         }
 
-        public int DiscountPercent{
+        public decimal DiscountPercent{
             get { return Model.DiscountPercent; }
         }
 
@@ -69,7 +69,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
         
         public bool CanChange{ get { return !IsCompleted; } }
         public int? CustomerId { get { return Model.CustomerId; } }
-        public int? RecallId { get { return Model.RecallId; } }
+        public long? RecallId { get { return Model.RecallId; } }
 
         public string ItemsCountText {
             // Sums quantities, not lines, so 2 lines of 1.5 kg and 3 units show "4.5 Items".
@@ -156,7 +156,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
                     // batch both pass.
                     if(Model.Payments != null && Model.Payments.Any(pay => pay.Type == PaymentType.CashOut))
                     {
-                        IoC.Resolve<IMessageBox>().ShowError("Cash Out", "You cannot have cash out twice.");
+                        IoC.Resolve<IMessageBox>().ShowMessage("Cash Out", "You cannot have cash out twice.");
                         return false;
                     }
                 }
@@ -165,7 +165,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
                 // payment is checked against the balance left at that point.
                 if (payment.Type == PaymentType.Eftpos && payment.Amount > RemainingAmount)
                 {
-                    IoC.Resolve<IMessageBox>().ShowError("Eftpos Payment", "Customer cannot pay more on Eftpos than the balance.");
+                    IoC.Resolve<IMessageBox>().ShowMessage("Eftpos Payment", "Customer cannot pay more on Eftpos than the balance.");
                     return false;
                 }
 

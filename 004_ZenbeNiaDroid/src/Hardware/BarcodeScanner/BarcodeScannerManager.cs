@@ -22,6 +22,7 @@ namespace ZenbeNia.Droid.Hardware.BarcodeScanner
             IViewService viewService,
             IMessageBox messageBox) : base(settings, viewService, messageBox)
         {
+            AddBarcodeScanner(new HardwareScanner.JalreraBarcodeScanner(OnBarcodeScanned));
         }
 
         /// <summary>
@@ -39,7 +40,7 @@ namespace ZenbeNia.Droid.Hardware.BarcodeScanner
 
                 // When the scan is cancelled or permission is requested, an empty string is still
                 // raised.
-                RaiseBarcodeScanned(barcode, BarcodeEntityType.Any);
+                RaiseBarcodeScanned(barcode, BarcodeEntityType.All);
             }
             catch
             {
@@ -47,7 +48,7 @@ namespace ZenbeNia.Droid.Hardware.BarcodeScanner
         }
         internal void OnBarcodeScanned(string barcode)
         {
-            RaiseBarcodeScanned(barcode, BarcodeEntityType.Any);
+            RaiseBarcodeScanned(barcode, BarcodeEntityType.All);
         }
     }
 }

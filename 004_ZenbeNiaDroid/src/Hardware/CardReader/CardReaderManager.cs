@@ -13,6 +13,7 @@ namespace ZenbeNia.Droid.Hardware.CardReader
             IViewService viewService)
             : base(settings, viewService)
         {
+            AddCardReader(new JalreraCardReader(RaiseRead));
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Stores;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Data;
 using ZenbeNia.Public.Model.Service;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Sync;

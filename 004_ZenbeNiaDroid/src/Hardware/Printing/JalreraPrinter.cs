@@ -21,20 +21,20 @@ using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.AppLogic.ViewController.Settings;
 using ZenbeNia.Public.AppLogic.ThirdParty;
 using ZenbeNia.Public.Logic;
-using ZenbeNia.Public.Logic.EftposBaseN.Z91;
 using ZenbeNia.Public.Logic.Receipt;
 using ZenbeNia.Public.Logic.Receipt.Html;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.CashDrawer;
 using ZenbeNia.Public.Model.Ecommerce;
 using ZenbeNia.Public.Model.Epay.Epay.Response;
-using ZenbeNia.Public.Model.Products;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Service;
 using ZenbeNia.Public.Model.Settings;
 using ZenbeNia.Public.Model.Settings.TokenPrinting;
 using ZenbeNia.Public.Model.Time;
 using ZenbeNia.Public.AppLogic.ImageCache;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
+using EscPosPrinter = ZenbeNia.Public.AppLogic.Hardware.Printing.EscPosPrinter;
 
 namespace ZenbeNia.Droid.Hardware.Printing
 {
@@ -105,7 +105,7 @@ namespace ZenbeNia.Droid.Hardware.Printing
         /// </summary>
         public void PrintCashDrawerStartingBalance(TargetPrinter printer, decimal startingBalance, Staff staff)
         {
-            var receipt = CashDrawerReceiptGenerator.StartingBalance(startingBalance, _systemSettings.Values.PointName, staff);
+            var receipt = CashDrawerReceiptGenerator.StartingBalance(startingBalance, _systemSettings.Values.PointName, staff, false);
             var html = WrapReceipt(receipt);
 
             QueuePrint(html, () => { }, () => { });
@@ -114,7 +114,7 @@ namespace ZenbeNia.Droid.Hardware.Printing
         public void PrintCashDrawerClosingBalance(TargetPrinter printer, ClosingBalance closingBalance, ClosingBalanceResult closingBalanceResult, Staff staff)
         {
             var receipt = CashDrawerReceiptGenerator.ClosingBalance(closingBalance, _syncService.BusinessProfile,
-                closingBalanceResult, new LocalDateTime(DateTime.Now), _storeManager.CurrentStore, staff);
+                closingBalanceResult, new LocalDateTime(DateTime.Now), _storeManager.CurrentStore, staff, false);
             var html = WrapReceipt(receipt);
 
             QueuePrint(html, () => { }, () => { });
@@ -122,7 +122,7 @@ namespace ZenbeNia.Droid.Hardware.Printing
 
         public void PrintCashInOutReceipt(TargetPrinter printer, decimal amount, Staff staff, CashWidthDrawalType type, string notes)
         {
-            var receipt = CashDrawerReceiptGenerator.CashInOut(amount, _systemSettings.Values.PointName, staff, type, notes);
+            var receipt = CashDrawerReceiptGenerator.CashInOut(amount, _systemSettings.Values.PointName, staff, type, notes, false);
             var html = WrapReceipt(receipt);
 
             QueuePrint(html, () => { }, () => { });
@@ -145,12 +145,11 @@ namespace ZenbeNia.Droid.Hardware.Printing
                 _userSession.CurrentSession?.ToStaff(),
                 store,
                 sale.GetSaleTime(),
-                isPreview: false,
-                refund: refund,
+                refundPayment: refund,
                 customerBalancesCurrent: customerBalancesCurrent,
-                calculateLoyaltyPoints: calculateLoyalty,
+                calculateLoyalty: calculateLoyalty,
                 splitItems: splitItems,
-                splitBy:peopleSplitPayments);
+                peopleSplitPayments:peopleSplitPayments);
 
             html = WrapReceipt(html);
             // The same action is passed for success and cancel, so the caller is told the print
@@ -209,11 +208,11 @@ namespace ZenbeNia.Droid.Hardware.Printing
                 table,
                 _systemSettings.Values.PointName,
                 printerName,
-                config:config);
+                courseNames:config);
 
             // Kitchen tickets skip WrapReceipt and use a fixed scale of 2, ignoring the configured
             // Scale.
-            html = EscPosPrinter.EscPosPrinterBase.InsertScaling(html, Scale: 2);
+            html = EscPosPrinter.EscPosPrinterBase.InsertScaling(html, scale: 2);
 
             QueuePrint(html, completedAction, completedAction);
         }
@@ -388,7 +387,7 @@ namespace ZenbeNia.Droid.Hardware.Printing
         public void PrintAccountPaid(TargetPrinter printer, Customer customer, Payment payment, decimal newBalance)
         {
             var html = CashDrawerReceiptGenerator.AccountPaymentHtml(customer, _syncService.BusinessProfile, payment,
-                newBalance);
+                newBalance, false);
             html = WrapReceipt(html);
             QueuePrint(html, () => { }, () => { });
         }

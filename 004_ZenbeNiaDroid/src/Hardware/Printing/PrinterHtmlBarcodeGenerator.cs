@@ -52,7 +52,7 @@ class PrinterHtmlBarcodeGenerator : IPrinterHtmlBarcodeGenerator
         {
             HtmlBarcodeSymbology.Code128 => BarcodeFormat.CODE_128,
             HtmlBarcodeSymbology.Code39 => BarcodeFormat.CODE_39,
-            HtmlBarcodeSymbology.QrCode => BarcodeFormat.QR_CODE,
+            HtmlBarcodeSymbology.QR => BarcodeFormat.QR_CODE,
             _ => throw new NotSupportedException($"Unsupported barcode symbology: {symbology}")
         };
     }

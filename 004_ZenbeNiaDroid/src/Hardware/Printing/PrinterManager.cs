@@ -14,8 +14,8 @@ using ZenbeNia.Public.Model.Service;
 namespace ZenbeNia.Droid.Hardware.Printing;
 
 /// <summary>
-/// The order of registration sets the order of the printer types: network, USB, Bluetooth, then
-/// kitchen display.
+/// The order of registration sets the order of the printer types: network, USB, Bluetooth,
+/// kitchen display, then the JALRERA terminal's built-in printer.
 /// </summary>
 public class PrinterManager : PrinterManagerBase
 {
@@ -31,5 +31,6 @@ public class PrinterManager : PrinterManagerBase
         // The kitchen display printer sends to a kitchen screen and needs no image cache or system
         // settings.
         AddPrinter(new KitchenDisplayPrinter(messageBox, syncService, userSession, storeManager, settings));
+        AddPrinter(new JalreraPrinter(syncService, lookupService, userSession, systemSettings, storeManager, settings, imageCache, printerHtmlBarcodeGenerator));
     }
 }

@@ -8,11 +8,9 @@ using Android.Graphics.Drawables;
 using Android.App;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Logging;
-using ZenbeNia.Public.AppLogic.Platform.ErrorReporting;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.FileSystems;
 
 namespace ZenbeNia.Droid.Platform.Logging
 {

@@ -9,10 +9,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Java.Lang;
-using ZenbeNia.Droid.Helpers;
 using ZenbeNia.Droid.Platform;
-using ZenbeNia.Droid.Src;
-using ZenbeNia.Droid.Views.Select;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Helpers;
@@ -28,9 +25,7 @@ using System.Linq;
 using Color = Android.Graphics.Color;
 using Exception = Java.Lang.Exception;
 using Resources = Android.Content.Res.Resources;
-using ZenbeNia.Public.AppLogic.Logic;
 using System.Diagnostics.Tracing;
-using ZenbeNia.Public.Logic.Model;
 
 // Method Documentation:
 // - Product - A property that returns the product associated with the ProductButton

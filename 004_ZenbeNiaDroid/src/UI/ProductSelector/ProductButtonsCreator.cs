@@ -7,7 +7,6 @@ using ZenbeNia.Droid.UI.ProductSelector;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Products;
 using ZenbeNia.Public.Logic;
-using ZenbeNia.Public.Logic.Extensions;
 using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Droid.UI.ProductSelector

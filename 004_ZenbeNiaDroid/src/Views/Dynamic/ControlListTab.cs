@@ -7,7 +7,6 @@ using ZenbeNia.Droid.Views.Crud;
 using ZenbeNia.Droid.Views.Crud.Deferred;
 using ZenbeNia.Droid.Views.Framework;
 using ZenbeNia.Public.AppLogic.Controls;
-using ZenbeNia.Public.AppLogic.Controls.Visitor;
 using ZenbeNia.Public.AppLogic.View.Dynamic;
 using ZenbeNia.Droid.UI.Crud.Deferred;
 

@@ -3,6 +3,7 @@ using ZenbeNia.Droid.UI.Adapters;
 using ZenbeNia.Droid.Views.Crud;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.ViewModel;
+using ZenbeNia.Public.AppLogic.View.Dynamic;
 
 namespace ZenbeNia.Droid.Views.Dynamic
 {

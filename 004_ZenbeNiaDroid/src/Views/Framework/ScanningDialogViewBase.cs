@@ -102,7 +102,7 @@ namespace ZenbeNia.Droid.Views.Framework
                         // nothing.
                         if (!string.IsNullOrEmpty(_barcode))
                         {
-                            _barcodeScanner.RaiseBarcodeScanned(_barcode);
+                            _barcodeScanner.RaiseBarcodeScanned(_barcode, BarcodeEntityType.All);
                             _barcode = string.Empty;
                         }
 

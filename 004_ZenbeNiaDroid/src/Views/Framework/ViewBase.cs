@@ -113,7 +113,7 @@ namespace ZenbeNia.Droid.Views.Framework
 
             // forceNoNavigation hides the navigation bar even when the setting asks for no
             // full-screen mode.
-            if (Settings.Value.FullScreenMode == FullScreenMode.None && !forceNoNavigation)
+            if (Settings.Value.FullScreenMode == FullScreenMode.Normal && !forceNoNavigation)
                 return;
 
             //https://developer.android.com/training/system-ui/immersive#java

@@ -18,7 +18,6 @@ using ZenbeNia.Public.Model;
 using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.UI.Adapters;
 using ZenbeNia.Droid.UI.ProductSelector;
-using ZenbeNia.Droid.UI.SaleScreen;
 using ZenbeNia.Droid.Views.Framework;
 using Stopwatch = System.Diagnostics.Stopwatch;
 using System;

@@ -11,7 +11,6 @@ using ZenbeNia.Droid.UI.Adapters;
 using ZenbeNia.Droid.Views.Framework;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View.Sales.Tables;
-using ZenbeNia.Public.Model.Extensions;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 using AndroidX.ViewPager.Widget;
 using Android.Runtime;

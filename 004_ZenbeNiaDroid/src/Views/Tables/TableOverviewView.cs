@@ -4,15 +4,12 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.UI.Adapters;
-using ZenbeNia.Droid.UI.Helpers;
 using ZenbeNia.Droid.Views.Dynamic;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View.Sales.Tables;
 using ZenbeNia.Public.AppLogic.ViewModel;
 using System.Collections.Generic;
 using AndroidX.CardView.Widget;
-using ZenbeNia.Droid.Bindings;
-using ZenbeNia.Public.AppLogic.View.Dialogs;
 
 namespace ZenbeNia.Droid.Views.Tables
 {

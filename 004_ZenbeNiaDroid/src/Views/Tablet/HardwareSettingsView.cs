@@ -4,20 +4,18 @@ using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Droid.Platform;
 using ZenbeNia.Droid.Platform.Logging;
 using ZenbeNia.Droid.UI;
-using ZenbeNia.Droid.UI.Alert;
+using ZenbeNia.Droid.Views.Framework;
 using ZenbeNia.Droid.UI.Crud.Deferred;
 using ZenbeNia.Droid.Views.Crud;
 using ZenbeNia.Droid.Views.Crud.Deferred;
 using ZenbeNia.Droid.Views.Dynamic;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Controls.Placeholder;
-using ZenbeNia.Public.AppLogic.Eftpos;
 using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.Printing;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.View;
-using ZenbeNia.Public.AppLogic.Web;
 using ZenbeNia.Public.Model;
 using System;
 using System.Diagnostics;
@@ -233,7 +231,7 @@ namespace ZenbeNia.Droid.Views.Tablet
         {
             // The EFTPOS service is torn down on every save, whatever changed, so it is set up
             // again with the new settings.
-            _eftposService.Destroy(EftposServiceDestroyReason.SettingsChanged);
+            _eftposService.Destroy(EftposServiceDestroyReason.SettingsUpdate);
 
             if (settings is Droid.Platform.Settings androidSettings)
             {

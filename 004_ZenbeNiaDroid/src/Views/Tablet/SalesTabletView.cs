@@ -22,13 +22,14 @@ using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Controls.Placeholder;
 using ZenbeNia.Public.AppLogic.Products;
-using ZenbeNia.Public.AppLogic.Services;
 using ZenbeNia.Public.AppLogic.Stores;
 using ZenbeNia.Public.AppLogic.Sync;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.View.Sales;
+using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Service;
+using ZenbeNia.Public.Model.ProductGrid;
 using SearchView = AndroidX.AppCompat.Widget.SearchView;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 

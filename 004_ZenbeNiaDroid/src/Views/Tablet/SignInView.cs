@@ -392,7 +392,7 @@ namespace ZenbeNia.Droid.Views.Tablet
                 {
                     _tabsAdapater.RemoveTab(_phoneSessionsTab);
 
-                    SelectedTab = SignInTab.Username;
+                    SelectedTab = SignInTab.UsernamePassword;
                 }
                 else if (users.Length > 0 && !_tabsAdapater.HasTab(_phoneSessionsTab))
                 {

@@ -3,7 +3,6 @@ using System.Timers;
 using ZenbeNia.Eftpos.ENZ.ReceivedMessage;
 using ZenbeNia.Eftpos.ENZ.SendMessage;
 using Timer = System.Timers.Timer;
-using Telbelio.Eftpos.PaymentProvider;
 
 namespace ZenbeNia.Eftpos.ENZ.Transactions
 {

@@ -17,5 +17,8 @@ namespace ZenbeNia.Public.Model.Epay.Response {
 		/// </summary>
 		[XmlElement(ElementName = "CUSTOMER")]
 		public object Customer { get; set; }
+
+		[XmlElement(ElementName = "MERCHANT")]
+		public object Merchant { get; set; }
 	}
 }

@@ -1,11 +1,8 @@
 using ZenbeNia.Public.AppLogic.Helpers;
 using ZenbeNia.Public.AppLogic.Printing;
 using ZenbeNia.Public.AppLogic.Products;
-using ZenbeNia.Public.AppLogic.Surcharges;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Printing;
-using ZenbeNia.Public.Model.Utility;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZenbeNia.Public.AppLogic.Controls;
-using ZenbeNia.Public.AppLogic.Orders;
 using ZenbeNia.Public.AppLogic.Products;
 
 namespace ZenbeNia.Windows.Controls.ProductSelector

@@ -1,6 +1,7 @@
 using BarcodeLib;
 using ZenbeNia.Public.Logic;
-using ZenbeNia.TokenPrinting.Settings;
+using ZenbeNia.Public.Model.Settings.TokenPrinting;
+using ZenbeNia.Windows.Hardware.Printing.TokenPrinting;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -22,6 +22,7 @@ using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Settings;
 using ZenbeNia.Public.Model.Time;
 using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
+using HtmlReceiptGenerator = ZenbeNia.Public.Logic.Receipt.Html.HtmlReceiptGenerator;
 
 namespace ZenbeNia.Public.AppLogic.Hardware.Printing.EscPosPrinter
 {
@@ -309,7 +310,7 @@ namespace ZenbeNia.Public.AppLogic.Hardware.Printing.EscPosPrinter
                     return;
                 }
 
-                if (!_syncService.BusinessProfile.HasReceiptSetting(ReceiptSettings.HasLogo) ||
+                if (!_syncService.BusinessProfile.HasReceiptSetting(ReceiptSettings.Logo) ||
                     string.IsNullOrEmpty(_syncService.BusinessProfile.Logo))
                 {
                     return;
@@ -654,17 +655,17 @@ namespace ZenbeNia.Public.AppLogic.Hardware.Printing.EscPosPrinter
                 var dataBuilder = CreatePrinterDataBuilder(printer);
                 dataBuilder.BeginPrint();
                 
-                dataBuilder.PrintCenter($"{_syncService.BusinessProfile.Name} Gift Card", TextSize.Larger);
+                dataBuilder.PrintCenter($"{_syncService.BusinessProfile.Name} Gift Card", TextSize.Double);
                 dataBuilder.PrintLine();
 
                 dataBuilder.PrintCenter("Balance", TextSize.Normal);
-                dataBuilder.PrintCenter(Finance.Format(balance), TextSize.Larger);
+                dataBuilder.PrintCenter(Finance.Format(balance), TextSize.Double);
                 dataBuilder.PrintLine();
                 dataBuilder.PrintBarcode(giftCardNumber);
                 
                 if (!string.IsNullOrEmpty(message))
                 {
-                    dataBuilder.PrintCenter(message, TextSize.Larger);
+                    dataBuilder.PrintCenter(message, TextSize.Double);
                 }
 
                 // The divider appears whenever any of the trailing sections might print. This can

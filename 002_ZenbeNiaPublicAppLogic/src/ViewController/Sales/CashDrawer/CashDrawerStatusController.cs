@@ -99,7 +99,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
 			return new[]
 			{
 				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.CreditCard),
-				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.BankCheque),
+				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.Cheque),
 				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.MoneyOrder),
 				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.GiftVoucher),
 				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.Promotion),
@@ -108,7 +108,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
 				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.Manual),
 				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.EziPay),
 				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.Store),
-				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.Bpay),
+				AddOtherPayment(cashDrawerBalancer, syncService, PaymentType.Bank),
 			}.Where(i => i != null);
 		}
 

@@ -81,7 +81,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
                 _eftposService.AllowsCashOutWithoutPurchase &&
                 _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Eftpos) &&
                 _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Cash) &&
-                _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Cashout))
+                _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.EftposCashNoSale))
             {
                 View.Method.Items = new[] {PettyCashOut, PettyCashIn, EftposCashOut};
             }
@@ -207,8 +207,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
 
             // Deposits are stored as negative withdrawals, e.g. paying in 20.00 records Amount
             // -20.00, so the same withdrawal total lowers or raises expected cash.
-            ProcessWithdrawal(CreateCashWithdrawal(amount * -1, CashWidthDrawalType.Cash));
-            PrintReceipt(amount * -1, CashWidthDrawalType.Cash, notes);
+            ProcessWithdrawal(CreateCashWithdrawal(amount * -1, CashWidthDrawalType.Petty));
+            PrintReceipt(amount * -1, CashWidthDrawalType.Petty, notes);
         }
 
         private async Task HandlePettyCashOut(decimal amount)
@@ -234,8 +234,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
                 return;
             }
 
-            ProcessWithdrawal(CreateCashWithdrawal(amount, CashWidthDrawalType.Cash));
-            PrintReceipt(amount, CashWidthDrawalType.Cash, notes);
+            ProcessWithdrawal(CreateCashWithdrawal(amount, CashWidthDrawalType.Petty));
+            PrintReceipt(amount, CashWidthDrawalType.Petty, notes);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
         /// </summary>
         private bool RoundingCheck(decimal amount)
         {
-            if (!_syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Round))
+            if (!_syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CashRoundTo05))
             {
                 return true;
             }

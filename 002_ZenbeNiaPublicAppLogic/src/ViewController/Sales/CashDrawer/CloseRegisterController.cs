@@ -13,6 +13,7 @@ using ZenbeNia.Public.AppLogic.CashDrawerBalance;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.Logic;
+using ZenbeNia.Public.Model;
 #pragma warning disable CS0618 // Type or member is obsolete
 
 namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
@@ -255,17 +256,17 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
                 // staff setting allows them.
                 if (balance?.Item2?.TodayZTapeReport != null)
                 {
-                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.ShowTodaysTotalsOnCloseOfDayBalanceReceiptShowCategories))
+                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.CloseRegisterTotalCategoriesReport))
                     {
                         balance.Item2.TodayZTapeReport.Categories = null;
                     }
 
-                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.ShowTodaysTotalsOnCloseOfDayBalanceReceiptShowProducts))
+                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.CloseRegisterTotalProductReport))
                     {
                         balance.Item2.TodayZTapeReport.Products = null;
                     }
 
-                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.ShowTodaysTotalsOnCloseOfDayBalanceReceiptShowPayments))
+                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.CloseRegisterTotalPaymentsReport))
                     {
                         balance.Item2.TodayZTapeReport.Payments = null;
                     }
@@ -273,17 +274,17 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
 
                 if (balance?.Item2?.RegisterZTapeReport != null)
                 {
-                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.ReChitCashBalanceShowCategories))
+                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.CloseRegisterCategoriesReport))
                     {
                         balance.Item2.RegisterZTapeReport.Categories = null;
                     }
 
-                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.ReChitCashBalanceShowProducts))
+                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.CloseRegisterProductReport))
                     {
                         balance.Item2.RegisterZTapeReport.Products = null;
                     }
 
-                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.ReChitCashBalanceShowPayments))
+                    if (!_syncService.BusinessProfile.HasStaffSetting(StaffSettings.CloseRegisterPaymentsReport))
                     {
                         balance.Item2.RegisterZTapeReport.Payments = null;
                     }

@@ -90,11 +90,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Epay
                 _messageBox.ShowMessage("Error", "Don't know how to handle multiple products on scan.");
             }
 
-            if (epayProducts[0].ProductTypeCode == EpayProductType.Pin)
+            if (epayProducts[0].ProductTypeCode == EpayProductType.PIN)
             {
                 HandleAddPinProduct(epayProducts[0]);
             }
-            else if (epayProducts[0].ProductTypeCode == EpayProductType.Etu)
+            else if (epayProducts[0].ProductTypeCode == EpayProductType.ETU)
             {
                 HandleScannedEtu(epayProducts[0]);
             }
@@ -143,7 +143,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Epay
             {
                 var candidate = pan.Substring(0, len);
                 etuProducts = Manager.EpayProducts
-                    .Where(p => p.ProductTypeCode == EpayProductType.Etu
+                    .Where(p => p.ProductTypeCode == EpayProductType.ETU
                         && !string.IsNullOrWhiteSpace(p.ETUTrack2IIN)
                         && string.Equals(p.ETUTrack2IIN.Trim(), candidate, StringComparison.Ordinal))
                     .ToList();
@@ -223,7 +223,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Epay
 
         private void HandlEtuProduct(EpayProduct epayProduct, string pan)
         {
-            if (epayProduct.ProductTypeCode != EpayProductType.Etu)
+            if (epayProduct.ProductTypeCode != EpayProductType.ETU)
             {
                 _messageBox.ShowMessage("Error", "Trying to scan a non ETU product");
                 return;

@@ -14,6 +14,7 @@ using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Epay.EziPay;
 using ZenbeNia.Public.Model.Epay.EziPay.Product;
+using EziPaySaleItemDetails = ZenbeNia.Public.Model.Epay.EpaySaleItemDetails;
 
 namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Epay
 {
@@ -53,7 +54,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Epay
 		/// </summary>
 		public void HandleNewSaleItem(SaleItem item, Product product, Action onDone)
 		{
-			if (product.ProductType != Model.ProductType.EzipayDigitalProduct)
+			if (product.ProductType != Model.ProductType.EziPay)
 			{
 				onDone();
 				return;
@@ -240,7 +241,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Epay
 			if (!IsConfigured)
 				return false;
 
-			var result = _syncService.GetAllProducts(Model.ProductType.EzipayDigitalProduct).GetProduct(barcode);
+			var result = _syncService.GetAllProducts(Model.ProductType.EziPay).GetProduct(barcode);
 			if (result?.Product != null)
 			{
 				// The item starts at zero price and carries the scanned Ean and Pan.
@@ -262,7 +263,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Epay
 		/// </summary>
 		public bool HandleCardRead(CardTrackData cardData)
 		{
-			var result = _syncService.GetAllProducts(Model.ProductType.EzipayDigitalProduct).GetProduct(cardData);
+			var result = _syncService.GetAllProducts(Model.ProductType.EziPay).GetProduct(cardData);
 			if (result?.Product != null)
 			{
 				_saleManager.AddProduct(result.Product, decimal.Zero, new EziPaySaleItemDetails

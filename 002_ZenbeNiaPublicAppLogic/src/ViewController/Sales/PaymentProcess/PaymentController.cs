@@ -128,7 +128,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 			};
 			_centrapayApiClient = centrapayApiClient;
 			_allowCashOut = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Eftpos)
-				&& _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.EftposCash)
+				&& _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.EftposWithCash)
 				&& _eftposService.AllowsCashOut;
 
 			_eftposDisabled = new PaymentDisabledProcess(saleManager.Sale, lookupService, PaymentType.Eftpos);
@@ -450,7 +450,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 			PushViewController<PeopleSplitQuantityController>(vc =>
 			{
 				vc.Complete = StartPeopleSplit;
-			}, returnResult: true);
+			}, animated: true);
 		}
 
 		private void ItemSplit()
@@ -458,7 +458,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 			PushViewController<ItemSplitController>(vc =>
 			{
 				vc.ItemsAccepted = SetSplitItems;
-			}, returnResult: true);
+			}, animated: true);
 		}
 
 		/// <summary>
@@ -638,7 +638,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 
 			if (roundingPayment != null)
 			{
-				if (roundingPayment.Type != PaymentType.Rounding)
+				if (roundingPayment.Type != PaymentType.CashRounding)
 				{
 					throw new ArgumentException(nameof(roundingPayment));
 				}
@@ -674,7 +674,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 				// A cash payment with rounding adjustment may leave a remainder under 0.9 on a
 				// person's share. That person is treated as done instead of being asked for the
 				// sub-cash remainder.
-				if (payment.Any(p => p.Type == PaymentType.Cash) && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.RoundingAdjustment) && SplitPaymentRemaining < 0.9M && PeopleSplitPaymentsRemaining.Count > 0)
+				if (payment.Any(p => p.Type == PaymentType.Cash) && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CashRoundTo05) && SplitPaymentRemaining < 0.9M && PeopleSplitPaymentsRemaining.Count > 0)
 				{
 					ShowSplitPaymentReceived(payment);
 					MoveToNextPersonSplit();
@@ -750,7 +750,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 				vc.Payment = payment;
 				vc.PaymentItem = paymentItem;
 				vc.XchangeITHelper = XchangeITHelper;
-			}, returnResult: true);
+			}, animated: true);
 		}
 
 		internal void ShowPaymentReceived(Tuple<Payment[], SaleItem> payment)
@@ -760,7 +760,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 			{
 				vc.Payment = payment.Item1;
 				vc.PaymentItem = payment.Item2;
-			}, returnResult: true);
+			}, animated: true);
 		}
 
 		/// <summary>
@@ -792,12 +792,12 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 						Remaining = PeopleSplitPaymentsRemaining,
 					};
 				}
-			}, returnResult: true);
+			}, animated: true);
 		}
 
 		internal void ShowPaymentGiveChange(Action<PaymentGiveChangeController> controllerCreated)
 		{
-			PushViewController(controllerCreated, returnResult: true);
+			PushViewController(controllerCreated, animated: true);
 		}
 
 		private void Cancel()
@@ -937,7 +937,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 		/// </summary>
 		internal void AccountPaid(Payment payment)
 		{
-			StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.AccountPayment, $"{PayAccount.Id} - {PayAccount.GetFullName()} {Finance.Format(payment.Amount)}");
+			StaffEventHelper.PostEvent(_userSession, _syncService, StaffEventType.PayChargeAccount, $"{PayAccount.Id} - {PayAccount.GetFullName()} {Finance.Format(payment.Amount)}");
 
 			// The new balance is worked out from the charge balance already held, so an account
 			// payment of 20 on a balance of 50 prints and stores 30.
@@ -956,7 +956,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 			{
 				Amount = payment.Amount,
 				CustomerId = PayAccount.Id,
-				Date = Time.UtcDateTime.Now,
+				Date = Model.Time.UtcDateTime.Now,
 				PaymentType = payment.Type
 			});
 
@@ -1004,7 +1004,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 			message += Environment.NewLine;
 			message += Environment.NewLine;
 			message += "Pay For Applicable Items?";
-			if (await _messageBox.ShowQuestion("Error", message, "Cancel", "Pay For Applicable Items") == Answers.No)
+			if (await _messageBox.ShowQuestion("Error", message, "Cancel", "Pay For Applicable Items") == MessageBoxButton.Button1)
 			{
 				return;
 			}

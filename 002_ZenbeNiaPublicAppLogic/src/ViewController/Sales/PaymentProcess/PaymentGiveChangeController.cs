@@ -53,7 +53,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
             decimal cashPaid = Payments.Where(p => p.Type == PaymentType.Cash).Sum(p => p.Amount);
             // Change payments are stored as negative amounts, so the sum is negated to show a
             // positive figure; e.g. a change entry of -3.50 displays as 3.50.
-            decimal change = -Payments.Where(p => p.Type == PaymentType.Change).Sum(p => p.Amount);
+            decimal change = -Payments.Where(p => p.Type == PaymentType.CashChange).Sum(p => p.Amount);
 
             View.ChangeLabel.Text = "Give Customer Change Of";
             View.Change.Text = Finance.Format(change);
@@ -75,7 +75,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
                     MessageBoxButtonStyle.Secondary,
                     MessageBoxButtonStyle.Destructive
                     );
-                if (choseOption == MessageBoxButton.Cancel)
+                if (choseOption == MessageBoxButton.Button1)
                 {
                     return;
                 }

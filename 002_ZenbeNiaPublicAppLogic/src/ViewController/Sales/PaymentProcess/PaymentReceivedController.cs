@@ -126,7 +126,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
             View.Paid.Visible = Payment != null && Payment.Length != 0;
             // Rounding is excluded from Paid. For example, 10.00 cash plus a -0.02 rounding entry
             // shows 10.00. DisplayEftposCashOut may overwrite this later with the EFTPOS amount.
-            View.Paid.Text = Finance.Format(Payment?.Where(p => p.Type != PaymentType.Rounding).Sum(p => p.Amount) ?? 0);
+            View.Paid.Text = Finance.Format(Payment?.Where(p => p.Type != PaymentType.CashRounding).Sum(p => p.Amount) ?? 0);
             View.Total.Visible = true;
             View.Total.Label = "Sale Total";
             View.Total.Text = Finance.Format(SaleCalculator.TotalAmountWithDiscount(_saleManager.Sale));
@@ -143,7 +143,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 
             // Email receipts are only offered for a fully paid sale, unless the point setting
             // forbids them.
-            if (PermissionsHelper.HasPointSetting(_syncService, PointSettings.EmailReceiptNotAllowed) ||
+            if (PermissionsHelper.HasPointSetting(_syncService, PointSettings.DisableEmailReceipt) ||
                 _saleManager.State != SaleState.Paid)
             {
                 View.EnableEmailReceipt.Checked = false;
@@ -160,7 +160,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 
                 // This setting unchecks the email option even when the customer has an email
                 // address on file.
-                if (_syncService.BusinessProfile.HasSetting(BusinessSettings.AskEmailAfterComplete))
+                if (_syncService.BusinessProfile.HasSetting(BusinessSettings.EmailReceipts))
                 {
                     View.EnableEmailReceipt.Checked = false;
                 }
@@ -173,11 +173,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
             _completeCountdown = new Helpers.ButtonCountdown(View.Complete, CompleteClicked, "New Sale", _systemSettings.Values.SaleCompletedTimeout, View);
 
             View.Continue.Visible =
-                _saleManager.State == SaleState.Open ||
-                _saleManager.State == SaleState.CreditNote;
+                _saleManager.State == SaleState.Unpaid ||
+                _saleManager.State == SaleState.Overpaid;
             _continueCountdown = new Helpers.ButtonCountdown(View.Continue, ContinueClicked, "Continue", _systemSettings.Values.SaleCompletedTimeout, View);
 
-            View.NewPayment.Visible = _saleManager.State == SaleState.Open;
+            View.NewPayment.Visible = _saleManager.State == SaleState.Unpaid;
             View.NewPayment.Clicked += (s, e) => NewPaymentClicked();
 
             if (_saleManager.ThereIsAnXchangeITItemInTheSale())
@@ -188,7 +188,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
             {
                 // Rounding and LinkQr payments are never offered for removal. RemovePayment still
                 // removes every entry in Payment, plus PaymentRounding, not just this one.
-                _removePayment = Payment?.FirstOrDefault(p => p.Type != PaymentType.LinkQr && p.Type != PaymentType.Rounding)!;
+                _removePayment = Payment?.FirstOrDefault(p => p.Type != PaymentType.LinkQr && p.Type != PaymentType.CashRounding)!;
                 if (_removePayment != null)
                 {
                     View.Back.Text = $"Remove {PaymentDisplay.TypeToString(_removePayment, _syncService.BusinessProfile)} Payment";
@@ -212,7 +212,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
             }
 
             // If they paid via a gift card or Unleashed Trade Credit we dont want the back button
-            if (!(Payment?.Length != 1 || (Payment[0].Type != PaymentType.GiftCard && Payment[0].Type != PaymentType.Cafu)))
+            if (!(Payment?.Length != 1 || (Payment[0].Type != PaymentType.GiftVoucher && Payment[0].Type != PaymentType.Cafu)))
             {
                 // This applies only when the gift card or Cafu payment is the single payment. A
                 // split with another payment type keeps the Back button.
@@ -230,25 +230,25 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
             {
                 switch (_systemSettings.Values.PrintDisplay)
                 {
-                    case PrintDisplaySettings.Both:
+                    case PrintDisplaySettings.AskDefaultOn:
                         View.PrintReceipt.Visible = true;
                         View.PrintReceipt.Checked = true;
                         break;
-                    case PrintDisplaySettings.DisplayOnly:
+                    case PrintDisplaySettings.Never:
                         View.PrintReceipt.Visible = false;
                         View.PrintReceipt.Checked = false;
                         // In display-only mode the receipt isn't printed, but the order number may
                         // still be.
                         PrintOrderNumber();
                         break;
-                    case PrintDisplaySettings.PrintOnly:
+                    case PrintDisplaySettings.Always:
                         View.PrintReceipt.Visible = false;
                         View.PrintReceipt.Checked = false;
                         // In print-only mode the receipt prints as soon as the screen loads,
                         // without waiting for a button.
                         PrintReceipt();
                         break;
-                    case PrintDisplaySettings.Neither:
+                    case PrintDisplaySettings.AskDefaultOff:
                         View.PrintReceipt.Visible = true;
                         View.PrintReceipt.Checked = false;
                         break;
@@ -280,15 +280,15 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
                 customer, _userSession.CurrentSession?.ToStaff(),
                 _storeManager.GetStoreSafe(_saleManager.Sale.StoreId),
                 new LocalDateTime(DateTime.Now),
-                showCancel: true,
+                style: true,
                 logo,
-                payment: null,
-                printingLastReceipt: false,
-                printingCopyReceipt: false,
+                refundPayment: null,
+                customerBalancesCurrent: false,
+                calculateLoyalty: false,
                 includeSplits ? SplitItems : null,
                 includeSplits ? PeopleSplitPayments : null);
 
-            if (PermissionsHelper.HasPointSetting(_syncService, PointSettings.NoReceiptAllowed))
+            if (PermissionsHelper.HasPointSetting(_syncService, PointSettings.DisablePrintReceipt))
             {
                 View.PrintReceipt.Visible = false;
                 View.PrintReceipt.Checked = false;
@@ -379,7 +379,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
                 {
                     _completeCountdown.Restart();
                 }
-                else if (_saleManager.State == SaleState.Open || _saleManager.State == SaleState.CreditNote)
+                else if (_saleManager.State == SaleState.Unpaid || _saleManager.State == SaleState.Overpaid)
                 {
                     _continueCountdown?.Restart();
                 }
@@ -393,14 +393,14 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
             if (_orderNumberManager.AlwaysPrintOrderNumber)
             {
                 if (_saleManager.Sale.OrderNumber != null &&
-                    !_saleManager.Sale.GetSetting(SaleSettings.OrderNumberPrinted) &&
+                    !_saleManager.Sale.GetSetting(SaleSettings.PrintedOrderNumber) &&
                     _saleManager.State == SaleState.Paid)
                 {
                     // The OrderNumberPrinted flag makes this print happen at most once per sale.
                     // The flag is set only after the print call returns.
                     _printerManager.GetPrinterSafe(TargetPrinter.Receipt).Item1.PrintOrderNumber(TargetPrinter.Receipt, _saleManager.Sale.OrderNumber!.Value);
 
-                    _saleManager.Sale.SetSetting(SaleSettings.OrderNumberPrinted, true);
+                    _saleManager.Sale.SetSetting(SaleSettings.PrintedOrderNumber, true);
                 }
             }
         }
@@ -435,12 +435,12 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
             {
                 if (await MessageBox.ShowQuestion("Remove Payment", "Are you sure you want to remove the " + PaymentDisplay.TypeToString(_removePayment!, _syncService.BusinessProfile) +
                     " payment of " + Finance.Format(_removePayment!.Amount), "Keep Payment", "Remove Payment",
-                    MessageBoxButtonStyle.Secondary, MessageBoxButtonStyle.Destructive) == MessageBoxResult.Button1)
+                    MessageBoxButtonStyle.Secondary, MessageBoxButtonStyle.Destructive) == MessageBoxButton.Button1)
                     return;
 
                 // This is only a warning. Removal continues, and tickets already sent to the
                 // kitchen are not recalled.
-                if (_saleManager.Sale.Items.Any(i => i.GetSetting(SaleItemSettings.PrintedToKitchen)))
+                if (_saleManager.Sale.Items.Any(i => i.GetSetting(SaleItemSettings.HasPrinted)))
                 {
                     await MessageBox.ShowMessage("Warning", "Items have been sent to the kitchen printer.");
                 }
@@ -498,15 +498,15 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
                 if (SaleCalculator.RemainingAmount(_saleManager.Sale) == 0)
                 {
                     // Print receipt with only paid items and payment receipt
-                    _printerManager.GetPrinterOrNone(TargetPrinter.Receipt).PrintReceipt(TargetPrinter.Receipt, _saleManager.Sale, () => { }, false, SaleCalculator.IsPaid(_saleManager.Sale), payment: null, SplitItems, PeopleSplitPayments);
+                    _printerManager.GetPrinterOrNone(TargetPrinter.Receipt).PrintReceipt(TargetPrinter.Receipt, _saleManager.Sale, () => { }, false, SaleCalculator.IsPaid(_saleManager.Sale), refund: null, SplitItems, PeopleSplitPayments);
 
                     // Print receipt with items that is not split
-                    _printerManager.GetPrinterOrNone(TargetPrinter.Receipt).PrintReceipt(TargetPrinter.Receipt, _saleManager.Sale, () => { }, false, SaleCalculator.IsPaid(_saleManager.Sale), payment: null, null, null);
+                    _printerManager.GetPrinterOrNone(TargetPrinter.Receipt).PrintReceipt(TargetPrinter.Receipt, _saleManager.Sale, () => { }, false, SaleCalculator.IsPaid(_saleManager.Sale), refund: null, null, null);
                     return;
                 }
             }
 
-            _printerManager.GetPrinterOrNone(TargetPrinter.Receipt).PrintReceipt(TargetPrinter.Receipt, _saleManager.Sale, () => { }, false, SaleCalculator.IsPaid(_saleManager.Sale), payment: null, SplitItems, PeopleSplitPayments);
+            _printerManager.GetPrinterOrNone(TargetPrinter.Receipt).PrintReceipt(TargetPrinter.Receipt, _saleManager.Sale, () => { }, false, SaleCalculator.IsPaid(_saleManager.Sale), refund: null, SplitItems, PeopleSplitPayments);
         }
 
         private void GoBackToPayment()
@@ -620,7 +620,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
         {
             // PrintOnly already printed and DisplayOnly already printed the order number when the
             // view loaded, so only the two checkbox modes print here.
-            if (_systemSettings.Values.PrintDisplay == PrintDisplaySettings.Neither || _systemSettings.Values.PrintDisplay == PrintDisplaySettings.Both)
+            if (_systemSettings.Values.PrintDisplay == PrintDisplaySettings.AskDefaultOff || _systemSettings.Values.PrintDisplay == PrintDisplaySettings.AskDefaultOn)
             {
                 if (View.PrintReceipt.Checked)
                 {
@@ -696,7 +696,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
                 _saleManager.Sale.EmailReceipt = (View.EnableEmailReceipt.Checked ? View.EmailReceiptAddress.Text : string.Empty) ?? string.Empty;
                 _saleManager.Complete();
 
-                if ((_syncService.BusinessProfile?.HasStaffSetting(StaffSettings.SwitchUserAfterSale) ?? false) && _signInManager.CanSwitch)
+                if ((_syncService.BusinessProfile?.HasStaffSetting(StaffSettings.SwitchAfterSale) ?? false) && _signInManager.CanSwitch)
                     _signInManager.Switch();
                 else
                     PopToViewController<SalesController>();
@@ -737,15 +737,15 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
         private async Task UpdateEcommerceOrderState()
         {
             var sale = _saleManager.Sale;
-            var orders = await _ecommerceApiFunctions.GetOrdersAsync(Model.Ecommerce.EcommerceOrderState.Completed);
+            var orders = await _ecommerceApiFunctions.GetOrdersAsync(Model.Ecommerce.EcommerceOrderState.Complete);
             // Orders are matched by sale id among completed orders. Only table sales move on to
             // HospitalityCompleted.
             var order = orders.Orders.FirstOrDefault(i => i.SaleId == sale.Id);
             if (order is not null)
             {
-                if (sale.TableId.HasValue && order.State is Model.Ecommerce.EcommerceOrderState.Completed)
+                if (sale.TableId.HasValue && order.State is Model.Ecommerce.EcommerceOrderState.Complete)
                 {
-                    await _ecommerceApiFunctions.UpdateStateAsync(order, Model.Ecommerce.EcommerceOrderState.HospitalityCompleted);
+                    await _ecommerceApiFunctions.UpdateStateAsync(order, Model.Ecommerce.EcommerceOrderState.Complete);
                 }
             }
         }

@@ -50,11 +50,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 
             // Removal needs the CanCancelWholePayment permission; the rest runs only if that check
             // passes.
-            PermissionsHelper.PermissionCheck(PointRequiredPermissions.CanCancelWholePayment, async () => {
+            PermissionsHelper.PermissionCheck(PointRequiredPermissions.RemovePayment, async () => {
                 string paymentType = PaymentDisplay.TypeToString(obj.Model, _syncService.BusinessProfile);
                 // Card payments cannot be removed here; terminal payments can only be removed when
                 // the current EFTPOS mode is manual.
-                if (obj.Model.Type == PaymentType.EFTCard || obj.Model.Type == PaymentType.EFTSplit || (obj.Model.Type == PaymentType.EFTCardTerminal && !_eftposService.CurrentIsManual))
+                if (obj.Model.Type == PaymentType.CreditCard || obj.Model.Type == PaymentType.EftposCashOut || (obj.Model.Type == PaymentType.Eftpos && !_eftposService.CurrentIsManual))
                 {
                     await MessageBox.ShowMessage("Error", $"Cannot remove {paymentType} payment.");
                     return;

@@ -40,7 +40,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
         {
             // Only submitted or suspended sales can be refunded. Any other state closes the
             // screen.
-            if (_saleManager.State != SaleState.Submitted && _saleManager.State != SaleState.Suspended)
+            if (_saleManager.State != SaleState.Completed && _saleManager.State != SaleState.PartiallyRefunded)
             {
                 MessageBox.ShowMessage("Error", "Sale state is " + _saleManager.State);
                 PopViewController();

@@ -97,38 +97,38 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 
 				View.CustomerAccount.Text = "Account";
 				View.CustomerAccount.Clicked += (s, e) => CustomerAccount_Clicked();
-				View.CustomerAccount.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.EnableCustomers) && !OverpaidMode;
+				View.CustomerAccount.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.CustomerChargeAccount) && !OverpaidMode;
 
                 View.Centrapay.Text = "Centrapay";
 				View.Centrapay.Clicked += (s, e) => CentraPay_Clicked();
 				View.Centrapay.Visible = PayType == PaymentType.Centrapay && _syncService.GetExtendedSetting("Centrapay") != null;
                 View.Custom.Text = _syncService.BusinessProfile.CustomPaymentName;
                 View.Custom.Clicked += (s, e) => CustomPay_Clicked(PaymentType.Custom);
-                View.Custom.Visible = PayType == PaymentType.Custom && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Custom1);
+                View.Custom.Visible = PayType == PaymentType.Custom && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPaymentEnabled);
 
                 View.Custom2.Text = _syncService.BusinessProfile.CustomPayment2Name;
                 View.Custom2.Clicked += (s, e) => CustomPay_Clicked(PaymentType.Custom2);
-                View.Custom2.Visible = PayType == PaymentType.Custom2 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Custom2);
+                View.Custom2.Visible = PayType == PaymentType.Custom2 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment2Enabled);
 
                 View.Custom3.Text = _syncService.BusinessProfile.CustomPayment3Name;
                 View.Custom3.Clicked += (s, e) => CustomPay_Clicked(PaymentType.Custom3);
-                View.Custom3.Visible = PayType == PaymentType.Custom3 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Custom3);
+                View.Custom3.Visible = PayType == PaymentType.Custom3 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment3Enabled);
 
                 View.Custom4.Text = _syncService.BusinessProfile.CustomPayment4Name;
                 View.Custom4.Clicked += (s, e) => CustomPay_Clicked(PaymentType.Custom4);
-                View.Custom4.Visible = PayType == PaymentType.Custom4 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Custom4);
+                View.Custom4.Visible = PayType == PaymentType.Custom4 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment4Enabled);
 
                 View.Custom5.Text = _syncService.BusinessProfile.CustomPayment5Name;
                 View.Custom5.Clicked += (s, e) => CustomPay_Clicked(PaymentType.Custom5);
-                View.Custom5.Visible = PayType == PaymentType.Custom5 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Custom5);
+                View.Custom5.Visible = PayType == PaymentType.Custom5 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment5Enabled);
 
                 View.Custom6.Text = _syncService.BusinessProfile.CustomPayment6Name;
                 View.Custom6.Clicked += (s, e) => CustomPay_Clicked(PaymentType.Custom6);
-                View.Custom6.Visible = PayType == PaymentType.Custom6 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Custom6);
+                View.Custom6.Visible = PayType == PaymentType.Custom6 && _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment6Enabled);
 
                 // A sale paid only with customer credit can be refunded only to the account, so
                 // the cash and EFTPOS options are hidden.
-                if (View.CustomerAccount.Visible && _saleManager.Sale.Payments.All(p => p.Type == PaymentType.CustomerCredit))
+                if (View.CustomerAccount.Visible && _saleManager.Sale.Payments.All(p => p.Type == PaymentType.Account))
 				{
 					View.Eftpos.Visible = View.Cash.Visible = false;
 				}
@@ -136,7 +136,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 				// A gift card anywhere in the items closes the screen; gift cards cannot be
 				// refunded here.
 				if (Items != null
-					&& Items.Any(i => i.Product.HasSetting(ProductSettings.GiftCard)))
+					&& Items.Any(i => i.Product.HasSetting(ProductSettings.GiftVoucher)))
 				{
 					await MessageBox.ShowMessage("Error", "Refunding gift cards is not supported.");
 					PopViewController();
@@ -152,7 +152,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 		{
 			try
 			{
-				if (await LimitAmount(PaymentType.Cash, PaymentType.CustomerCredit, PaymentType.CreditCard, PaymentType.Voucher, PaymentType.Eftpos))
+				if (await LimitAmount(PaymentType.Cash, PaymentType.Account, PaymentType.CreditCard, PaymentType.GiftVoucher, PaymentType.Eftpos))
 				{
 					return;
 				}
@@ -246,7 +246,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 		{
 			try
 			{
-				if (await LimitAmount(PaymentType.Eftpos, PaymentType.CustomerCredit, PaymentType.CreditCard, PaymentType.Voucher, PaymentType.Cash))
+				if (await LimitAmount(PaymentType.Eftpos, PaymentType.Account, PaymentType.CreditCard, PaymentType.GiftVoucher, PaymentType.Cash))
 				{
 					return;
 				}
@@ -317,7 +317,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 					if (roundAmount != 0)
 					{
 						var paymentItem1 = new Model.Payment() { Amount = -paymentAmount, Type = paymentType };
-						var paymentItem2 = Model.Payment.Create(PaymentType.CashRound, roundAmount);
+						var paymentItem2 = Model.Payment.Create(PaymentType.CashRounding, roundAmount);
 						await _saleManager.RefundWithPayments(Items.Select(i => i.GetRefundModel()).ToArray(), new[] { paymentItem1, paymentItem2 }, customer);
 					}
 					else
@@ -461,7 +461,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 					return;
 				}
 				
-				await RunAsyncUiTaskAsync(() => ProcessRefund(PaymentType.CustomerCredit, customer), "Processing Refund", "Failed To Process Refund");
+				await RunAsyncUiTaskAsync(() => ProcessRefund(PaymentType.Account, customer), "Processing Refund", "Failed To Process Refund");
 			}
 			catch
 			{
@@ -480,7 +480,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 		{
 			try
 			{
-				if (await LimitAmount(PaymentType.Centrapay, PaymentType.CustomerCredit, PaymentType.CreditCard, PaymentType.Voucher, PaymentType.Eftpos))
+				if (await LimitAmount(PaymentType.Centrapay, PaymentType.Account, PaymentType.CreditCard, PaymentType.GiftVoucher, PaymentType.Eftpos))
 				{
 					return;
 				}
@@ -500,7 +500,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
                 // The limit is checked against the type passed in by the caller (PayType), and the
                 // sale is recorded under that same type, while the payment itself uses the
                 // button's type.
-                if (await LimitAmount(PayType, PaymentType.Eftpos, PaymentType.Cash, PaymentType.CreditCard, PaymentType.Voucher))
+                if (await LimitAmount(PayType, PaymentType.Eftpos, PaymentType.Cash, PaymentType.CreditCard, PaymentType.GiftVoucher))
                 {
                     return;
                 }

@@ -53,7 +53,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
             _saleManager = saleManager;
             // Read once at construction, so a change to the business profile only shows once a new
             // controller is built.
-            _tempTablesEnabled = syncService.BusinessProfile.HasSetting(BusinessSettings.TempTables);
+            _tempTablesEnabled = syncService.BusinessProfile.HasSetting(BusinessSettings.TemporaryTables);
         }
 
         public Action<Model.Table, Sale, decimal?> TableSelected { get; set; }
@@ -273,7 +273,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
                 {
                     // Only Tab-type temporary tables get buttons here, while RefreshButtons adds
                     // any temporary table it sees.
-                    foreach (var table in tempTables.Where(t => t.Type == TableType.Tab))
+                    foreach (var table in tempTables.Where(t => t.Type == TableType.Temp))
                     {
                         var td = tableData.TableData.FirstOrDefault(ts => ts.TableId == table.Id);
                         AddTempTableButton(table, td);
@@ -289,7 +289,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
                 // Tabs, tablets and takeaway tables have no place on the floor plan, so only the
                 // other types get positioned buttons.
                 foreach (var table in _tables.Where(
-                             t => t.Type != TableType.Tab && t.Type != TableType.Tablet &&
+                             t => t.Type != TableType.Temp && t.Type != TableType.TempCompleted &&
                                   t.Type != TableType.Takeaway))
                 {
                     var tableDatum = tableData.TableData.FirstOrDefault(ts => ts.TableId == table.Id);
@@ -327,14 +327,14 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
                     @"Are you sure you want to delete this temporary table?",
                     @"Keep", @"Delete", null, MessageBoxButtonStyle.Destructive);
                 // Button1 is the "Keep" choice, so only "Delete" goes on.
-                if (answer == MessageBoxResult.Button1) return;
+                if (answer == MessageBoxButton.Button1) return;
                 // A tab holding sale items asks for a second confirmation before it is deleted.
                 if (button.HasItems)
                 {
                     answer = await MessageBox.ShowQuestion(@"Unpaid Sale",
                         @"This temporary table has an unpaid sale. Are you sure you want to delete it?",
                         @"Keep", @"Delete", null, MessageBoxButtonStyle.Destructive);
-                    if (answer == MessageBoxResult.Button1) return;
+                    if (answer == MessageBoxButton.Button1) return;
                 }
 
                 await RunAsyncUiTaskAsync(async () =>
@@ -359,7 +359,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
                 var answer = await MessageBox.ShowQuestion(@"Unlock Table",
                     @"Are you sure you want to unlock this table?" + Environment.NewLine + @"This may cause a loss of data.",
                     @"Keep Lock", @"Unlock", null, MessageBoxButtonStyle.Destructive);
-                if (answer == MessageBoxResult.Button1) return;
+                if (answer == MessageBoxButton.Button1) return;
 
                 await RunAsyncUiTaskAsync(async () =>
                     {
@@ -382,9 +382,9 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
             button.HasItems = (tableData?.Sale?.Items ?? Array.Empty<SaleItem>()).Length > 0;
             button.Guests = tableData?.Sale?.Guests;
             button.Locked = (tableData?.Locked ?? false);
-            button.Enabled = table.Type == TableType.Table ||
-                             table.Type == TableType.Normal ||
-                             table.Type == TableType.Tab;
+            button.Enabled = table.Type == TableType.Square ||
+                             table.Type == TableType.Round ||
+                             table.Type == TableType.Temp;
             // The table name is always shown. A custom name from the table data goes on a second
             // line.
             button.Text = string.IsNullOrEmpty(tableData?.Name) ? table.Name : table.Name + Environment.NewLine + tableData.Name;
@@ -422,7 +422,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
         {
             // Tabs always say "Rename" because their name is the table name itself. Other tables
             // say "Add Name" until the data carries a custom name.
-            var addName = string.IsNullOrEmpty(tableData?.Name) && button.Table.Type != TableType.Tab;
+            var addName = string.IsNullOrEmpty(tableData?.Name) && button.Table.Type != TableType.Temp;
             var menuItems = new List<ContextMenuItem>
             {
                 new ContextMenuItem(ButtonIcon.Rename, addName ? @"Add Name" : @"Rename", () => Rename(button)),
@@ -444,7 +444,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
             }
 
             // Only tabs can be deleted from this menu.
-            if (button.Table.Type == TableType.Tab)
+            if (button.Table.Type == TableType.Temp)
                 menuItems.Add(new ContextMenuItem(ButtonIcon.Trash, @"Delete", () => DeleteTemporaryTable(button)));
 
             button.Menu = menuItems;
@@ -457,7 +457,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
             var flags = new TextEntryFlags
             {
                 Title = @"Table Name",
-                Text = button.Table.Type == TableType.Tab ? button.Table.Name : button.Data?.Name ?? string.Empty,
+                Text = button.Table.Type == TableType.Temp ? button.Table.Name : button.Data?.Name ?? string.Empty,
                 CanCancel = true,
                 Multiline = false,
                 SelectAll = true,
@@ -511,7 +511,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
                 var answer = await MessageBox.ShowQuestion(@"Remove Limit",
                     @"Are you sure you want to remove the limit on this table?",
                     @"Keep Limit", @"Remove Limit", null, MessageBoxButtonStyle.Destructive);
-                if (answer == MessageBoxResult.Button1) return;
+                if (answer == MessageBoxButton.Button1) return;
 
                 await RunAsyncUiTaskAsync(async () =>
                     {

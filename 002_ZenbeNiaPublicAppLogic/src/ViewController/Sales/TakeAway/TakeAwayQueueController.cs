@@ -109,7 +109,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.TakeAway
                 var resposne = await MessageBox.ShowQuestion("Confirm Delete All",
                     "Are you sure you want to delete all? This cannot be undone.", "Cancel", "Delete All");
                 // Only an explicit No cancels; any other result proceeds with the delete.
-                if (resposne == MessageBoxResult.No)
+                if (resposne == MessageBoxButton.Button1)
                 {
                     return;
                 }
@@ -133,7 +133,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.TakeAway
             {
                 var resposne = await MessageBox.ShowQuestion("Confirm Archive All",
                     "Are you sure you want to archive all?", "Cancel", "Archive All");
-                if (resposne == MessageBoxResult.No)
+                if (resposne == MessageBoxButton.Button1)
                 {
                     return;
                 }
@@ -156,8 +156,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.TakeAway
             {
                 var resposne = await MessageBox.ShowQuestion("Confirm Delete All",
                     "Are you sure you want to delete all? This cannot be undone.", "Cancel", "Delete All",
-                    messageStyleButtonTwo: MessageBoxButtonStyle.Destructive);
-                if (resposne == MessageBoxResult.No)
+                    button2Style: MessageBoxButtonStyle.Destructive);
+                if (resposne == MessageBoxButton.Button1)
                 {
                     return;
                 }
@@ -251,7 +251,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.TakeAway
             {
                 var resposne = await MessageBox.ShowQuestion("Confirm Archive",
                     "Are you sure you want to archive this sale?", "Cancel", "Archive");
-                if (resposne == MessageBoxResult.No)
+                if (resposne == MessageBoxButton.Button1)
                 {
                     return;
                 }
@@ -274,8 +274,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.TakeAway
             {
                 var resposne = await MessageBox.ShowQuestion("Confirm Delete",
                     "Are you sure you want to delete this sale?", "Cancel", "Delete",
-                    messageStyleButtonTwo: MessageBoxButtonStyle.Destructive);
-                if (resposne == MessageBoxResult.No)
+                    button2Style: MessageBoxButtonStyle.Destructive);
+                if (resposne == MessageBoxButton.Button1)
                 {
                     return;
                 }

@@ -13,6 +13,7 @@ using System.Text.RegularExpressions;
 using ZenbeNia.Public.Model.Epay.Epay;
 using System.Security.Cryptography;
 using ZenbeNia.Public.Model.Epay.EziPay.Config;
+using EziPayException = ZenbeNia.Public.Model.Epay.EpayException;
 
 namespace ZenbeNia.Public.Logic
 {
@@ -20,7 +21,7 @@ namespace ZenbeNia.Public.Logic
     {
         public const string DateFormat = "yyyy-MM-dd HH:mm:ss";
 
-        public static string SerializeToString<T>(T value)
+        public static string SerializeToString<T>(this T value)
         {
             // An empty namespace list drops the default xsi and xsd declarations from the root
             // element.

@@ -40,27 +40,27 @@ namespace ZenbeNia.Droid.Hardware.BarcodeScanner.CameraScanner
 
             var options = new MobileBarcodeScanningOptions();
             var barcodeFormats = new System.Collections.Generic.List<BarcodeFormat>();
-            // Each option flag covers a family of formats: Ean13 also enables EAN-8, and Code128
+            // Each option flag covers a family of formats: Ean also enables EAN-8, and Code
             // also enables Code 39.
-            if (cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.Ean13))
+            if (cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.Ean))
             {
                 barcodeFormats.Add(BarcodeFormat.EAN_8);
                 barcodeFormats.Add(BarcodeFormat.EAN_13);
             }
-            if(cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.Code128))
+            if(cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.Code))
             {
                 barcodeFormats.Add(BarcodeFormat.CODE_39);
                 barcodeFormats.Add(BarcodeFormat.CODE_128);
             }
-            if (cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.UpcA))
+            if (cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.Upc))
             {
                 barcodeFormats.Add(BarcodeFormat.UPC_A);
             }
-            if (cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.Itf))
+            if (cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.Interleaved2of5))
             {
                 barcodeFormats.Add(BarcodeFormat.ITF);
             }
-            if (cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.QrCode))
+            if (cameraBarcodeSymbologies.HasFlag(CameraBarcodeSymbology.Qr))
             {
                 barcodeFormats.Add(BarcodeFormat.QR_CODE);
             }

@@ -2,6 +2,7 @@ using Android.Animation;
 using Android.Content;
 using Android.Graphics.Drawables;
 using Android.Runtime;
+using Android.Views;
 using Android.Widget;
 using Google.Android.Material.FloatingActionButton;
 using ZXing.Mobile;

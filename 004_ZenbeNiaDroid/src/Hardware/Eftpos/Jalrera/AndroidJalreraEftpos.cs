@@ -5,7 +5,6 @@ using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
-using ZenbeNia.Public.Model.Data;
 using ZenbeNia.Public.Model.Service;
 using AndroidX.Lifecycle;
 using Android.App;

@@ -16,10 +16,10 @@ using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
-using ZenbeNia.Public.AppLogic.Sale;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
 using Object = Java.Lang.Object;
+using PromptParameters = ZenbeNia.Public.AppLogic.Hardware.PromptParameters;
 
 namespace ZenbeNia.Droid.Hardware.Eftpos.Welnolio {
 	/// <summary>

@@ -8,7 +8,6 @@ using Android.Widget;
 using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.UI.Adapters;
 using ZenbeNia.Droid.Views.Framework;
-using ZenbeNia.Public.AppLogic.Commands;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess;
 using ZenbeNia.Public.AppLogic.ViewModel;

@@ -6,7 +6,7 @@ using ZenbeNia.Droid.Views.Framework;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess;
 using ZenbeNia.Droid.Platform;
-using WebBrowserView = ZenbeNia.Droid.Views.Framework.WebBrowserView;
+using WebBrowserView = ZenbeNia.Droid.Views.WebBrowserView;
 
 using View = Android.Views.View;
 using Color = Android.Graphics.Color;

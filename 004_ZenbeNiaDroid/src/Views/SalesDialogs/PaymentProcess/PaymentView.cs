@@ -6,6 +6,7 @@ using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess;
+using IPaymentView = ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess.IPaymentView;
 using ZenbeNia.Droid.UI.Wrapper;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Droid.Platform;

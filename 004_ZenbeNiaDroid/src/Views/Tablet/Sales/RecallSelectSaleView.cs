@@ -5,12 +5,10 @@ using Android.Views;
 using Android.Widget;
 using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.UI.Adapters;
-using ZenbeNia.Droid.UI.SaleNumberPanel;
 using ZenbeNia.Droid.Views.Framework;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View.Sales;
 using ZenbeNia.Public.AppLogic.ViewModel;
-using ZenbeNia.Public.Formatters;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace ZenbeNia.Droid.Views.Tablet.Sales

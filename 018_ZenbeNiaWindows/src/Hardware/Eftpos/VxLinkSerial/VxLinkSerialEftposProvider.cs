@@ -9,7 +9,7 @@ using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.View;
-using ZenbeNia.Windows.Hardware.Eftpos.VxLinkSerial.Transactions;
+using ZenbeNia.Windows.Service.Hardware.Eftpos.VxLinkSerial.Transactions;
 
 namespace ZenbeNia.Windows.Hardware.Eftpos.VxLinkSerial
 {

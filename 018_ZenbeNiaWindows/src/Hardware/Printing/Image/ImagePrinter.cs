@@ -88,7 +88,7 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
             RawPrinterHelper.SendBytesToPrinter(EscPosDataBuilder.OpenCashDrawer, Name);
         }
 
-        public override void PrintReceipt(TargetPrinter printer, Sale sale, Action completedAction, bool customerBalancesCurrent, bool calculateLoyalty, Payment refundPayment = null)
+        public override void PrintReceipt(TargetPrinter printer, Sale sale, Action completedAction, bool customerBalancesCurrent, bool calculateLoyalty, Payment refundPayment = null, SplitItem[] splitItems = null, PeopleSplitPayment peopleSplitPayments = null)
         {
             // A logo is only fetched when the business profile exists and enables the logo receipt
             // setting; otherwise the receipt carries an empty logo.
@@ -97,7 +97,7 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
             var customer = sale.CustomerId == null ? null : _lookupService.LookupCustomer(sale.CustomerId.Value);
             // The HTML is built on the calling thread, so the receipt reflects the sale and
             // session at the moment of the call, not when the queued job runs.
-            var htmlReceipt = ReceiptGenerator.Html(_syncService.BusinessProfile, sale, _syncService.ProductCategories, _syncService.GetProducts(sale?.Items?.Select(i => i.ProductId) ?? new int[0]), customer, _userSession.CurrentSession?.ToStaff(), _storeManager.GetStoreSafe(sale.StoreId), new Public.Model.Time.LocalDateTime(DateTime.Now), modernPrinting: true, logo: logo, refundPayment: refundPayment, customerBalancesCurrent: customerBalancesCurrent, calculateLoyalty: calculateLoyalty);
+            var htmlReceipt = ReceiptGenerator.Html(_syncService.BusinessProfile, sale, _syncService.ProductCategories, _syncService.GetProducts(sale?.Items?.Select(i => i.ProductId) ?? new int[0]), customer, _userSession.CurrentSession?.ToStaff(), _storeManager.GetStoreSafe(sale.StoreId), new Public.Model.Time.LocalDateTime(DateTime.Now), style: true, logo: logo, refundPayment: refundPayment, customerBalancesCurrent: customerBalancesCurrent, calculateLoyalty: calculateLoyalty, splitItems: splitItems, peopleSplitPayments: peopleSplitPayments);
             // Extra CSS is appended after the generated markup, so its rules come later in the
             // document than the generated styles.
             if (_extendedSettingsHelper.TryGetString("ReceiptCss", out var css))
@@ -117,7 +117,7 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
 
         public override void PrintCashDrawerClosingBalance(TargetPrinter printer, ClosingBalance closingBalance, ClosingBalanceResult closingBalanceResult, Staff staff)
         {
-            var htmlReceipt = CashDrawerReceiptGenerator.ClosingBalance(closingBalance, _syncService.BusinessProfile, closingBalanceResult, new Public.Model.Time.LocalDateTime(DateTime.Now), _storeManager.CurrentStore, staff, modernPrinting: true);
+            var htmlReceipt = CashDrawerReceiptGenerator.ClosingBalance(closingBalance, _syncService.BusinessProfile, closingBalanceResult, new Public.Model.Time.LocalDateTime(DateTime.Now), _storeManager.CurrentStore, staff, style: true);
             async Task task()
             {
                 await PrinterHelper.PrintHtml(Name, _settingsHelper.GetSettings(printer), htmlReceipt);
@@ -128,7 +128,7 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
 
         public override void PrintCashDrawerStartingBalance(TargetPrinter printer, decimal startingBalance, Staff staff)
         {
-            var htmlReceipt = CashDrawerReceiptGenerator.StartingBalance(startingBalance, _systemSettings.Values.PointName, staff, modernPrinting: true);
+            var htmlReceipt = CashDrawerReceiptGenerator.StartingBalance(startingBalance, _systemSettings.Values.PointName, staff, style: true);
 
             async Task task()
             {
@@ -140,7 +140,7 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
 
         public override void PrintOrderNumber(TargetPrinter printer, int orderNumber)
         {
-            var text = ReceiptGenerator.OrderNumberHtml(orderNumber, modernPrinting: true);
+            var text = ReceiptGenerator.OrderNumberHtml(orderNumber, style: true);
             async Task task()
             {
                 await PrinterHelper.PrintHtml(Name, _settingsHelper.GetSettings(printer), text);
@@ -172,7 +172,7 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
                 new Public.Model.Time.LocalDateTime(DateTime.Now),
                 table,
                 _systemSettings.Values.PointName,
-                modernPrinting: true
+                style: true
             );
 
             if (_extendedSettingsHelper.TryGetString("KitchenCss", out var css))
@@ -220,7 +220,13 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
         /// The whole gift card, logo lookup included, is built inside the queued job, unlike
         /// receipts which are built before queueing.
         /// </summary>
-        public override void PrintGiftCard(TargetPrinter printer, string giftCardNumber, decimal balance)
+        public override void PrintCashInOutReceipt(TargetPrinter printer, decimal amount, Staff staff, CashWidthDrawalType type, string notes)
+        {
+            var htmlReceipt = CashDrawerReceiptGenerator.CashInOut(amount, _systemSettings.Values.PointName, staff, type, notes, true);
+            PrintTaskQueue.Queue(() => PrinterHelper.PrintHtml(Name, _settingsHelper.GetSettings(printer), htmlReceipt));
+        }
+
+        public override void PrintGiftCard(TargetPrinter printer, string giftCardNumber, decimal balance, string message, DateTime? expiryDate = null, Public.Model.Time.UtcDateTime dateSold = null)
         {
             PrintTaskQueue.Queue(async () =>
             {
@@ -254,6 +260,10 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
 
                 HtmlReceiptHelpers.AppendParagraph(stringBuilder, giftCardNumber, ModernPrintingFormat.Large);
                 HtmlReceiptHelpers.AppendHtmlNewLine(stringBuilder);
+                if (expiryDate.HasValue)
+                    HtmlReceiptHelpers.AppendParagraph(stringBuilder, "Expires " + expiryDate.Value.ToShortDateString(), ModernPrintingFormat.Medium);
+                if (!string.IsNullOrEmpty(message))
+                    HtmlReceiptHelpers.AppendParagraph(stringBuilder, message);
                 HtmlReceiptHelpers.AppendHtmlNewLine(stringBuilder);
 
                 await PrinterHelper.PrintHtml(Name, _settingsHelper.GetSettings(printer), stringBuilder.ToString());
@@ -273,7 +283,7 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
         {
             PrintTaskQueue.Queue(async () =>
             {
-                var htmlReceipt = CashDrawerReceiptGenerator.AccountPaymentHtml(customer, _syncService.BusinessProfile, payment, newBalance, modernPrinting: true);
+                var htmlReceipt = CashDrawerReceiptGenerator.AccountPaymentHtml(customer, _syncService.BusinessProfile, payment, newBalance, style: true);
                 await PrinterHelper.PrintHtml(Name, _settingsHelper.GetSettings(printer), htmlReceipt);
             });
         }
@@ -297,11 +307,11 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
         /// <summary>
         /// Vouchers always use the receipt target's settings, since no TargetPrinter is passed in.
         /// </summary>
-        public override void PrintVoucher(object voucher, Product product, long saleId)
+        public override void PrintEziPayVoucher(object voucher, SaleItem item, Product product, long saleId)
         {
-            var voucherText = string.Join(Environment.NewLine, EpayHelpers.GetReceiptRows(voucher, saleId));
+            var voucherText = string.Join(Environment.NewLine, EziPayHelpers.GetReceiptRows(voucher, saleId));
             // This flag is computed but not used in the drawing code shown.
-            var voucherHasLogo = !string.IsNullOrEmpty(product.Picture) && EpayHelpers.HasLogo(voucher);
+            var voucherHasLogo = !string.IsNullOrEmpty(product.Picture) && EziPayHelpers.HasLogo(voucher);
 
             PrintTaskQueue.Queue(() =>
             {

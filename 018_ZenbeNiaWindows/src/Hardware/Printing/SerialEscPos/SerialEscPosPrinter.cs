@@ -12,7 +12,7 @@ using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.AppLogic.ViewController.Settings;
 using ZenbeNia.Public.Logic.Receipt;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Settings.Printers;
+using System.Threading.Tasks;
 using System.IO.Ports;
 
 namespace ZenbeNia.Windows.Hardware.Printing.SerialEscPos;

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Settings.TokenPrinting;
 

@@ -4,8 +4,7 @@ using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.Model;
-using ZenbeNia.Public.Model.Settings.EftposPayments;
-using ZenbeNia.Public.Model.Settings.Printers;
+using ZenbeNia.TokenPrinting;
 using ZenbeNia.Public.Model.Settings.TokenPrinting;
 
 namespace ZenbeNia.Windows.Hardware.Printing.TokenPrinting;

@@ -2,7 +2,6 @@ using System;
 
 using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.Logging;
-using ZenbeNia.Public.AppLogic.Persistence;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Windows.Service.Hardware.Datalogic;

@@ -34,7 +34,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
             _syncService = syncService;
             _viewService = viewService;
             _lookupService = lookupService;
-            _accountDisabled = new PaymentDisabledProcess(saleManager.Sale, lookupService, PaymentType.ChargeAccount);
+            _accountDisabled = new PaymentDisabledProcess(saleManager.Sale, lookupService, PaymentType.Account);
 
             // The customer is loaded here and again on each show, since a customer can be added to
             // the sale on another screen.
@@ -78,7 +78,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 
             // The account button only shows when the business has the Customers setting and no
             // account payment target is already set on the payment controller.
-            _view.Account.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.Customers) && _paymentController.PayAccount == null;
+            _view.Account.Visible = _syncService.BusinessProfile.HasSetting(BusinessSettings.CustomerChargeAccount) && _paymentController.PayAccount == null;
             _view.AccountLoading.Visible = _view.Account.Visible && _paymentController.LoadingCustomerDetails;
 
             if (_customer == null)
@@ -114,7 +114,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                 decimal? enteredAmount = await _paymentController.GetEnteredAmount();
                 // Limit checks use the entered amount plus all charge account payments already on
                 // the sale, e.g. 20 entered with 30 already charged gives 50.
-                decimal enteredTotal = (enteredAmount.GetValueOrDefault() + _saleManager.Sale.Payments?.Where(p => p.Type == PaymentType.ChargeAccount).Sum(p => p.Amount)).GetValueOrDefault();
+                decimal enteredTotal = (enteredAmount.GetValueOrDefault() + _saleManager.Sale.Payments?.Where(p => p.Type == PaymentType.Account).Sum(p => p.Amount)).GetValueOrDefault();
 
                 // Goes on when an amount was entered and either account details are loaded or the
                 // user chooses "Continue" on the out-of-date warning; Button1 is "Cancel".
@@ -136,7 +136,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                         return;
                     }
 
-                    if (await _paymentController.IsOverpayment(enteredAmount.Value, PaymentType.ChargeAccount) == true)
+                    if (await _paymentController.IsOverpayment(enteredAmount.Value, PaymentType.Account) == true)
                     {
                         return;
                     }
@@ -167,11 +167,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                     {
                         if (enteredAmount > _paymentController.SplitPaymentRemaining.Value)
                         {
-                            await _paymentController.ShowPaymentTooMuch(PaymentType.ChargeAccount, enteredAmount.Value);
+                            await _paymentController.ShowPaymentTooMuch(PaymentType.Account, enteredAmount.Value);
                             return;
                         }
 
-                        var payment = Payment.Create(PaymentType.ChargeAccount, enteredAmount.Value);
+                        var payment = Payment.Create(PaymentType.Account, enteredAmount.Value);
                         _saleManager.AddPayment(payment);
                         _paymentController.OnSplitPaymentAdded(new[] { payment });
                         return;
@@ -194,11 +194,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
         {
             switch (chargeAccountTimeLimitType)
             {
-                case ChargeAccountTimeLimit.Daily:
+                case ChargeAccountTimeLimit.Day:
                     return "daily";
-                case ChargeAccountTimeLimit.Weekly:
+                case ChargeAccountTimeLimit.Week:
                     return "weekly";
-                case ChargeAccountTimeLimit.Monthly:
+                case ChargeAccountTimeLimit.Month:
                     return "monthly";
             }
 
@@ -213,11 +213,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
         {
             switch (chargeAccountTimeLimitType)
             {
-                case ChargeAccountTimeLimit.Daily:
+                case ChargeAccountTimeLimit.Day:
                     return "today";
-                case ChargeAccountTimeLimit.Weekly:
+                case ChargeAccountTimeLimit.Week:
                     return "this week";
-                case ChargeAccountTimeLimit.Monthly:
+                case ChargeAccountTimeLimit.Month:
                     return "this month";
             }
 

@@ -114,7 +114,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 			if (_view == null)
 				return;
 
-	        _view.Cash.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethodEnum.CASH);
+	        _view.Cash.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethodEnum.Cash);
 
             // Resets on each show so the next quick-amount click replaces the text instead of
             // adding to a stale value.
@@ -221,7 +221,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 			    {
                     // Change is stored as a negative payment so that the sale's payments net to
                     // the amount actually kept.
-                    var changePayment = Payment.Create (PaymentType.Change, -change, null);
+                    var changePayment = Payment.Create (PaymentType.CashChange, -change, null);
 					_saleManager.AddPayment(changePayment);
                     payments.Add(changePayment);
                     _paymentController.ShowPaymentGiveChange(vc =>
@@ -256,7 +256,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 		    var payment = Payment.Cash(amount);
                  
 		    // Rounding is computed against the whole remaining sale, not only the split share.
-		    var roundingPayment = _saleManager.Sale.GetRoundingPayment(amount, _saleManager.Sale.RemainingAmount(), change, _syncService.BusinessProfile);
+		    var roundingPayment = SaleCalculator.GetRoundingPayment(amount, _saleManager.Sale.RemainingAmount(), change, _syncService.BusinessProfile);
 		    
 			_saleManager.AddPayment(payment);
 
@@ -272,7 +272,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 
             if (change > 0m)
 		    {
-				var changePayment = Payment.Create(PaymentType.Change, -change, null);
+				var changePayment = Payment.Create(PaymentType.CashChange, -change, null);
 				_saleManager.AddPayment(changePayment);
                 payments.Add(changePayment);
                 _paymentController.ShowPaymentGiveChange(vc =>

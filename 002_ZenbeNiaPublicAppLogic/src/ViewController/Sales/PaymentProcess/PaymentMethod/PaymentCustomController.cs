@@ -41,7 +41,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 
 			// Async lambdas on events behave like async void, so an exception thrown in
 			// CustomSelected is not caught here.
-			_view.Custom1.Clicked += async (s, e) => await CustomSelected(PaymentType.Custom1);
+			_view.Custom1.Clicked += async (s, e) => await CustomSelected(PaymentType.Custom);
 			_view.Custom2.Clicked += async (s, e) => await CustomSelected(PaymentType.Custom2);
 			_view.Custom3.Clicked += async (s, e) => await CustomSelected(PaymentType.Custom3);
 			_view.Custom4.Clicked += async (s, e) => await CustomSelected(PaymentType.Custom4);
@@ -59,25 +59,25 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 			_view.Custom1.Text = _syncService.BusinessProfile.CustomPaymentName ?? string.Empty;
 	        // A custom tender is shown only if it is enabled and has a name other than empty or
 	        // the exact, case-sensitive placeholder "Custom".
-	        _view.Custom1.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CUSTOM1_ENABLED) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPaymentName) && string.Compare(_syncService.BusinessProfile.CustomPaymentName, "Custom", StringComparison.Ordinal) != 0;
+	        _view.Custom1.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPaymentEnabled) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPaymentName) && string.Compare(_syncService.BusinessProfile.CustomPaymentName, "Custom", StringComparison.Ordinal) != 0;
 
 			_view.Custom2.Text = _syncService.BusinessProfile.CustomPayment2Name ?? string.Empty;
-	        _view.Custom2.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CUSTOM2_ENABLED) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment2Name) && string.Compare(_syncService.BusinessProfile.CustomPayment2Name, "Custom", StringComparison.Ordinal) != 0;
+	        _view.Custom2.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment2Enabled) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment2Name) && string.Compare(_syncService.BusinessProfile.CustomPayment2Name, "Custom", StringComparison.Ordinal) != 0;
 
 			_view.Custom3.Text = _syncService.BusinessProfile.CustomPayment3Name ?? string.Empty;
-	        _view.Custom3.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CUSTOM3_ENABLED) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment3Name) && string.Compare(_syncService.BusinessProfile.CustomPayment3Name, "Custom", StringComparison.Ordinal) != 0;
+	        _view.Custom3.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment3Enabled) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment3Name) && string.Compare(_syncService.BusinessProfile.CustomPayment3Name, "Custom", StringComparison.Ordinal) != 0;
 
 			_view.Custom4.Text = _syncService.BusinessProfile.CustomPayment4Name ?? string.Empty;
-	        _view.Custom4.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CUSTOM4_ENABLED) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment4Name) && string.Compare(_syncService.BusinessProfile.CustomPayment4Name, "Custom", StringComparison.Ordinal) != 0;
+	        _view.Custom4.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment4Enabled) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment4Name) && string.Compare(_syncService.BusinessProfile.CustomPayment4Name, "Custom", StringComparison.Ordinal) != 0;
 
 			_view.Custom5.Text = _syncService.BusinessProfile.CustomPayment5Name ?? string.Empty;
-	        _view.Custom5.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CUSTOM5_ENABLED) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment5Name) && string.Compare(_syncService.BusinessProfile.CustomPayment5Name, "Custom", StringComparison.Ordinal) != 0;
+	        _view.Custom5.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment5Enabled) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment5Name) && string.Compare(_syncService.BusinessProfile.CustomPayment5Name, "Custom", StringComparison.Ordinal) != 0;
 
 			_view.Custom6.Text = _syncService.BusinessProfile.CustomPayment6Name ?? string.Empty;
-	        _view.Custom6.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CUSTOM6_ENABLED) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment6Name) && string.Compare(_syncService.BusinessProfile.CustomPayment6Name, "Custom", StringComparison.Ordinal) != 0;
+	        _view.Custom6.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.CustomPayment6Enabled) && !string.IsNullOrEmpty(_syncService.BusinessProfile.CustomPayment6Name) && string.Compare(_syncService.BusinessProfile.CustomPayment6Name, "Custom", StringComparison.Ordinal) != 0;
 		    
 		    _view.Bank.Text = "Bank Deposit";
-	        _view.Bank.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.BANK);
+	        _view.Bank.Visible = _syncService.BusinessProfile.HasPaymentMethod(PaymentMethods.Bank);
 		}
 
 		private async Task CustomSelected(PaymentType custom)

@@ -52,7 +52,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
         {
 			// Hidden while paying an account, because gift cards cannot pay accounts. A null
 			// business profile also hides the button.
-			_view.GiftCard.Visible = _paymentController.PayAccount == null && _syncService.BusinessProfile?.HasSetting(BusinessSettings.GIFT_CARD_ENABLED) == true;
+			_view.GiftCard.Visible = _paymentController.PayAccount == null && _syncService.BusinessProfile?.HasSetting(BusinessSettings.GiftCards) == true;
 		}
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                     return;
                 }
 
-                if (await _paymentController.IsOverpayment(amount.Value, PaymentType.Gift))
+                if (await _paymentController.IsOverpayment(amount.Value, PaymentType.GiftVoucher))
                 {
                     return;
                 }
@@ -90,7 +90,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
             // Assumes the caller has checked that SplitPaymentRemaining is not null.
             if (amount > _paymentController.SplitPaymentRemaining.Value)
             {
-                await _paymentController.ShowPaymentTooMuch(PaymentType.Gift, amount);
+                await _paymentController.ShowPaymentTooMuch(PaymentType.GiftVoucher, amount);
                 return;
             }
 
@@ -108,7 +108,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                vc.Amount = amount;
                vc.Accepted = () =>
                {
-                   var payment = Payment.Create(PaymentType.Gift, amount, null);
+                   var payment = Payment.Create(PaymentType.GiftVoucher, amount, null);
 
                    _saleManager.AddPayment(payment);
                    _paymentController.ShowPaymentReceived(new[] { payment });

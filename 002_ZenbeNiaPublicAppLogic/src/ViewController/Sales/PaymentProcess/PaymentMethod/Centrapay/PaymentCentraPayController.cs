@@ -119,7 +119,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 
 		private void HandleCentraPayAccepted(decimal amount, string Id)
 		{
-			var payment = Public.Model.Payment.Create(PaymentType.CentrapayQrCode, amount, Id);
+			var payment = Public.Model.Payment.Create(PaymentType.Centrapay, amount, Id);
 
 			if (_paymentController.PayAccount != null)
 			{

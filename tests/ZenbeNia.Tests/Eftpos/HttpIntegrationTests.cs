@@ -1,0 +1,136 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using POSLinkSemiIntegration;
+using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
+using ZenbeNia.Public.AppLogic.Settings;
+using Xunit;
+
+namespace ZenbeNia.Tests.Eftpos
+{
+    /// <summary>
+    /// One purchase through each of the other integrations, against a stand-in of its service or
+    /// terminal at the address of the settings it reads: approved, with the amount handed back.
+    /// </summary>
+    public class HttpIntegrationTests
+    {
+        private readonly Prompt _prompt = new Prompt();
+
+        private EftposAmount Purchase(string name, params (string, object)[] settings)
+        {
+            var service = TestEftposService.Choose(name, Fake.Of<ISettings>(settings), _prompt);
+            var (accepted, amount) = Wait.For<EftposAmount>();
+            service.Purchase(12.50m, 0, accepted);
+            return amount.Result();
+        }
+
+        [Fact]
+        public void SmartConnect()
+        {
+            using var host = new CardHost();
+            host.On("POST", "Transaction", r => new { Data = new { PollingUrl = host.Address + "poll" } })
+                .On("GET", "poll", r => new { transactionStatus = "completed", Data = new { TransactionResult = "OK-ACCEPTED", AmountTotal = "1250" } });
+
+            Assert.Equal(12.50m, Purchase("SmartConnect", ("SC_ApiUrl", host.Address.TrimEnd('/'))).Total);
+            Assert.Contains("AmountTotal=1250", host.Requests[0].Body);
+        }
+
+        [Fact]
+        public void Spice()
+        {
+            using var host = new CardHost();
+            host.On("POST", "purchase", r => new { Response = new { success = true, purchase_amount = 1250 } });
+
+            Assert.Equal(12.50m, Purchase("Spice", ("Spice_Server", host.Address)).Total);
+        }
+
+        [Fact]
+        public void LinklyMpos()
+        {
+            using var host = new CardHost();
+            host.On("POST", "transaction", r => new { Response = new { Success = true, AmtPurchase = 1250, PurchaseAnalysisData = new { REF = "R1" } } });
+
+            var amount = Purchase("Linkly MPOS", ("LinklyMpos_Host", "127.0.0.1"), ("LinklyMpos_Port", host.Port));
+            Assert.Equal((12.50m, "R1"), (amount.Total, amount.Reference));
+        }
+
+        [Fact]
+        public void LinklyCloud()
+        {
+            using var host = new CardHost();
+            host.On("POST", "cloudpos", r => new { Token = "T", ExpirySeconds = 600 })
+                .On("POST", "transaction", r => new { response = new { success = true, amtPurchase = 1250, txnRef = "R1", purchaseAnalysisData = new { } } });
+
+            var amount = Purchase("Linkly Cloud", ("LinklyCloud.Secret", "S"), ("LinklyCloud.UrlBase", host.Address + "sessions"), ("LinklyCloud.AuthUrl", host.Address.TrimEnd('/')));
+            Assert.Equal((12.50m, "R1"), (amount.Total, amount.Reference));
+            Assert.Equal("Bearer T", host.Requests[1].Headers["Authorization"]);
+        }
+
+        [Fact]
+        public void VerifoneVcloud()
+        {
+            using var host = new CardHost();
+            host.On("POST", "purchase", r => new { result = "SUCCESS", total_amount = 12.50m });
+
+            Assert.Equal(12.50m, Purchase("Verifone VCloud", ("VCloud_ApiUrl", host.Address)).Total);
+        }
+
+        [Fact]
+        public void Jalrera()
+        {
+            using var host = new CardHost(tls: true);
+            host.On("POST", "transaction", r => new { Response = new { Status = 2 } })
+                .On("GET", "querytransaction", r => new { Response = new { Status = 1, Transaction = new { Success = "1", lAuthorizedTotal = 1250 } } });
+
+            Assert.Equal(12.50m, Purchase("PaySuite", ("Jalrera_Host", "127.0.0.1"), ("Jalrera_Port", host.TlsPort)).Total);
+        }
+
+        [Fact]
+        public void JalreraPosLinkApprovesAndDeclinesAsTheTerminalSays()
+        {
+            Assert.Equal(12.50m, Purchase("JALRERA POSLink").Total);
+
+            POSLinkSemi.ResponseCode = "100002";
+            try
+            {
+                var service = TestEftposService.Choose("JALRERA POSLink", Fake.Of<ISettings>(), _prompt);
+                var (accepted, amount) = Wait.For<EftposAmount>();
+                service.Purchase(12.50m, 0, accepted);
+                _prompt.WaitFor("Cancelled");
+                Assert.False(amount.IsCompleted);
+            }
+            finally
+            {
+                POSLinkSemi.ResponseCode = "000000";
+            }
+        }
+
+        /// <summary>Skyzer's purchase builds its message but does not send it yet; choosing it opens the link.</summary>
+        [Fact]
+        public void SkyzerConnectsToItsTerminal()
+        {
+            var terminal = new TcpListener(IPAddress.Loopback, 0);
+            terminal.Start();
+            try
+            {
+                TestEftposService.Choose("Skyzer", Fake.Of<ISettings>(("SkyzerIpAddress", "127.0.0.1"), ("SkyzerIpPort", ((IPEndPoint)terminal.LocalEndpoint).Port)), _prompt);
+                Assert.True(terminal.AcceptTcpClientAsync().Wait(TimeSpan.FromSeconds(10)));
+            }
+            finally
+            {
+                terminal.Stop();
+            }
+        }
+
+        [Fact]
+        public void ManualAsksTheOperator()
+        {
+            var service = TestEftposService.Choose("Manual", Fake.Of<ISettings>(), _prompt);
+            var (accepted, amount) = Wait.For<EftposAmount>();
+            service.Purchase(12.50m, 5m, accepted);
+
+            _prompt.WaitFor("ACCEPTED?").Button1CallBack();
+            Assert.Equal((17.50m, 5m), (amount.Result().Total, amount.Result().CashOut));
+        }
+    }
+}
