@@ -395,9 +395,26 @@ namespace ZenbeNia.Windows
 			BusyMessage.Text = message;
 		}
 
+		/// <summary>
+		/// The busy message with a Cancel button that cancels the given source (the caller owns
+		/// it); the button goes with the busy screen.
+		/// </summary>
+		public void ShowBusyMessageWithCancel(string message, System.Threading.CancellationTokenSource cts)
+		{
+			ShowBusyMessage(message);
+			_busyCts = cts;
+			BusyCancel.SetVisibility(cts != null);
+		}
+
+		private System.Threading.CancellationTokenSource _busyCts;
+
+		private void BusyCancel_Click(object sender, RoutedEventArgs e) => _busyCts?.Cancel();
+
 		public void HideBusy()
 		{
 			BusyContainer.SetVisibility(false);
+			BusyCancel.SetVisibility(false);
+			_busyCts = null;
 		}
 
 		public event EventHandler RootChildrenChanged;

@@ -205,6 +205,11 @@ public class View : System.Windows.Controls.UserControl, IView
         MainWindow.Current.ShowBusyMessage(message);
     }
 
+    public virtual void ShowBusyMessageWithCancel(string message, System.Threading.CancellationTokenSource cts)
+    {
+        MainWindow.Current.ShowBusyMessageWithCancel(message, cts);
+    }
+
     /// <summary>
     ///     Hides the busy screen.
     /// </summary>

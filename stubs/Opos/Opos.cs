@@ -29,6 +29,9 @@ namespace OposScale_CCO
         bool DataEventEnabled { get; set; }
         int ReadWeight(out int pWeightData, int Timeout);
         int ResultCode { get; }
+        int ScaleLiveWeight { get; }
+        int WeightUnits { get; }
+        int StatusNotify { get; set; }
         event _IOPOSScaleEvents_DataEventEventHandler DataEvent;
         event _IOPOSScaleEvents_ErrorEventEventHandler ErrorEvent;
         event _IOPOSScaleEvents_StatusUpdateEventEventHandler StatusUpdateEvent;

@@ -287,7 +287,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 });
             }
             // Fixed-course flags are tested in order 1 to 4 and the first one set wins. A product
-            // with none of these flags never calls complete from here.
+            // with none of these flags, and no course to choose, goes straight on.
             if (product.HasSetting2(ProductSettings2.Course1))
             {
                 SetItemCourse(SaleItemSettings.Course1, item, complete);
@@ -306,7 +306,10 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             if (product.HasSetting2(ProductSettings2.Course4))
             {
                 SetItemCourse(SaleItemSettings.Course4, item, complete);
+                return;
             }
+            if (!product.HasSetting2(ProductSettings2.ChoseInMultipleCourses))
+                complete();
         }
 
         private ContextMenuItem[] CreateCourseMenuItems(SaleItem item, Action complete = null)

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Threading;
 using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.ViewModel;
-using ZenbeNia.Windows.Hardware.BarcodeScanner;
+using ZenbeNia.Windows.Service.Hardware.BarcodeScanner;
 
 namespace ZenbeNia.Windows.ViewModels
 {
@@ -85,7 +85,7 @@ namespace ZenbeNia.Windows.ViewModels
                 return _barcodeTypes[1];
             }
 
-            if (barcodeType == BarcodeEntityType.Account)
+            if (barcodeType == BarcodeEntityType.Customer)
             {
                 return _barcodeTypes[2];
             }
@@ -102,7 +102,7 @@ namespace ZenbeNia.Windows.ViewModels
 
             if (value == _barcodeTypes[2])
             {
-                return BarcodeEntityType.Account;
+                return BarcodeEntityType.Customer;
             }
 
             return BarcodeEntityType.All;

@@ -11,8 +11,6 @@ using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.ViewController;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Windows.Platform;
-using ZenbeNia.Windows.Platform.Integrations.Printer;
-using ZenbeNia.Windows.Printing.Epl;
 
 namespace ZenbeNia.Windows.Views
 {

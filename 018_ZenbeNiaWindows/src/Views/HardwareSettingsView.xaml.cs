@@ -10,7 +10,7 @@ using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Windows.Controls;
 using ZenbeNia.Windows.Platform;
-using ZenbeNia.Windows.Hardware.BarcodeScanner;
+using ZenbeNia.Windows.Service.Hardware.BarcodeScanner;
 using ZenbeNia.Windows.Hardware.Printing;
 using ZenbeNia.Windows.ViewModels;
 using ComboBox = System.Windows.Controls.ComboBox;

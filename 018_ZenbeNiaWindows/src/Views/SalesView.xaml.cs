@@ -19,6 +19,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using Colors = ZenbeNia.Public.AppLogic.View.Colors;
+using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
 
 namespace ZenbeNia.Windows.Views;
 

@@ -5,8 +5,6 @@ using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.ViewModel;
-using ZenbeNia.Public.AppLogic.ViewModel.Converters;
-using ZenbeNia.Public.AppLogic.ViewModel.Virtual;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Auth;
 using ZenbeNia.Windows.Controls;

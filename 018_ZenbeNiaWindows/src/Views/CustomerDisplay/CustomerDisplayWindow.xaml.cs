@@ -11,7 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using ZenbeNia.Public.AppLogic.Settings;
-using ZenbeNia.Windows.Views.CustomerDisplay.Displays;
 using Screen = System.Windows.Forms.Screen;
 
 namespace ZenbeNia.Windows.Views.CustomerDisplay

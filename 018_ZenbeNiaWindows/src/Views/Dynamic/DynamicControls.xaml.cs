@@ -3,8 +3,6 @@ using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Windows.Resources;
 using System.Windows.Controls;
 using ButtonIcon = ZenbeNia.Public.AppLogic.Controls.ButtonIcon;
-using ComboBox = ZenbeNia.Public.AppLogic.Controls.ComboBox;
-using TextBox = ZenbeNia.Public.AppLogic.Controls.TextBox;
 
 namespace ZenbeNia.Windows.Views.Dynamic;
 

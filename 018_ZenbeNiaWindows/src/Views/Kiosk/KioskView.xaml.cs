@@ -10,7 +10,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using ButtonIcon = ZenbeNia.Public.AppLogic.Controls.ButtonIcon;
-using ComboBox = ZenbeNia.Public.AppLogic.Controls.ComboBox;
 
 namespace ZenbeNia.Windows.Views.Kiosk;
 

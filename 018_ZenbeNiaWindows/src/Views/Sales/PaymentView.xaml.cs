@@ -5,6 +5,7 @@ using Controls;
 using Public.AppLogic.Controls;
 using Public.AppLogic.View;
 using Public.AppLogic.View.Sales.PaymentProcess;
+using IPaymentView = Public.AppLogic.View.Sales.PaymentProcess.IPaymentView;
 using Public.Logic;
 using Resources;
 

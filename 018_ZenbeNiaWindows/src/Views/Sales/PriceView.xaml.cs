@@ -1,7 +1,6 @@
 using Microsoft.Win32;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.View;
-using ZenbeNia.Windows.Extensions;
 using System.Windows;
 
 namespace ZenbeNia.Windows.Views.Sales

@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using ZenbeNia.Public.AppLogic.Controls;
-using ZenbeNia.Public.AppLogic.UtilityClasses;
-using ZenbeNia.Public.AppLogic.View.Docket;
 using ZenbeNia.Public.AppLogic.View.Sales.Refund;
-using ZenbeNia.Public.AppLogic.View.Sales.Docket;
 using WinControls = ZenbeNia.Windows.Controls;
 
 namespace ZenbeNia.Windows.Views.Sales;

@@ -13,5 +13,5 @@ public enum KeyPressState
     /// <summary>
     /// Key is in the "Down" position
     /// </summary>
-    Down
+    DOWN
 }

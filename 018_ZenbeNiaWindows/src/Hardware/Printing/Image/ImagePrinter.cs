@@ -29,6 +29,8 @@ using System.IO;
 using ZenbeNia.Public.AppLogic.Hardware.PrinterDataBuilders;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Windows.Hardware.Printing.TokenPrinting;
+using ZenbeNia.Windows.Service.Hardware.Printing;
+using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 
 namespace ZenbeNia.Windows.Hardware.Printing.Image
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using ZenbeNia.RawInputProcessor;
 using System.Collections.Generic;
 using ZenbeNia.RawInputProcessor.Win32;
+using ZenbeNia.Windows.Hardware.BarcodeScanner.RawInputProcessor;
 using System;
 using System.Text;
 

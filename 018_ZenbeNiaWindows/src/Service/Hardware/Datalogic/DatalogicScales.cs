@@ -23,10 +23,11 @@ namespace ZenbeNia.Windows.Service.Hardware.Datalogic
         /// Only kilograms are accepted; GetWeight throws for any other unit.
         /// </summary>
         private const int WeightUnitKilogram = 2;
+        private const int ScaleStatusNotifyEnabled = 2;
 
         private readonly IMessageBox _messageBox;
         private readonly DatalogicSettings _datalogicSettings;
-        private OPOSScaleClass _scale;
+        private OPOSScale _scale;
 
         public ScaleReading Value { get; private set; } = new ScaleReading();
 
@@ -176,6 +177,30 @@ namespace ZenbeNia.Windows.Service.Hardware.Datalogic
             }
 
             return (decimal)w;
+        }
+
+        /// <summary>
+        /// Opens and claims the scale named in the settings, with live weight reported through
+        /// status events; a failure shows as an error reading.
+        /// </summary>
+        public void Start()
+        {
+            try
+            {
+                _scale = (OPOSScale)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("CCB90172-B81E-11D2-AB74-0040054C3719")));
+                _scale.StatusUpdateEvent += _scale_StatusUpdateEvent;
+                if (_scale.Open(_datalogicSettings.ScalesName) != (int)OPOS_Constants.OPOS_SUCCESS || _scale.ClaimDevice(1000) != (int)OPOS_Constants.OPOS_SUCCESS)
+                    throw new Exception($"Cannot open scale {_datalogicSettings.ScalesName}: {_scale.ResultCode}");
+                // Live weight status (stable, unstable, zero...) needs status notify enabled
+                // before the device is.
+                _scale.StatusNotify = ScaleStatusNotifyEnabled;
+                _scale.DeviceEnabled = true;
+            }
+            catch (Exception ex)
+            {
+                _scale = null;
+                SetError(new ScaleErrorReading { Message = ex.Message });
+            }
         }
 
         public void Stop()

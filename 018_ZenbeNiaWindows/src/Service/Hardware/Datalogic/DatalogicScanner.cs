@@ -5,6 +5,8 @@ using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
+using ZenbeNia.Windows.Service.Hardware.BarcodeScanner;
+using System.Threading.Tasks;
 
 namespace ZenbeNia.Windows.Service.Hardware.Datalogic
 {
@@ -38,6 +40,52 @@ namespace ZenbeNia.Windows.Service.Hardware.Datalogic
             return new DatalogicScannerConfigureController(viewService, messageBox, _datalogicSettings);
         }
 
+        public bool CanTrigger => false;
+
+        public int TriggerKeyCode => -1;
+
+        /// <summary>
+        /// Opens and claims the scanner named in the settings and enables scan data events; a
+        /// failure is shown to the user.
+        /// </summary>
+        public void Start()
+        {
+            try
+            {
+                _scanner = (OPOSScanner)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("CCB90182-B81E-11D2-AB74-0040054C3719")));
+                _scanner.DataEvent += ScannerOnDataEvent;
+                _scanner.ErrorEvent += ScannerOnErrorEvent;
+                if (_scanner.Open(_datalogicSettings.ScannerName) != (int)OPOS_Constants.OPOS_SUCCESS || _scanner.ClaimDevice(1000) != (int)OPOS_Constants.OPOS_SUCCESS)
+                    throw new Exception($"Cannot open scanner {_datalogicSettings.ScannerName}");
+                _scanner.DeviceEnabled = true;
+                _scanner.DataEventEnabled = true;
+                _scanner.DecodeData = true;
+            }
+            catch (Exception ex)
+            {
+                _log.Exception("Start", ex);
+                _scanner = null;
+                _messageBox.ShowMessage("Datalogic Scanner", ex.Message);
+            }
+        }
+
+        public void Stop()
+        {
+            _scanner?.Close();
+            _scanner = null;
+        }
+
+        public Task StopAsync()
+        {
+            Stop();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Never called: CanTrigger is false.
+        /// </summary>
+        public void Trigger() => throw new NotSupportedException();
+
         /// <summary>
         /// Errors are only logged; the error response is left as the driver set it.
         /// </summary>
@@ -53,7 +101,7 @@ namespace ZenbeNia.Windows.Service.Hardware.Datalogic
             try
             {
                 var code = _scanner.ScanDataLabel;
-                BarcodeScannerManager.RaiseBarcodeScannedInstance(code);
+                BarcodeScannerManager.RaiseBarcodeScannedInstance(code, BarcodeEntityType.All);
             }
             catch (Exception ex)
             {
