@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Threading;
+using ZenbeNia.Api;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Service;
 

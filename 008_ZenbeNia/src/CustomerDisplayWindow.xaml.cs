@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
-using ZenbeNia.Hardware.Printers;
 using ZenbeNia.Legacy.BusinessLogic.Printing;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using Screen = System.Windows.Forms.Screen;

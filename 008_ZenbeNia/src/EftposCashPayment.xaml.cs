@@ -11,12 +11,10 @@ using ZenbeNia.BackgroundSync;
 using ZenbeNia.Controls.General;
 using System.Windows.Media;
 using ZenbeNia.Helpers;
-using ZenbeNia.Library;
 using ZenbeNia.Service;
 using ZenbeNia.Controls.Sales_Screen;
 using ZenbeNia.Controls.SalesScreen;
 using ZenbeNia.Controls.SalesScreen.Payment;
-using ZenbeNia.Legacy.BusinessLogic.Sales;
 
 namespace ZenbeNia
 {
@@ -185,14 +183,14 @@ namespace ZenbeNia
 			_btnSplit.Visibility = (RemainingPayments.Count <= 0).BoolToVisible();
 			_btnItemSplit.Visibility = Visibility.Visible;
 			btnGiftVoucher.Visibility = giftCardPayments.BoolToVisible();
-			btnBank.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Ebank).BoolToVisible();
+			btnBank.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Bank).BoolToVisible();
 			cashButton.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Cash).BoolToVisible();
 			chequeButton.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Cheque).BoolToVisible();
 			eftposButton.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Eftpos).BoolToVisible();
-			eftposCashOutButton.Visibility = (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.EftposCashOut) && !alreadyHasCashOut).BoolToVisible();
-			CustomPayment.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CustomPayment).BoolToVisible();
-			CustomPayment2.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CustomPayment2).BoolToVisible();
-			CustomPayment3.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CustomPayment3).BoolToVisible();
+			eftposCashOutButton.Visibility = (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.EftposWithCash) && !alreadyHasCashOut).BoolToVisible();
+			CustomPayment.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CustomPaymentEnabled).BoolToVisible();
+			CustomPayment2.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CustomPayment2Enabled).BoolToVisible();
+			CustomPayment3.Visibility = BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CustomPayment3Enabled).BoolToVisible();
 
 			CustomPaymentLabel.Text = BusinessProfile.CustomPaymentName;
 			CustomPayment2Label.Text = BusinessProfile.CustomPayment2Name;
@@ -432,7 +430,7 @@ namespace ZenbeNia
 				}
 			}
 
-			if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashNearest5Cents))
+			if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
 			{
 				if (paid[paid.Length - 1] != '0' && paid[paid.Length - 1] != '5')
 				{

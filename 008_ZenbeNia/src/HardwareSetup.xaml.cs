@@ -1,4 +1,3 @@
-using HtmlRenderer.WinForms;
 using Newtonsoft.Json;
 using ZenbeNia.Api;
 using ZenbeNia.BackgroundSync;
@@ -9,15 +8,13 @@ using ZenbeNia.Eftpos.DPS;
 using ZenbeNia.Eftpos.ENZ;
 using ZenbeNia.Eftpos.SmartPay;
 using ZenbeNia.Eftpos.Verifone.VXLink;
-using ZenbeNia.Extensions;
+using static ZenbeNia.Extensions;
 using ZenbeNia.Helpers;
 using ZenbeNia.Hardware.BarcodeScanner;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Legacy.BusinessLogic.Master;
-using ZenbeNia.Legacy.BusinessLogic.Sales;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Legacy.BusinessLogic.Staff;
-using ZenbeNia.Legacy.Data.Model;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -32,7 +29,6 @@ using System.Web;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using ZenbeNia.Hardware.CashDrawer;
 using ZenbeNia.Hardware.Scales;
 
 namespace ZenbeNia
@@ -175,7 +171,7 @@ namespace ZenbeNia
             cbProductGrid.SelectedIndex = (int)LocalSettings.Values.ProductGrid;
             cbProductGridButtonStyle.SelectedIndex = (int)LocalSettings.Values.ProductGridButtonStyle;
 
-            AutoProductGridContainer.Visibility = VisualHelpers.BoolToVisible(!BusinessProfile.Settings.HasFlag(BusinessSettings.General_Grid_Product_Placement));
+            AutoProductGridContainer.Visibility = VisualHelpers.BoolToVisible(!BusinessProfile.Settings.HasFlag(BusinessSettings.CustomGridLayout));
 
             ntbLeftMargin.IntValue = LocalSettings.Values.ModernReceiptEngineSettings.LeftMargin;
             ntbRightMargin.IntValue = LocalSettings.Values.ModernReceiptEngineSettings.RightMargin;

@@ -240,14 +240,14 @@ namespace ZenbeNia
             get
             {
                 // in accordance to inculcated rounding method
-                if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Rounding5c))
+                if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
                 {
                     if (RemainingAmount > 0.02m)
                         return true;
                     else
                         return false;
                 }
-                else if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Rounding10c))
+                else if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo10))
                 {
                     if (RemainingAmount > 0.05m)
                         return true;

@@ -5,7 +5,6 @@ using ZenbeNia.Controls.SalesScreen.ProductSelector;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Legacy.BusinessLogic.Products;
 using System.Windows.Media;
-using ZenbeNia.Legacy.Iweb.Plugins.Funcards;
 
 namespace ZenbeNia
 {

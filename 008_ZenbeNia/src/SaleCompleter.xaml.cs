@@ -10,13 +10,8 @@ using ZenbeNia.Controls.General;
 using ZenbeNia.Hardware.ModernPrinting;
 using ZenbeNia.Helpers;
 using ZenbeNia.Legacy.BusinessLogic;
-using ZenbeNia.Legacy.BusinessLogic.Extensions;
 using ZenbeNia.Legacy.BusinessLogic.Logging;
-using ZenbeNia.Legacy.BusinessLogic.PosItems;
-using ZenbeNia.Legacy.BusinessLogic.Sales;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
-using ZenbeNia.Legacy.BusinessLogic.Settings.Legacy;
-using ZenbeNia.Legacy.BusinessLogic.Stock;
 using ZenbeNia.Legacy.BusinessLogic.TakeAway;
 using ZenbeNia.Properties;
 

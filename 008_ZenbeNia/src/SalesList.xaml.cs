@@ -1,7 +1,6 @@
 using ZenbeNia.BackgroundSync;
 using ZenbeNia.Controls.SalesList;
 using ZenbeNia.Hardware.Scales;
-using ZenbeNia.Reports;
 using ZenbeNia.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -112,12 +111,12 @@ namespace ZenbeNia
 			// Before adding a new line, this tops up an existing multi-buy line whose quantity is
 			// not yet a multiple of XForYCount. It must have the same code, the same price
 			// including the type add-on, and the same selected types.
-			if (discount == null && product.DiscountType == ProductDiscountType.XForYDiscount)
+			if (discount == null && product.DiscountType == ProductDiscountType.XForY)
 			{
 				foreach (SalesListItem si in ItemsPanel.Children)
 				{
 					if (product.HasCodes(si.SaleItem.Code) &&
-						si.SaleItem.DiscountType == ProductDiscountType.XForYDiscount &&
+						si.SaleItem.DiscountType == ProductDiscountType.XForY &&
 						si.SaleItem.Price == product.Price + si.SaleItem.TypeAddAmount &&
 						si.SaleItem.XForYCount > 0 &&
 						si.SaleItem.Quantity % si.SaleItem.XForYCount != 0 &&
@@ -309,7 +308,7 @@ namespace ZenbeNia
 					// clear any previous 'x for y' discounts
 					foreach (var i in items.Where(i =>
 						i.SaleItem.Quantity > 0 &&
-						(i.SaleItem.DiscountType == ProductDiscountType.FixedDiscount ||
+						(i.SaleItem.DiscountType == ProductDiscountType.Amount ||
 						(i.SaleItem.DiscountType == ProductDiscountType.None && i.SaleItem.DiscountAmount == 0)) &&
 						discount.AppliesToProduct(i.SaleItem.GetProduct())))
 					{
@@ -370,7 +369,7 @@ namespace ZenbeNia
 					var q = si.SaleItem.Price - split;
 					var dAmt = ZenbeNia.Api.Finance.Round(q * qDiffPerc);
 					roundingErrors += ZenbeNia.Api.Finance.Round(dAmt) - q;
-					si.SaleItem.SetDiscount(ProductDiscountType.FixedDiscount, dAmt);
+					si.SaleItem.SetDiscount(ProductDiscountType.Amount, dAmt);
 					si.RefreshUi();
 					si.SaleItem.DiscountedXForYQuantity += 1;
 					if (si.SaleItem.DiscountedXForYQuantity >= si.SaleItem.Quantity)
@@ -382,7 +381,7 @@ namespace ZenbeNia
 			// that line's quantity.
 			if (roundingErrors != 0 && lastDiscounted != null)
 			{
-				lastDiscounted.SaleItem.SetDiscount(ProductDiscountType.FixedDiscount, ZenbeNia.Api.Finance.Round(lastDiscounted.SaleItem.DiscountAmount - (roundingErrors / lastDiscounted.SaleItem.Quantity)));
+				lastDiscounted.SaleItem.SetDiscount(ProductDiscountType.Amount, ZenbeNia.Api.Finance.Round(lastDiscounted.SaleItem.DiscountAmount - (roundingErrors / lastDiscounted.SaleItem.Quantity)));
 				lastDiscounted.RefreshUi();
 			}
 		}
@@ -497,9 +496,9 @@ namespace ZenbeNia
 						if (customerDiscount.AppliesToProduct(item.GetProduct()) == false)
 							continue;
 						if (customerDiscount.PercentDiscount)
-							item.SetDiscount(ProductDiscountType.PercentDiscount, customerDiscount.DiscountAmount);
+							item.SetDiscount(ProductDiscountType.Percent, customerDiscount.DiscountAmount);
 						else
-							item.SetDiscount(ProductDiscountType.FixedDiscount, customerDiscount.DiscountAmount);
+							item.SetDiscount(ProductDiscountType.Amount, customerDiscount.DiscountAmount);
 						UpdateSaleItem(item);
 					}
 				}

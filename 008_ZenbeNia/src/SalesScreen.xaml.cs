@@ -23,7 +23,6 @@ using ZenbeNia.Legacy.BusinessLogic.Products;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Legacy.BusinessLogic.Staff;
 using ZenbeNia.Legacy.BusinessLogic.TakeAway;
-using ZenbeNia.Legacy.BusinessLogic.Tables;
 using ZenbeNia.Master.Tables;
 using ZenbeNia.Properties;
 using ZenbeNia.Public.Model;
@@ -374,7 +373,7 @@ namespace ZenbeNia
 
         internal void ShowIdVerification(Action success)
         {
-            permissionsDialog.ShowAsync(LocalSettings.Values.GetRequiredPermission(ZenbeNia.Legacy.BusinessLogic.Settings.PermissionsFlags.PermissionIdVerification), () =>
+            permissionsDialog.ShowAsync(LocalSettings.Values.GetRequiredPermission(ZenbeNia.Legacy.BusinessLogic.Settings.PermissionsFlags.IdRequired), () =>
             {
                 // Only "Pass ID Check" runs success. A failed check does nothing further.
                 ConfirmMessageBox.ShowAsync("ID Verification", "Customer must be 18+" + System.Environment.NewLine + System.Environment.NewLine + "Birthday must be on or before " + DateTime.Now.AddYears(-18).ToShortDateString(), "Pass ID Check", success, null, "Failed ID Check");
@@ -706,7 +705,7 @@ namespace ZenbeNia
                             SaleHasChanges = true;
                             DoButtonLogic();
                         }
-                        else if (discount.DiscountType == ZenbeNia.Controls.SalesScreen.ChangeDiscount.ChangeDiscountType.Dollars)
+                        else if (discount.DiscountType == ZenbeNia.Controls.SalesScreen.ChangeDiscount.ChangeDiscountType.Dollar)
                         {
                             paymentList.SetDiscountDollars(discount.DiscountAmount);
                             SaleHasChanges = true;
@@ -909,9 +908,9 @@ namespace ZenbeNia
                 changeDiscount.ShowAsync(saleItem.Price, saleItem.Model.DiscountType, saleItem.Model.DiscountAmount,
                     newDiscount =>
                     {
-                        if (newDiscount.DiscountType == ZenbeNia.Controls.SalesScreen.ChangeDiscount.ChangeDiscountType.Sale)
+                        if (newDiscount.DiscountType == ZenbeNia.Controls.SalesScreen.ChangeDiscount.ChangeDiscountType.Dollar)
                         {
-                            saleItem.SetDiscount(ProductDiscountType.Sale, newDiscount.DiscountAmount);
+                            saleItem.SetDiscount(ProductDiscountType.Amount, newDiscount.DiscountAmount);
                         }
                         else if (newDiscount.DiscountType == ZenbeNia.Controls.SalesScreen.ChangeDiscount.ChangeDiscountType.Percent)
                         {
@@ -920,7 +919,7 @@ namespace ZenbeNia
                         else if (newDiscount.DiscountType == ZenbeNia.Controls.SalesScreen.ChangeDiscount.ChangeDiscountType.Remove)
                         {
                             // Removing a discount is stored as a Sale-type discount of zero.
-                            saleItem.SetDiscount(ProductDiscountType.Sale, 0);
+                            saleItem.SetDiscount(ProductDiscountType.Amount, 0);
                         }
                         salesList.SaleItemQuantityChanged();
                         SaleHasChanges = true;
@@ -2727,14 +2726,14 @@ namespace ZenbeNia
                 // positive remainder means unpaid, and an overpayment counts as paid.
                 if (paymentList.Payments.Any(p => p.Type == "cash"))
                 {
-                    if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.RoundTo10c))
+                    if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo10))
                     {
                         if (paymentList.RemainingAmount > 0.02m)
                         {
                             return false;
                         }
                     }
-                    else if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.RoundTo5c))
+                    else if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
                     {
                         if (paymentList.RemainingAmount > 0.05m)
                         {

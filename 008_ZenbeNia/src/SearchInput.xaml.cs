@@ -269,7 +269,7 @@ namespace ZenbeNia
                 }
 
 
-                foreach (var item in ProductCache.Items.Where(p => p.StockMethod == ProductStockMethods.Serialised))
+                foreach (var item in ProductCache.Items.Where(p => p.StockMethod == ProductStockMethods.Serialized))
                 {
                     if (item.Serials != null)
                     {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using WebCam_Capture;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;

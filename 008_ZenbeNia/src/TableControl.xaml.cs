@@ -61,7 +61,7 @@ namespace ZenbeNia {
             nameText.Text = t.Name;
             // Unlike SetColor, this never writes back to Table.Color. A colour on other types
             // stays on the model but is drawn as the default.
-            if (Table.Type == Table.TableType.Blank || Table.Type == Table.TableType.Round) {
+            if (Table.Type == Table.TableType.Square || Table.Type == Table.TableType.Circle) {
                 if (Table.Color != null) {
                     btnTable.Background = VisualHelpers.IntToBrush(Table.Color.Value);
                 } else {
@@ -84,7 +84,7 @@ namespace ZenbeNia {
             this.VerticalWall.Visibility = Visibility.Collapsed;
             this.Desk.Visibility = Visibility.Collapsed;
             switch (Table.Type) {
-            case Table.TableType.Round:
+            case Table.TableType.Circle:
                 this.btnTable.Visibility = Visibility.Visible;
                 this.btnTable.Tag = "round";
                 break;
@@ -110,7 +110,7 @@ namespace ZenbeNia {
         /// Otherwise Table.Color becomes null, so the default colour is never stored.
         /// </summary>
         internal void SetColor(SolidColorBrush color) {
-            if (Table.Type == Table.TableType.Blank || Table.Type == Table.TableType.Round) {
+            if (Table.Type == Table.TableType.Square || Table.Type == Table.TableType.Circle) {
                 if (color != null && color.Color != DefaultColor) {
                     Table.Color = color.BrushToInt();
                     btnTable.Background = color;
@@ -159,7 +159,7 @@ namespace ZenbeNia {
             get {
                 // Returns a new brush on every call. Types other than Blank and Round always
                 // report the default.
-                if (Table.Color != null && (Table.Type == Table.TableType.Blank || Table.Type == Table.TableType.Round)) {
+                if (Table.Color != null && (Table.Type == Table.TableType.Square || Table.Type == Table.TableType.Circle)) {
                     return BrushHelpers.IntToBrush(Table.Color.Value);
                 }
                 return new SolidColorBrush(DefaultColor);

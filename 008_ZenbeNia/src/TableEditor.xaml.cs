@@ -7,8 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Markup;
-using ZenbeNia.Api.DataTransferObjects.Staff;
-using ZenbeNia.Api.Resource;
 using ZenbeNia.Controls.General;
 using ZenbeNia.Properties;
 

@@ -41,7 +41,7 @@ namespace ZenbeNia
 
       switch (Table.Type)
       {
-        case Table.TableType.RoundTable:
+        case Table.TableType.Circle:
           btnTable.Visibility = System.Windows.Visibility.Visible;
           btnTable.Tag = "round";
           break;

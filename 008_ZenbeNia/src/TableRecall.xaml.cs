@@ -584,7 +584,7 @@ namespace ZenbeNia
 				if (table.Type == Table.TableType.NonClickableType)
 					continue;
 
-				if (table.Type == Table.TableType.TemporaryTable)
+				if (table.Type == Table.TableType.Temp)
 				{
 					AddTempTableControl(table);
 					continue;
@@ -619,7 +619,7 @@ namespace ZenbeNia
 		public TableControl AddTableControl(Table table, double xScaleFactor, double yScaleFactor)
 		{
 			// If this is a temporary table it gets a special control
-			if (table.Type == Table.TableType.TemporaryTable)
+			if (table.Type == Table.TableType.Temp)
 			{
 				AddTempTableControl(table);
 				return null;
@@ -671,7 +671,7 @@ namespace ZenbeNia
 		{
             if (tableControl?.Table == null)
                 return;
-            if (tableControl.Table.Type != Table.TableType.TemporaryTable)
+            if (tableControl.Table.Type != Table.TableType.Temp)
                 return;
 
             DeleteMessageBox.ShowAsync("Delete Temporary Table", "Are you sure you want to delete this temporary table?",

@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZenbeNia.Api.Types;
 using ZenbeNia.BackgroundSync;
-using ZenbeNia.CardReader;
+using static ZenbeNia.CardReader;
 using ZenbeNia.Controls.General;
 using ZenbeNia.Helpers;
 using ZenbeNia.Hardware;

@@ -56,7 +56,8 @@ namespace ZenbeNia
             CustomPaymentEnabled = 512,
             CustomPayment2Enabled = 1024,
             CustomPayment3Enabled = 2048,
-            Bank = 4096
+            Bank = 4096,
+            CashNearest1 = 8192
         }
 
         public static readonly string CachePath = System.IO.Path.Combine(Api.Settings.CachePath, "BusinessProfile.xml");

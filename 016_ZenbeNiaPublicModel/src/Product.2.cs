@@ -112,7 +112,9 @@ namespace ZenbeNia.Public.Model
         Service=13,
         Tab=14,
         Card=15,
-        Food=16
+        Food=16,
+        Picture=17,
+        Ingredient=18
     }
 
 }

@@ -20,6 +20,7 @@ namespace ZenbeNia.Public.Model
         TempCompleted,
         Desk,
         Takeaway,
-        SaleTransferTo
+        SaleTransferTo,
+        ClosedArea
     }
 }

@@ -16,6 +16,31 @@ namespace ZenbeNia.Windows
 			textBox.SelectionStart = text?.Length ?? 0;
 		}
 
+		/// <summary>
+		/// The theme brush of a colour the shared code names (App.xaml keys); Default is the accent.
+		/// </summary>
+		public static Brush ConvertColor(this ZenbeNia.Public.AppLogic.View.Colors color)
+		{
+			var key = color switch
+			{
+				ZenbeNia.Public.AppLogic.View.Colors.Eftpos => "EftposColor",
+				ZenbeNia.Public.AppLogic.View.Colors.Default => "AccentBrush",
+				_ => color.ToString()
+			};
+			return (Brush)Application.Current.FindResource(key);
+		}
+
+		/// <summary>
+		/// Shown, and at least partly inside its window.
+		/// </summary>
+		public static bool IsUserVisible(this FrameworkElement element)
+		{
+			if (!element.IsVisible || Window.GetWindow(element) is not { } window)
+				return false;
+			var bounds = element.TransformToAncestor(window).TransformBounds(new Rect(0, 0, element.ActualWidth, element.ActualHeight));
+			return new Rect(0, 0, window.ActualWidth, window.ActualHeight).IntersectsWith(bounds);
+		}
+
 		public static SolidColorBrush IntToBrush(this int color)
 		{
 			return new SolidColorBrush(color.IntToColor());
@@ -74,7 +99,7 @@ namespace ZenbeNia.Windows
 		/// <summary>
 		/// Sets the visibility of an element to match a boolean.
 		/// </summary>
-		public static void SetVisibility(this FrameworkElement element, bool value)
+		public static void SetVisibility(this FrameworkElement element, bool value = true)
 		{
 			if (element == null)
 				return;
@@ -212,7 +237,7 @@ namespace ZenbeNia.Windows
 
 		internal static StreamGeometry ConvertToIconResource(this ButtonIcon icon) => ConvertToIcon(icon).ConvertToIconResource();
 
-		internal static ExtendedButtonIcon? ConvertToIcon(ButtonIcon? icon)
+		internal static ExtendedButtonIcon? ConvertToIcon(this ButtonIcon? icon)
 		{
 			if (icon == null)
 				return null;
@@ -220,11 +245,11 @@ namespace ZenbeNia.Windows
 			return ConvertToIcon(icon.Value);
 		}
 
-		internal static ExtendedButtonIcon ConvertToIcon(ButtonIcon icon)
+		internal static ExtendedButtonIcon ConvertToIcon(this ButtonIcon icon)
 		{
 			switch (icon)
 			{
-				case ButtonIcon.Delete:
+				case ButtonIcon.Trash:
 					return ExtendedButtonIcon.Delete;
 				case ButtonIcon.Cross:
 					return ExtendedButtonIcon.Cross;

@@ -51,7 +51,7 @@ namespace ZenbeNia.Windows
 			IoC.Register<ILogHistory, LogHistory>();
 			IoC.Register<IMessageBox, Platform.MessageBox>();
 			IoC.RegisterSingleton<IViewService, ViewService>();
-			IoC.Register<IDataStorage, DataStorage>();
+			IoC.Register<Public.AppLogic.Settings.IDataStorage, DataStorage>();
 			IoC.RegisterSingleton<Public.AppLogic.ImageCache.IImageCache, ImageCache>();
 			IoC.RegisterSingleton<ISoundPlayer, SoundPlayer>();
 

@@ -55,6 +55,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             switch (saleState)
             {
                 case SaleState.Completed:
+                case SaleState.PartiallyRefunded:
                 case SaleState.ExchangeToRefund:
 
                     // Once a refund or exchange has changes, the button switches to completing it
@@ -275,6 +276,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             {
                 case SaleState.Refunded:
                 case SaleState.Completed:
+                case SaleState.PartiallyRefunded:
                     View.Discount.Visible = _saleManager.Sale.DiscountPercent != 0;
                     View.Discount.Enabled = false;
                     break;

@@ -14,7 +14,7 @@ namespace ZenbeNia.Api
         public enum ApiAction
         {
             AddProduct, GetProducts, GetProfile, GetCustomers, RefundSale, ProductSalesite, items_data__gift_card_create,
-            StaffLogin, StaffQuickLogin, StaffLogout, SaleRecall, SaleEdit, SaleComplete, GiftCardLookup
+            StaffLogin, StaffQuickLogin, StaffLogout, SaleRecall, SaleEdit, SaleComplete, GiftCardLookup, StoreLogin
         }
 
         private byte[] _post = new byte[0];

@@ -16,7 +16,8 @@ namespace ZenbeNia.Api
         {
             NoError = 0, None = NoError, No_Error = NoError, OK = NoError,
             UnknownError = 1, API_UNREACHABLE, ApiUrlNotFound, INVALID_ACCESS_KEY, SALE_MAINTENANCE_LOCK, NO_SALE_TO_ADJUST,
-            DATABASE_CHANGE_ERROR, TABLE_DATE_ERROR, TooManyItems, Gift_card_not_found, AccessKeyNotValid, CannotFindLoggedInAccountInCloud
+            DATABASE_CHANGE_ERROR, TABLE_DATE_ERROR, TooManyItems, Gift_card_not_found, AccessKeyNotValid, CannotFindLoggedInAccountInCloud,
+            OfflineMode, ServerMaintenance, SaleNotFound, InvalidProductReference, RateLimitExceeded, InvalidAccessKey = INVALID_ACCESS_KEY
         }
 
         public delegate void XmlErrorHandler(ApiException ex);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using ZenbeNia.Legacy.BusinessLogic.Sales;
 
 namespace ZenbeNia.BusinessLogic
 {
@@ -186,7 +185,7 @@ namespace ZenbeNia.BusinessLogic
                     // later picks.
                     if (itemForXthDiscount.SaleItem.Quantity == 1)
                     {
-                        itemForXthDiscount.SaleItem.SetDiscount(ProductDiscountType.Item,100);
+                        itemForXthDiscount.SaleItem.SetDiscount(ProductDiscountType.Percent,100);
                         itemForXthDiscount.SaleItem.DiscountId = pair.Key.ID;
                         if (!result.Updated.Contains(itemForXthDiscount.SaleItem))
                         {
@@ -209,7 +208,7 @@ namespace ZenbeNia.BusinessLogic
                             ProductID = itemForXthDiscount.SaleItem.ProductID,
                             Price = itemForXthDiscount.SaleItem.Price
                         };
-                        newItem.SetDiscount(ProductDiscountType.Item, 100);
+                        newItem.SetDiscount(ProductDiscountType.Percent, 100);
                         newItem.DiscountId = pair.Key.ID;
                         Legacy.BusinessLogic.Logging.Log.Debug("Creating discount item on product {0} discount {1}",
                             newItem.ProductID, pair.Key.ID);

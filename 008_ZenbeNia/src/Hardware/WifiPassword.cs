@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using ZenbeNia.Helpers;
 using ZenbeNia.NewApi;
-using ZenbeNia.Permissions;
 using ZenbeNia.Properties;
 
 #endregion

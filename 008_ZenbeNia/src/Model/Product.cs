@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using ZenbeNia.Public.Model.Ecommerce;
 using System.Xml;
 using ZenbeNia.Api;
 
@@ -27,6 +29,153 @@ namespace ZenbeNia
             KitchenOrderAuxillary2 = XmlHelper.SafeInnerBool(node, "KitchenOrderAuxillary2");
             KitchenOrderAuxillary3 = XmlHelper.SafeInnerBool(node, "KitchenOrderAuxillary3");
             KitchenPrintsOnReceiptPrinter = XmlHelper.SafeInnerBool(node, "KitchenPrintsOnReceiptPrinter");
+            Settings = (ProductSettings)XmlHelper.SafeInnerInt(node, "Settings");
+            SettingsData = XmlHelper.SafeInnerText(node, "SettingsData");
+            Picture = XmlHelper.SafeInnerText(node, "Picture");
+            Description = XmlHelper.SafeInnerText(node, "Description");
+            KitchenName = XmlHelper.SafeInnerText(node, "KitchenName");
+            KitchenInstructions = XmlHelper.SafeInnerText(node, "KitchenInstructions");
+            SupplierCode = XmlHelper.SafeInnerText(node, "SupplierCode");
+            Color = XmlHelper.SafeInnerNullableInt(node, "Color");
+            CostPrice = XmlHelper.SafeInnerDecimal(node, "CostPrice");
+            WholesalePrice = XmlHelper.SafeInnerDecimal(node, "WholesalePrice");
+            CustomTax = XmlHelper.SafeInnerNullableDecimal(node, "CustomTax");
+            EveryXFree = XmlHelper.SafeInnerNullableInt(node, "EveryXFree");
+            SortOrder = XmlHelper.SafeInnerInt(node, "SortOrder");
+            MinStockLevel = XmlHelper.SafeInnerDecimal(node, "MinStockLevel");
+            ReduceStockLevel = XmlHelper.SafeInnerDecimal(node, "ReduceStockLevel");
+            DiscountType = (ProductDiscountType)XmlHelper.SafeInnerInt(node, "DiscountType");
+            StockMethod = (ProductStockMethods)XmlHelper.SafeInnerInt(node, "StockMethod");
+            ShowOnSalesScreen = XmlHelper.SafeInnerBool(node, "ShowOnSalesScreen");
+            Deprecated = XmlHelper.SafeInnerBool(node, "Deprecated");
+            CoReductionSource = XmlHelper.SafeInnerBool(node, "CoReductionSource");
+            TrackStockLevel = XmlHelper.SafeInnerBool(node, "TrackStockLevel");
+            AskForPrice = XmlHelper.SafeInnerBool(node, "AskForPrice");
+            AskForQuantity = XmlHelper.SafeInnerBool(node, "AskForQuantity");
+            MultipleTypes = XmlHelper.SafeInnerBool(node, "MultipleTypes");
+            QuantityFromScales = XmlHelper.SafeInnerBool(node, "QuantityFromScales");
+            Recommendations = XmlHelper.SafeInnerBool(node, "Recommendations");
+            BarcodeEmbedsPrices = XmlHelper.SafeInnerBool(node, "BarcodeEmbedsPrices");
+            HideOnReceipt = XmlHelper.SafeInnerBool(node, "HideOnReceipt");
+            SellInKg = XmlHelper.SafeInnerBool(node, "SellInKg");
+            SellInL = XmlHelper.SafeInnerBool(node, "SellInL");
+            SellInML = XmlHelper.SafeInnerBool(node, "SellInML");
+            SellInMg = XmlHelper.SafeInnerBool(node, "SellInMg");
+            foreach (var data in XmlHelper.SafeInnerText(node, "Types").Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries))
+                Types.Add(ProductType.FromData(data.TrimEnd('\r')));
+            foreach (XmlNode level in node.SelectNodes("StockLevels/StockLevel"))
+                StockLevels[XmlHelper.SafeInnerInt(level, "StoreId")] = XmlHelper.SafeInnerDecimal(level, "Level");
+        }
+
+        /// <summary>Switches of a product, as the catalogue stores them in Settings.</summary>
+        [System.Flags]
+        public enum ProductSettings
+        {
+            None = 0,
+            CAPTURE_NAME = 1,
+            NOT_FOR_SALE_IN_STORE = 2,
+            NoLoyalty = 4,
+            NotDiningParent = 8,
+            OnlineOrderViaInStorePickup = 16,
+            ProductNameOnly = 32,
+            UseNotesAsKitchenName = 64,
+            ageProdNoPriceAtSale = 128,
+            promptNameAtSale = 256,
+            selectPriceAtSale = 512,
+        }
+
+        public ProductSettings Settings { get; set; }
+        public string SettingsData { get; set; }
+        public string Picture { get; set; }
+        public string Description { get; set; }
+        public string KitchenName { get; set; }
+        public string KitchenInstructions { get; set; }
+        public string SupplierCode { get; set; }
+        public int? Color { get; set; }
+        public decimal CostPrice { get; set; }
+        public decimal WholesalePrice { get; set; }
+        public decimal? CustomTax { get; set; }
+        public int? EveryXFree { get; set; }
+        public int SortOrder { get; set; }
+        public decimal MinStockLevel { get; set; }
+        public decimal ReduceStockLevel { get; set; }
+        public ProductDiscountType DiscountType { get; set; }
+        public ProductStockMethods StockMethod { get; set; }
+        public bool ShowOnSalesScreen { get; set; }
+        public bool Deprecated { get; set; }
+        public bool CoReductionSource { get; set; }
+        public bool TrackStockLevel { get; set; }
+        public bool AskForPrice { get; set; }
+        public bool AskForQuantity { get; set; }
+        public bool MultipleTypes { get; set; }
+        public bool QuantityFromScales { get; set; }
+        public bool Recommendations { get; set; }
+        public bool BarcodeEmbedsPrices { get; set; }
+        public bool HideOnReceipt { get; set; }
+        public bool SellInKg { get; set; }
+        public bool SellInL { get; set; }
+        public bool SellInML { get; set; }
+        public bool SellInMg { get; set; }
+        public string CountString { get; set; }
+        public List<ProductType> Types { get; set; } = new List<ProductType>();
+        public ProductType[] TypeArray => Types.ToArray();
+
+        /// <summary>Stock level per store id.</summary>
+        public Dictionary<int, decimal> StockLevels { get; set; } = new Dictionary<int, decimal>();
+
+        public decimal CurrentStoreStockLevel => StockLevels.TryGetValue(Properties.Settings.Default.StoreID, out var level) ? level : 0;
+
+        /// <summary>The stock level of each of the business's stores.</summary>
+        public Dictionary<Store, decimal> GetStockLevels() =>
+            (BusinessProfile.Stores ?? new List<Store> { Store.MainStore }).ToDictionary(s => s, s => StockLevels.TryGetValue(s.ID, out var level) ? level : 0);
+
+        public ProductCategory Category => GetCategory();
+
+        public ProductCategory GetCategory() =>
+            CategoryID == null ? null : BackgroundSync.ProductSync.Products?.Categories.FirstOrDefault(c => c.ID == CategoryID);
+
+        public bool HasSetting(ProductSettings setting) => (Settings & setting) == setting;
+
+        public bool HasAnySetting(params ProductSettings[] settings) => settings.Any(HasSetting);
+
+        public void SetSetting(ProductSettings setting, bool on) => Settings = on ? Settings | setting : Settings & ~setting;
+
+        /// <summary>A product may have several codes, separated by commas; case is ignored.</summary>
+        public bool HasCode(string code) =>
+            !string.IsNullOrEmpty(code) && (Code ?? string.Empty).Split(',').Any(c => string.Equals(c.Trim(), code.Trim(), System.StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>Whether any of the given codes (comma separated) is one of the product's.</summary>
+        public bool HasCodes(string codes) => (codes ?? string.Empty).Split(',').Any(HasCode);
+
+        public bool ContainsSearchTerm(string term) =>
+            !string.IsNullOrEmpty(term) && ((Name ?? string.Empty).IndexOf(term, System.StringComparison.OrdinalIgnoreCase) >= 0 || HasCode(term));
+
+        /// <summary>A search match that can also be sold: not deprecated, not a co-reduction source, not online only.</summary>
+        public bool IsSellableSearchMathch(string term) =>
+            ContainsSearchTerm(term) && !Deprecated && !CoReductionSource && !HasSetting(ProductSettings.NOT_FOR_SALE_IN_STORE);
+
+        /// <summary>Whether the product can be sold now: its category's hours allow it (ignoreDeprecated: a deprecated product counts).</summary>
+        public bool IsAvailable(bool ignoreDeprecated) => (ignoreDeprecated || !Deprecated) && (Category == null || Category.IsAvailable);
+
+        /// <summary>The products of a combo, whose ids its SettingsData lists, comma separated.</summary>
+        public static List<Product> GetComboProducts(Product combo, List<Product> products) =>
+            (combo.SettingsData ?? string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries)
+                .Select(id => int.TryParse(id, out var i) ? products.FirstOrDefault(p => p.ID == i) : null).Where(p => p != null).ToList();
+
+        public ShippingMethodScheduling ShippingScheduling { get; set; }
+        public int ScheduledWaitTime { get; set; }
+        public ShippingMethodScheduling GetShippingMethodScheduling() => ShippingScheduling;
+        public void SetShippingMethodScheduling(ShippingMethodScheduling scheduling) => ShippingScheduling = scheduling;
+        public int GetScheduledWaitTime() => ScheduledWaitTime;
+        public void SetScheduledWaitTime(int minutes) => ScheduledWaitTime = minutes;
+
+        /// <summary>Adds the product to the catalogue through the XML API; the ID it gets is kept.</summary>
+        public void Add(string accessKey, int? staffId)
+        {
+            var response = ApiRequest.Create(ApiRequest.ApiAction.AddProduct).PostString(PostData, accessKey, staffId).GetResponse();
+            if (response.Error != ApiResponse.ApiError.NoError)
+                throw new ApiException("AddProduct Error", response.Error);
+            ID = int.Parse(response.GetResponseProperty("ID"));
         }
 
         public int ID { get; set; }
@@ -69,6 +218,7 @@ namespace ZenbeNia
             "&name=" + System.Uri.EscapeDataString(Name ?? string.Empty) +
             "&code=" + System.Uri.EscapeDataString(Code ?? string.Empty) +
             "&price=" + Price.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+            "&category=" + CategoryID +
             "&combo=" + (Combo ? "1" : "0") +
             "&giftvoucher=" + (GiftVoucher ? "1" : "0");
 

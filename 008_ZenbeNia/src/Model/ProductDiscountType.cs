@@ -1,12 +1,16 @@
 namespace ZenbeNia
 {
     /// <summary>
-    /// How the older till's sale item got its discount.
+    /// How the older till's sale item got its discount. The first four have the shared model's numbers (Percent,
+    /// Dollar, XForY, AmountForX), as has PriceOverridden.
     /// </summary>
     public enum ProductDiscountType
     {
-        Manual,
-        PriceOverridden,
-        RecipeDiscountApplied
+        Percent = 0,
+        Amount = 1,
+        XForY = 2,
+        AmountForX = 3,
+        None = 4,
+        PriceOverridden = 8
     }
 }

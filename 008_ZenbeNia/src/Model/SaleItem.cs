@@ -63,5 +63,60 @@ namespace ZenbeNia
         }
 
         public decimal PriceWithOptions => Price + (SelectedTypes?.Sum(t => t.AddsToPrice) ?? 0m);
+
+        public int? DiscountId { get; set; }
+
+        /// <summary>The multi-buy deal on the line: XForYCount items for XForYPrice.</summary>
+        public decimal XForYCount { get; set; }
+        public decimal XForYPrice { get; set; }
+
+        private const int PaidShift = 2, PaidMask = 0xFFF << PaidShift;
+
+        public bool GetSetting(SaleItemSettings setting) => ((SaleItemSettings)Settings & setting) == setting;
+
+        public void SetSetting(SaleItemSettings setting, bool on) => Settings = (int)(on ? (SaleItemSettings)Settings | setting : (SaleItemSettings)Settings & ~setting);
+
+        /// <summary>How much of the quantity has been paid for (split payments), kept in hundredths in Settings.</summary>
+        public decimal GetPaid() => ((Settings & PaidMask) >> PaidShift) / 100m;
+
+        public void SetPaid(decimal quantity) =>
+            Settings = (Settings & ~PaidMask) | (((int)System.Math.Round(quantity * 100, System.MidpointRounding.AwayFromZero) << PaidShift) & PaidMask);
+
+        public bool HasFeedback() => GetSetting(SaleItemSettings.CustomerFeedback_Negative) || GetSetting(SaleItemSettings.CustomerFeedback_Neutral) || GetSetting(SaleItemSettings.CustomerFeedback_Positive);
+
+        public void SetDiscount(ProductDiscountType type, decimal amount)
+        {
+            DiscountType = type;
+            DiscountAmount = amount;
+            DiscountIsPercent = type == ProductDiscountType.Percent;
+        }
+
+        public Product GetProduct() => BackgroundSync.ProductSync.Products?.AllItems.FirstOrDefault(p => p.ID == ProductID) ?? Product.Deleted;
+
+        public ProductCategory GetProductCategory() => GetProduct().GetCategory();
+
+        public ProductCategory GetProductCategoryParent()
+        {
+            var category = GetProductCategory();
+            return category?.ParentId == null ? category : BackgroundSync.ProductSync.Products?.Categories.FirstOrDefault(c => c.ID == category.ParentId) ?? category;
+        }
+
+        public string Name => GetProduct().Name;
+        public string Code => GetProduct().Code;
+        public bool SellInKg => GetProduct().SellInKg;
+        public bool SellInL => GetProduct().SellInL;
+
+        /// <summary>The chosen options as one line, " / " between them.</summary>
+        public string UiTypes => SelectedTypes == null ? string.Empty : string.Join(" / ", SelectedTypes.Select(t => t.Name));
+
+        public string SelectedType
+        {
+            get => UiTypes;
+            set => SelectedTypes = (value ?? string.Empty).Split(new[] { " / " }, System.StringSplitOptions.RemoveEmptyEntries).Select(n => new Product.ProductType { Name = n, AddsToPrice = GetProduct().Types.FirstOrDefault(t => t.Name == n)?.AddsToPrice ?? 0 }).ToList();
+        }
+
+        public decimal Total => Api.Finance.GetItemTotal(this);
+        public string QuantityUi => Quantity.ToStringTrimTrailingZeros();
+        public string PriceUi => Api.Finance.Format(PriceWithOptions);
     }
 }

@@ -29,7 +29,20 @@ namespace ZenbeNia
             DiagSquare,
             Polygon,
             Poster,
-            Temp
+            Temp,
+            HorizontalWall,
+            VerticalWall,
+            Desk,
+            Image,
+            Label,
+            Empty,
+            Seat,
+            NonClickableType,
+            ParkTheBench,
+            RestaurantEftposRegister,
+            Progress,
+            Close,
+            Takeaway
         }
     }
 }

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using ZenbeNia.Helpers;
-using ZenbeNia.Legacy.BusinessLogic.SaleRecall;
 
 #endregion
 

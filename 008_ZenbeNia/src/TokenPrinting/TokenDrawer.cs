@@ -191,8 +191,8 @@ namespace ZenbeNia.TokenPrinting
             s = s.Replace("%SALE_OR_ITEM_NOTES%", (String.IsNullOrEmpty(item.SaleNotes) ? item.SaleItem.Notes : item.SaleNotes) ?? String.Empty);
             s = s.Replace("%ITEM_NOTES%", item.SaleItem.Notes ?? String.Empty);
             s = s.Replace("%SALE_NOTES%", item.SaleNotes ?? String.Empty);
-			s = s.Replace("%NUMBER%", item.Number.ToStringTrimTrailingZeros2());
-            s = s.Replace("%NUMBER_OF%", item.NumberOf.ToStringTrimTrailingZeros2());
+			s = s.Replace("%NUMBER%", item.Number.ToStringTrimTrailingZerosV2());
+            s = s.Replace("%NUMBER_OF%", item.NumberOf.ToStringTrimTrailingZerosV2());
 
         	// When an item has no selected types, the %ITEM_OPTIONS% placeholder is left in the
         	// output unchanged.

@@ -35,7 +35,7 @@ namespace ZenbeNia.ViewModels
 
 		public static string FormatItems(SaleItem item, Product product)
 		{
-			return item.Quantity.ToStringTrimTrailingZeros2() + " x " + product.Name;
+			return item.Quantity.ToStringTrimTrailingZerosV2() + " x " + product.Name;
 		}
 
 		public TakeAwayItem Model { get; }

@@ -18,8 +18,14 @@ public class ClockTextBlock : TextBlock
         Unloaded += (s, e) => _timer.Stop();
     }
 
+    /// <summary>
+    /// Raised after each refresh, so text that depends on the date can follow it.
+    /// </summary>
+    public event EventHandler TextUpdated;
+
     private void Refresh()
     {
         Text = DateTime.Now.ToString(WindowsSettings.ClockHasDate ? "ddd d MMM  h:mm tt" : "h:mm tt");
+        TextUpdated?.Invoke(this, EventArgs.Empty);
     }
 }

@@ -18,6 +18,11 @@ public class ExtendedComboBox : ComboBox, IComboBox
 
     public event EventHandler SelectedItemChanged;
 
+    /// <summary>
+    /// The combo box itself, for code that opens its drop-down.
+    /// </summary>
+    internal ComboBox cbComboBox => this;
+
     public object[] Items
     {
         get => ItemsSource?.Cast<object>().ToArray() ?? Array.Empty<object>();

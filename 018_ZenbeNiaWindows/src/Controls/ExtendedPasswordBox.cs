@@ -65,9 +65,9 @@ namespace ZenbeNia.Windows.Controls
         /// </summary>
         public static readonly DependencyProperty EnterButtonClickProperty =DependencyProperty.Register("EnterButtonClick", typeof(FrameworkElement), typeof(ExtendedPasswordBox), new PropertyMetadata(null));
         /// <summary>
-        /// Defaults to Numeric, so a box that sets nothing gets the numeric on-screen keyboard.
+        /// Defaults to Decimal, so a box that sets nothing gets the numeric on-screen keyboard.
         /// </summary>
-        public static readonly DependencyProperty KeyboardTypeProperty = DependencyProperty.Register("KeyboardType", typeof(TextBoxKeyboard?), typeof(ExtendedPasswordBox), new PropertyMetadata(TextBoxKeyboard.Numeric));
+        public static readonly DependencyProperty KeyboardTypeProperty = DependencyProperty.Register("KeyboardType", typeof(TextBoxKeyboard?), typeof(ExtendedPasswordBox), new PropertyMetadata(TextBoxKeyboard.Decimal));
 
         /// <summary>
         /// Only one box tracks focus at a time; LostFocus clears it back to null, so readers must

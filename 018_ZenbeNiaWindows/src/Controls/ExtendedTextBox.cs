@@ -49,6 +49,11 @@ public class ExtendedTextBox : TextBox, ITextBox
     /// </summary>
     public string Prefix { get; set; }
 
+    /// <summary>
+    /// Text shown after the value, e.g. the environment name; it is not part of Text.
+    /// </summary>
+    public string Suffix { get; set; }
+
     public TextBoxKeyboard? KeyboardType { get; set; }
 
     public string[] Autocomplete { get; set; }

@@ -11,6 +11,7 @@ using System.Windows.Input;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Windows.Platform;
+using WindowsInput;
 
 namespace ZenbeNia.Windows.Controls
 {
@@ -170,8 +171,8 @@ namespace ZenbeNia.Windows.Controls
         public void UpdateLayout(TextBoxKeyboard? keyboard)
         {
             // Check the type of keyboard.
-            if (keyboard == TextBoxKeyboard.Numeric || keyboard == TextBoxKeyboard.NegativeNumeric ||
-                keyboard == TextBoxKeyboard.Telephone || keyboard == TextBoxKeyboard.NegativeTelephone)
+            if (keyboard == TextBoxKeyboard.Decimal || keyboard == TextBoxKeyboard.DecimalSigned ||
+                keyboard == TextBoxKeyboard.Integer || keyboard == TextBoxKeyboard.IntegerPassword)
             {
                 this.kbdNumeric.KeyboardType = keyboard;
 

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Windows.Platform;
+using WindowsInput;
 
 namespace ZenbeNia.Windows.Controls
 {
@@ -25,7 +26,7 @@ namespace ZenbeNia.Windows.Controls
         /// <summary>
         /// The KeyboardType dependency property
         /// </summary>
-        public static readonly DependencyProperty KeyboardTypeProperty = DependencyProperty.Register(nameof(KeyboardType), typeof(TextBoxKeyboard?), typeof(KeyboardNumeric), new PropertyMetadata(TextBoxKeyboard.Numeric, (s, e) => (s as KeyboardNumeric)!.UpdateKeyboard()));
+        public static readonly DependencyProperty KeyboardTypeProperty = DependencyProperty.Register(nameof(KeyboardType), typeof(TextBoxKeyboard?), typeof(KeyboardNumeric), new PropertyMetadata(TextBoxKeyboard.Decimal, (s, e) => (s as KeyboardNumeric)!.UpdateKeyboard()));
 
         /// <summary>
         /// The type of keyboard.
@@ -76,10 +77,10 @@ namespace ZenbeNia.Windows.Controls
 
         private void UpdateKeyboard()
         {
-            // The decimal point shows only for Numeric and NegativeNumeric; the telephone kinds
+            // The decimal point shows only for Decimal and DecimalSigned; the integer kinds
             // and null collapse it. The callback runs only when the value changes, so until
-            // KeyboardType moves off its Numeric default the key stays as the XAML leaves it.
-            this.DecimalPointKey.Visibility = this.KeyboardType == TextBoxKeyboard.Numeric || this.KeyboardType == TextBoxKeyboard.NegativeNumeric ? Visibility.Visible : Visibility.Collapsed;
+            // KeyboardType moves off its Decimal default the key stays as the XAML leaves it.
+            this.DecimalPointKey.Visibility = this.KeyboardType == TextBoxKeyboard.Decimal || this.KeyboardType == TextBoxKeyboard.DecimalSigned ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void Button_Click(object sender, RoutedEventArgs e)

@@ -177,17 +177,17 @@ namespace ZenbeNia.Windows.Controls
         }
         
         /// <summary>
-        /// Null and Normal leave the button unchanged. Delete adds the delete icon but keeps the
+        /// Null and Primary leave the button unchanged. Destructive adds the delete icon but keeps the
         /// style, and any other value applies the secondary button style.
         /// </summary>
         void SetButtonStyle(ExtendedButton button, MessageBoxButtonStyle? buttonStyle)
         {
-            if (buttonStyle == null || buttonStyle == MessageBoxButtonStyle.Normal)
+            if (buttonStyle == null || buttonStyle == MessageBoxButtonStyle.Primary)
                 return;
 
             switch (buttonStyle.Value)
             {
-                case MessageBoxButtonStyle.Delete:
+                case MessageBoxButtonStyle.Destructive:
                     button.Icon = ExtendedButtonIcon.Delete;
                     break;
                 default:

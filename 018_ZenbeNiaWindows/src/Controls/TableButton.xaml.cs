@@ -57,7 +57,7 @@ namespace ZenbeNia.Windows.Controls
 
         /// <summary>
         /// Each TableType shows exactly one shape; the others are Hidden rather than Collapsed.
-        /// Only Round, Rect and ClosedArea receive mouse input, so walls and desks never raise
+        /// Only Round, Square and ClosedArea receive mouse input, so walls and desks never raise
         /// Clicked or open a menu.
         /// </summary>
         private void UpdateStyle(Table table)
@@ -66,16 +66,16 @@ namespace ZenbeNia.Windows.Controls
             // fall back to SaddleBrown when Color is null.
             this.RectTable.Fill = table.Type != TableType.ClosedArea
                         ? (table.Color?.IntToBrush() ?? Brushes.SaddleBrown) : Brushes.SaddleBrown;
-             this.RectTable.Visibility = table.Type is TableType.Rect or TableType.ClosedArea ? Visibility.Visible : Visibility.Hidden;
+             this.RectTable.Visibility = table.Type is TableType.Square or TableType.ClosedArea ? Visibility.Visible : Visibility.Hidden;
             // Round tables fall back to Brown, not SaddleBrown, when Color is null.
             this.RoundTable.Fill = table.Color?.IntToBrush() ?? Brushes.Brown;
             this.RoundTable.Visibility = table.Type is TableType.Round ? Visibility.Visible : Visibility.Hidden;
-            this.VertWall.Visibility = table.Type is TableType.VWall ? Visibility.Visible : Visibility.Hidden;
-            this.HorizWall.Visibility = table.Type is TableType.HWall ? Visibility.Visible : Visibility.Hidden;
+            this.VertWall.Visibility = table.Type is TableType.WallVertical ? Visibility.Visible : Visibility.Hidden;
+            this.HorizWall.Visibility = table.Type is TableType.WallHorizontal ? Visibility.Visible : Visibility.Hidden;
             this.Desk.Visibility = table.Type is TableType.Desk ? Visibility.Visible : Visibility.Hidden;
-            this.TableName.Visibility = table.Type is TableType.Rect or TableType.Round or TableType.Desk or TableType.ClosedArea ? Visibility.Visible : Visibility.Hidden;
+            this.TableName.Visibility = table.Type is TableType.Square or TableType.Round or TableType.Desk or TableType.ClosedArea ? Visibility.Visible : Visibility.Hidden;
             this.TableName.Text = table.Name;
-            this.IsHitTestVisible = table.Type is TableType.Round or TableType.Rect or TableType.ClosedArea;
+            this.IsHitTestVisible = table.Type is TableType.Round or TableType.Square or TableType.ClosedArea;
         }
 
         public bool Locked { get => this.LockIcon.GetVisibility(); set => this.LockIcon.SetVisibility(value); }

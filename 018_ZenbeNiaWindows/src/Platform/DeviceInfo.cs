@@ -27,7 +27,7 @@ namespace ZenbeNia.Windows.Platform
         /// </summary>
         public Parameter[] Parameters => new Parameter[0];
         public bool SupportsExit => false;
-        public SalesMode[] SupportedModes => new[] { SalesMode.Touch, SalesMode.Kiosk };
+        public SalesMode[] SupportedModes => new[] { SalesMode.Pos, SalesMode.Kiosk };
 
         public void RestartApp()
         {

@@ -28,6 +28,7 @@ using ZenbeNia.Windows.Views.Sales.Refund;
 using ZenbeNia.Windows.Views.Sales.SaleItem;
 using ZenbeNia.Windows.Views.Sales.Tables;
 using DatePicker = ZenbeNia.Windows.Controls.DatePicker;
+using PaymentController = ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentController;
 
 namespace ZenbeNia.Windows.Platform
 {

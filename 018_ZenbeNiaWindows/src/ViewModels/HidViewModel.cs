@@ -15,8 +15,8 @@ namespace ZenbeNia.Windows.ViewModels
         private readonly Dispatcher _dispatcher;
         private DispatcherTimer _deselectTimer;
         /// <summary>
-        /// The order is tied to ConvertBarcodeType: index 1 maps to Product, index 2 ("Customer")
-        /// to Account, and anything else to All.
+        /// The order is tied to ConvertBarcodeType: index 1 maps to Product, index 2 to Customer,
+        /// and anything else to All.
         /// </summary>
         private readonly string[] _barcodeTypes = new string[]
         {

@@ -70,5 +70,7 @@ namespace ZenbeNia.Windows.Views
                 return btnPayAccount;
             }
         }
+
+        public IButton BuyMembership => btnBuyMembership;
     }
 }

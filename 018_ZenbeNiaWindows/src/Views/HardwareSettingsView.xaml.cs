@@ -36,6 +36,7 @@ public partial class HardwareSettingsView : DialogView, IHardwareSettingsView
     public ITextBox PointName => txtPointName;
     public IComboBox Store => cbStores;
     public IComboBoxSetting Eftpos => cbEftpos;
+    public IComboBoxSetting EftposSecondary => cbEftposSecondary;
     public ICheckBox EftposOpenCashDrawer => cbEftposOpenCashDrawer;
     public IComboBox MasterXRole => cbMasterXRole;
     public ITextBox MasterXServerAddress => txtMasterXServerAddress;
@@ -46,6 +47,7 @@ public partial class HardwareSettingsView : DialogView, IHardwareSettingsView
     public IComboBoxSetting Kitchen2 => cbaKitchen2;
     public IComboBoxSetting Kitchen3 => cbaKitchen3;
     public IComboBoxSetting Kitchen4 => cbaKitchen4;
+    public IComboBoxSetting Kitchen5 => cbaKitchen5;
     public IComboBoxSetting TokenPrinter => cbaToken;
     public ICheckBox SaleCompletedDialog => cbSaleCompletedDialog;
     public ICheckBox KeyboardBarcodeScanner => cbCameraBarcodeScanner;

@@ -37,7 +37,7 @@ public partial class SalesView : View, ISalesView
     {
       // Block pay if there is a payment menu waiting
       if (PayMenu == null || PayMenu.Count() <= 0)
-        PayClicked?.Invoke(this, EventArgs.Empty);
+        PayClickedOrF1Pressed?.Invoke(this, EventArgs.Empty);
     };
 
     // The date of birth label depends on today's date, so it follows the clock's updates. It is
@@ -56,6 +56,15 @@ public partial class SalesView : View, ISalesView
     SaleItemControl.DiscountClicked += SaleItemControl_DiscountClicked;
     SaleItemControl.OptionsClicked += SaleItemControl_OptionsClicked;
     SaleItemControl.NotesClicked += SaleItemControl_NotesClicked;
+    SaleItemControl.CourseClicked += SaleItemControl_CourseClicked;
+    CustomGrid.Clicked += ProductButton_Clicked;
+
+    // Function keys come through the window, so they work wherever the focus is.
+    Loaded += (s, e) =>
+    {
+      MainWindow.Current.PreviewKeyDown -= Window_PreviewKeyDown;
+      MainWindow.Current.PreviewKeyDown += Window_PreviewKeyDown;
+    };
 
     // Sometimes moved into the currentsale view, don't want it there
     if (!MainContent.Children.Contains(SalesButtons))
@@ -89,7 +98,7 @@ public partial class SalesView : View, ISalesView
     btnTheme.ContextMenu =
       new ContextMenuItem[]
       {
-        new(ButtonIcon.Auto, "Auto", () => { ThemeManager.Theme = ThemeManager.Themes.Auto; }),
+        new(ButtonIcon.LightOn, "Auto", () => { ThemeManager.Theme = ThemeManager.Themes.Auto; }),
         new(ButtonIcon.Sun, "Light", () => { ThemeManager.Theme = ThemeManager.Themes.Light; }),
         new(ButtonIcon.Moon, "Dark", () => { ThemeManager.Theme = ThemeManager.Themes.Dark; })
       };
@@ -261,6 +270,39 @@ public partial class SalesView : View, ISalesView
     NotesClicked?.Invoke(obj);
   }
 
+  private void SaleItemControl_CourseClicked(SaleItem obj)
+  {
+    CourseClicked?.Invoke(obj);
+  }
+
+  /// <summary>
+  /// Function keys act while this view is the top one: F1 pay, F2 EFTPOS, F3 print the last sale,
+  /// F4 cash drawer, F5 park (recall when there is nothing to park), F6 tables, F7 calendar, F10
+  /// close the sale (discard it when it cannot be closed).
+  /// </summary>
+  private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
+  {
+    if (MainWindow.Current.CurrentView != this)
+      return;
+
+    EventHandler? handler = (e.Key == Key.System ? e.SystemKey : e.Key) switch
+    {
+      Key.F1 => PayClickedOrF1Pressed,
+      Key.F2 => F2Pressed,
+      Key.F3 => F3Pressed,
+      Key.F4 => F4Pressed,
+      Key.F5 => btnPark.Visible ? F5ParkPressed : F5RecallPressed,
+      Key.F6 => F6Pressed,
+      Key.F7 => F7Pressed,
+      Key.F10 => btnClose.Visible ? F10PressedClose : F10PressedDiscard,
+      _ => null
+    };
+    if (handler == null)
+      return;
+    e.Handled = true;
+    handler(this, EventArgs.Empty);
+  }
+
   private void ProductButton_Clicked(Product obj)
   {
     ProductClicked?.Invoke(obj);
@@ -283,6 +325,8 @@ public partial class SalesView : View, ISalesView
     SaleItemControl.PriceClicked -= SaleItemControl_PriceClicked;
     SaleItemControl.OptionsClicked -= SaleItemControl_OptionsClicked;
     SaleItemControl.NotesClicked -= SaleItemControl_NotesClicked;
+    SaleItemControl.CourseClicked -= SaleItemControl_CourseClicked;
+    MainWindow.Current.PreviewKeyDown -= Window_PreviewKeyDown;
 
     // This releases the shared SalesButtons so the next SalesView can attach it to its own
     // MainContent.
@@ -363,6 +407,17 @@ public partial class SalesView : View, ISalesView
   public event Action<SaleItem>? PriceClicked;
   public event Action<SaleItem>? DiscountClicked;
   public event Action<SaleItem>? NotesClicked;
+  public event Action<SaleItem>? CourseClicked;
+
+  public event EventHandler? F2Pressed;
+  public event EventHandler? F3Pressed;
+  public event EventHandler? F4Pressed;
+  public event EventHandler? F5ParkPressed;
+  public event EventHandler? F5RecallPressed;
+  public event EventHandler? F6Pressed;
+  public event EventHandler? F7Pressed;
+  public event EventHandler? F10PressedClose;
+  public event EventHandler? F10PressedDiscard;
 
   public void ItemAddedToSaleStart(SaleItem item)
   {
@@ -408,6 +463,12 @@ public partial class SalesView : View, ISalesView
     set => btnPay.IsEnabled = value;
   }
 
+  public bool PayAllowClicked
+  {
+    get => btnPay.AllowClicked;
+    set => btnPay.AllowClicked = value;
+  }
+
   public SaleItemContextMenuItem[] SaleItemsContextMenu
   {
     get => SaleItems.ItemContextMenu;
@@ -425,7 +486,7 @@ public partial class SalesView : View, ISalesView
     }
   }
 
-  public event EventHandler? PayClicked;
+  public event EventHandler? PayClickedOrF1Pressed;
 
   public IEnumerable<ContextMenuItem>? PayMenu
   {
@@ -489,7 +550,7 @@ public partial class SalesView : View, ISalesView
   public IButton SwitchUser => btnSwitchUser;
   public IButton Dashboard => btnDashboard;
   public IButton Unsynced => btnUnsynced;
-  public IButton Tables => btnTables;
+  public IButtonContextMenu Tables => btnTables;
   public IButtonContextMenu GiftCard => btnGiftCard;
   public IButton Guests => btnGuests;
   public IButtonContextMenu CashDrawer => btnCashDrawer;
@@ -509,7 +570,7 @@ public partial class SalesView : View, ISalesView
 
   public ZenbeNia.Public.AppLogic.Controls.ITextBlock SaleTitle => txtSaleTitle;
   public bool SaleTitleTableIcon { set => TableIcon.Visibility = value ? Visibility.Visible : Visibility.Collapsed; }
-  public IButton Eftpos => btnEftpos;
+  public IButtonContextMenu Eftpos => btnEftpos;
   public IButtonContextMenu EftposAdmin => btnEftposAdmin;
 
   public IButton Calendar => btnCalendar;
@@ -528,6 +589,8 @@ public partial class SalesView : View, ISalesView
 
   public IButtonContextMenu DiningChoice => btnDining;
   public IButton TakeAwayQueue => btnTakeAway;
+  public IButton TerminalConnect => btnTerminalConnect;
+  public ZenbeNia.Public.AppLogic.Controls.ITextBlock CustomerEditMembership => txtCustomerMembership;
 
   public IButton OrderNumber => btnOrderNumber;
   public IButton Sync => btnSync;
@@ -550,7 +613,7 @@ public partial class SalesView : View, ISalesView
 
   public event Action<Product>? ProductClicked;
 
-  public event Action<Tuple<Customer?, Product>>? SearchItemClicked;
+  public event Func<Tuple<Customer?, Product>, Task>? SearchItemClicked;
   public event Action<Tuple<Customer?, Product>>? SearchInfoClicked;
 
   private Dictionary<int, decimal> _lastTotal = new();
@@ -572,7 +635,7 @@ public partial class SalesView : View, ISalesView
   {
   }
 
-  public void ItemAddedToSaleSuccesfully(SaleItem item)
+  public void ItemAddedToSaleSuccessfully(SaleItem item)
   {
   }
 

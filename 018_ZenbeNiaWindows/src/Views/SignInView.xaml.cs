@@ -93,13 +93,13 @@ namespace ZenbeNia.Windows.Views
         public event Action<UserAuth> UserClicked;
 
 
-        public void ShowBusinessProfile(BusinessProfile businessProfile)
+        public void ShowBusinessProfile(BusinessProfile businessProfile, string logoUrl)
         {
-            // Both logo images stay hidden when the profile has no logo.
-            LogoImage.SetVisibility(!string.IsNullOrEmpty(businessProfile.Logo));
-            LogoImage2.SetVisibility(!string.IsNullOrEmpty(businessProfile.Logo));
-            LogoImage.Url = businessProfile.Logo;
-            LogoImage2.Url = businessProfile.Logo;
+            // Both logo images stay hidden when there is no logo.
+            LogoImage.SetVisibility(!string.IsNullOrEmpty(logoUrl));
+            LogoImage2.SetVisibility(!string.IsNullOrEmpty(logoUrl));
+            LogoImage.Url = logoUrl;
+            LogoImage2.Url = logoUrl;
             BusinessName.Text = businessProfile.Name;
             BusinessName2.Text = businessProfile.Name;
             BusinessTagLine.Visibility = Visibility.Collapsed;
@@ -108,7 +108,7 @@ namespace ZenbeNia.Windows.Views
             App.SetProfileColor(businessProfile.Color);
         }
 
-        public void ShowActiveSessions(BusinessProfile profile, UserAuth[] users)
+        public void ShowActiveSessions(BusinessProfile profile, UserAuth[] users, string logoUrl)
         {
             // Select is deferred, so each StaffAuthViewModel is created when the list enumerates
             // ItemsSource.

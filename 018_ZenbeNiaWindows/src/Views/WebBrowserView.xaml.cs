@@ -86,7 +86,7 @@ namespace ZenbeNia.Windows.Views
             catch (Exception e)
             {
                 // After a failure the dialog closes and _hasInit stays false.
-                MessageBox.Show("WebView2 Error: " + e.Message);
+                System.Windows.MessageBox.Show("WebView2 Error: " + e.Message);
                 RequestClose();
             }
 

@@ -377,7 +377,7 @@ namespace ZenbeNia
                         H = 20,
                         Barcode = true,
                         BarWidth = 3,
-                        BarcodeType = TokenTextBarcodeType.Code128,
+                        BarcodeType = TokenTextBarcodeType.CODE128,
                         BarWidthScale = false,
                         AutoCenterBarcode = false
                     },
@@ -432,7 +432,7 @@ namespace ZenbeNia
                         H = 10,
                         Barcode = true,
                         BarWidth = 3,
-                        BarcodeType = TokenTextBarcodeType.Code128,
+                        BarcodeType = TokenTextBarcodeType.CODE128,
                         BarWidthScale = false,
                         AutoCenterBarcode = false
                     }
@@ -490,7 +490,7 @@ namespace ZenbeNia
         private void PrintDymo89x28(Product product, ProductCategory category)
         {
             TokenSettings settings = new TokenSettings();
-            settings.Settings = TokenSettingsFlags.PrintSettingsOnAnyError;
+            settings.Settings = TokenSettingsFlags.None;
             settings.Text = new []
             {
                 new TokenTextSettings()
@@ -522,7 +522,7 @@ namespace ZenbeNia
                     H = 20,
                     Barcode = true,
                     BarWidth = 3,
-                    BarcodeType = TokenTextBarcodeType.Code128,
+                    BarcodeType = TokenTextBarcodeType.CODE128,
                     BarWidthScale = false,
                     AutoCenterBarcode = true
                 },
@@ -542,7 +542,7 @@ namespace ZenbeNia
             }
 
             TokenSettings settings = new TokenSettings();
-            settings.Settings = TokenSettingsFlags.PrintSettingsOnAnyError;
+            settings.Settings = TokenSettingsFlags.None;
             // The two-up label repeats the same name, price and barcode block 48 units lower, so
             // both halves of the label carry identical content.
             settings.Text = new[]
@@ -582,7 +582,7 @@ namespace ZenbeNia
                     H = 15,
                     Barcode = true,
                     BarWidth = 3,
-                    BarcodeType = TokenTextBarcodeType.Code39Ex,
+                    BarcodeType = TokenTextBarcodeType.CODE39Extended,
                     BarWidthScale = false,
                     AutoCenterBarcode = true
                 },
@@ -622,7 +622,7 @@ namespace ZenbeNia
                     H = 15,
                     Barcode = true,
                     BarWidth = 3,
-                    BarcodeType = TokenTextBarcodeType.Code39Ex,
+                    BarcodeType = TokenTextBarcodeType.CODE39Extended,
                     BarWidthScale = false,
                     AutoCenterBarcode = true
                 }
@@ -646,7 +646,7 @@ namespace ZenbeNia
                     H = 50,
                     Barcode = true,
                     BarWidth = 1,
-                    BarcodeType = TokenTextBarcodeType.Code39
+                    BarcodeType = TokenTextBarcodeType.CODE39
                 },
 
                 new TokenTextSettings()

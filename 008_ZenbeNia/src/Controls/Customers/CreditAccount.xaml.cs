@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Media;
 using ZenbeNia.Api;
 using ZenbeNia.BackgroundSync;
-using ZenbeNia.Controls.Cash;
 using ZenbeNia.Controls.General;
 using ZenbeNia.Helpers;
 using ZenbeNia.Legacy.BusinessLogic.Mapping;

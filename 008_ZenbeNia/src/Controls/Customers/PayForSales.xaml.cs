@@ -6,7 +6,6 @@ using ZenbeNia.Helpers;
 using ZenbeNia.Public.Model;
 using ZenbeNia.ViewModels;
 using ZenbeNia.Api;
-using ZenbeNia.Pages;
 using ZenbeNia.Controls.General;
 
 namespace ZenbeNia.Controls.Customers

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using ZenbeNia.Api;
 using ZenbeNia.Controls.General;
-using ZenbeNia.Legacy.BusinessLogic.Cache.Types;
 
 namespace ZenbeNia.Controls.SalesScreen
 {
@@ -55,7 +54,7 @@ namespace ZenbeNia.Controls.SalesScreen
             }
             else
             {
-                sgmtDiscountType.ActiveSegment = discount == ProductDiscountType.PercentageOff ? PercentOff : DollarOff;
+                sgmtDiscountType.ActiveSegment = discount == ProductDiscountType.Percent ? PercentOff : DollarOff;
             }
 
             // Remove is only offered when a discount already exists (amount above zero).

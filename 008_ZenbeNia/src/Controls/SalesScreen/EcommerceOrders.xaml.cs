@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using ZenbeNia.Public.Model.Ecommerce;
 using System.Net;
 using System.Windows.Controls;
 using ZenbeNia.Controls.General;
@@ -111,7 +112,7 @@ namespace ZenbeNia.Controls.SalesScreen
 
         private void CreateShippingWaitTime(Product product)
         {
-            if (product.GetShippingMethodScheduling() == ShippingMethodScheduling.OFF)
+            if (product.GetShippingMethodScheduling() == ShippingMethodScheduling.None)
                 return;
 
             ShippingWaitTimeContainer.Children.Add(new EcommerceShippingWaitTime(product)

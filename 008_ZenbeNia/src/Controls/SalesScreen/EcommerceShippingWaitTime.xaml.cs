@@ -33,13 +33,13 @@ public partial class EcommerceShippingWaitTime
     WaitTimeSlider.Minimum = 0.0;
     // Transit products use 0 to 120 in steps of 5, minutes; others use 0 to 20 in steps of 1,
     // days.
-    WaitTimeSlider.Maximum = _product.GetShippingMethodScheduling() == ShippingMethodScheduling.Transit
+    WaitTimeSlider.Maximum = _product.GetShippingMethodScheduling() == ShippingMethodScheduling.InsideBusinessHours
       ? 120
       : 20;
 
-    WaitTimeSlider.SmallChange = _product.GetShippingMethodScheduling() == ShippingMethodScheduling.Transit ? 5 : 1;
-    WaitTimeSlider.LargeChange = _product.GetShippingMethodScheduling() == ShippingMethodScheduling.Transit ? 5 : 1;
-    WaitTimeSlider.TickFrequency = _product.GetShippingMethodScheduling() == ShippingMethodScheduling.Transit ? 5 : 1;
+    WaitTimeSlider.SmallChange = _product.GetShippingMethodScheduling() == ShippingMethodScheduling.InsideBusinessHours ? 5 : 1;
+    WaitTimeSlider.LargeChange = _product.GetShippingMethodScheduling() == ShippingMethodScheduling.InsideBusinessHours ? 5 : 1;
+    WaitTimeSlider.TickFrequency = _product.GetShippingMethodScheduling() == ShippingMethodScheduling.InsideBusinessHours ? 5 : 1;
     WaitTimeSlider.Value = _product.GetScheduledWaitTime();
     UpdateSlider();
     _loading = false;
@@ -47,7 +47,7 @@ public partial class EcommerceShippingWaitTime
 
   private void UpdateSlider()
   {
-    if (_product.GetShippingMethodScheduling() == ShippingMethodScheduling.Transit)
+    if (_product.GetShippingMethodScheduling() == ShippingMethodScheduling.InsideBusinessHours)
       WaitTimeTextBlock.Text = WaitTimeSlider.Value + " minutes";
     else
       WaitTimeTextBlock.Text = WaitTimeSlider.Value + " days";

@@ -2,9 +2,6 @@ using System;
 using System.Windows;
 using ZenbeNia.Controls.General;
 using ZenbeNia.Helpers;
-using ZenbeNia.Localisation;
-using ZenbeNia.Messages;
-using ZenbeNia.Printer;
 
 namespace ZenbeNia.Controls.SalesScreen
 {

@@ -51,7 +51,7 @@ namespace ZenbeNia.Controls.SalesScreen
         {
             // Require a serial number if the stock mode is serialised, but only if we havent
             // already had one set for this item.
-            if (item.GetProduct().StockMethod == ProductStockMethods.SERIALISED && string.IsNullOrEmpty(item.Notes))
+            if (item.GetProduct().StockMethod == ProductStockMethods.Serialized && string.IsNullOrEmpty(item.Notes))
             {
                 _item = item;
                 _done = done;

@@ -1,9 +1,7 @@
 using System;
 using System.Windows;
 using ZenbeNia.Controls.General;
-using ZenbeNia.Localisation;
 using ZenbeNia.Legacy.BusinessLogic.TakeAway;
-using ZenbeNia.Messages;
 
 namespace ZenbeNia.Controls.SalesScreen
 {

@@ -5,10 +5,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using ZenbeNia.Controls.General;
-using ZenbeNia.Messages;
 using ZenbeNia.ViewModels;
 using ZenbeNia.Legacy.BusinessLogic.TakeAway;
-using ZenbeNia.Printer;
 
 namespace ZenbeNia.Controls.SalesScreen
 {

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZenbeNia.Api;
 using ZenbeNia.Controls.SalesScreen;
-using ZenbeNia.Controls.SalesScreen.ChangeDiscount;
+using static ZenbeNia.Controls.SalesScreen.ChangeDiscount;
 using ZenbeNia.Controls.General;
 
 namespace ZenbeNia.Controls.Sales_Screen {

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using ZenbeNia.Api;
 using ZenbeNia.Hardware;
 using ZenbeNia.Controls.General;
-using ZenbeNia.Controls.General.Helpers;
 using ZenbeNia.NewApi;
 using ZenbeNia.Public.Model;
 

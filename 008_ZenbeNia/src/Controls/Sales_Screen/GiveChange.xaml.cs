@@ -1,9 +1,8 @@
 using System;
 using System.Windows;
 using ZenbeNia.Controls.General;
-using ZenbeNia.Controls.Sales_Screen.Refund;
+using static ZenbeNia.Controls.Sales_Screen.Refund;
 using ZenbeNia.Helpers;
-using ZenbeNia.Properties.Strings;
 using ZenbeNia.Service;
 
 namespace ZenbeNia.Controls.Sales_Screen

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using ZenbeNia.Api;
 using ZenbeNia.Helpers;
-using ZenbeNia.Legacy.BusinessLogic.SaleRecall;
 using ZenbeNia.Service;
 
 namespace ZenbeNia.Controls.Sales_Screen

@@ -39,8 +39,8 @@ namespace ZenbeNia.Controls.Sales_Screen {
             cbiEftposCashOutSepartor.Visibility =
             cbiEftposOut.Visibility =
                 VisualHelpers.BoolToVisible(BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Eftpos) &&
-                                            BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Eftpos2) &&
-                                            BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.EftposCashout));
+                                            BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Eftpos) &&
+                                            BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.EftposWithCash));
             Show(txtWidthdraw);
             MainWindow.SalesScreen.ShowKeyboard();
         }

@@ -10,6 +10,7 @@ namespace ZenbeNia.Hardware.BarcodeScanner
 
     using ZenbeNia.Legacy.BusinessLogic.Settings;
     using ZenbeNia.RawInputProcessor;
+    using ZenbeNia.Windows.Hardware.BarcodeScanner.RawInputProcessor;
 
     public class HidBarcodeScannerManager
     {
@@ -95,7 +96,7 @@ namespace ZenbeNia.Hardware.BarcodeScanner
                 return;
             }
 
-            this._rawInput = new RawPresentationInput(source, RawInputCaptureMode.Foreground);
+            this._rawInput = new RawPresentationInput((System.Windows.Window)source, RawInputCaptureMode.Foreground);
             this._rawInput.KeyPressed += this._rawInput_KeyPressed;
         }
 
@@ -141,7 +142,7 @@ namespace ZenbeNia.Hardware.BarcodeScanner
 
             // Learning mode fires on the first Enter key-down from any identifiable device, even
             // one not yet configured, and is cleared after one use so later Enters flow normally.
-            if (this._nextEnterKeyEvent != null && e.Key == Key.Return && e.KeyPressState == KeyPressState.Down)
+            if (this._nextEnterKeyEvent != null && e.Key == Key.Return && e.KeyPressState == KeyPressState.DOWN)
             {
                 this._nextEnterKeyEvent.Invoke(e.Device.Name);
                 this._nextEnterKeyEvent = null;
@@ -164,7 +165,7 @@ namespace ZenbeNia.Hardware.BarcodeScanner
             // listener exists.
             e.Handled = true;
 
-            if (e.Key == Key.Return && e.KeyPressState == KeyPressState.Down)
+            if (e.Key == Key.Return && e.KeyPressState == KeyPressState.DOWN)
             {
                 this.ProcessBuffer(device);
                 return;
@@ -172,7 +173,7 @@ namespace ZenbeNia.Hardware.BarcodeScanner
 
             // Only key-down events are buffered, and modifier keys are dropped; their effect is
             // still seen through the keyboard state read in GetCharFromKey.
-            if (e.KeyPressState == KeyPressState.Down && IsAllowedKey(e.Key))
+            if (e.KeyPressState == KeyPressState.DOWN && IsAllowedKey(e.Key))
             {
                 var nextChar = GetCharFromKey(e.Key);
                 this._buffer.Append(nextChar);

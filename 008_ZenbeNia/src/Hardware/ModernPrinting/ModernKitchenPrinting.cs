@@ -120,13 +120,13 @@ namespace ZenbeNia.Hardware.ModernPrinting
             }
             else if (BusinessProfile.KitchenTicketSettings.HasFlag(KitchenTicketSettings.QuantityFirst))
             {
-                sb.Append($"<b>{item.Quantity.ToStringTrimTrailingZeros2()} X </b>");
+                sb.Append($"<b>{item.Quantity.ToStringTrimTrailingZerosV2()} X </b>");
                 sb.AppendHtmlEncodedUpper(productName, useAllCaps);
             }
             else
             {
                 sb.AppendHtmlEncodedUpper(productName, useAllCaps);
-                sb.Append($"<b> X {item.Quantity.ToStringTrimTrailingZeros2()}</b>");
+                sb.Append($"<b> X {item.Quantity.ToStringTrimTrailingZerosV2()}</b>");
             }
             sb.Append("</p>");
 

@@ -7,7 +7,7 @@ using System.Text;
 using System.Web;
 using System.Windows;
 using ZenbeNia.Api;
-using ZenbeNia.BackgroundSync.ProductSync;
+using static ZenbeNia.BackgroundSync.ProductSync;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Properties;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
 using ZenbeNia.Api;
-using ZenbeNia.BackgroundSync.ProductSync;
+using static ZenbeNia.BackgroundSync.ProductSync;
 using ZenbeNia.ViewModels;
 using TheArtOfDev.HtmlRenderer.WinForms;
 using Settings = ZenbeNia.Legacy.BusinessLogic.Settings;
@@ -457,7 +457,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
 
                 sb.Append("<td>");
 
-                var displayQuantity = item.Quantity.ToStringTrimTrailingZeros2();
+                var displayQuantity = item.Quantity.ToStringTrimTrailingZerosV2();
 
                 if (product.SellInKg)
                 {
@@ -524,10 +524,10 @@ namespace ZenbeNia.Hardware.ModernPrinting
                     // nothing.
                     switch (item.DiscountType)
                     {
-                        case ProductDiscountType.DollarAmount:
+                        case ProductDiscountType.Amount:
                             sb.Append($"<i>&nbsp;{Api.Finance.Format(item.DiscountAmount)} off </i>");
                             break;
-                        case ProductDiscountType.PercentageAmount:
+                        case ProductDiscountType.Percent:
                             sb.Append($"<i>&nbsp;{item.DiscountAmount.ToStringTrimTrailingZeros()}% off </i>");
                             break;
                     }
@@ -576,7 +576,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
                 sb.Append($"<tr>");
 
                 sb.Append("<td><strong>");
-                sb.AppendHtmlEncoded(item.Item2.ToStringTrimTrailingZeros2());
+                sb.AppendHtmlEncoded(item.Item2.ToStringTrimTrailingZerosV2());
                 sb.Append("</strong>");
                 sb.AppendHtmlEncoded(" " + product.Name);
                 sb.Append("</td>");

@@ -5,6 +5,9 @@ using ZenbeNia.Api;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Report;
 using ZenbeNia.Public.Model.Reports;
+using ZTapeReport = ZenbeNia.Public.Model.Reports.ZTapeReport;
+using ZTapeReportItem = ZenbeNia.Public.Model.Reports.ZTapeReportItem;
+using ZTapeReportPaymentItem = ZenbeNia.Public.Model.Reports.ZTapeReportPaymentItem;
 using ZenbeNia.Public.Model.Settings;
 using static ZenbeNia.Hardware.ModernPrinting.ModernPrintingFormat;
 

@@ -1,3 +1,5 @@
+using ZenbeNia.Public.Model.Settings.TokenPrinting;
+
 namespace ZenbeNia.TokenPrinting.Settings
 {
     /// <summary>

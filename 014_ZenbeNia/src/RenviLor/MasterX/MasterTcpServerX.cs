@@ -9,6 +9,7 @@ using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Helpers;
 using ZenbeNia.Public.Model;
 using RenviLor.MasterX.Tables;
+using PingResponse = ZenbeNia.Public.AppLogic.MasterX.PingResponse;
 using Log = ZenbeNia.Legacy.BusinessLogic.Logging.Log;
 
 namespace RenviLor.MasterX

@@ -38,7 +38,7 @@ namespace ZenbeNia.Api
                                         item.GetProduct().CustomTax ?? item.GetProductCategory().CustomTax));
         }
 
-        public static string Format(decimal price)
+        public static string Format(this decimal price)
         {
             return String.Format("{0:C}", price);
         }
@@ -90,7 +90,7 @@ namespace ZenbeNia.Api
             var paymentTotal = GetPaymentTotal(sale.Payments);
             var remaining = saleTotal - paymentTotal;
             // With 10c rounding, a remainder under ten cents either way counts as fully paid.
-            if ((rounding.HasFlag(BusinessProfile.PaymentTypes.Rounded10c) && remaining < 0.1m && remaining > -0.1m))
+            if ((rounding.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo10) && remaining < 0.1m && remaining > -0.1m))
             {
                 remaining = 0;
             }
@@ -176,21 +176,21 @@ namespace ZenbeNia.Api
             if (p == null) return 0;
             switch (p.DiscountType)
             {
-                case (ProductDiscountType.DiscountPercent):
+                case (ProductDiscountType.Percent):
                     // A discount of 100% or more makes the item free rather than negative.
                     if (p.DiscountAmount >= 100)
                         return p.PriceWithOptions * p.Quantity;
                     return (p.PriceWithOptions * p.Quantity * (p.DiscountAmount / 100)).Round();
 
-                case (ProductDiscountType.DiscountDollar):
-                case (ProductDiscountType.DiscountPerCategory):
+                case (ProductDiscountType.Amount):
+                case (ProductDiscountType.AmountForX):
                     // A per-unit discount larger than a positive price is capped at the full line
                     // price.
                     if (p.DiscountAmount > p.PriceWithOptions && p.PriceWithOptions > 0)
                         return p.PriceWithOptions * p.Quantity;
                     return p.DiscountAmount * p.Quantity;
 
-                case (ProductDiscountType.DiscountXforY):
+                case (ProductDiscountType.XForY):
                     // Multi-buy applies only when at least one full group is bought and the group
                     // size and price are set.
                     if (p.Quantity < p.XForYCount || p.Quantity == 0 || p.XForYCount == 0 || p.XForYPrice == 0)
@@ -292,7 +292,7 @@ namespace ZenbeNia.Api
             // Rounding reads only the last character of the total's text, so it depends on how
             // many decimals the value carries. 12.50 ends in 0 but a value held as 12.5 ends in 5.
             var lastCharacter = saleTotal.ToString()[saleTotal.ToString().Length - 1];
-            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Rounded5c))
+            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
             {
                 // Under 5c rounding the change moves the opposite way to the total in RoundTotal,
                 // so cash minus change matches the rounded total. Example: total 10.02 and 20.00
@@ -327,7 +327,7 @@ namespace ZenbeNia.Api
                         break;
                 }
             }
-            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Rounded10c))
+            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo10))
             {
                 // Both flags are checked on their own, so if both are set both adjustments apply.
                 switch (lastCharacter)
@@ -371,7 +371,7 @@ namespace ZenbeNia.Api
             // The total moves to the nearest 5c or 10c, with 5c ends rounding up under 10c
             // rounding. Example: 10.07 gives 10.05 with 5c rounding and 10.10 with 10c rounding.
             var lastCharacter = saleTotal.ToString()[saleTotal.ToString().Length - 1];
-            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Rounded5c))
+            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
             {
                 switch (lastCharacter)
                 {
@@ -403,7 +403,7 @@ namespace ZenbeNia.Api
                         break;
                 }
             }
-            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Rounded10c))
+            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo10))
             {
                 switch (lastCharacter)
                 {
@@ -445,7 +445,7 @@ namespace ZenbeNia.Api
         {
             // Uses the same adjustments as RoundTotal, applied to a single amount.
             var lastCharacter = cashGiven.ToString()[cashGiven.ToString().Length - 1];
-            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Rounded5c))
+            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
             {
                 switch (lastCharacter)
                 {
@@ -477,7 +477,7 @@ namespace ZenbeNia.Api
                         break;
                 }
             }
-            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.Rounded10c))
+            if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo10))
             {
                 switch (lastCharacter)
                 {

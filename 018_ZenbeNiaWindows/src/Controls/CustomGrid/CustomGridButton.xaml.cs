@@ -78,9 +78,9 @@ namespace ZenbeNia.Windows.Controls.CustomGrid
             this.LabelText.Text = button.Label;
             // Sets the grid cell from the button data, so the parent must be a Grid for row and
             // column to apply.
-            this.BackgroundRect.Margin = button.Settings.HasFlag(CustomGridButtonSettings.PaddingBorder) ? new Thickness(2) : new Thickness(0);
-            this.BackgroundRect.RadiusX = button.Settings.HasFlag(CustomGridButtonSettings.RoundedCorners) ? 4 : 0;
-            this.BackgroundRect.RadiusY = button.Settings.HasFlag(CustomGridButtonSettings.RoundedCorners) ? 4 : 0;
+            this.BackgroundRect.Margin = button.Settings.HasFlag(CustomGridButtonSettings.Margin) ? new Thickness(2) : new Thickness(0);
+            this.BackgroundRect.RadiusX = button.Settings.HasFlag(CustomGridButtonSettings.Rounded) ? 4 : 0;
+            this.BackgroundRect.RadiusY = button.Settings.HasFlag(CustomGridButtonSettings.Rounded) ? 4 : 0;
             this.SetValue(Grid.RowProperty, button.Row);
             this.SetValue(Grid.ColumnProperty, button.Column);
 

@@ -26,11 +26,11 @@ public partial class CustomGridGroupButton : Button
         _color = UiExtensions.IntToBrush(gridItem.Color);
         BackgroundRect.Fill = _color;
         LabelText.Text = gridItem.Label;
-        // The rectangle and the label share one margin of 2 when the indented setting is on, and 0
+        // The rectangle and the label share one margin of 2 when the margin setting is on, and 0
         // otherwise.
-        BackgroundRect.Margin = LabelText.Margin = gridItem.Settings.HasFlag(CustomGridGroupSettings.BackgroundRectangleIndented) ? new Thickness(2) : new Thickness(0);
-        BackgroundRect.RadiusX = gridItem.Settings.HasFlag(CustomGridGroupSettings.BackgroundRectangleRounded) ? 4 : 0;
-        BackgroundRect.RadiusY = gridItem.Settings.HasFlag(CustomGridGroupSettings.BackgroundRectangleRounded) ? 4 : 0;
+        BackgroundRect.Margin = LabelText.Margin = gridItem.Settings.HasFlag(CustomGridGroupSettings.Margin) ? new Thickness(2) : new Thickness(0);
+        BackgroundRect.RadiusX = gridItem.Settings.HasFlag(CustomGridGroupSettings.Rounded) ? 4 : 0;
+        BackgroundRect.RadiusY = gridItem.Settings.HasFlag(CustomGridGroupSettings.Rounded) ? 4 : 0;
 
         Refresh();
     }

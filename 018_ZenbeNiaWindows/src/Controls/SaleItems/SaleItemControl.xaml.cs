@@ -34,6 +34,7 @@ public partial class SaleItemControl : UserControl
     public static event Action<SaleItem> DiscountClicked;
     public static event Action<SaleItem> OptionsClicked;
     public static event Action<SaleItem> NotesClicked;
+    public static event Action<SaleItem> CourseClicked;
 
     public SaleItemControl(SaleItem item, SaleItemsContainer container, bool quickLoad, SaleItemContextMenuItem[] contextMenuItems)
     {
@@ -75,13 +76,10 @@ public partial class SaleItemControl : UserControl
         txtTotal.Text = Finance.Format(SaleCalculator.TotalAmount(Model));
         txtOriginal.Text = Model.HasOriginalAmount() ? Finance.Format(Model.OriginalAmount()) : "";
         txtOriginal.SetVisibility(Model.HasOriginalAmount());
-        txtOptions.Text = Model.SelectedOptionsDisplayName(ProductExtensions.GetOptions2(Model.SelectedOptions2, SyncService.Value));
+        txtOptions.Text = Model.SelectedOptionsDisplayName(Public.AppLogic.Helpers.ProductExtensions.GetOptions2(Model.SelectedOptions2, SyncService.Value));
         txtOptions.SetVisibility(Model.DisplaySelectedOptions());
         txtNotes.Text = Model.Notes ?? string.Empty;
         txtNotes.SetVisibility(SaleItemDisplay.ShowNotes(product, Model));
-        // A line that is not reported (a component of another) is shown struck through.
-        var struck = Model.GetSetting(SaleItemSettings.DontReportComponents) ? TextDecorations.Strikethrough : null;
-        txtQuantity.TextDecorations = txtName.TextDecorations = txtTotal.TextDecorations = struck;
     }
 
     public void Contract() => ugActions.SetVisibility(false);
@@ -130,6 +128,7 @@ public partial class SaleItemControl : UserControl
             case "Discount": DiscountClicked?.Invoke(Model); break;
             case "Options": OptionsClicked?.Invoke(Model); break;
             case "Notes": NotesClicked?.Invoke(Model); break;
+            case "Course": CourseClicked?.Invoke(Model); break;
             case "Delete": DeleteClicked?.Invoke(Model); break;
         }
     }

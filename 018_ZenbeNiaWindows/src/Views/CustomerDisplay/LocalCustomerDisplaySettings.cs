@@ -131,7 +131,7 @@ namespace ZenbeNia.Windows.Views.CustomerDisplay
             _backgroundImagesFolder.Text = LocalCustomerDisplaySettings.BackgroundImagesFolder;
 
             _backgroundImagesDuration = AddTextBox();
-            _backgroundImagesDuration.KeyboardType = TextBoxKeyboard.Numbers;
+            _backgroundImagesDuration.KeyboardType = TextBoxKeyboard.Integer;
             _backgroundImagesDuration.Label = "Background Images Duration (seconds)";
             _backgroundImagesDuration.Text = LocalCustomerDisplaySettings.BackgroundImagesDuration.ToString();
           

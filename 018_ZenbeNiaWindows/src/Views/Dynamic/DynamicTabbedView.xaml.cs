@@ -24,6 +24,8 @@ public partial class DynamicTabbedView : DialogView, IDynamicTabbedView
 		get { return btnCancel; }
 	}
 
+	public IButton Sort => btnSort;
+
 	protected override bool FocusFirstTextBox
 	{
 		get

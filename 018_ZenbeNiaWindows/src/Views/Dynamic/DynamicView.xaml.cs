@@ -60,4 +60,10 @@ public partial class DynamicView : DialogView, IDynamicView
     {
         return dcControls.AddCheckBox();
     }
+
+    /// <summary>
+    /// SetupView runs on the UI thread; layout and rendering wait until the block is disposed, so
+    /// the added controls are laid out once.
+    /// </summary>
+    public System.IDisposable BeingUpdates() => Dispatcher.DisableProcessing();
 }

@@ -48,5 +48,28 @@ public partial class KioskMessageBoxView : DialogView, IKioskMessageBoxView
 		set => btnNo.Icon = value.ConvertToIcon();
 	}
 
+	public Public.AppLogic.View.Colors? PositiveColor
+	{
+		get => _positiveColor;
+		set
+		{
+			_positiveColor = value;
+			if (value.HasValue)
+				btnYes.Background = btnYes.BorderBrush = value.Value.ConvertColor();
+		}
+	}
+
+	public Public.AppLogic.View.Colors? NegativeColor
+	{
+		get => _negativeColor;
+		set
+		{
+			_negativeColor = value;
+			if (value.HasValue)
+				btnNo.Background = btnNo.BorderBrush = value.Value.ConvertColor();
+		}
+	}
+
 	private ButtonIcon? _icon;
+	private Public.AppLogic.View.Colors? _positiveColor, _negativeColor;
 }

@@ -1,5 +1,5 @@
 using ZenbeNia.Public.AppLogic.Controls;
-using ZenbeNia.Public.AppLogic.View.Sales;
+using ZenbeNia.Public.AppLogic.View;
 
 namespace ZenbeNia.Windows.Views.Sales
 {

@@ -34,4 +34,15 @@ public partial class EcommerceView : DialogView, IEcommerceView
 	public IListView RejectedOrderList => lvRejectedOrders;
 	public IButton Refresh => btnRefresh;
 	public IButton Sort => btnSort;
+	public ICheckBox AutoAcceptNewOrders => cbAutoAccept;
+
+	/// <summary>
+	/// A wait time slider for one shipping method, added to the dashboard tab.
+	/// </summary>
+	public ISlider AddShippingMethod()
+	{
+		var slider = new ExtendedSlider { Margin = new System.Windows.Thickness(0, 4, 0, 4) };
+		spDashboard.Children.Add(slider);
+		return slider;
+	}
 }

@@ -18,6 +18,7 @@ public partial class KitchenPrintView : DialogView, IKitchenPrintView
 
 	public IButton Back => btnCancel;
 	public IButton Print => btnPrint;
+	public IButton PrintDelayed => btnPrintDelayed;
 
 	public void ShowItems(IEnumerable<KitchenPrintItemViewModel> items)
 	{

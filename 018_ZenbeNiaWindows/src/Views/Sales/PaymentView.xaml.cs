@@ -17,10 +17,39 @@ public partial class PaymentView : DialogView, IPaymentView
 	public PaymentView()
 	{
 		InitializeComponent();
+		// Keys come through the window, so they work wherever the focus is.
+		Loaded += (s, e) =>
+		{
+			MainWindow.Current.PreviewKeyDown -= Window_PreviewKeyDown;
+			MainWindow.Current.PreviewKeyDown += Window_PreviewKeyDown;
+		};
+	}
+
+	public event EventHandler F2Pressed;
+	public event EventHandler EscapePressed;
+
+	/// <summary>
+	/// F2 pays by EFTPOS and Escape cancels, while this view is the top one.
+	/// </summary>
+	private void Window_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
+	{
+		if (MainWindow.Current.CurrentView != this)
+			return;
+		var handler = e.Key == System.Windows.Input.Key.F2 ? F2Pressed : e.Key == System.Windows.Input.Key.Escape ? EscapePressed : null;
+		if (handler == null)
+			return;
+		e.Handled = true;
+		handler(this, EventArgs.Empty);
+	}
+
+	public override void ViewClosed()
+	{
+		base.ViewClosed();
+		MainWindow.Current.PreviewKeyDown -= Window_PreviewKeyDown;
 	}
 
 	public IButton Cash => btnCash;
-	public IButton Eftpos => btnEftpos;
+	public IButtonContextMenu Eftpos => btnEftpos;
 	public IButton EftposWithCash => btnEftposWithCash;
 	public IButton Cancel => btnCancel;
 	public ITextBox Amount => txtAmount;
@@ -65,7 +94,7 @@ public partial class PaymentView : DialogView, IPaymentView
 			var button = new ExtendedButton
 			{
 				Margin = new(6),
-				Content = Finance.FormatTrimTralingZeros(paymentOption.Item1),
+				Content = Finance.FormatTrimTrailingZeros(paymentOption.Item1),
 				Background = ResolvedResources.GreenColor,
 				BorderBrush = ResolvedResources.GreenColor,
 			};

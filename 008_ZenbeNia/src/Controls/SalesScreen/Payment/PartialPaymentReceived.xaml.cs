@@ -46,7 +46,7 @@ namespace ZenbeNia.Controls.SalesScreen.Payment
         /// Shows the dialog first, then either returns straight away via done when nothing remains
         /// to pay, or keeps done for the Done button.
         /// </summary>
-        public void ShowAync(Controls.SalesScreen.Payment.EftposCashPayment dialog, ZenbeNia.Payment payment, System.Action done)
+        public void ShowAync(ZenbeNia.EftposCashPayment dialog, ZenbeNia.Payment payment, System.Action done)
         {
             // Show the dialog
             Show(DoneButton);

@@ -32,7 +32,7 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
 
             // Starts at the full sold quantity, e.g. 3 sold shows "3"; the text is selected so
             // typing replaces it.
-            QuantityInput.Text = quantity.ToStringTrimTrailingZeros2();
+            QuantityInput.Text = quantity.ToStringTrimTrailingZerosV2();
 
             // Select Text
 

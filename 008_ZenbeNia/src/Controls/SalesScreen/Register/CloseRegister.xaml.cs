@@ -2,7 +2,6 @@
 
 using ZenbeNia.Api;
 using ZenbeNia.Controls.General;
-using ZenbeNia.Controls.SalesScreen.Sales;
 using ZenbeNia.Helpers;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Properties;

@@ -1,8 +1,8 @@
 using System.Linq;
 using ZenbeNia;
 using ZenbeNia.BusinessLogic.Master;
-using RenviLor.Api.Model;
 using ZenbeNia.Legacy.BusinessLogic.Mapping;
+using ZenbeNia.Public.AppLogic.MasterX.Tables;
 
 namespace RenviLor.MasterX.Tables
 {
@@ -22,7 +22,7 @@ namespace RenviLor.MasterX.Tables
         {
             var tables = TableMaster.Tables;
             // TableData maps every table, so temporary tables show up in both lists of the result.
-            var allTable = tables.Where(t => t.Type == ZenbeNia.Table.TableType.Temporary);
+            var allTable = tables.Where(t => t.Type == ZenbeNia.Table.TableType.Temp);
             var data  = tables.Select(t => MapTableData(t)).ToList();
             return new TableDataResult
             {

@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using RenviLor.MasterX.Tables;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Legacy.BusinessLogic.Master;
-using ZenbeNia.Legacy.BusinessLogic.Tables;
 using ZenbeNia.Public.Model;
 
 namespace RenviLor.MasterX.Tables

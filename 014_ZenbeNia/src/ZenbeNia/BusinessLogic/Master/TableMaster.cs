@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ZenbeNia.Helpers;
-using ZenbeNia.Legacy.BusinessLogic.Tables;
 using ZenbeNia.Master.Tables;
 using ZenbeNia.Public.Model;
 using System;
@@ -84,7 +83,7 @@ namespace ZenbeNia.BusinessLogic.Master
                 return false;
             }
 
-            if (table.Type != Table.TableType.Normal && table.Type != Table.TableType.Takeaway)
+            if (table.Type != Table.TableType.Square && table.Type != Table.TableType.Takeaway)
             {
                 return false;
             }

@@ -248,7 +248,7 @@ namespace ZenbeNia.Windows.Hardware.Eftpos.VxLinkSerial
 
         public void Test(string port, Action success, Action<string> fail)
         {
-            var transaction = new TestTransactionSerial(port);
+            var transaction = new TestTransactionSerial(port, 0);
             transaction.Success += success;
             transaction.Fail += fail;
             transaction.Start();
@@ -411,8 +411,8 @@ namespace ZenbeNia.Windows.Hardware.Eftpos.VxLinkSerial
         {
             // Any reply other than Cancel, including a dismissed dialog, goes on to reset the
             // state.
-            var result = await MessageBox.ShowQuestion("Reset State", "Transaction data may be lost!", "Cancel", "Reset State", null, MessageBoxButtonStyle.Warning);
-            if (result == MessageBoxButton.Cancel)
+            var result = await MessageBox.ShowQuestion("Reset State", "Transaction data may be lost!", "Cancel", "Reset State", null, MessageBoxButtonStyle.Secondary);
+            if (result == MessageBoxButton.Button1)
                 return;
 
             _verifoneVXLink.ResetState();

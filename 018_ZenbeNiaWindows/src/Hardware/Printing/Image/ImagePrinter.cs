@@ -157,6 +157,8 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
         public override void PrintKitchen(TargetPrinter printer, Table table, Sale sale, SaleItem[] items, ProductOption2Item[] options, TakeAwayItem takeAway, EcommerceOrder ecommerceOrder, Action completedAction)
         {
             var customer = sale.CustomerId == null ? null : _lookupService.LookupCustomer(sale.CustomerId.Value);
+            _extendedSettingsHelper.TryGetObject<KitchenPrinterNames>("KitchenPrinterNames", out var kitchenPrinterNames);
+            _extendedSettingsHelper.TryGetObject<CourseConfig>("CourseConfig", out var courseConfig);
 
             // Kitchen tickets are built with an empty logo regardless of the receipt logo setting.
             var htmlReceipt = KitchenReceiptGenerator.Html(
@@ -174,6 +176,8 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
                 new Public.Model.Time.LocalDateTime(DateTime.Now),
                 table,
                 _systemSettings.Values.PointName,
+                kitchenPrinterNames != null ? Public.AppLogic.Helpers.KitchenPrintHelpers.GetKitchenPrinterName(kitchenPrinterNames, printer) : null,
+                courseConfig ?? new CourseConfig(),
                 style: true
             );
 
@@ -244,9 +248,9 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
                 HtmlReceiptHelpers.AppendHtmlNewLine(stringBuilder);
                 // BusinessProfile is dereferenced without a null check here, unlike in
                 // PrintReceipt.
-                HtmlReceiptHelpers.AppendParagraph(stringBuilder, _syncService.BusinessProfile.Name + " Gift Card", ModernPrintingFormat.Large);
+                HtmlReceiptHelpers.AppendParagraph(stringBuilder, _syncService.BusinessProfile.Name + " Gift Card", ModernPrintingFormat.Center | ModernPrintingFormat.Bold);
                 HtmlReceiptHelpers.AppendHtmlNewLine(stringBuilder);
-                HtmlReceiptHelpers.AppendParagraph(stringBuilder, "Balance " + Finance.Format(balance), ModernPrintingFormat.Medium);
+                HtmlReceiptHelpers.AppendParagraph(stringBuilder, "Balance " + Finance.Format(balance), ModernPrintingFormat.Center);
                 HtmlReceiptHelpers.AppendHtmlNewLine(stringBuilder);
 
                 // Code 128 barcode rendered at 290x60 pixels, then embedded as a base64 PNG and
@@ -260,10 +264,10 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
                 }
                 stringBuilder.Append("</div>");
 
-                HtmlReceiptHelpers.AppendParagraph(stringBuilder, giftCardNumber, ModernPrintingFormat.Large);
+                HtmlReceiptHelpers.AppendParagraph(stringBuilder, giftCardNumber, ModernPrintingFormat.Center | ModernPrintingFormat.Bold);
                 HtmlReceiptHelpers.AppendHtmlNewLine(stringBuilder);
                 if (expiryDate.HasValue)
-                    HtmlReceiptHelpers.AppendParagraph(stringBuilder, "Expires " + expiryDate.Value.ToShortDateString(), ModernPrintingFormat.Medium);
+                    HtmlReceiptHelpers.AppendParagraph(stringBuilder, "Expires " + expiryDate.Value.ToShortDateString(), ModernPrintingFormat.Center);
                 if (!string.IsNullOrEmpty(message))
                     HtmlReceiptHelpers.AppendParagraph(stringBuilder, message);
                 HtmlReceiptHelpers.AppendHtmlNewLine(stringBuilder);

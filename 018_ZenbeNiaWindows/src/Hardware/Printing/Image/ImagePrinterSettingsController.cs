@@ -63,22 +63,22 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
 
             _topMargin = AddTextBox();
             _topMargin.Label = "Top Margin";
-            _topMargin.KeyboardType = TextBoxKeyboard.Numeric;
+            _topMargin.KeyboardType = TextBoxKeyboard.Decimal;
             _topMargin.Text = settings.TopMargin.ToString();
 
             _leftMargin = AddTextBox();
             _leftMargin.Label = "Left Margin";
-            _leftMargin.KeyboardType = TextBoxKeyboard.Numeric;
+            _leftMargin.KeyboardType = TextBoxKeyboard.Decimal;
             _leftMargin.Text = settings.LeftMargin.ToString();
 
             _rightMargin = AddTextBox();
             _rightMargin.Label = "Right Margin";
-            _rightMargin.KeyboardType = TextBoxKeyboard.Numeric;
+            _rightMargin.KeyboardType = TextBoxKeyboard.Decimal;
             _rightMargin.Text = settings.RightMargin.ToString();
 
             _bottomMargin = AddTextBox();
             _bottomMargin.Label = "Bottom Margin";
-            _bottomMargin.KeyboardType = TextBoxKeyboard.Numeric;
+            _bottomMargin.KeyboardType = TextBoxKeyboard.Decimal;
             _bottomMargin.Text = settings.BottomMargin.ToString();
 
             // The test print reads settings at print time, so it uses the stored values, not

@@ -89,8 +89,8 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
                 LogManager.Get<PrinterHelper>().Exception(nameof(PrintHtml), e);
                 // Retry reprints every copy from the first, including copies that already printed
                 // before the error.
-                var result = await IoC.Resolve<Public.AppLogic.Platform.IMessageBox>().ShowQuestion("Print Error", e.Message, "Cancel", "Retry", MessageBoxButtonStyle.Warning);
-                if (result == MessageBoxButton.Retry)
+                var result = await IoC.Resolve<Public.AppLogic.Platform.IMessageBox>().ShowQuestion("Print Error", e.Message, "Cancel", "Retry", MessageBoxButtonStyle.Secondary);
+                if (result == MessageBoxButton.Button2)
                     await PrintHtml(printerName, settings, html);
             }
         }

@@ -12,6 +12,8 @@ using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.AppLogic.ViewController.Settings;
 using ZenbeNia.Public.Logic.Receipt;
 using ZenbeNia.Public.Model;
+using System;
+using System.IO;
 using System.Threading.Tasks;
 using System.IO.Ports;
 
@@ -116,6 +118,6 @@ internal class SerialEscPosPrinter : EscPosPrinterBase
 	/// </summary>
 	internal void Test(SerialEscPosPrinterSettings settings)
 	{
-		Send(settings.PortName, BuildTest(settings.CharacterWidth, settings.TopMargin, settings.BottomMargin, settings.BarcodeType));
+		Send(settings.PortName, BuildTest(settings.CharacterWidth, settings.TopMargin, settings.BottomMargin, settings.BarcodeType, settings.StartBytes, settings.EndBytes));
 	}
 }

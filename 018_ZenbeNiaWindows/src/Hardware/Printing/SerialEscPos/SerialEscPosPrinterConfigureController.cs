@@ -67,7 +67,7 @@ internal class SerialEscPosPrinterConfigureController : EscPosPrinterSettingsVie
 				BarcodeType = byte.Parse(_barcodeType.Text),
 				PortName = _port.Text
 			});
-		}, true, "Error");
+		}, "Error");
 	}
 
 	/// <summary>

@@ -39,7 +39,7 @@ public class TokenGenerator
 
 				if (product != null)
 				{ 
-					if (_settings.HasSetting(TokenSettingsFlags.QuantityEach))
+					if (_settings.HasSetting(TokenSettingsFlags.TokenForEachQuantity))
 					{
 						// Explode quantities to 1x each
 						for (int i = 0; i < item.Quantity; i++)

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing.Printing;
 using System.Windows.Controls;
 using ZenbeNia.Public.AppLogic;
@@ -49,7 +50,7 @@ internal static class TokenPrintingProcessor
 			
 			// Orientation is forced only when one of the two flags is set; otherwise the printer's
 			// default page setting stays.
-			if (settings.Settings.HasFlag(TokenSettingsFlags.PortraitLandscape) || settings.Settings.HasFlag(TokenSettingsFlags.Landscape))
+			if (settings.Settings.HasFlag(TokenSettingsFlags.Portrait) || settings.Settings.HasFlag(TokenSettingsFlags.Landscape))
 			{
 				pd.DefaultPageSettings.Landscape = settings.Settings.HasFlag(TokenSettingsFlags.Landscape);
 			}

@@ -27,7 +27,7 @@ class ScalesComPortConfigController : ScaleConfigControllerBase
         _readRate = AddTextBox();
         _readRate.Label = "Read Rate (ms)";
         _readRate.Text = ScalesComSettings.ReadInterval.ToString();
-        _readRate.KeyboardType = TextBoxKeyboard.PureNumeric;
+        _readRate.KeyboardType = TextBoxKeyboard.Integer;
 
         _debugOutput = AddCheckBox("Debug Output");
         // The box is hidden outside KonamiMode but still loaded, so saving writes the stored value

@@ -5,6 +5,7 @@ using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.Hardware.Printing;
+using ZenbeNia.Windows.Hardware.Printing;
 
 namespace ZenbeNia.Windows.Service.Hardware.CashDrawer
 {

@@ -81,7 +81,7 @@ namespace ZenbeNia.Windows.Service.Hardware.CashDrawer
 
             protected override void SetupView()
             {
-                _portTextBox = AddTextBox("Port");
+                _portTextBox = AddTextBox("Port", null);
                 _portTextBox.Text = _serialPortCashDrawer.SerialPort;
                 View.Title = "Settings";
 

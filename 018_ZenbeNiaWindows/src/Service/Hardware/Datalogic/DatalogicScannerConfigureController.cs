@@ -1,3 +1,4 @@
+using System;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
 using ZenbeNia.Public.AppLogic.Platform;

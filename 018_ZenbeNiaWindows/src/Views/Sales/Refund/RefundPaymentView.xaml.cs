@@ -16,6 +16,13 @@ namespace ZenbeNia.Windows.Views.Sales.Refund
         public IButton Cash => btnCash;
         public IButton Eftpos => btnEftpos;
         public IButton CustomerAccount => btnCustomerAccount;
+        public IButton Centrapay => btnCentrapay;
+        public IButton Custom => btnCustom;
+        public IButton Custom2 => btnCustom2;
+        public IButton Custom3 => btnCustom3;
+        public IButton Custom4 => btnCustom4;
+        public IButton Custom5 => btnCustom5;
+        public IButton Custom6 => btnCustom6;
         public ITextBlock Amount => txtAmount;
 
         /// <summary>

@@ -71,6 +71,7 @@ namespace ZenbeNia.Windows.Views.Sales.Tables
         public IButton PageLeft => btnPageLeft;
 
         public IButton PageRight => btnPageRight;
+        public IButton Overview => btnOverview;
 
         public void ClearTempTables()
         {

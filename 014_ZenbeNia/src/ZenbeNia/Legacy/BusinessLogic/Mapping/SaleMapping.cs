@@ -117,12 +117,12 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 		{
 			switch (discountType)
 			{
-				case Public.Model.ProductDiscountType.WholesalePrice:
-					return ProductDiscountType.Manual;
-				case Public.Model.ProductDiscountType.None:
-					return ProductDiscountType.PriceOverridden;
+				case Public.Model.ProductDiscountType.Dollar:
+					return ProductDiscountType.Amount;
+				case Public.Model.ProductDiscountType.Percent:
+					return ProductDiscountType.Percent;
 				case Public.Model.ProductDiscountType.PriceOverridden:
-					return ProductDiscountType.RecipeDiscountApplied;
+					return ProductDiscountType.PriceOverridden;
 			}
 			// Any discount type outside the three listed cases throws, and that aborts the whole
 			// sale mapping.
@@ -195,11 +195,11 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 		{
 			switch (discountType)
 			{
-				case ProductDiscountType.Manual:
-					return Public.Model.ProductDiscountType.WholesalePrice;
+				case ProductDiscountType.Amount:
+					return Public.Model.ProductDiscountType.Dollar;
+				case ProductDiscountType.Percent:
+					return Public.Model.ProductDiscountType.Percent;
 				case ProductDiscountType.PriceOverridden:
-					return Public.Model.ProductDiscountType.None;
-				case ProductDiscountType.RecipeDiscountApplied:
 					return Public.Model.ProductDiscountType.PriceOverridden;
 			}
 			throw new NotSupportedException($"Don't know discount type: {discountType}");
@@ -233,7 +233,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 				case "cheque": return Public.Model.PaymentType.Cheque;
 				case "creditcard": return Public.Model.PaymentType.CreditCard;
 				case "account": return Public.Model.PaymentType.Account;
-				case "custom": return Public.Model.PaymentType.Custom1;
+				case "custom": return Public.Model.PaymentType.Custom;
 				case "custom2": return Public.Model.PaymentType.Custom2;
 				case "custom3": return Public.Model.PaymentType.Custom3;
 				case "wtf": return Public.Model.PaymentType.GiftVoucher;
@@ -251,7 +251,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 				case Public.Model.PaymentType.Cheque: return "cheque";
 				case Public.Model.PaymentType.CreditCard: return "creditcard";
 				case Public.Model.PaymentType.Account: return "account";
-				case Public.Model.PaymentType.Custom1: return "custom";
+				case Public.Model.PaymentType.Custom: return "custom";
 				case Public.Model.PaymentType.Custom2: return "custom2";
 				case Public.Model.PaymentType.Custom3: return "custom3";
 				case Public.Model.PaymentType.Bank: return "bank";
@@ -274,7 +274,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 				case Public.Model.PaymentType.Cheque: return "cheque";
 				case Public.Model.PaymentType.CreditCard: return "creditcard";
 				case Public.Model.PaymentType.Account: return "account";
-				case Public.Model.PaymentType.Custom1: return "custom";
+				case Public.Model.PaymentType.Custom: return "custom";
 				case Public.Model.PaymentType.Custom2: return "custom2";
 				case Public.Model.PaymentType.Custom3: return "custom3";
 				case Public.Model.PaymentType.Bank: return "bank";

@@ -32,14 +32,15 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 			switch (type)
 			{
 				case Table.TableType.Square: return Public.Model.TableType.Square;
-				case Table.TableType.Circle: return Public.Model.TableType.Circle;
-				case Table.TableType.OctUp: return Public.Model.TableType.OctUp;
-				case Table.TableType.OctDown: return Public.Model.TableType.OctDown;
-				case Table.TableType.OctLeft: return Public.Model.TableType.OctLeft;
-				case Table.TableType.OctRight: return Public.Model.TableType.OctRight;
-				case Table.TableType.DiagSquare: return Public.Model.TableType.DiagSquare;
-				case Table.TableType.Polygon: return Public.Model.TableType.Polygon;
-				case Table.TableType.Poster: return Public.Model.TableType.Poster;
+				case Table.TableType.Circle: return Public.Model.TableType.Round;
+				// The shared model has no octagon, diagonal, polygon or poster shape: they go over as square tables.
+				case Table.TableType.OctUp: return Public.Model.TableType.Square;
+				case Table.TableType.OctDown: return Public.Model.TableType.Square;
+				case Table.TableType.OctLeft: return Public.Model.TableType.Square;
+				case Table.TableType.OctRight: return Public.Model.TableType.Square;
+				case Table.TableType.DiagSquare: return Public.Model.TableType.Square;
+				case Table.TableType.Polygon: return Public.Model.TableType.Square;
+				case Table.TableType.Poster: return Public.Model.TableType.Square;
 				// Any table type not listed throws instead of falling back to a default shape.
 				default:
 					throw new NotSupportedException($"Unknown table type {type}");

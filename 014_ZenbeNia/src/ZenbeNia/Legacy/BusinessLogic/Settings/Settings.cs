@@ -10,6 +10,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Settings
     {
         None = 0,
         IdRequired = 1,
+        GiftCard = 2,
     }
 
     /// <summary>

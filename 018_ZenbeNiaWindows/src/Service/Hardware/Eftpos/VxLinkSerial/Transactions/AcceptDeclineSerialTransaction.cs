@@ -75,12 +75,12 @@ namespace ZenbeNia.Windows.Service.Hardware.Eftpos.VxLinkSerial.Transactions
             {
                 if(PrinterReadyCheck?.Invoke() == true)
                 {
-                    Send(new VXLinkPrinterReadyResponse(VXLinkPrintResult.Success));
+                    Send(new VXLinkPrinterReadyResponse(VXLinkPrintResult.OK));
                 }
                 else
                 {
-                    // Any printer that is not ready is reported as out of paper.
-                    Send(new VXLinkPrinterReadyResponse(VXLinkPrintResult.OutOfPaper));
+                    // Any printer that is not ready is reported as not ready.
+                    Send(new VXLinkPrinterReadyResponse(VXLinkPrintResult.NotReady));
                 }
                 return;
             }
@@ -89,18 +89,18 @@ namespace ZenbeNia.Windows.Service.Hardware.Eftpos.VxLinkSerial.Transactions
             {
                 if(Print != null && Print(p.PrintText))
                 {
-                    Send(new VXLinkPrintResponse(VXLinkPrintResult.Success));
+                    Send(new VXLinkPrintResponse(VXLinkPrintResult.OK));
                 }
                 else
                 {
-                    Send(new VXLinkPrintResponse(VXLinkPrintResult.OtherError));
+                    Send(new VXLinkPrintResponse(VXLinkPrintResult.PrinterError));
                 }
                 return;
             }
 
             if (message is VXLinkResultResponse r)
             {
-                if (r.Result == VXLinkResult.Success)
+                if (r.Result == VXLinkResult.Approved)
                 {
                     OnAccept();
                 }
@@ -108,14 +108,14 @@ namespace ZenbeNia.Windows.Service.Hardware.Eftpos.VxLinkSerial.Transactions
                 {
                     OnDeclined();
                 }
-                else if (r.Result == VXLinkResult.UnableToStartTransaction)
+                else if (r.Result == VXLinkResult.Busy)
                 {
                     // The terminal could not start the transaction, which is raised as Busy rather
                     // than Error.
                     Busy?.Invoke();
                     CloseConnection();
                 }
-                else if (r.Result == VXLinkResult.AcceptedWithSignature)
+                else if (r.Result == VXLinkResult.ApprovedWithSig)
                 {
                     AcceptedWithSignature?.Invoke();
                     CloseConnection();

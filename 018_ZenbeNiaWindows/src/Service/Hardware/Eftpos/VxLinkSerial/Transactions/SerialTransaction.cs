@@ -191,7 +191,7 @@ namespace ZenbeNia.Windows.Service.Hardware.Eftpos.VxLinkSerial.Transactions
             // Fewer than four bytes cannot hold a header yet, so it waits for more data.
             if (_buffer.Count < MessageHeaderLength) return false;
 
-            var buffer = new VerifoneEncoding.ByteArray(_buffer.ToArray());
+            var buffer = new ZenbeNia.Eftpos.Verifone.VXLink.VerifoneEncoding.ByteArray(_buffer.ToArray());
 
             var messageLength = 0;
 
@@ -232,12 +232,12 @@ namespace ZenbeNia.Windows.Service.Hardware.Eftpos.VxLinkSerial.Transactions
                     return true;
                 }
 
-                if (result.Result == VXLinkResult.Cancelled)
+                if (result.Result == VXLinkResult.TransactionCancelled)
                 {
                     OnCancelledMessage();
                     CloseConnection();
                 }
-                else if (result.Result == VXLinkResult.Status)
+                else if (result.Result == VXLinkResult.TxInProgress)
                 {
                     OnStatusMessage(result.ResultText);
                 }

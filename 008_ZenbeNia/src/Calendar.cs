@@ -1,0 +1,6 @@
+namespace ZenbeNia
+{
+    public class Calendar : ZenbeNia.Controls.General.AsyncDialog
+    {
+    }
+}

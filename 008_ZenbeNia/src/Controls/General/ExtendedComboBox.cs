@@ -1,0 +1,6 @@
+namespace ZenbeNia.Controls.General
+{
+    public class ExtendedComboBox : System.Windows.Controls.ComboBox
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZenbeNia.Controls.General
+{
+    public class SaleSearch : System.Windows.Controls.UserControl
+    {
+    }
+}

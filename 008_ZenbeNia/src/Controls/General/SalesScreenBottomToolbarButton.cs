@@ -1,0 +1,6 @@
+namespace ZenbeNia.Controls.General
+{
+    public class SalesScreenBottomToolbarButton : System.Windows.Controls.Button
+    {
+    }
+}

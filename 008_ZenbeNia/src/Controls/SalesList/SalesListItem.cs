@@ -1,0 +1,6 @@
+namespace ZenbeNia.Controls.SalesList
+{
+    public class SalesListItem : System.Windows.Controls.UserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZenbeNia.Controls.Tables
+{
+    public class TableGuestCapture : ZenbeNia.Controls.General.AsyncDialog
+    {
+    }
+}

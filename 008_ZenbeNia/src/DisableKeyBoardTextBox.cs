@@ -1,0 +1,6 @@
+namespace ZenbeNia
+{
+    public class DisableKeyBoardTextBox : System.Windows.Controls.TextBox
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZenbeNia.Hardware.Scales
+{
+    public class DatalogicScalesWrapper2
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZenbeNia
+{
+    public class InvisiblePopup : System.Windows.Controls.Primitives.Popup
+    {
+    }
+}

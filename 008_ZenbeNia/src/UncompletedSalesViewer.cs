@@ -1,0 +1,6 @@
+namespace ZenbeNia
+{
+    public class UncompletedSalesViewer : ZenbeNia.Controls.General.AsyncDialog
+    {
+    }
+}

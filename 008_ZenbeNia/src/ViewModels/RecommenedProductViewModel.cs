@@ -1,0 +1,6 @@
+namespace ZenbeNia.ViewModels
+{
+    public class RecommenedProductViewModel : ViewModelBase
+    {
+    }
+}

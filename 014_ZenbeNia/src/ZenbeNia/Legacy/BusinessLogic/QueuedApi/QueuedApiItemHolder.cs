@@ -1,0 +1,6 @@
+namespace ZenbeNia.Legacy.BusinessLogic.QueuedApi
+{
+    public class QueuedApiItemHolder
+    {
+    }
+}
