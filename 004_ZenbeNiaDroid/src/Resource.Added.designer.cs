@@ -619,9 +619,6 @@ namespace ZenbeNia.Droid {
 			public const int NavigationView = 2131232226;
 			public const int viewpager = 2131232227;
 			public const int browserProgressIndicator = 2131232228;
-			public const int Count = 2131232229;
-			public const int Picture = 2131232230;
-			public const int root = 2131232231;
 		}
 		
 		public partial class Layout {
@@ -777,10 +774,10 @@ namespace ZenbeNia.Droid {
 		}
 		
 		public partial class ProductButton {
-			public const int Count = Id.Count;
-			public const int Label = Id.Label;
-			public const int Picture = Id.Picture;
-			public const int root = Id.root;
+			public const int root = Id.productButtonRoot;
+			public const int Label = Id.productButtonText;
+			public const int Count = Id.productButtonCountText;
+			public const int Picture = Id.productImage;
 		}
 	}
 }

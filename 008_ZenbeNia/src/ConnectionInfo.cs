@@ -1,7 +1,7 @@
 using System;
 using System.Net;
 using System.Threading;
-using ZenbeNia.Api;
+using ApiResponse = ZenbeNia.Api.ApiResponse;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Service;
 
@@ -44,7 +44,7 @@ namespace ZenbeNia
                     {
                         // While online the next check waits 300 seconds with LowSyncRate set,
                         // otherwise 80; offline it retries after 10.
-                        var delay = Settings.LocalSettings.Values.LowSyncRate ? 5 * 60 : 80;
+                        var delay = Legacy.BusinessLogic.Settings.LocalSettings.Values.LowSyncRate ? 5 * 60 : 80;
                         _checkSeconds = delay;
                     }
                     else

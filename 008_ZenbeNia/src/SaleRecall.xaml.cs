@@ -7,6 +7,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using ZenbeNia.BackgroundSync;
 using ZenbeNia.Controls.General;
+using ZenbeNia.Legacy.BusinessLogic.SaleRecall;
 using ZenbeNia.NewApi;
 using ZenbeNia.Public.Model;
 using ZenbeNia.ViewModels;

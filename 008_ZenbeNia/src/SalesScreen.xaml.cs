@@ -23,6 +23,7 @@ using ZenbeNia.Legacy.BusinessLogic.Products;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Legacy.BusinessLogic.Staff;
 using ZenbeNia.Legacy.BusinessLogic.TakeAway;
+using ZenbeNia.Legacy.BusinessLogic.Tables;
 using ZenbeNia.Master.Tables;
 using ZenbeNia.Properties;
 using ZenbeNia.Public.Model;

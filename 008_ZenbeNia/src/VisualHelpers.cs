@@ -19,27 +19,12 @@ namespace ZenbeNia
     /// Helpers of the till's screens: dialogs shown in place over the main window (ShowDialog pumps the
     /// dispatcher until the dialog sets its result), fades, colours stored as ints (0xAARRGGBB) and tree walks.
     /// </summary>
-    public static class VisualHelpers
+    public static partial class VisualHelpers
     {
-        /// <summary>Raised whenever a dialog starts to show, so screens can close their popups.</summary>
-        public static event EventHandler DialogShown;
-
         public static Visibility BoolToVisible(this bool visible) => visible ? Visibility.Visible : Visibility.Collapsed;
 
         /// <summary>Tables and their buttons are shown only to hospitality businesses.</summary>
         public static Visibility HospitalityVisibilty => BusinessProfile.Hospitality.BoolToVisible();
-
-        /// <summary>
-        /// Room left at the bottom of an overlay for the sales screen's on-screen keyboard while it is up.
-        /// </summary>
-        public static Thickness KeyboardPadding
-        {
-            get
-            {
-                var keyboard = MainWindow.Current?.ucSalesScreen?.codeKeyboard;
-                return new Thickness(0, 0, 0, keyboard != null && keyboard.IsVisible ? keyboard.ActualHeight : 0);
-            }
-        }
 
         public static Color IntToColor(int color) =>
             Color.FromArgb((byte)(color >> 24), (byte)(color >> 16), (byte)(color >> 8), (byte)color);
@@ -138,57 +123,6 @@ namespace ZenbeNia
             var field = typeof(WebBrowser).GetField("_axIWebBrowser2", BindingFlags.Instance | BindingFlags.NonPublic);
             var activeX = field?.GetValue(browser);
             activeX?.GetType().InvokeMember("Silent", BindingFlags.SetProperty, null, activeX, new object[] { hide });
-        }
-
-        /// <summary>
-        /// Shows the dialog in place and focuses focusElement (through the touch keyboard when keyboardFocus);
-        /// shown runs once it is up.
-        /// </summary>
-        public static void BeginShowDialog(UIElement dialog, UIElement focusElement, Action shown, bool fade = true, bool keyboardFocus = true)
-        {
-            DialogShown?.Invoke(dialog, EventArgs.Empty);
-            if (fade)
-                Fade(dialog, true, shown);
-            else
-                dialog.Visibility = Visibility.Visible;
-            if (focusElement != null)
-            {
-                if (keyboardFocus)
-                    TouchKeyboard.Focus(focusElement);
-                else
-                    focusElement.Focus();
-            }
-            if (!fade)
-                shown?.Invoke();
-        }
-
-        public static void EndShowDialog(UIElement dialog, Action done, bool fade = true)
-        {
-            if (fade)
-                Fade(dialog, false, done);
-            else
-            {
-                dialog.Visibility = Visibility.Collapsed;
-                done?.Invoke();
-            }
-        }
-
-        /// <summary>
-        /// Shows the dialog and returns once its handlers have set result; focus then goes to returnFocus, or back
-        /// to what had it before. With autoHideLoadingSpinner the status overlay is taken down as the dialog shows.
-        /// </summary>
-        public static void ShowDialog<T>(UIElement dialog, UIElement focusElement, ref T? result, IInputElement returnFocus = null,
-            bool fade = true, bool keyboardFocus = true, Action loaded = null, Action closed = null, bool autoHideLoadingSpinner = true) where T : struct
-        {
-            var previousFocus = returnFocus ?? Keyboard.FocusedElement;
-            result = null;
-            BeginShowDialog(dialog, focusElement, loaded, fade, keyboardFocus);
-            if (autoHideLoadingSpinner)
-                StatusBox.CloseMessage();
-            while (!result.HasValue)
-                DoEvents(dialog.Dispatcher, DispatcherPriority.Background);
-            EndShowDialog(dialog, closed, fade);
-            previousFocus?.Focus();
         }
     }
 }

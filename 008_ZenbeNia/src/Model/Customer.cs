@@ -9,8 +9,21 @@ namespace ZenbeNia
     /// A customer of the business, read from a Customer element of the XML API's GetCustomers and kept in
     /// the local customer list.
     /// </summary>
-    public class Customer
+    public class Customer : System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public int? StoreId { get; set; }
+
+        /// <summary>Adds the customer through the newer API's customer service; the ID it gets is kept.</summary>
+        public void Add(string accessKey, int? staffId) => ID = NewApi.ApiClient.Create("Customer/Add").Post<Customer, int>(this);
+
+        public void Update(string accessKey, int? staffId)
+        {
+            NewApi.ApiClient.Create("Customer/Update").Post<Customer, int>(this);
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(null));
+        }
+
         public Customer()
         {
         }
@@ -95,11 +108,21 @@ namespace ZenbeNia
             ID = XmlHelper.SafeInnerInt(node, "ID");
             Name = XmlHelper.SafeInnerText(node, "Name");
             DiscountPercent = XmlHelper.SafeInnerInt(node, "DiscountPercent");
+            Color = XmlHelper.SafeInnerNullableInt(node, "Color");
+            CostPrice = XmlHelper.SafeInnerBool(node, "CostPrice");
+            WholesalePrice = XmlHelper.SafeInnerBool(node, "WholesalePrice");
         }
 
         public int ID { get; set; }
         public string Name { get; set; }
         public int DiscountPercent { get; set; }
+
+        /// <summary>Customers of the category pay cost price, or wholesale price, for the items that have one.</summary>
+        public bool CostPrice { get; set; }
+        public bool WholesalePrice { get; set; }
+        public int? Color { get; set; }
+
+        public System.Windows.Media.SolidColorBrush GetItemColor() => VisualHelpers.GetItemColor(this);
 
         public override string ToString() => Name;
     }

@@ -77,7 +77,37 @@ namespace ZenbeNia
         /// Why the last submit of this sale failed, and the API's error code for it.
         /// </summary>
         public string FailReason { get; set; }
-        public ApiErrors FailCode { get; set; }
+        public int FailCode { get; set; }
+
+        public string Date { get; set; } = DateTime.Now.ToString();
+
+        /// <summary>The payment a refund of this sale went back by.</summary>
+        public Payment RefundPayment { get; set; }
+
+        public Customer Customer => GetCustomerUnsafe();
+
+        public decimal Change => Payments.Sum(p => p.Change);
+
+        /// <summary>Fills in this point as the sale's point, for a sale started here.</summary>
+        public Sale LoadCurrentRegisterDetails()
+        {
+            MachineName = Legacy.BusinessLogic.Settings.LocalSettings.Values.PointName;
+            PointId = Helpers.MachineId.Get().ToString();
+            return this;
+        }
+
+        /// <summary>Posts the sale through the XML API and keeps the ID it is given; an admin key posts for the account.</summary>
+        public void Submit(string accessKey, string staffId, bool keyIsAdmin) =>
+            Submit(accessKey, int.TryParse(staffId, out var id) ? id : (int?)null, keyIsAdmin);
+
+        public void Submit(string accessKey, int? staffId, bool keyIsAdmin = false)
+        {
+            ID = StaffApiFunctions.PostSale(accessKey, keyIsAdmin ? null : staffId, this);
+        }
+
+        /// <summary>Whether two copies are the same sale: the same recall id, or else the same ID.</summary>
+        public static bool Match(Sale a, Sale b) =>
+            a.RecallId.HasValue || b.RecallId.HasValue ? a.RecallId == b.RecallId : a.ID == b.ID;
 
         public void SetItems(List<SaleItem> items) => Items = items;
 

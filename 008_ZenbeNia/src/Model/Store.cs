@@ -19,11 +19,15 @@ namespace ZenbeNia
             ID = XmlHelper.SafeInnerInt(node, "ID");
             Name = XmlHelper.SafeInnerText(node, "Name");
             Address = XmlHelper.SafeInnerText(node, "Address");
+            Phone = XmlHelper.SafeInnerText(node, "Phone");
+            ReceiptFooter = XmlHelper.SafeInnerText(node, "ReceiptFooter");
         }
 
         public int ID { get; set; }
         public string Name { get; set; }
         public string Address { get; set; }
+        public string Phone { get; set; }
+        public string ReceiptFooter { get; set; }
 
         public override string ToString() => Name;
     }

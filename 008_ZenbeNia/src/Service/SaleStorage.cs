@@ -1,6 +1,7 @@
 #region Using Directives
 
 using ZenbeNia.Helpers;
+using ZenbeNia.Legacy.BusinessLogic.SaleRecall;
 
 #endregion
 

@@ -129,7 +129,7 @@ namespace ZenbeNia.Service
             try
             {
                 var operation = nextItem.Item2;
-                ApiClient.CreateApiClient(operation.Controller).PostJsonContent(operation.Data);
+                ApiClient.Create(operation.Controller).PostJsonContent(operation.Data);
 
                 lock (_queueLock)
                 {

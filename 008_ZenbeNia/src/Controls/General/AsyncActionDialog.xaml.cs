@@ -361,8 +361,8 @@ namespace ZenbeNia.Controls.General
 
             if (ex is MasterException masterEx)
             {
-                if (masterEx.Error == MasterExceptionError.NoConnection ||
-                    masterEx.Error == MasterExceptionError.Timeout)
+                if (masterEx.Error == MasterExceptionError.FailedToConnect ||
+                    masterEx.Error == MasterExceptionError.ConnectionTimeout)
                 {
                     // The message names the configured master address and port 1301.
                     return new TranslateExceptionResult(
@@ -371,9 +371,9 @@ namespace ZenbeNia.Controls.General
                         "':\r\n- Is turned on (and not asleep)\r\n- ZenbeNia is running " +
                         "\r\n- Port " + 1301 + " is allowed.");
                 }
-                else if (masterEx.Error == MasterExceptionError.NoWifi)
+                else if (masterEx.Error == MasterExceptionError.WifiDisconnected)
                     return new TranslateExceptionResult("Cannot find ZenbeNia Server, please check your Wifi.");
-                else if (masterEx.Error == MasterExceptionError.Blocked)
+                else if (masterEx.Error == MasterExceptionError.FirewallBlocked)
                     return new TranslateExceptionResult(
                         "ZenbeNia was blocked by the firewall, please allow outbound connections on port " +
                         1301 + ".");

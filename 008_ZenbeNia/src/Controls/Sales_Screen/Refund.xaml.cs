@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ZenbeNia.Api;
 using ZenbeNia.Helpers;
+using ZenbeNia.Legacy.BusinessLogic.SaleRecall;
 using ZenbeNia.Service;
 
 namespace ZenbeNia.Controls.Sales_Screen

@@ -102,12 +102,12 @@ namespace ZenbeNia.Api
             return Math.Round(amount, 2, RoundingMidpoint);
         }
 
-        public static decimal GetSaleTotal(Sale sale)
+        public static decimal GetSaleTotal(this Sale sale)
         {
             return GetSaleTotal(sale.Items, sale.DiscountPercent);
         }
 
-        public static decimal GetSaleTotal(IEnumerable<SaleItem> items, int discountPercent, decimal discountDollars = 0)
+        public static decimal GetSaleTotal(this IEnumerable<SaleItem> items, int discountPercent, decimal discountDollars = 0)
         {
             var sub = items.Sum(i => GetItemTotal(i));
             // Percent discounts apply only within -100 to 100 and not at zero; a negative percent

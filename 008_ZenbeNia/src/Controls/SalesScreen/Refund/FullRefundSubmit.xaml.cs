@@ -5,6 +5,7 @@ using ZenbeNia.Controls.General;
 using ZenbeNia.Hardware.ModernPrinting;
 using ZenbeNia.Legacy.BusinessLogic.Logging;
 using ZenbeNia.Legacy.BusinessLogic.Mapping;
+using ZenbeNia.Legacy.BusinessLogic.SaleRecall;
 using ZenbeNia.NewApi;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Refund;

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using ZenbeNia.Api;
 using ZenbeNia.Helpers;
 using ZenbeNia.Controls.General;
+using ZenbeNia.Legacy.BusinessLogic.SaleRecall;
 
 namespace ZenbeNia.Controls.SalesScreen.Refund
 {

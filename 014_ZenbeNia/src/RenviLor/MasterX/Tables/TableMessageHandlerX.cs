@@ -3,6 +3,8 @@ using Newtonsoft.Json;
 using RenviLor.MasterX.Tables;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Legacy.BusinessLogic.Master;
+using ZenbeNia.Legacy.BusinessLogic.Tables;
+using TableLockedExceptionX = ZenbeNia.Public.AppLogic.MasterX.Tables.TableLockedExceptionX;
 using ZenbeNia.Public.Model;
 
 namespace RenviLor.MasterX.Tables

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using ZenbeNia.Helpers;
+using ZenbeNia.Legacy.BusinessLogic.Tables;
 using ZenbeNia.Master.Tables;
 using ZenbeNia.Public.Model;
 using System;
@@ -244,6 +245,17 @@ namespace ZenbeNia.BusinessLogic.Master
             if (sale.GuestCount != null && sale.GuestCount > 0 && sale.Items != null && sale.Items.Count == 0)
             {
                 sale.GuestCount = null;
+            }
+        }
+
+        /// <summary>Empties the table: its open sale and its lock go.</summary>
+        internal static void Clear(int tableId)
+        {
+            lock (_tableSalesSync)
+            {
+                _tableSales.Remove(tableId);
+                _locks.Remove(tableId);
+                StoreTableSales();
             }
         }
 

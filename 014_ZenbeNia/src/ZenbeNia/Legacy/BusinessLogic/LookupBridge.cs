@@ -8,7 +8,7 @@ namespace ZenbeNia.Legacy.BusinessLogic
     /// </summary>
     public class LookupBridge : ZenbeNia.Api.Bridge.ILookupBridge
     {
-        public ZenbeNia.Public.Model.CustomerCategory GetCustomerCategoryUnsafe(int? customerCategoryId)
+        public CustomerCategory GetCustomerCategoryUnsafe(int? customerCategoryId)
         {
             // A missing category id yields null here rather than being passed on to the lookup.
             if (!customerCategoryId.HasValue)
@@ -18,7 +18,7 @@ namespace ZenbeNia.Legacy.BusinessLogic
             return Lookup.CustomerCategoryFromIdUnsafe(customerCategoryId.Value);
         }
 
-        public ZenbeNia.Public.Model.Customer GetCustomerUnsafe(int customerId)
+        public Customer GetCustomerUnsafe(int customerId)
         {
             return Lookup.CustomerFromCustomerIdUnsafe(customerId);
         }
@@ -32,17 +32,17 @@ namespace ZenbeNia.Legacy.BusinessLogic
         /// Forwards to the Safe variant of the product lookup, unlike the customer lookups above,
         /// which use the Unsafe ones.
         /// </summary>
-        public ZenbeNia.Public.Model.Product GetProduct(int productID)
+        public Product GetProduct(int productID)
         {
             return Lookup.ProductFromProductIdSafe(productID);
         }
 
-        public ZenbeNia.Public.Model.ProductCategory GetProductCategory(int? categoryID)
+        public ProductCategory GetProductCategory(int? categoryID)
         {
             return Lookup.ProductCategoryFromProductCategoryId(categoryID);
         }
 
-        public ZenbeNia.Public.Model.ProductCategory GetProductCategoryByProductId(int productID)
+        public ProductCategory GetProductCategoryByProductId(int productID)
         {
             return Lookup.ProductCategoryFromProductId(productID);
         }

@@ -16,6 +16,9 @@ namespace ZenbeNia.Master.Tables
 	/// </summary>
 	public static class TableClient
 	{
+		/// <summary>Whether the business seats sales at tables.</summary>
+		public static bool Enabled => BusinessProfile.Hospitality;
+
 		public static Sale Recall(int tableId, string registerName)
 		{
 			if (ZenbeNia.Legacy.BusinessLogic.Master.MasterStatus.UseLocalMaster)
