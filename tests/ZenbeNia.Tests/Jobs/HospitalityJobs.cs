@@ -1,0 +1,166 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using ZenbeNia.Public.AppLogic.Controls;
+using ZenbeNia.Public.AppLogic.SaleManager;
+using ZenbeNia.Public.AppLogic.View;
+using ZenbeNia.Public.AppLogic.View.Dynamic;
+using ZenbeNia.Public.AppLogic.View.Sales;
+using ZenbeNia.Public.AppLogic.View.Sales.Tables;
+using ZenbeNia.Public.AppLogic.ViewModel;
+using ZenbeNia.Public.AppLogic.ViewModel.Sales;
+using ZenbeNia.Public.Model;
+using ZenbeNia.Public.Model.Ecommerce;
+using ZenbeNia.Tests.Jobs.Platform;
+using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
+
+namespace ZenbeNia.Tests.Jobs
+{
+    /// <summary>Section F: hospitality and orders.</summary>
+    [Collection("Till")]
+    public class HospitalityJobs
+    {
+        private static Sale Sale => Till.Get<ISaleManager>().Sale;
+
+        public static void Tables(Till till)
+        {
+            till.Office.BusinessProfile.Settings |= (int)BusinessSettings.Tables;
+            till.Office.Tables.Add(new Table(1) { Name = "T1" });
+            till.Office.Tables.Add(new Table(2) { Name = "T2" });
+        }
+
+        /// <summary>The floor plan's button of that table, once the plan shows.</summary>
+        public static ITableButton Button(Till till, string name)
+        {
+            var plan = till.View<ITableRecallView>();
+            ITableButton button = null;
+            till.Until(() => (button = Rec.Of(plan).Made.Select(m => m.Made).OfType<ITableButton>().LastOrDefault(b => b.Table?.Name == name)) != null, "table " + name);
+            return button;
+        }
+
+        /// <summary>Opens the table from the floor plan, adds the product and parks it back.</summary>
+        public static void Serve(Till till, ISalesView sales, string table, int product)
+        {
+            sales.Raise("F6Pressed");
+            Button(till, table).Raise("Clicked", Button(till, table));
+            till.Until(() => Till.Get<ISaleManager>().Table?.Name == table, "table open");
+            SaleJobs.Tap(till, sales, product);
+            sales.Park.Click();
+            till.Until(() => Till.Get<ISaleManager>().Table == null, "table parked");
+        }
+
+        [Fact]
+        public void J46_TableIsOpenedAddedToParkedAndRecalled()
+        {
+            var (till, sales) = SaleJobs.Selling(Tables);
+            using var _ = till;
+            Serve(till, sales, "T1", 1);
+            sales.Raise("F6Pressed");
+            var button = Button(till, "T1");
+            Assert.True(button.HasItems);
+            button.Raise("Clicked", button);
+            till.Until(() => Sale.Items?.Length == 1 && Sale.Items[0].ProductId == 1, "table sale recalled");
+        }
+
+        [Fact]
+        public void J47_ItemsMoveToAnotherTable()
+        {
+            var (till, sales) = SaleJobs.Selling(Tables);
+            using var _ = till;
+            Serve(till, sales, "T1", 1);
+            sales.Raise("F6Pressed");
+            Button(till, "T1").Menu.Pick("Transfer");
+            var t2 = Button(till, "T2");
+            t2.Raise("Clicked", t2);
+            var move = till.View<ITableItemTransferView>();
+            till.Until(() => move.From.Items != null, "items of T1");
+            ((IEnumerable<object>)move.From.Items).Cast<dynamic>().Single().ClickCommand.Execute(null);
+            move.Accept.Click();
+            till.Until(() => Button(till, "T2").HasItems && !Button(till, "T1").HasItems, "item moved");
+        }
+
+        [Fact]
+        public void J48_OverviewTotalsOpenTables()
+        {
+            var (till, sales) = SaleJobs.Selling(Tables);
+            using var _ = till;
+            Serve(till, sales, "T1", 1);
+            Serve(till, sales, "T2", 2);
+            sales.Tables.ContextMenu.Pick("Table Overview");
+            var overview = till.View<ITableOverviewView>();
+            till.Until(() => overview.OpenTables.Text == "2", "two open tables");
+            Assert.EndsWith("8.30", overview.OpenBalance.Text);
+        }
+
+        [Fact]
+        public void J49_ChosenItemsAreSentToTheKitchen()
+        {
+            var (till, sales) = SaleJobs.Selling(t => t.Office.Products[0].PrintKitchen = true);
+            using var _ = till;
+            SaleJobs.Tap(till, sales, 1);
+            sales.Print.ContextMenu.Pick("Kitchen");
+            var kitchen = till.View<IKitchenPrintView>();
+            Assert.Single((IEnumerable<KitchenPrintItemViewModel>)Rec.Of(kitchen).To("ShowItems").Last()[0]);
+            kitchen.Print.Click();
+            till.Until(() => till.Printed("PrintKitchen").Count == 1, "kitchen ticket");
+            Assert.Equal(Public.AppLogic.Hardware.Printing.TargetPrinter.Kitchen1, till.Printed("PrintKitchen")[0][0]);
+            Assert.True(Sale.Items[0].GetSetting(SaleItemSettings.HasPrinted));
+        }
+
+        [Fact]
+        public void J50_TakeAwayIsQueuedUnderANameAndRecalled()
+        {
+            var (till, sales) = SaleJobs.Selling(t => t.Extended("TakeAwayConfig", new TakeAwayConfig { TakeAwayQueueEnabled = true, TakeAwayQueueCustomerDetails = true }));
+            using var _ = till;
+            sales.DiningChoice.ContextMenu.Pick("Take Away");
+            SaleJobs.Tap(till, sales, 1);
+            sales.Park.Click();
+            var form = till.View<IDynamicView>();
+            Rec.Find<ITextBox>(form, "Name").Type("Kim");
+            form.Accept.Click();
+            till.Until(() => Sale.Items.Length == 0, "queued");
+            sales.TakeAwayQueue.Click();
+            var queue = till.View<IDynamicTabbedView>();
+            IDynamicListViewTab tab = null;
+            till.Until(() => (tab = Rec.Of(queue).Made.Select(m => m.Made).OfType<IDynamicListViewTab>().FirstOrDefault()) != null && tab.ListView.Items != null, "queue list");
+            var row = ((IEnumerable<object>)tab.ListView.Items).Cast<dynamic>().Single();
+            Assert.Contains("Kim", (string)row.Name);
+        }
+
+        [Fact]
+        public void J51_EcommerceOrderIsAcceptedAndKitchenPrinted()
+        {
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                RecallJobs.Sold(t);
+                t.Office.EcommerceOrders.Add(new EcommerceOrder(3) { SaleId = 1, State = EcommerceOrderState.New, ShippingFirstName = "Lia", CreatedUtc = System.DateTime.UtcNow });
+            });
+            using var _ = till;
+            sales.Ecommerce.Click();
+            var shop = till.View<IEcommerceView>();
+            Rec.Of(shop.Tabs).Set("SelectedTab", shop.NewOrderTab);
+            shop.Tabs.Raise("SelectedTabChanged");
+            till.Until(() => shop.NewOrderList.Items != null && ((IEnumerable<object>)shop.NewOrderList.Items).Any(), "new orders");
+            ((IEnumerable<EcommerceOrderViewModel>)shop.NewOrderList.Items).Single().Clicked.Execute(null);
+            till.Answers["accept this order"] = "Accept";
+            till.Select("Accept");
+            till.Until(() => till.Office.EcommerceOrders[0].State == EcommerceOrderState.Accepted, "order accepted");
+        }
+
+        [Fact]
+        public void J52_AppointmentBecomesASale()
+        {
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                t.Office.BusinessProfile.Settings |= (int)BusinessSettings.Calendar;
+                t.Office.Sales.Add(new Sale { Id = 9, RecallId = 9009, Items = new[] { new SaleItem { ProductId = 2, Price = 3.80m, Quantity = 1 } } });
+            });
+            using var _ = till;
+            sales.Calendar.Click();
+            var web = till.View<IWebBrowserView>();
+            Assert.Contains("calendar", ((string)Rec.Of(web).To("Navigate")[0][0]).ToLower());
+            web.ShouldNavigate(till.Office.Address + "recall/9");
+            till.Until(() => Sale.Id == 9, "appointment sale recalled");
+        }
+    }
+}

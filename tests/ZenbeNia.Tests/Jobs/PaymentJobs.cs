@@ -1,0 +1,194 @@
+using System.Linq;
+using Xunit;
+using ZenbeNia.Public.AppLogic.Controls;
+using ZenbeNia.Public.AppLogic.SaleManager;
+using ZenbeNia.Public.AppLogic.View;
+using ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess;
+using ZenbeNia.Public.Logic;
+using ZenbeNia.Public.Model;
+using ZenbeNia.Tests.Jobs.Platform;
+using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
+using IPaymentView = ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess.IPaymentView;
+
+namespace ZenbeNia.Tests.Jobs
+{
+    /// <summary>Section C: take payment.</summary>
+    [Collection("Till")]
+    public class PaymentJobs
+    {
+        private static Sale Sale => Till.Get<ISaleManager>().Sale;
+
+        /// <summary>A flat white (4.50) rung up and Pay pressed.</summary>
+        public static (Till, ISalesView, IPaymentView) Paying(System.Action<Till> seed = null, params int[] products)
+        {
+            var (till, sales) = SaleJobs.Selling(seed);
+            foreach (var id in products.DefaultIfEmpty(1))
+                SaleJobs.Tap(till, sales, id);
+            sales.Raise("PayClickedOrF1Pressed");
+            return (till, sales, till.View<IPaymentView>());
+        }
+
+        private static Sale Completed(Till till)
+        {
+            till.View<IPaymentReceivedView>().Complete.Click();
+            till.Until(() => till.Office.Sales.Any(s => s.Completed != null), "sale synced");
+            return till.Office.Sales.Single();
+        }
+
+        [Fact]
+        public void J25_CashGivesChangeAndOpensTheDrawer()
+        {
+            var (till, _, pay) = Paying();
+            using var _t = till;
+            pay.Amount.Type("10");
+            pay.Cash.Click();
+            var change = till.View<IPaymentGiveChangeView>();
+            Assert.EndsWith("5.50", change.Change.Text);
+            Assert.Single(till.Printed("OpenCashDrawer"));
+            change.Done.Click();
+            var sale = Completed(till);
+            Assert.Equal(new[] { (PaymentType.Cash, 10m), (PaymentType.CashChange, -5.50m) }, sale.Payments.Select(p => (p.Type, p.Amount)));
+        }
+
+        [Fact]
+        public void J26_CardPaymentIsTakenOnTheTerminal()
+        {
+            var (till, _, pay) = Paying();
+            using var _t = till;
+            pay.Amount.Type("4.50");
+            pay.Eftpos.Click();
+            till.Terminal("ACCEPTED");
+            var sale = Completed(till);
+            Assert.Equal((PaymentType.Eftpos, 4.50m), (sale.Payments.Single().Type, sale.Payments.Single().Amount));
+        }
+
+        [Fact]
+        public void J27_BillSplitBetweenPeople()
+        {
+            var (till, _, pay) = Paying(null, 1, 2);
+            using var _t = till;
+            pay.PeopleSplit.Click();
+            var people = till.View<ISplitButtonsView>();
+            Rec.Find<ISplitButton>(people, "2 People").Click();
+            till.Until(() => pay.Amount.Text == "4.15", "first share " + pay.Amount.Text);
+            pay.Cash.Click();
+            till.View<IPaymentReceivedView>().NewPayment.Click();
+            till.Until(() => pay.Amount.Text == "4.15", "second share");
+            pay.Cash.Click();
+            till.Until(() => SaleCalculator.IsPaid(Sale), "paid in two");
+            Assert.Equal(new[] { 4.15m, 4.15m }, Sale.Payments.Select(p => p.Amount));
+        }
+
+        [Fact]
+        public void J28_ChargedToTheCustomerAccount()
+        {
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                t.Office.BusinessProfile.Settings |= (int)BusinessSettings.CustomerChargeAccount;
+                t.Office.Customers.Add(SaleJobs.Ann);
+            });
+            using var _t = till;
+            SaleJobs.Tap(till, sales, 1);
+            Till.Get<ISaleManager>().SetCustomer(Till.Get<Public.AppLogic.Sync.ISyncService>().GetCustomer(5));
+            sales.Raise("PayClickedOrF1Pressed");
+            var pay = till.View<IPaymentView>();
+            till.Until(() => ((Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentController)Rec.Of(pay).Controller).CustomerAccountDetails != null, "account details");
+            pay.Amount.Type("4.50");
+            pay.Account.Click();
+            var sale = Completed(till);
+            Assert.Equal((PaymentType.Account, 4.50m), (sale.Payments.Single().Type, sale.Payments.Single().Amount));
+            Assert.Single(till.Sent("customer/currentdetails"));
+        }
+    
+        [Fact]
+        public void J29_GiftCardIsRedeemed()
+        {
+            var (till, _, pay) = Paying(t => t.Office.GiftCards.Add(new GiftCard { Id = 1, Code = "GC100", Balance = 20m }));
+            using var _t = till;
+            pay.Amount.Type("4.50");
+            pay.GiftCard.Click();
+            var entry = till.View<IBarcodeEntryView>();
+            entry.ManualBarcode.Type("GC100");
+            entry.ManualBarcodeAccept.Click();
+            var sale = Completed(till);
+            Assert.Equal(PaymentType.GiftVoucher, sale.Payments.Single().Type);
+            Assert.Equal(15.50m, till.Office.GiftCards.Single().Balance);
+        }
+
+        [Fact]
+        public void J30_NewGiftCardIsNumberedSoldAndIssued()
+        {
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                var card = Till.Product(4, "Gift Card", 25m, "GIFT");
+                card.Settings |= Product.ProductSettings.GiftVoucher;
+                t.Office.Products.Add(card);
+            });
+            using var _t = till;
+            Till.Get<Public.AppLogic.Settings.ISettings>().Save("GiftCard.Operation", (int)GiftCardOperation.Scan);
+            sales.Raise("ProductClicked", Till.Synced(4));
+            var entry = till.View<IBarcodeEntryView>();
+            entry.ManualBarcode.Type("GC555");
+            entry.ManualBarcodeAccept.Click();
+            till.Until(() => Sale.Items?.SingleOrDefault()?.Notes == "GC555", "card number on the line");
+            Assert.Equal("GC555", till.Printed("PrintGiftCard").Single()[1]);
+            sales.Raise("PayClickedOrF1Pressed");
+            var pay = till.View<IPaymentView>();
+            pay.Amount.Type("25");
+            pay.Cash.Click();
+            Completed(till);
+            till.Until(() => till.Office.GiftCards.Any(c => c.Code == "GC555" && c.Balance == 25m), "card issued");
+        }
+
+        [Fact]
+        public void J31_CentrapayBarcodePaysFromTheWallet()
+        {
+            var (till, _, pay) = Paying(t =>
+            {
+                t.Extended("Centrapay", new Public.Model.Settings.Model.CentrapayConfig { ConfigId = "c1", MerchantId = "m1", AssetType = "centrapay.nzd.main" });
+                t.Office.CentrapayWallets["CP123"] = 1000;
+            });
+            using var _t = till;
+            pay.Amount.Type("4.50");
+            pay.Centrapay.Click();
+            var entry = till.View<IBarcodeEntryView>();
+            entry.ManualBarcode.Type("CP123");
+            entry.ManualBarcodeAccept.Click();
+            var sale = Completed(till);
+            Assert.Equal((PaymentType.Centrapay, 4.50m), (sale.Payments.Single().Type, sale.Payments.Single().Amount));
+            Assert.Equal(550, till.Office.CentrapayWallets["CP123"]);
+        }
+
+        [Fact]
+        public void J33_CompletedSaleIsSyncedAndItsReceiptPrinted()
+        {
+            var (till, _, pay) = Paying();
+            using var _t = till;
+            pay.Amount.Type("4.50");
+            pay.Cash.Click();
+            var received = till.View<IPaymentReceivedView>();
+            received.PrintReceipt.Checked = true;
+            var sale = Completed(till);
+            Assert.Equal(1, sale.Items.Single().ProductId);
+            Assert.Equal(sale.RecallId, ((Sale)till.Printed("PrintReceipt").Last()[1]).RecallId);
+            till.Until(() => Till.Get<ISaleManager>().Sale.Items.Length == 0, "new sale");
+        }
+
+        [Fact]
+        public void J34_PaymentOnTheSaleIsSeenAndRemoved()
+        {
+            var (till, sales, pay) = Paying(null, 1, 2);
+            using var _t = till;
+            pay.Amount.Type("2");
+            pay.Cash.Click();
+            till.View<IPaymentReceivedView>().Back.Click();
+            till.Until(() => Sale.Payments?.Length == 1, "part paid");
+            Till.Get<Public.AppLogic.Platform.IViewService>().PopToView<Public.AppLogic.ViewController.SalesController>();
+            sales.ViewPayments.Click();
+            var paid = till.View<IViewPaymentsView>();
+            till.Answers["Remove Cash Payment"] = "Remove Payment";
+            ((System.Collections.Generic.IEnumerable<Public.AppLogic.ViewModel.PaymentViewModel>)paid.Payments.Items).Single().ClickCommand.Execute(null);
+            till.Until(() => Sale.Payments.Length == 0, "payment removed");
+        }
+    }
+}
