@@ -6,7 +6,7 @@ import glob, os, re, shutil, subprocess, sys, tempfile
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 APP = os.path.join(ROOT, "004_ZenbeNiaDroid")
-LIBS = os.path.join(ROOT, ".ci", "android-library-res")
+LIBS = os.path.join(ROOT, "stubs", "AndroidLibraryResources")
 KINDS = {"Layout": "layout", "Id": "id", "String": "string", "Menu": "menu", "Color": "color"}
 FILE_KINDS = {"layout", "menu"}  # named by file: the Android build lowercases these names
 

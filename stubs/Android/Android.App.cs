@@ -248,10 +248,7 @@ namespace Android.App
     {
         public bool MainLauncher { get; set; }
         public string Theme { get; set; }
-        public string Label { get; set; }
         public LaunchMode LaunchMode { get; set; }
-        public ScreenOrientation ScreenOrientation { get; set; }
-        public ConfigChanges ConfigurationChanges { get; set; }
         public SoftInput WindowSoftInputMode { get; set; }
     }
 }

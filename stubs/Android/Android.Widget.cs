@@ -170,13 +170,6 @@ namespace Android.Widget
         protected RadioButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    public class Switch : CompoundButton
-    {
-        public Switch(Context context) : base(context) { }
-        public Switch(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected Switch(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
     public class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
@@ -377,14 +370,6 @@ namespace Android.Widget
             public int Position { get; }
             public long Id { get; }
         }
-    }
-
-    public class ListView : AdapterView
-    {
-        public ListView(Context context) : base(context) { }
-        public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public ListView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        protected ListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class Spinner : AdapterView

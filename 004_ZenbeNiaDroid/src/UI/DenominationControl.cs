@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 using Google.Android.Material.TextField;

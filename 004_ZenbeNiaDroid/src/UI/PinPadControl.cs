@@ -1,6 +1,5 @@
 using Android.Content;
 using Android.Text;
-using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 using Google.Android.Material.Button;

@@ -1,7 +1,6 @@
 using Android.Graphics.Drawables;
 using Android.Views;
 using AndroidX.CardView.Widget;
-using Com.Google.Android.Flexbox;
 using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.UI.Adapters;
 using ZenbeNia.Droid.Views.Framework;

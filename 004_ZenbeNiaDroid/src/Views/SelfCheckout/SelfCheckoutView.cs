@@ -4,7 +4,6 @@ using Android.Views;
 using Android.App;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
-using Com.Google.Android.Flexbox;
 using AndroidX.CardView.Widget;
 using ZenbeNia.Droid.UI;
 using ZenbeNia.Droid.UI.Adapters;

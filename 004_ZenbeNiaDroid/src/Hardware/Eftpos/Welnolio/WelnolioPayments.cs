@@ -4,7 +4,6 @@ using Android.App;
 using Android.Widget;
 using Com.Cydarex.Retail.Library.Api;
 using Com.Cydarex.Retail.Library.Api.Models;
-using Java.Security.Cert;
 using Java.Util;
 using ZenbeNia.Droid.Hardware.Eftpos.Welnolio.Logic;
 using ZenbeNia.Droid.Hardware.Eftpos.Welnolio.Model;
