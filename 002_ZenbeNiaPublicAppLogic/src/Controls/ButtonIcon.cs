@@ -65,6 +65,40 @@ namespace ZenbeNia.Public.AppLogic.Controls
 
 		Rename,
 		Cutlery,
-		RaiseHand
+		RaiseHand,
+
+		// The Android till's own icons
+		Barcode,
+		Bluetooth,
+		Book,
+		Calculator,
+		Camera,
+		Clear,
+		Contact,
+		DayMenu,
+		Dollar,
+		Download,
+		Email,
+		Key,
+		Location,
+		Login,
+		Logout,
+		Lookup,
+		Manager,
+		Message,
+		Money,
+		NextDay,
+		Numpad,
+		Options,
+		PreviousDay,
+		Quote,
+		Refresh,
+		Save,
+		Sent,
+		Server,
+		Settings,
+		Signature,
+		Sync,
+		Take
 	}
 }

@@ -17,7 +17,8 @@ namespace ZenbeNia.Public.AppLogic.Platform
     {
         Primary,
         Secondary,
-        Destructive
+        Destructive,
+        AreYouSure
     }
 
     public interface IMessageBox

@@ -32,6 +32,10 @@ namespace ZenbeNia.Public.AppLogic.View
         Orange,
         DarkRed,
         Eftpos,
-        Default
+        Default,
+        Primary,
+        Black,
+        White,
+        Blue
     }
 }

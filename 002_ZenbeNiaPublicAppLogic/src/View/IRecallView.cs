@@ -69,6 +69,7 @@ namespace ZenbeNia.Public.AppLogic.View
         Id,
         Parked,
         Customer,
-        Search
+        Search,
+        ReturnsId
     }
 }

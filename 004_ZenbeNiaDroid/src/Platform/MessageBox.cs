@@ -27,7 +27,7 @@ namespace ZenbeNia.Droid.Platform
                 // With no activity there is nothing to show a dialog on, so the choice is made
                 // without asking: Button1 if it is styled negative, otherwise Button2.
                 Logger.Value.Info("CRITICAL - currentActivity null");
-                if (button1Style == MessageBoxButtonStyle.Negative)
+                if (button1Style == MessageBoxButtonStyle.Secondary)
                 {
                     tsc.TrySetResult(MessageBoxButton.Button1);
                 }
@@ -51,19 +51,19 @@ namespace ZenbeNia.Droid.Platform
                 builder.SetTitle(title);
             }
             
-            // Maps the two buttons onto Android slots. A Negative style places that button in the
+            // Maps the two buttons onto Android slots. A Secondary style places that button in the
             // negative slot; otherwise Button1 goes neutral and Button2 positive.
-            if (button1Style != MessageBoxButtonStyle.Negative && button2Style != MessageBoxButtonStyle.Negative)
+            if (button1Style != MessageBoxButtonStyle.Secondary && button2Style != MessageBoxButtonStyle.Secondary)
             {
                 builder.SetNeutralButton(button1, (sender, args) => HandleButton(sender, tsc, MessageBoxButton.Button1, button1));
                 builder.SetPositiveButton(button2, (sender, args) => HandleButton(sender, tsc, MessageBoxButton.Button2, button2));
             }
-            else if (button1Style == MessageBoxButtonStyle.Negative)
+            else if (button1Style == MessageBoxButtonStyle.Secondary)
             {
                 builder.SetNegativeButton(button1, (sender, args) => HandleButton(sender, tsc, MessageBoxButton.Button1, button1));
                 builder.SetPositiveButton(button2, (sender, args) => HandleButton(sender, tsc, MessageBoxButton.Button2, button2));
             }
-            else if (button2Style == MessageBoxButtonStyle.Negative)
+            else if (button2Style == MessageBoxButtonStyle.Secondary)
             {
                 builder.SetPositiveButton(button1, (sender, args) => HandleButton(sender, tsc, MessageBoxButton.Button1, button1));
                 builder.SetNegativeButton(button2, (sender, args) => HandleButton(sender, tsc, MessageBoxButton.Button2, button2));
@@ -82,7 +82,7 @@ namespace ZenbeNia.Droid.Platform
                 ViewBase.Current.RunOnUiThread(() => {
                 // If showing fails, the fallback is Button1 only when it is styled negative,
                 // matching the no-activity case.
-                ShowDialogSafe(builder, tsc, button1Style == MessageBoxButtonStyle.Negative);
+                ShowDialogSafe(builder, tsc, button1Style == MessageBoxButtonStyle.Secondary);
             });
             }else{
                var dialog = builder.Show();

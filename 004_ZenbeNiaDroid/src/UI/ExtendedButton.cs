@@ -213,8 +213,8 @@ namespace ZenbeNia.Droid.UI
 
         internal void SetColor(Colors? color)
         {
-            // Colors.UI and null keep the current tint.
-            if (color == Colors.UI || !color.HasValue)
+            // Colors.Default and null keep the current tint.
+            if (color == Colors.Default || !color.HasValue)
                 return;
             var c = color.Value.ConvertColor(Context);
             SupportBackgroundTintList = c.ToColorStateList();

@@ -76,7 +76,7 @@ namespace ZenbeNia.Droid.UI
 				item.GetSetting(SaleItemSettings.Course1) ||
 				item.GetSetting(SaleItemSettings.Course2) ||
 				item.GetSetting(SaleItemSettings.Course3) ||
-				item.GetSetting(SaleItemSettings.CustomCourse);
+				item.GetSetting(SaleItemSettings.Course4);
 
 			// If several course flags are set, Course1 wins over Course2, and Course2 wins over
 			// Course3.
@@ -99,12 +99,12 @@ namespace ZenbeNia.Droid.UI
 				vh.Course.SetVisibility(true);
 				vh.CourseContainer.SetVisibility(true);
 
-				// CustomCourse is checked last and overrides any numbered course text. If it has
+				// Course4 is checked last and overrides any numbered course text. If it has
 				// no configured name, the whole course row is hidden.
-				if (item.GetSetting(SaleItemSettings.CustomCourse))
+				if (item.GetSetting(SaleItemSettings.Course4))
 				{
-					if (!string.IsNullOrEmpty(courseNames?.GetItemCourseName(SaleItemSettings.CustomCourse)))
-						vh.Course.Text = courseNames?.GetItemCourseName(SaleItemSettings.CustomCourse);
+					if (!string.IsNullOrEmpty(courseNames?.GetItemCourseName(SaleItemSettings.Course4)))
+						vh.Course.Text = courseNames?.GetItemCourseName(SaleItemSettings.Course4);
 					else
 					{
 						vh.Course.SetVisibility(false);
@@ -127,7 +127,7 @@ namespace ZenbeNia.Droid.UI
 
 			// Both branches set or clear the flags because view holders are recycled; otherwise a
 			// previous item's strike-through would stay.
-			if (item.GetSetting(SaleItemSettings.DontReportComponents))
+			if (item.GetSetting(SaleItemSettings.Refunded))
 			{
 				vh.Total.PaintFlags |= PaintFlags.StrikeThruText;
 				vh.Quantity.PaintFlags |= PaintFlags.StrikeThruText;
@@ -163,7 +163,7 @@ namespace ZenbeNia.Droid.UI
 
 			var actions = new List<ContextMenuItem>
 			{
-				new ContextMenuItem(ButtonIcon.ReceiptQuantity, "Quantity", () => QuantityClick?.Invoke(vh.Model)),
+				new ContextMenuItem(ButtonIcon.Quantity, "Quantity", () => QuantityClick?.Invoke(vh.Model)),
 				new ContextMenuItem(ButtonIcon.Dollar, "Price", () => PriceClick?.Invoke(vh.Model))
 			};
 
@@ -178,16 +178,16 @@ namespace ZenbeNia.Droid.UI
 			if (product.HasSetting2(ProductSettings2.Course1)
 				|| product.HasSetting2(ProductSettings2.Course2)
 				|| product.HasSetting2(ProductSettings2.Course3)
-				|| (product.HasSetting2(ProductSettings2.CustomCourse) && !string.IsNullOrEmpty(courseNames?.GetItemCourseName(SaleItemSettings.CustomCourse)))
-				|| product.HasSetting2(ProductSettings2.PromptForCourse))
+				|| (product.HasSetting2(ProductSettings2.Course4) && !string.IsNullOrEmpty(courseNames?.GetItemCourseName(SaleItemSettings.Course4)))
+				|| product.HasSetting2(ProductSettings2.ChoseInMultipleCourses))
 			{
 				actions.Add(new ContextMenuItem(ButtonIcon.Take, "Course", () => CourseClick?.Invoke(vh.Model)));
 			}
 
 			actions.Add(new ContextMenuItem(ButtonIcon.Discount, "Discount", () => DiscountClick?.Invoke(vh.Model)));
-			actions.Add(new ContextMenuItem(ButtonIcon.Notes, "Notes", () => NotesClick?.Invoke(vh.Model)));
+			actions.Add(new ContextMenuItem(ButtonIcon.Note, "Notes", () => NotesClick?.Invoke(vh.Model)));
 			// Remove is always the last entry.
-			actions.Add(new ContextMenuItem(ButtonIcon.Remove, "Remove", () => RemoveClick?.Invoke(vh.Model), true));
+			actions.Add(new ContextMenuItem(ButtonIcon.Trash, "Remove", () => RemoveClick?.Invoke(vh.Model), true));
 			ContextMenuPopup.Show(_context, vh.View, actions);
 		}
 

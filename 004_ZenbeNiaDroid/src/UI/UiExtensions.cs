@@ -195,19 +195,16 @@ namespace ZenbeNia.Droid.UI
 
             switch (value)
             {
-                case TextBoxKeyboard.CurrencyNoSymbol:
+                case TextBoxKeyboard.DecimalSigned:
                     return InputTypes.ClassNumber;
-                case TextBoxKeyboard.DecimalNoSymbol:
+                case TextBoxKeyboard.Decimal:
                     return InputTypes.ClassNumber | InputTypes.NumberFlagDecimal;
-                case TextBoxKeyboard.Default:
-                case TextBoxKeyboard.Text:
+                // The shared keyboards have no email or phone kind: an email field asks for Qwerty
+                // and a phone field for Integer.
+                case TextBoxKeyboard.Unspecific:
+                case TextBoxKeyboard.Qwerty:
                     return InputTypes.ClassText;
-                case TextBoxKeyboard.Email:
-                    return InputTypes.ClassText | InputTypes.TextVariationEmailAddress;
-                case TextBoxKeyboard.Phone:
-                    return InputTypes.ClassText | InputTypes.TextVariationPhonetic;
                 case TextBoxKeyboard.Integer:
-                case TextBoxKeyboard.IntegerNoSymbol:
                     return InputTypes.ClassNumber;
             }
 
@@ -217,8 +214,8 @@ namespace ZenbeNia.Droid.UI
             return InputTypes.ClassText;
         }
         /// <summary>
-        /// This is not the inverse of the mapping above. Signed numbers map to CurrencyNoSymbol,
-        /// any other number maps to IntegerNoSymbol, and the decimal flag is not checked.
+        /// This is not the inverse of the mapping above. Signed numbers map to DecimalSigned,
+        /// any other number maps to Integer, and the decimal flag is not checked.
         /// </summary>
         internal static TextBoxKeyboard? MapKeyboardType(this InputTypes value)
         {
@@ -231,16 +228,16 @@ namespace ZenbeNia.Droid.UI
             // match signed input.
             if ((value).HasFlag(InputTypes.ClassNumber) && (value).HasFlag(InputTypes.NumberFlagSigned))
             {
-                return TextBoxKeyboard.CurrencyNoSymbol;
+                return TextBoxKeyboard.DecimalSigned;
             }
 
             if (value.HasFlag(InputTypes.ClassNumber))
             {
-                return TextBoxKeyboard.IntegerNoSymbol;
+                return TextBoxKeyboard.Integer;
             }
 
             Debugger.Break();
-            return TextBoxKeyboard.Default;
+            return TextBoxKeyboard.Unspecific;
         }
 
         public static Color ConvertColor(this Colors value, Context context)
@@ -507,7 +504,7 @@ namespace ZenbeNia.Droid.UI
             {
                 case ButtonIcon.Add:
                     return Resource.Drawable.ic_add_2;
-                case ButtonIcon.Apply:
+                case ButtonIcon.Tick:
                     return Resource.Drawable.ic_apply;
                 case ButtonIcon.Barcode:
                     return Resource.Drawable.ic_barcode;
@@ -522,7 +519,7 @@ namespace ZenbeNia.Droid.UI
                 case ButtonIcon.Cash:
                     return Resource.Drawable.ic_cash;
                 case ButtonIcon.Clear:
-                    // Clear reuses the add icon, and Done reuses the apply icon.
+                    // Clear reuses the add icon, and TickCircle reuses the apply icon.
                     return Resource.Drawable.ic_add_2;
                 case ButtonIcon.Contact:
                     return Resource.Drawable.ic_user;
@@ -530,7 +527,7 @@ namespace ZenbeNia.Droid.UI
                     return Resource.Drawable.ic_layout;
                 case ButtonIcon.Discount:
                     return Resource.Drawable.ic_discount;
-                case ButtonIcon.Done:
+                case ButtonIcon.TickCircle:
                     return Resource.Drawable.ic_apply;
                 case ButtonIcon.Download:
                     return Resource.Drawable.ic_download;
@@ -540,7 +537,7 @@ namespace ZenbeNia.Droid.UI
                     return Resource.Drawable.ic_email;
                 case ButtonIcon.Eftpos:
                     return Resource.Drawable.ic_creditcard;
-                case ButtonIcon.Exclaim:
+                case ButtonIcon.Warning:
                     return Resource.Drawable.ic_exclaim;
                 case ButtonIcon.Logout:
                     return Resource.Drawable.ic_sign_out;
@@ -586,7 +583,7 @@ namespace ZenbeNia.Droid.UI
                     return Resource.Drawable.ic_sync;
                 case ButtonIcon.User:
                     return Resource.Drawable.ic_user;
-                case ButtonIcon.Void:
+                case ButtonIcon.Error:
                     return Resource.Drawable.ic_error;
                 // An unknown icon breaks into an attached debugger and then falls back to the
                 // apply icon.

@@ -313,10 +313,10 @@ namespace ZenbeNia.Droid.Hardware.Printing
                 var answer = await new Platform.MessageBox().ShowQuestion("Error Printing", message, "Retry", "Cancel Print", MessageBoxButtonStyle.AreYouSure);
                 switch (answer)
                 {
-                    case MessageBoxButton.OK:
+                    case MessageBoxButton.Button1:
                         QueuePrint(html, success, cancel);
                         break;
-                    case MessageBoxButton.Cancel:
+                    case MessageBoxButton.Button2:
                         cancel?.Invoke();
                         break;
                 }

@@ -54,7 +54,7 @@ namespace ZenbeNia.Droid.UI.ProductSelector
         /// <summary>
         /// Images count as disabled while no business profile is loaded yet.
         /// </summary>
-        static bool ImagesEnabled => SyncService.Value.BusinessProfile == null ? false : ! SyncService.Value.BusinessProfile.HasSetting( BusinessSettings.PosHideProductImages );
+        static bool ImagesEnabled => SyncService.Value.BusinessProfile == null ? false : ! SyncService.Value.BusinessProfile.HasSetting( BusinessSettings.DisableProductButtonImages );
 
         public ProductButton(Context context,IPricingManager pricingManager, ProductCategory category, Product product,LayoutInflater inflater) : base( context )
         {
@@ -136,7 +136,7 @@ namespace ZenbeNia.Droid.UI.ProductSelector
             cachedImage.CollapseNoImage = true;
             cachedImage.CollapseWhileLoading = true;
 
-            cachedImage.SetUrl( product.GetPictureResize( DeviceInfo.Tablet ? PictureSize.Big : PictureSize.Small ) );
+            cachedImage.SetUrl( product.GetPictureResize( DeviceInfo.Tablet ? PictureSize.Large : PictureSize.Small ) );
 
             root.Click += Root_Click;
         }

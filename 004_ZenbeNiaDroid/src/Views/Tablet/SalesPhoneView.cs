@@ -526,7 +526,7 @@ namespace ZenbeNia.Droid.Views.Tablet
         {
             var business = IoC.Resolve<IStoreManager>().CurrentStoreId;
 
-            var results = IoC.Resolve<ILookupService>().SearchProductCustomers(e.NewText, business, IoC.Resolve<ISyncService>().BusinessProfile.HasSetting(BusinessSettings.ShowProductCode));
+            var results = IoC.Resolve<ILookupService>().SearchProductCustomers(e.NewText, business, IoC.Resolve<ISyncService>().BusinessProfile.HasSetting(BusinessSettings.RestrictCustomersToStore));
 
             // Each result sorts by its customer name when one is present, and otherwise by its
             // product name. Item1 is the customer and Item2 is the product.

@@ -421,7 +421,7 @@ namespace ZenbeNia.Droid.Views.Tablet
 		{
 			_searchAdapter.SetItems(IoC.Resolve<ILookupService>()
 					.SearchProductCustomers(e.NewText, IoC.Resolve<IStoreManager>().CurrentStoreId,
-						IoC.Resolve<ISyncService>().BusinessProfile.HasSetting(BusinessSettings.CustomerPriceLevel))
+						IoC.Resolve<ISyncService>().BusinessProfile.HasSetting(BusinessSettings.RestrictCustomersToStore))
 					.OrderBy(p => p.Item1 == null ? p.Item2.Name : p.Item1.Name).ToArray());
 		}
 

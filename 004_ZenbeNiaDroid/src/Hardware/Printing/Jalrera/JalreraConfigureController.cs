@@ -35,17 +35,17 @@ namespace ZenbeNia.Droid.Hardware.Printing.Jalrera
         {
             _width = AddTextBox();
             _width.Text = _settings.Width.ToString();
-            _width.KeyboardType = TextBoxKeyboard.Numbers;
+            _width.KeyboardType = TextBoxKeyboard.Integer;
             _width.Label = "Width";
 
             _topMargin = AddTextBox();
             _topMargin.Text = _settings.TopMargin.ToString();
-            _topMargin.KeyboardType = TextBoxKeyboard.Numbers;
+            _topMargin.KeyboardType = TextBoxKeyboard.Integer;
             _topMargin.Label = "Top Margin";
 
             _bottomMargin = AddTextBox();
             _bottomMargin.Text = _settings.BottomMargin.ToString();
-            _bottomMargin.KeyboardType = TextBoxKeyboard.Numbers;
+            _bottomMargin.KeyboardType = TextBoxKeyboard.Integer;
             _bottomMargin.Label = "Bottom Margin";
 
             _scale = AddTextBox();

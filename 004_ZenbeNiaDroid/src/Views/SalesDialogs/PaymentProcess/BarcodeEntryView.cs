@@ -28,13 +28,13 @@ namespace ZenbeNia.Droid.Views.SalesDialogs.PaymentProcess
         public IButton StartCameraScan { get; private set; }
 
         /// <summary>
-        /// The getter always returns Inherit, whatever was set. The setter recolours the toolbar
+        /// The getter always returns Default, whatever was set. The setter recolours the toolbar
         /// and the text box, and it needs SetupViewInterface to have run first because
         /// _manualBarcode is not null-checked.
         /// </summary>
         public new Colors TitleColor
         {
-            get => Colors.Inherit;
+            get => Colors.Default;
             set
             {
                 Toolbar?.SetBackgroundColor(value.ConvertColor(Context));

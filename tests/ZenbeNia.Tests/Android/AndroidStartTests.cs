@@ -1,0 +1,66 @@
+using System;
+using System.Threading.Tasks;
+using Xunit;
+using ZenbeNia.Droid;
+using ZenbeNia.Public.AppLogic;
+using ZenbeNia.Public.AppLogic.Hardware;
+using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
+using ZenbeNia.Public.AppLogic.Hardware.CardReader;
+using ZenbeNia.Public.AppLogic.Hardware.CashDrawer;
+using ZenbeNia.Public.AppLogic.Hardware.CustomerDisplay;
+using ZenbeNia.Public.AppLogic.Hardware.Printing;
+using ZenbeNia.Public.AppLogic.Hardware.Printing.EscPosPrinter;
+using ZenbeNia.Public.AppLogic.Hardware.Scales;
+using ZenbeNia.Public.AppLogic.ImageCache;
+using ZenbeNia.Public.AppLogic.Logging;
+using ZenbeNia.Public.AppLogic.Platform;
+using ZenbeNia.Public.AppLogic.Screensaver;
+using ZenbeNia.Public.AppLogic.Settings;
+using IDataStorage = ZenbeNia.Public.AppLogic.Settings.IDataStorage;
+
+namespace ZenbeNia.Tests.Android
+{
+    // It starts a whole till in the shared IoC container, so it runs with the other till tests, not beside them.
+    [Collection("Till")]
+    public class AndroidStartTests
+    {
+        // The Android till starts as AndroidApplication.OnCreate starts it (the shared part initialised,
+        // then the customer displays and eftpos providers), and every service it registers resolves to
+        // the Android class written for it. It runs on a pool thread, as on Android: services such as the
+        // image cache start background work that lasts as long as the process, which xunit would wait for.
+        [Fact]
+        public Task Start_registers_an_android_class_for_every_platform_service() => Task.Run(() =>
+        {
+            new AndroidApplication().OnCreate();
+
+            var expected = new (Type service, Type implementation)[]
+            {
+                (typeof(IDeviceInfo), typeof(ZenbeNia.Droid.Platform.DeviceInfo)),
+                (typeof(ISettings), typeof(ZenbeNia.Droid.Platform.Settings)),
+                (typeof(ILogger), typeof(ZenbeNia.Droid.Platform.Logging.FileLogger)),
+                (typeof(ILogHistory), typeof(ZenbeNia.Droid.Platform.Logging.LogHistory)),
+                (typeof(IMessageBox), typeof(ZenbeNia.Droid.Platform.MessageBox)),
+                (typeof(IViewService), typeof(ZenbeNia.Droid.Platform.ViewService)),
+                (typeof(IDataStorage), typeof(ZenbeNia.Droid.Platform.DataStorage)),
+                (typeof(IImageCache), typeof(ZenbeNia.Droid.Platform.ImageCache)),
+                (typeof(IEftposService), typeof(ZenbeNia.Droid.Hardware.Eftpos.AndroidEftposService)),
+                (typeof(IEftposPrompt), typeof(ZenbeNia.Droid.UI.EftposPrompt)),
+                (typeof(IPrinterManager), typeof(ZenbeNia.Droid.Hardware.Printing.PrinterManager)),
+                (typeof(IEscPosImageEncoder), typeof(ZenbeNia.Droid.Hardware.Printing.EscPosImageEncoder)),
+                (typeof(IBarcodeScannerManager), typeof(ZenbeNia.Droid.Hardware.BarcodeScanner.BarcodeScannerManager)),
+                (typeof(IScaleManager), typeof(ZenbeNia.Droid.Hardware.ScaleManager)),
+                (typeof(ICashDrawerManager), typeof(ZenbeNia.Droid.Hardware.CashDrawer.CashDrawerManager)),
+                (typeof(ICustomerDisplayManager), typeof(ZenbeNia.Droid.Hardware.CustomerDisplay.CustomerDisplayManager)),
+                (typeof(IHtmlToEscPos), typeof(ZenbeNia.Droid.Hardware.Printing.HtmlToEscPos)),
+                (typeof(ISoundPlayer), typeof(ZenbeNia.Droid.Platform.SoundPlayer)),
+                (typeof(IPrintMonitor), typeof(ZenbeNia.Droid.Hardware.Printing.PrintMonitor)),
+                (typeof(ICardReaderManager), typeof(ZenbeNia.Droid.Hardware.CardReader.CardReaderManager)),
+                (typeof(IPrinterHtmlBarcodeGenerator), typeof(ZenbeNia.Droid.Hardware.Printing.PrinterHtmlBarcodeGenerator)),
+                (typeof(IBeepPlayer), typeof(ZenbeNia.Droid.Hardware.BeepPlayer)),
+                (typeof(IScreensaver), typeof(ZenbeNiaScreensaver)),
+            };
+            foreach (var (service, implementation) in expected)
+                Assert.IsType(implementation, IoC.Resolve(service));
+        });
+    }
+}
