@@ -598,6 +598,7 @@ namespace ZenbeNia.Public.Logic
 				    return (discountAmount * p.Quantity);
 			    //percent or amount reward
 			    case ProductDiscountType.AmountForX:
+			    case ProductDiscountType.IsAnyXForYDiscount:
 				    var originalTotalAmount = p.TotalAmountWithoutDiscount();
 				    //return discount not over the item amount
 				    if (p.DiscountAmount > originalTotalAmount && originalTotalAmount > 0)

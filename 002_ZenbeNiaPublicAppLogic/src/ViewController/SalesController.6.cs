@@ -734,7 +734,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             if(_cokeProductsInSales.Count > 0 && _cokeProductsInSales.Contains(item)) return true;
             if(CokeProducts.Count == 0) LoadCokeProducts();
 
-            if(item.Contains("\r\n"))
+            if(item?.Contains("\r\n") == true)
             {
                 return item.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Any(i => CokeProducts.Contains(i));
             }

@@ -13,6 +13,7 @@ using Xunit;
 
 namespace ZenbeNia.Tests.AppLogic
 {
+    [Collection("Till")]
     public class MasterXTests
     {
         /// <summary>Settings kept in memory, as JSON, for the test.</summary>

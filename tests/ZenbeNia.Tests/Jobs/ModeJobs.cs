@@ -42,10 +42,10 @@ namespace ZenbeNia.Tests.Jobs
         {
             using var till = InMode(SalesMode.SelfCheckout);
             var checkout = till.View<ISelfCheckoutView>();
-            till.Scan("9400000000025");
-            till.Until(() => checkout.Total.Text?.EndsWith("3.80") == true, "scanned total");
+            till.Scan("9400000000018");
+            till.Until(() => checkout.Total.Text?.EndsWith("4.50") == true, "scanned total");
             checkout.Pay.Click();
-            PaidByCard(till, 3.80m);
+            PaidByCard(till, 4.50m);
             till.Shown<ISelfCheckoutCompleteView>();
         }
 

@@ -160,6 +160,37 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
+        public void J32_EpayVoucherIsSoldThenActivatedAfterPayment()
+        {
+            var epay = new Stubs.BackOffice.EpayServer();
+            epay.Terminals.Add(new Stubs.BackOffice.EpayTerminal { TerminalId = "T1", Username = "u", Password = "p" });
+            epay.Start(0);
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                t.Extended("EpayEpay", new Public.Model.Epay.Epay.EpayConfig { TerminalId = "T1", Username = "u", Password = "p", Endpoints = epay.Address, ProductList = "NZ" });
+                t.Office.EpayProductLists["NZ"] = new() { new() { ProductTypeCode = Public.Model.Epay.Epay.EpayProductType.PIN, ProductCategoryCode = "C", ProductGroupCode = "G", ProductCode = "P20", ProductTitle = "Voucher 20", Value = 20, BarCode = "9300000000020" } };
+                var line = Till.Product(5, "Epay", 0m);
+                line.ProductType = ProductType.Epay;
+                t.Office.Products.Add(line);
+            });
+            using var _t = till;
+            Till.Get<Public.AppLogic.Sync.ISyncService>().SyncNow(true).Wait();
+            Product voucher = null;
+            till.Until(() => (voucher = Rec.Of(sales).To("ShowProductButtons").SelectMany(a => (Product[])a[1]).FirstOrDefault(p => p.ProductType == ProductType.Epay && p.Id != 5)) != null, "voucher button");
+            sales.Raise("ProductClicked", voucher);
+            till.Until(() => Sale.Items?.SingleOrDefault()?.Price == 20m, "voucher line");
+            sales.Raise("PayClickedOrF1Pressed");
+            var pay = till.View<IPaymentView>();
+            pay.Amount.Type("20");
+            till.Answers["epay content"] = "Activate";
+            pay.Cash.Click();
+            till.Until(() => till.Printed("PrintEpayVoucher").Count == 1, "voucher printed");
+            Assert.Equal(("9300000000020", 2000), ((string)epay.Sales.Single().Sent["PRODUCTID"], (int)epay.Sales.Single().Sent["AMOUNT"]));
+            till.Until(() => Sale.Items.Single().GetSetting(SaleItemSettings.Activated), "line activated");
+            epay.Stop();
+        }
+
+        [Fact]
         public void J33_CompletedSaleIsSyncedAndItsReceiptPrinted()
         {
             var (till, _, pay) = Paying();

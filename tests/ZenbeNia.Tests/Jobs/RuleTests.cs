@@ -1,6 +1,7 @@
 using System.Linq;
 using Xunit;
 using ZenbeNia.Public.AppLogic.Barcode;
+using ZenbeNia.Public.AppLogic.CashDrawerBalance;
 using ZenbeNia.Public.AppLogic.MasterX.OrderNumber;
 using ZenbeNia.Public.AppLogic.Products;
 using ZenbeNia.Public.AppLogic.SaleManager;
@@ -25,6 +26,11 @@ namespace ZenbeNia.Tests.Jobs
         // Every 3rd flat white free.
         [InlineData(DiscountType.XthFree, 3, 0, 3, 9.00)]
         [InlineData(DiscountType.XthFree, 3, 0, 2, 9.00)]
+        // Any two flat whites for 8.
+        [InlineData(DiscountType.AnyForPrice, 2, 8, 2, 8.00)]
+        [InlineData(DiscountType.AnyForPrice, 2, 8, 3, 12.50)]
+        // A dollar off each.
+        [InlineData(DiscountType.Dollar, 1, 0, 2, 7.00)]
         public void DiscountsOnTheProductApplyAsItemsAreAdded(DiscountType type, int amount, decimal price, int taps, decimal total)
         {
             var (till, sales) = SaleJobs.Selling(t => t.Office.Discounts.Add(new Discount(1)
@@ -35,6 +41,28 @@ namespace ZenbeNia.Tests.Jobs
             using var _ = till;
             for (var i = 0; i < taps; i++)
                 SaleJobs.Tap(till, sales, 1);
+            till.Until(() => Sale.TotalAmount() == total, "total " + total + " (is " + Sale.TotalAmount() + ")");
+        }
+
+        [Theory]
+        // The category's own percent, or a customers-only sale discount for the category.
+        [InlineData(10, null, 4.05)]
+        [InlineData(0, 20, 3.60)]
+        public void CustomerCategoryDiscountsTheSaleOnceTheCustomerIsSet(int categoryPercent, int? dealPercent, decimal total)
+        {
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                t.Office.CustomerCategories.Add(new CustomerCategory(2) { Name = "Staff", DiscountPercent = categoryPercent });
+                var ann = SaleJobs.Ann;
+                ann.CategoryId = 2;
+                t.Office.Customers.Add(ann);
+                if (dealPercent != null)
+                    t.Office.Discounts.Add(new Discount(3) { Name = "Staff deal", Type = DiscountType.SalePercent, Amount = dealPercent.Value, Settings = EveryDay | Discount.DiscountSettings.CustomersOnly, CustomerCategories = new[] { 2 } });
+            });
+            using var _ = till;
+            SaleJobs.Tap(till, sales, 1);
+            Assert.Equal(4.50m, Sale.TotalAmount());
+            Till.Get<ISaleManager>().SetCustomer(Till.Get<Public.AppLogic.Sync.ISyncService>().GetCustomer(5));
             till.Until(() => Sale.TotalAmount() == total, "total " + total + " (is " + Sale.TotalAmount() + ")");
         }
 
@@ -70,16 +98,43 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void StaffSignInWorksOfflineOnceKnownAndOnlyWithItsPassword()
+        public void StaffSignInWorksOfflineOnceKnownAndIsConfirmedWhenSalesOpensOnline()
         {
             using var till = new Till().SignedIn();
             var signIn = Till.Get<ISignInManager>();
             signIn.SignOut().Wait();
+            var port = till.Office.Port;
             till.Office.Stop();
-            Assert.Equal(SignInResult.Sales, signIn.SignIn("sam", "pw").Result);
-            Assert.Equal(7, Till.Get<IUserSession>().StaffId);
-            Assert.Equal(1, signIn.OfflineCount);
             Assert.ThrowsAny<System.Exception>(() => signIn.SignIn("sam", "wrong").Wait());
+            Assert.Equal(SignInResult.Sales, signIn.SignIn("sam", "pw").Result);
+            Assert.Equal((7, 1), (Till.Get<IUserSession>().StaffId, signIn.OfflineCount));
+            till.Office.Start(port);
+            till.Start();
+            till.Until(() => signIn.OfflineCount == 0, "sign-in confirmed");
+            Assert.Equal(2, till.Sent("signin/staff").Count);
+        }
+
+        [Fact]
+        public void DrawerExpectsFloatPlusCashLessCashOutAndWithdrawalsThenSendsTheCount()
+        {
+            using var till = new Till();
+            till.Office.BusinessProfile.StaffSettings |= (int)StaffSettings.BalanceCashDrawer;
+            till.SignedIn();
+            var drawer = Till.Get<ICashDrawerBalancer>();
+            drawer.Start(100);
+            var sales = Till.Get<ISaleManager>();
+            sales.AddProduct(Till.Synced(1), 4.50m).Wait();
+            foreach (var payment in new[] { Payment.Cash(10), Payment.Create(PaymentType.CashChange, -5.50m), Payment.Create(PaymentType.EftposCashOut, -20) })
+                sales.AddPayment(payment);
+            sales.Complete();
+            foreach (var (type, amount) in new[] { (Public.Model.CashDrawer.CashWidthDrawalType.Petty, -15m), (Public.Model.CashDrawer.CashWidthDrawalType.Petty, 30m), (Public.Model.CashDrawer.CashWidthDrawalType.Eftpos, 10m) })
+                drawer.AddWithdrawal(new Public.Model.CashDrawer.CashWithdrawal { WithdrawalType = type, Amount = amount });
+            Assert.Equal((4.50m, 30m, 15m, 30m), (drawer.CashSales, drawer.EftposCashOut, drawer.PettyCashIn, drawer.PettyCashOut));
+            Assert.Equal(100 + 4.50m - 30 + 15 - 30, drawer.ExpectedCash);
+            drawer.Finish(59).Wait();
+            var closing = till.Office.ClosingBalances.Single();
+            Assert.Equal((59.50m, 59m, 4.50m), (closing.ExpectedCash, closing.ActualCash, closing.TotalSales));
+            Assert.True(drawer.CanStart);
         }
     }
 }

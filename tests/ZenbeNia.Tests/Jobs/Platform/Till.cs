@@ -67,7 +67,8 @@ namespace ZenbeNia.Tests.Jobs.Platform
             Office.BusinessProfile = new BusinessProfile { Name = "Cafe" };
             Office.ProductCategories.Add(new ProductCategory(1) { Name = "Drinks" });
             Office.Products.Add(Product(1, "Flat White", 4.50m, "9400000000018"));
-            Office.Products.Add(Product(2, "Muffin", 3.80m, "9400000000025"));
+            // The muffin has no barcode.
+            Office.Products.Add(Product(2, "Muffin", 3.80m));
             Office.Start(0);
             Current = this;
             new TillApp().Initialize();
