@@ -66,7 +66,7 @@ namespace ZenbeNia
     public event ProductSearchResultHandler ProductSearchResult;
     public event ProductAddedHandler ProductAdded;
     public event EventHandler EnterPresed;
-    public event CodeNotFoundHandler CodeNotFound;
+    public event Action<CodeInput, string> CodeNotFound;
 
     void CodeInput_Unloaded(object sender, RoutedEventArgs e)
     {

@@ -55,7 +55,7 @@ namespace ZenbeNia
             Topmost = LocalSettings.Values.CustomerDisplay.TopMost;
             switch (LocalSettings.Values.CustomerDisplay.SaleDetailsPosition)
             {
-                case SaleDetailsPositions.Centre:
+                case SaleDetailsPositions.Center:
                     SaleDetailsContainer.HorizontalAlignment = HorizontalAlignment.Center;
                     break;
 

@@ -60,6 +60,26 @@ namespace ZenbeNia
             }
         }
 
+        /// <summary>
+        /// Shows the box and waits for an answer; the box is taken down again once it has faded out.
+        /// </summary>
+        internal static ShowDeleteResult Show(string title, string message, string deleteButton, string keepButton, bool trashIcon = true)
+        {
+            if (!MainWindow.Current.Dispatcher.CheckAccess())
+                return (ShowDeleteResult)MainWindow.Current.Dispatcher.Invoke(new ShowDeleteMessageHandler(Show), title, message, deleteButton, keepButton, trashIcon);
+
+            var d = new ZenbeNia.DeleteMessageBox();
+            MainWindow.Current.AddControlToRoot(d);
+            d.txtDeleteTitle.Text = title;
+            d.txtDeleteMessage.Text = message;
+            d.btnDelete.Content = deleteButton;
+            d.btnKeep.Content = keepButton;
+            if (!trashIcon)
+                d.btnDelete.Tag = "";
+            VisualHelpers.ShowDialog(d, d.btnDelete, ref d._deleteResult, closed: () => MainWindow.Current.RemoveControlFromRoot(d));
+            return d._deleteResult.Value;
+        }
+
         protected virtual void DoShowAsync(string title, string message, string deleteButton, string keepButton, Action delete, Action keep = null, bool trashIcon = true)
         {
             // Resetting the result and setting async mode means button clicks close the box and

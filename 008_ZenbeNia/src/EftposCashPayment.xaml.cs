@@ -270,7 +270,7 @@ namespace ZenbeNia
 		{
 			// Notes are suggested for the amount present when this runs, so it follows the prefill
 			// above.
-			var options = CashOptionsCalculator.Calculate(Finance.RoundTotal(amountPaid.DecimalValue));
+			var options = Public.Logic.PaymentDisplay.GetAmounts(Finance.RoundTotal(amountPaid.DecimalValue));
 			NotesContainer.Children.Clear();
 			foreach (Tuple<decimal, bool> option in options)
 			{
@@ -356,7 +356,7 @@ namespace ZenbeNia
 		{
 			try
 			{
-				var custResult = ApiDelegate.CustomerCurrentDetails(_customer.ID);
+				var custResult = ApiDelegate.CustomerCurrentDetails(_customer.ID, false);
 				_customer.LoyaltyDollars = custResult.LoyaltyBalance;
 				_customer.ChargeBalance = custResult.ChargeBalance;
 				Dispatcher.BeginInvoke((Action)ShowDetails);

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using ZenbeNia.Controls.General;
 using ZenbeNia.Hardware.ModernPrinting;
 using ZenbeNia.NewApi;
+using ZenbeNia.Api;
 
 namespace ZenbeNia
 {
@@ -59,7 +60,7 @@ namespace ZenbeNia
 					// Only error 1000942 is treated as success here. Any other result is reported
 					// as "Code is in use", and TranslateCreateGiftCardException matches that exact
 					// message text.
-					if (result.Error != 1000942)
+					if ((int)result.Error != 1000942)
 						throw new Exception("Code is in use");
 				},
 				ActionSuccess = () =>

@@ -4,6 +4,7 @@ global using ZenbeNia.Public.Model;
 global using ApiErrors = ZenbeNia.Api.ApiResponse.ApiError;
 global using EftposAdminFunction = ZenbeNia.Public.AppLogic.Hardware.EftposAdminFunction;
 global using CashWithdrawal = ZenbeNia.Public.Model.CashDrawer.CashWithdrawal;
+global using CashWidthDrawalType = ZenbeNia.Public.Model.CashDrawer.CashWidthDrawalType;
 global using DiningChoice = ZenbeNia.Legacy.BusinessLogic.TakeAway.DiningChoice;
 global using TakeAwayItem = ZenbeNia.Legacy.BusinessLogic.TakeAway.TakeAwayItem;
 global using ViewModelBase = ZenbeNia.Public.AppLogic.ViewModel.ViewModelBase;

@@ -788,7 +788,7 @@ namespace ZenbeNia
                     bool? success = null;
                     var errorMessage = "No error given";
 
-                    new VerifoneVXLink().Test(server, port, () =>
+                    new VerifoneVXLink(null, null, null, null, null).Test(server, port, () =>
                     {
                         success = true;
                     }, error =>
@@ -1102,7 +1102,7 @@ namespace ZenbeNia
                 FailureMessage = "Failed To Find EFTPOS",
                 Action = () =>
                 {
-                    address = EftposSearcher.Search(port);
+                    address = EftposSearcher.Search(port).FirstOrDefault();
                     if (string.IsNullOrEmpty(address))
                         throw new Exception("Nothing found.");
                 },

@@ -187,8 +187,8 @@ namespace ZenbeNia
             // The TouchTextBox events are static and would otherwise keep this keyboard alive and
             // reacting to fields after it leaves the tree. This method undoes the subscriptions
             // made in TouchKeyboard_Loaded.
-            this.NumericTextBox.Focused -= this.NumericTextBox_Focused;
-            this.NumericTextBox.LostFocus -= this.NumericTextBox_LostFocus;
+            NumericTextBox.Focused -= this.NumericTextBox_Focused;
+            NumericTextBox.LostFocus -= this.NumericTextBox_LostFocus;
 
             TouchTextBox.ControlGotFocus -= this.TouchTextBox_Focused;
             TouchTextBox.ControlLostFocus -= this.TouchTextBox_LostFocus;
@@ -244,8 +244,8 @@ namespace ZenbeNia
             TouchTextBox.ControlLostFocus += this.TouchTextBox_LostFocus;
             TouchTextBox.ControlTextChanged += this.TouchTextBox_TextChanged;
 
-            this.NumericTextBox.Focused += this.NumericTextBox_Focused;
-            this.NumericTextBox.LostFocus += this.NumericTextBox_LostFocus;
+            NumericTextBox.Focused += this.NumericTextBox_Focused;
+            NumericTextBox.LostFocus += this.NumericTextBox_LostFocus;
 
             // This brings the arrow icons into line with the toggle's initial checked state from
             // the XAML.

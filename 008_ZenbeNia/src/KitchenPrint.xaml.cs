@@ -183,22 +183,22 @@ namespace ZenbeNia
 
 				var printerSettings = LocalSettings.Values.ModernKitchenPrinterSettings;
 
-				if (printerSettings.KitchenPrinterMethod == PrinterPrintMethod.ReceiptEngine)
+				if (printerSettings.KitchenPrinterMethod == PrinterPrintMethod.Image)
 					ModernKitchenPrinting.Print(kitchenItems, table, sale, order, staffName, notes, Default.KitchenPrinterName, Default.Kitchen_PrintCopies);
 				else
 					RawKitchenPrinting.Print(kitchenItems, table, sale, staffName, notes, Default.KitchenPrinterName, printerSettings.TopMargin, printerSettings.BottomMargin, Default.Kitchen_PrintCopies);
 
-				if (printerSettings.AuxillaryPrinterMethod == PrinterPrintMethod.ReceiptEngine)
+				if (printerSettings.AuxillaryPrinterMethod == PrinterPrintMethod.Image)
 					ModernKitchenPrinting.Print(kitchenAuxialaryItems, table, sale, order, staffName, notes, Default.KitchenPrinterAuxillaryName, Default.AuxKitchen_PrintCopies);
 				else
 					RawKitchenPrinting.Print(kitchenAuxialaryItems, table, sale, staffName, notes, Default.KitchenPrinterAuxillaryName, printerSettings.TopMargin, printerSettings.BottomMargin, Default.AuxKitchen_PrintCopies);
 
-				if (printerSettings.AuxillaryPrinter2Method == PrinterPrintMethod.ReceiptEngine)
+				if (printerSettings.AuxillaryPrinter2Method == PrinterPrintMethod.Image)
 					ModernKitchenPrinting.Print(kitchenAuxialary2Items, table, sale, order, staffName, notes, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter2Name, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter2Copies);
 				else
 					RawKitchenPrinting.Print(kitchenAuxialary2Items, table, sale, staffName, notes, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter2Name, printerSettings.TopMargin, printerSettings.BottomMargin, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter2Copies);
 
-				if (printerSettings.AuxillaryPrinter2Method == PrinterPrintMethod.ReceiptEngine)
+				if (printerSettings.AuxillaryPrinter2Method == PrinterPrintMethod.Image)
 					ModernKitchenPrinting.Print(kitchenAuxialary3Items, table, sale, order, staffName, notes, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter3Name, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter3Copies);
 				else
 					RawKitchenPrinting.Print(kitchenAuxialary3Items, table, sale, staffName, notes, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter3Name, printerSettings.TopMargin, printerSettings.BottomMargin, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter3Copies);

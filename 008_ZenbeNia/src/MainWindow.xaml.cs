@@ -14,6 +14,7 @@ using ZenbeNia.Hardware;
 using ZenbeNia.Hardware.BarcodeScanner;
 using ZenbeNia.Hardware.Scales;
 using ZenbeNia.Properties;
+using Settings = ZenbeNia.Properties.Settings;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Legacy.BusinessLogic.Ecommerce;
 using ZenbeNia.Legacy.BusinessLogic.Logging;
@@ -46,6 +47,9 @@ namespace ZenbeNia {
 		public static HardwareSetup HardwareSetupScreen {
 			get { return Current.ucHardwareSetup; }
 		}
+
+		/// <summary>The appointment calendar last shown; its appointment dialogs read the access key and staff from it.</summary>
+		public static Calendar Calendar { get; internal set; }
 
 		private Boolean _runSbCompletedCode;
 		private UserControl _lastScreen;

@@ -28,7 +28,7 @@ namespace ZenbeNia
 			InitializeComponent();
 
 			segmentGender.SetItems(MaleValue, FemaleValue, UnspecifiedValue);
-			segmentVaccination.SetItems(VaccinationStatus.None.ToString(), VaccinationStatus.Unvaccinated.ToString(), VaccinationStatus.Vaccinated.ToString());
+			segmentVaccination.SetItems(VaccinationStatus.Unknown.ToString(), VaccinationStatus.Unvaccinated.ToString(), VaccinationStatus.Vaccinated.ToString());
 
 			// The constructor fails at once if either icon resource is missing, instead of the
 			// dialog later showing no icon.

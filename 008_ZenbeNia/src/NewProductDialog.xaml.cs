@@ -242,7 +242,7 @@ namespace ZenbeNia
             // returns focus to the retail box.
             if (ntbRetail.DecimalValue == 0)
             {
-                ConfirmMessageBox.ShowAsync("No Retail Entered", "Are you sure you want to add a product with " + Finance.Format(0m) + " for retail?", "Add " + Finance.Format(0m) + " Product", AddProduct, ntbRetail.Focus, "Cancel");
+                ConfirmMessageBox.ShowAsync("No Retail Entered", "Are you sure you want to add a product with " + Finance.Format(0m) + " for retail?", "Add " + Finance.Format(0m) + " Product", AddProduct, () => ntbRetail.Focus(), "Cancel");
             }
             else
             {

@@ -43,6 +43,20 @@ namespace ZenbeNia
         }
 
         /// <summary>
+        /// Adds an Enter key under the number keys, once, for a pad that takes the place of the keyboard.
+        /// </summary>
+        public void AddInlineEnterButton()
+        {
+            var grid = (UniformGrid)Content;
+            if (grid.Rows == 5)
+                return;
+            grid.Rows = 5;
+            var enter = new Button { Content = "Enter", Focusable = false };
+            enter.Click += (s, e) => InputSimulator.SimulateKeyPress(VirtualKeyCode.RETURN);
+            grid.Children.Add(enter);
+        }
+
+        /// <summary>
         /// For PINs and card numbers: no decimal point; its key types the given text instead, and is hidden when
         /// there is none.
         /// </summary>

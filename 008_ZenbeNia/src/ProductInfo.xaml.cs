@@ -274,7 +274,7 @@ namespace ZenbeNia
 
                     // Throws on a non-success status, so the failure message shows and the local
                     // amount stays unchanged.
-                    client.Post<NAAddStock, string>(addStock, throwErrorWhenStatusNotSuccess: true);
+                    client.Post<NAAddStock, string>(addStock, tryProcessError: true);
                 },
                 ActionSuccess = () =>
                 {

@@ -274,7 +274,7 @@ namespace ZenbeNia
                 CategoryContainer.Children.Add(item);
             var items = categoryItems.OrderBy(i => i.SortOrder).ThenBy(i => i.Name).ToList();
 
-            if (LocalSettings.Values.ProductGrid == ProductGridLayout.AutoGrid)
+            if (LocalSettings.Values.ProductGrid == ProductGridLayout.Scroll)
                 cb.ChildrenContainer = new ProductGridScroll(items);
             else
                 cb.ChildrenContainer = new ProductGrid(items);
@@ -297,7 +297,7 @@ namespace ZenbeNia
                     cbChild.ParentCategoryButton = cb;
                     var childItems = childCategory.Value.OrderBy(i => i.SortOrder).ThenBy(i => i.Name).ToList();
                     
-                    if (LocalSettings.Values.ProductGrid == ProductGridLayout.AutoGrid)
+                    if (LocalSettings.Values.ProductGrid == ProductGridLayout.Scroll)
                         cbChild.ChildrenContainer = new ProductGridScroll(childItems);
                     else
                         cbChild.ChildrenContainer = new ProductGrid(childItems);

@@ -10,10 +10,12 @@ using ZenbeNia.Controls.General;
 using ZenbeNia.Hardware.ModernPrinting;
 using ZenbeNia.Helpers;
 using ZenbeNia.Legacy.BusinessLogic;
+using ZenbeNia.Legacy.BusinessLogic.Sales;
 using ZenbeNia.Legacy.BusinessLogic.Logging;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Legacy.BusinessLogic.TakeAway;
 using ZenbeNia.Properties;
+using Settings = ZenbeNia.Properties.Settings;
 
 namespace ZenbeNia
 {

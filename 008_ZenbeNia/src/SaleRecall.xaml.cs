@@ -32,7 +32,7 @@ namespace ZenbeNia
 
 		private SaleRecallViewModel _saleItemContextMenuContext;
 		
-		private CustomerDetails _customerDetails = null;
+		private Public.Model.CustomerDetails _customerDetails = null;
 
 		public SaleRecall()
 		{

@@ -30,6 +30,8 @@ using ZenbeNia.Public.Model;
 using ZenbeNia.Service;
 using ZenbeNia.TokenPrinting;
 using ZenbeNia.ViewModels;
+using ZenbeNia.Pages;
+using ZenbeNia.Controls.SalesList;
 using Settings = ZenbeNia.Properties.Settings;
 
 namespace ZenbeNia
@@ -1311,7 +1313,7 @@ namespace ZenbeNia
                         // Candidate lists are taken before any prompt. If cost or wholesale
                         // pricing is accepted afterwards, it overwrites a special category price
                         // already applied to the same item.
-                        var withAdvanced = salesList.ViewModelItems.Where(s => Products.CustomerCategoryPricing != null && Products.CustomerCategoryPricing.Any(cp => cp.ProductId == s.Model.ProductID && cp.ItemId == discountCategory.ID && cp.IdType == ProductAdvancedPricingType.Category)).ToList();
+                        var withAdvanced = salesList.ViewModelItems.Where(s => Products.CustomerCategoryPricing != null && Products.CustomerCategoryPricing.Any(cp => cp.ProductId == s.Model.ProductID && cp.ItemId == discountCategory.ID && cp.IdType == ProductAdvancedPricingType.CustomerCategory)).ToList();
                         // MessageBox2.Show blocks until answered, so each pricing prompt finishes
                         // before the next check runs.
                         if (withAdvanced.Count > 0 && MessageBox2.Show("Apply Special Price", "Customer is in a category which gets a special price.\r\n\r\nWould you like to apply special pricing to applicable items?", MessageBoxButton.YesNo, MessageBox2.Location.Middle, "Ok", "Cancel", "Apply Special Pricing", "Keep Current Pricing", MessageBox2.MessageBoxColor.Default) == MessageBoxResult.Yes)
@@ -1444,7 +1446,7 @@ namespace ZenbeNia
 
         private void UpdateDiningChoiceButton()
         {
-            if (SelectedDiningChoice == DiningChoice.Dine)
+            if (SelectedDiningChoice == DiningChoice.DineIn)
             {
                 DiningChoiceButton.Content = "Dine In";
                 DiningChoiceButton.Icon = System.Windows.Application.Current.Resources["Table"] as Geometry;
@@ -2912,7 +2914,7 @@ namespace ZenbeNia
                     // a table sale is dine-in.
                     if (RecallTable != null)
                     {
-                        SetDiningChoice(DiningChoice.Dine);
+                        SetDiningChoice(DiningChoice.DineIn);
                     }
                     else
                     {
@@ -2933,7 +2935,7 @@ namespace ZenbeNia
                     // For hospitality, a new sale offers both park options unless the business
                     // only table-parks or the sale is already marked Dine. In those cases it goes
                     // straight to table parking.
-                    if (!BusinessProfile.Settings.HasFlag(BusinessSettings.JustParkHospitality) && SelectedDiningChoice != DiningChoice.Dine)
+                    if (!BusinessProfile.Settings.HasFlag(BusinessSettings.JustParkHospitality) && SelectedDiningChoice != DiningChoice.DineIn)
                     {
                         puPark.IsOpen = true;
                     }
@@ -3084,7 +3086,7 @@ namespace ZenbeNia
         void DashboardButton_Click(object sender, RoutedEventArgs e)
         {
             Close(false);
-            MainWindow.ShowAdminScreen(AccessKey);
+            MainWindow.ShowAdminScreen(AccessKey, StaffId);
         }
 
         public bool HasAdminPermissions
@@ -3419,7 +3421,7 @@ namespace ZenbeNia
             // and none of either clears the choice.
             if (sale.Items.Any(i => i.GetSetting(SaleItemSettings.DineIn)))
             {
-                SelectedDiningChoice = DiningChoice.Dine;
+                SelectedDiningChoice = DiningChoice.DineIn;
             }
             else if (sale.Items.Any(i => i.GetSetting(SaleItemSettings.TakeAway)))
             {
@@ -3456,7 +3458,7 @@ namespace ZenbeNia
                 {
                     QueuedApiClientActions.StaffEvent(new StaffEvent
                     {
-                        EventType = StaffEvent.EventTypes.OpenCashBox,
+                        EventType = StaffEventType.OpenCashDrawer,
                         StaffId = StaffId.Value,
                         Information = LocalSettings.Values.PointName
                     });
@@ -3684,7 +3686,7 @@ namespace ZenbeNia
                     {
                         QueuedApiClientActions.StaffEvent(new StaffEvent
                         {
-                            EventType = StaffEvent.EventTypes.SaleDiscarded,
+                            EventType = StaffEventType.CancelSale,
                             StaffId = StaffId.Value,
                             Information = salesList.TotalItemCount.ToString() + " items. " + Finance.Format(paymentList.RemainingAmount) + " remaining"
                         });
@@ -4104,7 +4106,7 @@ namespace ZenbeNia
             {
                 // Every item is stamped with the sale's dining choice. With no choice, both flags
                 // are cleared.
-                item.SetSetting(SaleItemSettings.DineIn, SelectedDiningChoice == DiningChoice.Dine);
+                item.SetSetting(SaleItemSettings.DineIn, SelectedDiningChoice == DiningChoice.DineIn);
                 item.SetSetting(SaleItemSettings.TakeAway, SelectedDiningChoice == DiningChoice.TakeAway);
             }
         }

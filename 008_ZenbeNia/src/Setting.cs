@@ -33,6 +33,13 @@ namespace ZenbeNia
 
         public bool Used { get; set; }
 
+        /// <summary>A setting is on or off: no third state.</summary>
+        public new bool IsChecked
+        {
+            get => base.IsChecked == true;
+            set => base.IsChecked = value;
+        }
+
         public Setting()
         {
             SetBinding(ContentProperty, new System.Windows.Data.Binding(nameof(Label)) { Source = this });

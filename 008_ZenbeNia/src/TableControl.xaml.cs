@@ -160,7 +160,7 @@ namespace ZenbeNia {
                 // Returns a new brush on every call. Types other than Blank and Round always
                 // report the default.
                 if (Table.Color != null && (Table.Type == Table.TableType.Square || Table.Type == Table.TableType.Circle)) {
-                    return BrushHelpers.IntToBrush(Table.Color.Value);
+                    return VisualHelpers.IntToBrush(Table.Color.Value);
                 }
                 return new SolidColorBrush(DefaultColor);
             }

@@ -63,7 +63,9 @@ namespace ZenbeNia
         /// Shows the dialog and returns once its handlers have set result; focus then goes to returnFocus, or back
         /// to what had it before. With autoHideLoadingSpinner the status overlay is taken down as the dialog shows.
         /// </summary>
-        public static void ShowDialog<T>(UIElement dialog, UIElement focusElement, ref T? result, IInputElement returnFocus = null,
+        public static void ShowDialog<T>(this UIElement dialog, ref T? result) where T : struct => ShowDialog(dialog, null, ref result);
+
+        public static void ShowDialog<T>(this UIElement dialog, UIElement focusElement, ref T? result, IInputElement returnFocus = null,
             bool fade = true, bool keyboardFocus = true, Action loaded = null, Action closed = null, bool autoHideLoadingSpinner = true) where T : struct
         {
             var previousFocus = returnFocus ?? Keyboard.FocusedElement;

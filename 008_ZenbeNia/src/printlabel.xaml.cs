@@ -15,6 +15,7 @@ using ZenbeNia.Properties;
 using ZenbeNia.RawInputProcessor;
 using ZenbeNia.TokenPrinting;
 using ZenbeNia.TokenPrinting.Settings;
+using TokenTextBarcodeType = ZenbeNia.Public.Model.Settings.TokenPrinting.TokenTextBarcodeType;
 
 namespace ZenbeNia
 {

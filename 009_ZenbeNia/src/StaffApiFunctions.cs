@@ -197,6 +197,24 @@ namespace ZenbeNia
             return new Sale(recallResult.XmlResponse, products);
         }
 
+        /// <summary>
+        /// How many of the product (by code) are in stock, as the XML API counts them, and whether its stock is
+        /// tracked; an admin key asks for the account.
+        /// </summary>
+        public static GetCountResult GetProductQuantity(string accessKey, string userId, bool adminMode, string code)
+        {
+            var request = ApiRequest.Create(ApiRequest.ApiAction.GetProductQuantity)
+                .PostString("&code=" + Uri.EscapeDataString(code ?? string.Empty), accessKey, adminMode ? null : int.TryParse(userId, out var id) ? id : (int?)null);
+            var response = request.GetResponse();
+            if (response.Error != ApiResponse.ApiError.NoError)
+                throw new ApiException("GetProductQuantity failed.", response.Error);
+            return new GetCountResult
+            {
+                CountString = response.GetResponseProperty("CountString"),
+                TrackStockCount = response.GetResponseProperty("TrackStockCount") == "1",
+            };
+        }
+
         public static XmlNode LogOut(string accessKey, int staffId, bool overview)
         {
             var request = ApiRequest.Create(ApiRequest.ApiAction.StaffLogout);

@@ -14,7 +14,8 @@ namespace ZenbeNia.Api
         public enum ApiAction
         {
             AddProduct, GetProducts, GetProfile, GetCustomers, RefundSale, ProductSalesite, items_data__gift_card_create,
-            StaffLogin, StaffQuickLogin, StaffLogout, SaleRecall, SaleEdit, SaleComplete, GiftCardLookup, StoreLogin
+            StaffLogin, StaffQuickLogin, StaffLogout, SaleRecall, SaleEdit, SaleComplete, GiftCardLookup, StoreLogin,
+            GetAppointments, ModifyAppointment, DeleteAppointment, GetProductQuantity
         }
 
         private byte[] _post = new byte[0];

@@ -17,7 +17,7 @@ namespace ZenbeNia.Api
             NoError = 0, None = NoError, No_Error = NoError, OK = NoError,
             UnknownError = 1, API_UNREACHABLE, ApiUrlNotFound, INVALID_ACCESS_KEY, SALE_MAINTENANCE_LOCK, NO_SALE_TO_ADJUST,
             DATABASE_CHANGE_ERROR, TABLE_DATE_ERROR, TooManyItems, Gift_card_not_found, AccessKeyNotValid, CannotFindLoggedInAccountInCloud,
-            OfflineMode, ServerMaintenance, SaleNotFound, InvalidProductReference, RateLimitExceeded, InvalidAccessKey = INVALID_ACCESS_KEY
+            OfflineMode, ServerMaintenance, SaleNotFound, InvalidProductReference, RateLimitExceeded, QueueTokenMismatch, InvalidAccessKey = INVALID_ACCESS_KEY
         }
 
         public delegate void XmlErrorHandler(ApiException ex);
@@ -60,6 +60,9 @@ namespace ZenbeNia.Api
         }
 
         public string GetResponseProperty(string name) => GetResponseProperty(XmlResponse, name);
+
+        /// <summary>Throws the reply's error as an ApiException, its message saying which call failed.</summary>
+        public void ThrowApiError(string message) => throw new ApiException(message, Error);
 
         /// <summary>
         /// The inner text of the named child of the root element; empty when it is missing.

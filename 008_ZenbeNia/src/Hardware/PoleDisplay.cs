@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading;
 using ZenbeNia.Api;
 using ZenbeNia.Properties;
+using Settings = ZenbeNia.Properties.Settings;
 
 #endregion
 

@@ -78,6 +78,8 @@ namespace ZenbeNia
 
         public CustomerCategory GetCategory() => CustomerSync.GetCategory(this);
 
+        public CustomerCategory Category => GetCategory();
+
         /// <summary>
         /// Whether the name, a phone number, the email, the company or the card number holds the text, in any case.
         /// </summary>

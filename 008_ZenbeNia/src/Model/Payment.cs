@@ -8,6 +8,8 @@ namespace ZenbeNia
     {
         public static Payment Cash(decimal amount) => new Payment { Type = "cash", Amount = amount };
 
+        public static Payment Cash(decimal amount, decimal change) => new Payment { Type = "cash", Amount = amount, Change = change };
+
         public string Type { get; set; }
 
         /// <summary>Cash handed out with an eftpos payment.</summary>

@@ -61,6 +61,9 @@ namespace ZenbeNia
             SellInL = XmlHelper.SafeInnerBool(node, "SellInL");
             SellInML = XmlHelper.SafeInnerBool(node, "SellInML");
             SellInMg = XmlHelper.SafeInnerBool(node, "SellInMg");
+            RequiresId = XmlHelper.SafeInnerBool(node, "RequiresId");
+            KitchenTicketNumber = XmlHelper.SafeInnerNullableInt(node, "KitchenTicketNumber");
+            Serials = XmlHelper.SafeInnerText(node, "Serials").Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries).Select(s => s.TrimEnd('\r')).ToArray();
             foreach (var data in XmlHelper.SafeInnerText(node, "Types").Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries))
                 Types.Add(ProductType.FromData(data.TrimEnd('\r')));
             foreach (XmlNode level in node.SelectNodes("StockLevels/StockLevel"))
@@ -116,6 +119,15 @@ namespace ZenbeNia
         public bool SellInL { get; set; }
         public bool SellInML { get; set; }
         public bool SellInMg { get; set; }
+
+        /// <summary>The kitchen ticket the product's orders print on, when the kitchen splits its tickets.</summary>
+        public int? KitchenTicketNumber { get; set; }
+
+        /// <summary>An age restricted product: the buyer's ID is checked when the business requires it.</summary>
+        public bool RequiresId { get; set; }
+
+        /// <summary>The serial numbers in stock of a serialised product; a scanned serial finds its product.</summary>
+        public string[] Serials { get; set; }
         public string CountString { get; set; }
         public List<ProductType> Types { get; set; } = new List<ProductType>();
         public ProductType[] TypeArray => Types.ToArray();
@@ -229,6 +241,15 @@ namespace ZenbeNia
         /// </summary>
         public class ProductType
         {
+            public ProductType()
+            {
+            }
+
+            public ProductType(string name)
+            {
+                Name = name;
+            }
+
             public string Name { get; set; }
             public decimal AddsToPrice { get; set; }
 

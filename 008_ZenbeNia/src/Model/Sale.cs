@@ -18,6 +18,21 @@ namespace ZenbeNia
         }
 
         /// <summary>
+        /// A new sale of the screen's items and payments, with its sale discount, notes, table and customer.
+        /// </summary>
+        public Sale(List<SaleItem> items, List<Payment> payments, int discountPercent, string notes, Table table, Customer customer)
+        {
+            Items = items;
+            Payments = payments;
+            DiscountPercent = discountPercent;
+            Notes = notes;
+            Table = table;
+            TableId = table?.ID;
+            CustomerId = customer?.ID;
+            LoadCurrentRegisterDetails();
+        }
+
+        /// <summary>
         /// Reads a sale the XML API's SaleRecall returned; items whose product is not among the given products
         /// keep their product ID all the same.
         /// </summary>
@@ -64,7 +79,7 @@ namespace ZenbeNia
         public int? TableId { get; set; }
         public DateTime? TableCheckDate { get; set; }
         public TakeAwayDetails TakeAwayDetails { get; set; }
-        public EcommerceOrder EcommerceOrder { get; set; }
+        public Public.Model.Ecommerce.EcommerceOrder EcommerceOrder { get; set; }
         public List<SaleItem> Items { get; set; } = new List<SaleItem>();
         public List<Payment> Payments { get; set; } = new List<Payment>();
 

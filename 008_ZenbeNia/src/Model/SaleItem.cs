@@ -32,6 +32,40 @@ namespace ZenbeNia
                 SelectedTypes.Add(Product.ProductType.FromData(data.TrimEnd('\r')));
         }
 
+        /// <summary>
+        /// A new line of one of the product at its price, with the options chosen and the staff member who sold it.
+        /// </summary>
+        public SaleItem(Product product, Product.ProductType[] legacyOptions, int? staffId)
+        {
+            ProductID = product.ID;
+            Quantity = 1;
+            Price = product.Price;
+            DiscountType = product.DiscountType;
+            StaffId = staffId;
+            SelectedTypes = legacyOptions?.ToList() ?? new List<Product.ProductType>();
+        }
+
+        /// <summary>A copy of the line (a part of it paid for, split off, ...).</summary>
+        public SaleItem(SaleItem other)
+        {
+            ItemId = other.ItemId;
+            ProductID = other.ProductID;
+            Quantity = other.Quantity;
+            Price = other.Price;
+            SelectedTypes = other.SelectedTypes?.ToList();
+            Option2Ids = other.Option2Ids;
+            DiscountAmount = other.DiscountAmount;
+            DiscountType = other.DiscountType;
+            DiscountIsPercent = other.DiscountIsPercent;
+            DiscountId = other.DiscountId;
+            Notes = other.Notes;
+            Settings = other.Settings;
+            StaffId = other.StaffId;
+            XForYCount = other.XForYCount;
+            XForYPrice = other.XForYPrice;
+            DiscountedXForYQuantity = other.DiscountedXForYQuantity;
+        }
+
         public long? ItemId { get; set; }
         public int ProductID { get; set; }
         public decimal Quantity { get; set; }
@@ -52,7 +86,11 @@ namespace ZenbeNia
         /// <summary>
         /// The discount as the XML API writes it: "10%" for a percentage, "$2.50" for an amount, empty for none.
         /// </summary>
-        public string DiscountString => DiscountAmount == 0m ? string.Empty : DiscountIsPercent ? DiscountAmount + "%" : "$" + DiscountAmount;
+        public string DiscountString
+        {
+            get => DiscountAmount == 0m ? string.Empty : DiscountIsPercent ? DiscountAmount + "%" : "$" + DiscountAmount;
+            set => ParseDiscountString(value);
+        }
 
         public void ParseDiscountString(string discount)
         {
@@ -60,7 +98,18 @@ namespace ZenbeNia
             DiscountIsPercent = discount.EndsWith("%");
             decimal.TryParse(discount.Trim('%', '$'), out var amount);
             DiscountAmount = amount;
+            DiscountType = amount == 0 ? ProductDiscountType.None : DiscountIsPercent ? ProductDiscountType.Percent : ProductDiscountType.Amount;
         }
+
+        /// <summary>What the chosen options add to the unit price.</summary>
+        public decimal TypeAddAmount => SelectedTypes?.Sum(t => t.AddsToPrice) ?? 0m;
+
+        /// <summary>Whether the line carries just these options (by name), in any order.</summary>
+        public bool SelectedTypeMatches(Product.ProductType[] types) =>
+            (SelectedTypes ?? new List<Product.ProductType>()).Select(t => t.Name).OrderBy(n => n).SequenceEqual((types ?? new Product.ProductType[0]).Select(t => t.Name).OrderBy(n => n));
+
+        /// <summary>How many of the quantity a multi-buy ("any X for $Y") deal has discounted so far.</summary>
+        public decimal DiscountedXForYQuantity { get; set; }
 
         public decimal PriceWithOptions => Price + (SelectedTypes?.Sum(t => t.AddsToPrice) ?? 0m);
 

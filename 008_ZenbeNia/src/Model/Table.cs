@@ -71,7 +71,8 @@ namespace ZenbeNia
             RestaurantEftposRegister,
             Progress,
             Close,
-            Takeaway
+            Takeaway,
+            RectangleTable
         }
     }
 }

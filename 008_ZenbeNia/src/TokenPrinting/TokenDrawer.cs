@@ -139,7 +139,7 @@ namespace ZenbeNia.TokenPrinting
                 // 300 DPI gives 125.
                 barcode.Height = (Int32)(textItem.H * screenDpiScale);
 
-                using (var barcodeImage = barcode.Encode(textItem.BarcodeType, text))
+                using (var barcodeImage = barcode.Encode((TYPE)textItem.BarcodeType, text))
                 using (var image = new Bitmap(barcodeImage))
                 {
                     // Setting the resolution to the device DPI makes DrawImage map the bitmap's

@@ -8,6 +8,7 @@ using ZenbeNia.Helpers;
 using ZenbeNia.Legacy.BusinessLogic.Mapping;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Service;
+using ZenbeNia.Pages;
 
 namespace ZenbeNia.Controls.Customers;
 
@@ -93,7 +94,7 @@ public partial class CreditAccount
             QueuedApiClientActions
                 .StaffEvent(new StaffEvent
                 {
-                    EventType = StaffEvent.EventTypes.AccountPayment,
+                    EventType = StaffEventType.PayChargeAccount,
                     StaffId = (int)MainWindow.SalesScreen.StaffId,
                     Information = customer_.Name + " - " + string.Format("{0:C}", payment.Amount)
                 });

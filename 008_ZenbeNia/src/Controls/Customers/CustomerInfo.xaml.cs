@@ -63,7 +63,7 @@ namespace ZenbeNia.Controls.Customers
                 {
                     SetResult(new CustomerInfoResult(CustomerInfoResultType.RecallAppointment)
                     {
-                        AppointmentId = appointment.Model.Id.Value
+                        AppointmentId = appointment.Model.Id
                     });
                 }
             }

@@ -10,6 +10,7 @@ using ZenbeNia.Controls.General;
 
 namespace ZenbeNia.Controls.Customers
 {
+    using CustomerDetails = ZenbeNia.Public.Model.CustomerDetails;
     /// <summary>
     /// Interaction logic for PayForSales.xaml
     /// </summary>
@@ -153,7 +154,7 @@ namespace ZenbeNia.Controls.Customers
                 case "cash":
                     return PaymentType.Cash;
                 case "eftpos":
-                    return PaymentType.EFTPOS;
+                    return PaymentType.Eftpos;
                 case "custom":
                     return PaymentType.Custom;
                 case "custom2":
@@ -163,7 +164,7 @@ namespace ZenbeNia.Controls.Customers
                 case "cheque":
                     return PaymentType.Cheque;
                 default:
-                    return PaymentType.NA;
+                    return PaymentType.Unspecified;
             }
         }
 
@@ -180,7 +181,7 @@ namespace ZenbeNia.Controls.Customers
             {
                 Service.QueuedApiClientActions.StaffEvent(new StaffEvent()
                 {
-                    EventType = StaffEvent.EventTypes.ChargeAccountPayment,
+                    EventType = StaffEventType.PayChargeAccount,
                     StaffId = MainWindow.SalesScreen.StaffId.Value,
                     Information = $"{_customer.Name} - {payment.Amount.ToString("C")}"
                 });

@@ -381,7 +381,7 @@ namespace ZenbeNia.Controls.General
 
             if (ex is ApiException apiException)
             {
-                if (apiException.ApiError == ApiError.QueueTokenMismatch)
+                if (apiException.ApiError == ApiErrors.QueueTokenMismatch)
                 {
                     // The text depends on whether an access key is stored.
                     if (string.IsNullOrEmpty(Auth.AccessKey))

@@ -227,7 +227,7 @@ namespace ZenbeNia.Controls.General
             float productNameHeight = 10 * scale;
 
             // Draw Product Name.
-            using (Font productNameTextFont = new Font("Arial", modelHeight, FontStyle.Regular, GraphicsUnit.Document))
+            using (Font productNameTextFont = new Font("Arial", modelHeight, System.Drawing.FontStyle.Regular, GraphicsUnit.Document))
             {
                 g.DrawString(_product.Name, productNameTextFont, Brushes.Black,
                     new RectangleF(x, y, width, productNameHeight), new StringFormat
@@ -275,7 +275,7 @@ namespace ZenbeNia.Controls.General
             float productTotalY = packedOnY;
             float productTotalWidth = productWeightWidth;
             float productTotalHeight = packedOnHeight * 2;
-            using (Font fontBp = new Font("Arial", productTotalFontSize, FontStyle.Bold, GraphicsUnit.Document))
+            using (Font fontBp = new Font("Arial", productTotalFontSize, System.Drawing.FontStyle.Bold, GraphicsUnit.Document))
             {
                 g.DrawString(Finance.Format(productTotal), fontBp, Brushes.Black, new RectangleF(productTotalX, productTotalY, productTotalWidth, productTotalHeight), new StringFormat
                 {
@@ -304,7 +304,7 @@ namespace ZenbeNia.Controls.General
             gtin += productTotal.ToString("n2").Replace(".", "").PadLeft(5, '0'); //.. and replace with the product total
             gtin += GetGTINCheckDigitUsingRange(gtin).ToString();
             using (Barcode barcode = new Barcode())
-            using (Font barcodeTextFont = new Font("Arial", BarCodeFontSize * scale, FontStyle.Regular))
+            using (Font barcodeTextFont = new Font("Arial", BarCodeFontSize * scale, System.Drawing.FontStyle.Regular))
             {
                 barcode.IncludeLabel = false;
                 barcode.BarWidth = (int)(scale * 2);
@@ -327,7 +327,7 @@ namespace ZenbeNia.Controls.General
             float footerTextY = barcodeY + barCodeHeight + margin;
             float footerTextWidth = width;
             float footerTextHeight = FontSize;
-            using (Font barcodeTextFont = new Font("Arial", FontSize, FontStyle.Regular, GraphicsUnit.Document))
+            using (Font barcodeTextFont = new Font("Arial", FontSize, System.Drawing.FontStyle.Regular, GraphicsUnit.Document))
             {
                 g.DrawString(FooterTextBox.Text, barcodeTextFont, Brushes.Black, new RectangleF(footerTextX, footerTextY, footerTextWidth, footerTextHeight), new StringFormat
                 {
@@ -338,14 +338,14 @@ namespace ZenbeNia.Controls.General
 
         private void Print(Graphics g, float scale, float marginLeft, float marginTop, string top, string bottom, float fontSize, float x, float y, float width, float height)
         {
-            using (Font fontBp = new Font("Arial", fontSize, FontStyle.Regular, GraphicsUnit.Document))
+            using (Font fontBp = new Font("Arial", fontSize, System.Drawing.FontStyle.Regular, GraphicsUnit.Document))
             {
                 g.DrawString(top, fontBp, Brushes.Black, new RectangleF(x, y, width, height), new StringFormat
                 {
                     Alignment = StringAlignment.Near
                 });
             }
-            using (Font fontBp = new Font("Arial", fontSize, FontStyle.Bold, GraphicsUnit.Document))
+            using (Font fontBp = new Font("Arial", fontSize, System.Drawing.FontStyle.Bold, GraphicsUnit.Document))
             {
                 // The value sits half a box lower than its caption, so both fit in a box roughly
                 // two lines tall.

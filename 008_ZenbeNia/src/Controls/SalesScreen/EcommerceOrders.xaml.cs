@@ -16,6 +16,9 @@ namespace ZenbeNia.Controls.SalesScreen
 {
     public partial class EcommerceOrders : AsyncDialog
     {
+        /// <summary>The orders' sort as the sort box lists it, sent to the back office by name.</summary>
+        private enum EcommerceOrdersSort { NEWEST_TO_OLDEST, OLDEST_TO_NEWEST, ASCENDING_TOTAL, DESCENDING_TOTAL }
+
         /// <summary>
         /// Remembered by LoadItems so that a sort change can re-query the tab last shown without
         /// knowing which tab is selected.
@@ -249,7 +252,7 @@ namespace ZenbeNia.Controls.SalesScreen
                 "Are you sure you want to accept this order?",
                 "Accept Order", () =>
                 {
-                    UpdateOrderStateAsync(order, EcommerceOrderState.ACCEPTED, () =>
+                    UpdateOrderStateAsync(order, EcommerceOrderState.Accepted, () =>
                     {
                         LoadSaleAsync(order, sale =>
                         {
@@ -278,21 +281,21 @@ namespace ZenbeNia.Controls.SalesScreen
         {
             UpdateState("Ready For Pick Up",
                 "Are you sure you want to mark this order as ready for pick up?",
-                "Ready For Pick Up", order, EcommerceOrderState.READY_FOR_PICKUP);
+                "Ready For Pick Up", order, EcommerceOrderState.ReadyForPickup);
         }
 
         private void OrderShipped(EcommerceOrderViewModel order)
         {
             UpdateState("Order Shipped",
                 "Are you sure you want to mark this order as shipped?",
-                "Order Has Shipped", order, EcommerceOrderState.ORDER_SHIPPED);
+                "Order Has Shipped", order, EcommerceOrderState.Shipped);
         }
 
         private void RejectOrder(EcommerceOrderViewModel order)
         {
             UpdateState("Reject Order",
                 "Are you sure you want to reject this order?",
-                "Reject Order", order, EcommerceOrderState.REJECTED);
+                "Reject Order", order, EcommerceOrderState.Rejected);
         }
 
         /// <summary>
@@ -301,7 +304,7 @@ namespace ZenbeNia.Controls.SalesScreen
         /// </summary>
         private void UpdateState(string title, string message, string button, EcommerceOrderViewModel order, EcommerceOrderState state)
         {
-            if (state == EcommerceOrderState.REJECTED)
+            if (state == EcommerceOrderState.Rejected)
             {
                 DeleteMessageBox.ShowAsync(title, message, button, "Cancel", () =>
                 {
@@ -334,7 +337,7 @@ namespace ZenbeNia.Controls.SalesScreen
         /// Sends the current state along with the new one so the server can refuse the change when
         /// the order moved on elsewhere.
         /// </summary>
-        private void UpdateState(EcommerceOrder order, EcommerceOrderState state)
+        private void UpdateState(Public.Model.Ecommerce.EcommerceOrder order, EcommerceOrderState state)
         {
             ApiClient.Create($"Ecommerce/UpdateState?orderId={order.Id}&newState={(int)state}&currentState={order.State}&account={Settings.AccountID}&profile_key={Settings.ProfileAccessKey}").Get();
         }
@@ -375,7 +378,7 @@ namespace ZenbeNia.Controls.SalesScreen
                         FailureMessage = "Failed To Complete Order",
                         Action = () =>
                         {
-                            UpdateState(order.Model, EcommerceOrderState.COMPLETED);
+                            UpdateState(order.Model, EcommerceOrderState.Complete);
                         },
                         ActionSuccess = () =>
                         {
@@ -428,27 +431,27 @@ namespace ZenbeNia.Controls.SalesScreen
 
             if (RootTabs.SelectedItem == NewOrdersTabItem)
             {
-                LoadItems(EcommerceOrderState.NEW, NewOrdersTabItem, NewOrdersListView);
+                LoadItems(EcommerceOrderState.New, NewOrdersTabItem, NewOrdersListView);
             }
             else if (RootTabs.SelectedItem == AcceptedOrdersTabItem)
             {
-                LoadItems(EcommerceOrderState.ACCEPTED, AcceptedOrdersTabItem, AcceptedOrdersListView);
+                LoadItems(EcommerceOrderState.Accepted, AcceptedOrdersTabItem, AcceptedOrdersListView);
             }
             else if (RootTabs.SelectedItem == ReadyForPickupOrdersTabItem)
             {
-                LoadItems(EcommerceOrderState.READY_FOR_PICKUP, ReadyForPickupOrdersTabItem, ReadyForPickupOrdersListView);
+                LoadItems(EcommerceOrderState.ReadyForPickup, ReadyForPickupOrdersTabItem, ReadyForPickupOrdersListView);
             }
             else if (RootTabs.SelectedItem == ShippedOrdersTabItem)
             {
-                LoadItems(EcommerceOrderState.ORDER_SHIPPED, ShippedOrdersTabItem, ShippedOrdersListView);
+                LoadItems(EcommerceOrderState.Shipped, ShippedOrdersTabItem, ShippedOrdersListView);
             }
             else if (RootTabs.SelectedItem == CompletedOrdersTab)
             {
-                LoadItems(EcommerceOrderState.COMPLETED, CompletedOrdersTab, CompletedOrdersListView);
+                LoadItems(EcommerceOrderState.Complete, CompletedOrdersTab, CompletedOrdersListView);
             }
             else if (RootTabs.SelectedItem == RejectedOrdersTabItem)
             {
-                LoadItems(EcommerceOrderState.REJECTED, RejectedOrdersTabItem, RejectedOrdersListView);
+                LoadItems(EcommerceOrderState.Rejected, RejectedOrdersTabItem, RejectedOrdersListView);
             }
 
             // The sort bar is hidden on the dashboard (index 0), where no orders are listed.
@@ -502,7 +505,7 @@ namespace ZenbeNia.Controls.SalesScreen
                 ActionSuccess = () =>
                 {
                     // Update gui after request has completed
-                    items.ItemsSource = (result?.Orders ?? new EcommerceOrder[] { }).Select(o => new EcommerceOrderViewModel(o));
+                    items.ItemsSource = (result?.Orders ?? new Public.Model.Ecommerce.EcommerceOrder[] { }).Select(o => new EcommerceOrderViewModel(o));
                 }
             };
             dialog.Act();

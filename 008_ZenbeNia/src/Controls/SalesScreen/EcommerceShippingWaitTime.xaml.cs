@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Threading;
 using ZenbeNia.Api;
 using ZenbeNia.NewApi;
+using ZenbeNia.Public.Model.Ecommerce;
 
 namespace ZenbeNia.Controls.SalesScreen;
 

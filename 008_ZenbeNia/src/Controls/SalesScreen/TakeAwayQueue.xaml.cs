@@ -31,7 +31,7 @@ namespace ZenbeNia.Controls.SalesScreen
             // The timer starts before loading, so UpdateTime can tick while _activeItems is still
             // null; it handles that with an empty list.
             StartTimer();
-            Show(load: LoadItemsAsync);
+            Show(null, LoadItemsAsync);
         }
 
         private void StartTimer()

@@ -77,7 +77,7 @@ namespace ZenbeNia.Controls.Sales_Screen
         {
             if (Properties.Settings.Default.StoreID == 0) return null;
 
-            if (Properties.Settings.Default.StoreID == Public.Model.Store.MainStore.ID) return null;
+            if (Properties.Settings.Default.StoreID == Public.Model.Store.MainStore.Id) return null;
 
             return Properties.Settings.Default.StoreID;
         }
@@ -235,13 +235,13 @@ namespace ZenbeNia.Controls.Sales_Screen
                     // leaves _result unset, so the dialog stays open.
                     closingResult = ApiDelegate.CashDrawerClosingBalance(closingBalance);
                 },
-                OnCancel = () =>
+                ActionCancel = () =>
                 {
                     // The close-later option from the async dialog has the same effect as the
                     // Close Later button.
                     _result = false;
                 },
-                OnSuccess = () =>
+                ActionSuccess = () =>
                 {
                     _closingResult = closingResult;
                     _result = true;

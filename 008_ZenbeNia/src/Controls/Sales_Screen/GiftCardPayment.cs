@@ -115,12 +115,12 @@ namespace ZenbeNia.Controls.Sales_Screen {
                     // The combined marker must be checked before the plain not-found and
                     // low-balance branches, since it sets both.
                     if (notFound && balanceTooLowAmount == -1) {
-                        ErrorMessageBox.ShowAsync("Error", "Gift card not found  or balance too low.", GiftCardNumber.Focus);
+                        ErrorMessageBox.ShowAsync("Error", "Gift card not found  or balance too low.", () => GiftCardNumber.Focus());
                         return;
                     }
 
                     if (notFound) {
-                        ErrorMessageBox.ShowAsync("Error", "Gift card not found.", GiftCardNumber.Focus);
+                        ErrorMessageBox.ShowAsync("Error", "Gift card not found.", () => GiftCardNumber.Focus());
                         return;
                     }
 
@@ -134,7 +134,7 @@ namespace ZenbeNia.Controls.Sales_Screen {
                                                         SetAmount((decimal) balanceTooLowAmount);
                                                         Process();
                                                     },
-                                                    GiftCardNumber.Focus, "Cancel");
+                                                    () => GiftCardNumber.Focus(), "Cancel");
                         return;
                     }
 

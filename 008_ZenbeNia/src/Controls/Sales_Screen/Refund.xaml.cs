@@ -46,7 +46,6 @@ namespace ZenbeNia.Controls.Sales_Screen
             _refundSingleItem = null;
             _accessKey = accessKey;
             _staffId = staffId;
-            CustomerSearchDialog.SetApiInfo(accessKey, staffId);
             btnTitle.IsEnabled = true;
             // Refunding a single item is offered only when the sale has more than one item.
             RefundSaleOptionsContainer.Visibility = sale.Items.Count > 1 ? Visibility.Visible : Visibility.Collapsed;
@@ -121,7 +120,7 @@ namespace ZenbeNia.Controls.Sales_Screen
                     StatusBox.ShowMessage("Loading sale details...");
                     // The sale is recalled again to get its items for selection. The product cache
                     // list may be null when the sales screen or its input has not been created.
-                    _singleItemRefundSale = StaffApiFunctions.RecallSale(_accessKey, _staffId, _sale.ID.Value, MainWindow.SalesScreen?.productCodeInput?.ProductCache?.AllItems, null);
+                    _singleItemRefundSale = StaffApiFunctions.RecallSale(_accessKey, _staffId, _sale.ID.Value, MainWindow.SalesScreen?.productCodeInput?.ProductCache?.AllItems);
                     // A single-item refund needs exactly one payment on the sale. A null payment
                     // list also fails this check, because null is never equal to 1.
                     if (_singleItemRefundSale.Payments?.Count != 1)

@@ -174,6 +174,15 @@ namespace ZenbeNia.Eftpos.SmartPay
             return LocalSettings.Values.SmartPaySettings.TransactionCanAcceptDecline;
         }
 
+        private void ReprintLastReceipt()
+        {
+            SetTransactionCanAcceptDecline(false);
+            DisplayProcessing(() =>
+            {
+                _provider.ProcessRequestAsync(_provider.CreateRequest("Terminal.ReprintReceipt"));
+            });
+        }
+
         private void LogOn()
         {
             SetTransactionCanAcceptDecline(false);

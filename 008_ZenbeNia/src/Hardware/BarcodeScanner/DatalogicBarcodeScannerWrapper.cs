@@ -32,6 +32,20 @@ namespace ZenbeNia.Hardware.BarcodeScanner
             _scanner = (OPOSScanner)Activator.CreateInstance(t_scanner);
         }
 
+        /// <summary>
+        /// Opens and claims the scanner named by the configuration and enables it, decoding its labels.
+        /// </summary>
+        public void Open()
+        {
+            _scanner.DataEvent += ScannerOnDataEvent;
+            _scanner.ErrorEvent += ScannerOnErrorEvent;
+            CheckResult(_scanner.Open(_config), "Open");
+            CheckResult(_scanner.ClaimDevice(1000), "Claim");
+            _scanner.DeviceEnabled = true;
+            _scanner.DataEventEnabled = true;
+            _scanner.DecodeData = true;
+        }
+
         public void Close()
         {
             _scanner.Close();

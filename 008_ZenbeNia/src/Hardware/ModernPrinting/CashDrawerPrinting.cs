@@ -130,7 +130,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
                     if (!BusinessProfile.StaffPermissions.CloseRegisterPaymentsReport) closingBalanceResult.RegisterZTapeReport.Payments = null;
 
                     ModernPrintingHelpers.AppendVerticalLine(sb);
-                    ReportPrinting.AddReport(sb, "Register Report", closingBalanceResult.RegisterZTapeReport);
+                    ReportPrinting.AddReport(sb, "Register Report", AsReport(closingBalanceResult.RegisterZTapeReport));
                 }
             }
 
@@ -145,12 +145,19 @@ namespace ZenbeNia.Hardware.ModernPrinting
                     if (!BusinessProfile.StaffPermissions.CloseRegisterTotalPaymentsReport) closingBalanceResult.TodayZTapeReport.Payments = null;
 
                     ModernPrintingHelpers.AppendVerticalLine(sb);
-                    ReportPrinting.AddReport(sb, "Report", closingBalanceResult.TodayZTapeReport);
+                    ReportPrinting.AddReport(sb, "Report", AsReport(closingBalanceResult.TodayZTapeReport));
                 }
             }
 
             ModernPrintingHelpers.SendToPrinterAsync(sb);
         }
+
+        /// <summary>
+        /// The closing balance carries its reports in the model's other copy of the report type (Public.Model.Report);
+        /// the report printing takes Public.Model.Reports', which has the same fields.
+        /// </summary>
+        private static Public.Model.Reports.ZTapeReport AsReport(Public.Model.Report.ZTapeReport report) =>
+            Newtonsoft.Json.JsonConvert.DeserializeObject<Public.Model.Reports.ZTapeReport>(Newtonsoft.Json.JsonConvert.SerializeObject(report));
 
         /// <summary>
         /// The date and time use the short formats of the current culture.

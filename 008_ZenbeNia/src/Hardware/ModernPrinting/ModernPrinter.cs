@@ -11,6 +11,7 @@ using static ZenbeNia.BackgroundSync.ProductSync;
 using ZenbeNia.Legacy.BusinessLogic;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Properties;
+using Settings = ZenbeNia.Properties.Settings;
 using TheArtOfDev.HtmlRenderer.WinForms;
 
 namespace ZenbeNia.Hardware.ModernPrinting
@@ -25,7 +26,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
 
         public static string GenerateHtml(Sale sale, Store store, int? maxLogoWidth = null, bool embedLogo = false)
         {
-            return Generate(sale,Products.Categories,Products.AllItems,sale.Customer,store,maxLogoWidth,embedLogo);
+            return Generate(sale,BackgroundSync.ProductSync.Products.Categories,BackgroundSync.ProductSync.Products.AllItems,sale.Customer,store,maxLogoWidth,embedLogo);
         }
 
         private class PrintTask
@@ -59,7 +60,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
                 }
                 catch (Exception ex)
                 {
-                    ErrorMessageBox.Show("Receipt Error", ex.Message,"Ok");
+                    ErrorMessageBox.ShowAsync("Receipt Error", ex.Message);
                 }
             }
 
@@ -69,11 +70,6 @@ namespace ZenbeNia.Hardware.ModernPrinting
                 var html = GenerateHtml(_sale, _store, (int)(e.PageBounds.Width * 0.8), false);
                 HtmlRender.RenderGdiPlus(gr, html, 0, 0, e.PageBounds.Width - LocalSettings.Values.ModernReceiptEngineSettings.RightMargin);
             }
-        }
-
-        private static void AppendHtmlEncoded(this StringBuilder sb, string text)
-        {
-            sb.Append(HttpUtility.HtmlEncode(text).Replace("\r\n", "<br />").Replace("\n", "<br />"));
         }
 
         private static string Generate(Sale sale, List<ProductCategory> productCategories, List<Product> products, Customer customer, Store store,int? maxLogoWidth = 0, bool embedLogo = false)

@@ -91,6 +91,8 @@ namespace ZenbeNia.Hardware.ModernPrinting
         }
 
 
+        public static IEnumerable<PrintTable[]> RemoveZeroes(params PrintTable[][] table) => RemoveZeroes((IEnumerable<PrintTable[]>)table);
+
         public static IEnumerable<PrintTable[]> RemoveZeroes(this IEnumerable<PrintTable[]> table)
         {
             return table.Where(t => !HasZeroes(t));
@@ -104,6 +106,8 @@ namespace ZenbeNia.Hardware.ModernPrinting
             // comparison follows Finance.Format; an empty row is always kept.
             return t.Last().Text == Finance.Format(0);
         }
+        public static bool AppendTable(this StringBuilder sb, params PrintTable[][] text) => sb.AppendTable((IEnumerable<PrintTable[]>)text);
+
         public static bool AppendTable(this StringBuilder sb, IEnumerable<PrintTable[]> text)
         {
             // Returns false and writes nothing for an empty sequence, so callers can skip headings

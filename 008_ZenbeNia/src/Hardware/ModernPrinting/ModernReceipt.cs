@@ -40,7 +40,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
 
         public static string GenerateHtml(Sale sale, bool embedLogo = false, SplitItemSelectionViewModel[] splitItems = null, Payment splitPayment = null)
         {
-            return Generate(sale, Products.Categories, Products.AllItems, sale.GetCustomerUnsafe(), embedLogo, splitItems, splitPayment);
+            return Generate(sale, BackgroundSync.ProductSync.Products.Categories, BackgroundSync.ProductSync.Products.AllItems, sale.GetCustomerUnsafe(), embedLogo, splitItems, splitPayment);
         }
 
     
@@ -112,8 +112,8 @@ namespace ZenbeNia.Hardware.ModernPrinting
             }
 
             if (textSetttings.HasReceiptSetting(ReceiptSettings.Logo) &&
-                BusinessProfile.MainWindow.LoginScreen.businessLogo1.Visibility == System.Windows.Visibility.Visible &&
-                BusinessProfile.MainWindow.LoginScreen.businessLogo1.Source.ToString().StartsWith("file:///"))
+                MainWindow.LoginScreen.businessLogo1.Visibility == System.Windows.Visibility.Visible &&
+                MainWindow.LoginScreen.businessLogo1.Source.ToString().StartsWith("file:///"))
             {
                 // An embedded data URI makes the HTML stand alone. The file URI form only works
                 // where that path can be read.
@@ -126,7 +126,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
                 else
                 {
                     sb.Append($"<div style=\"text-align: center; margin-bottom: 20px;\"> " +
-                                 $"<img class=\"logo\" src=\"{BusinessProfile.MainWindow.LoginScreen.businessLogo1.Source.ToString()}\" " +
+                                 $"<img class=\"logo\" src=\"{MainWindow.LoginScreen.businessLogo1.Source.ToString()}\" " +
                                  $"/></div>");
                 }
             }
@@ -337,7 +337,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
         {
             try
             {
-                var uri = new Uri(ZenbeNia.BusinessProfile.MainWindow.LoginScreen.businessLogo1.Source.ToString());
+                var uri = new Uri(ZenbeNia.MainWindow.LoginScreen.businessLogo1.Source.ToString());
                 // AbsolutePath turns the file URI into a local path. Any failure returns an empty
                 // string, which leaves the image data empty.
                 return Convert.ToBase64String(File.ReadAllBytes(uri.AbsolutePath));
@@ -428,7 +428,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
                 items = splitItems.Select(CreateSplitItem).ToList();
             }
 
-            var customerDiscount = Api.Finance.GetCustomerCategoryDiscountAmount(items, sale.GetCustomerUnsafe(), sale.DiscountPercent);
+            var customerDiscount = Api.Finance.GetCustomerCategoryDiscountAmount(items, sale.DiscountPercent);
 
             sb.Append(Hr);
             sb.Append("<table  style=\"width: 100%;\">");
@@ -591,7 +591,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
                     Quantity = item.Item2,
                     Price = item.Item1.Price,
                     DiscountString = item.Item1.DiscountString,
-                }, sale, sale.GetCustomerUnsafe())));
+                }, sale)));
                 sb.Append("</strong></td>");
 
                 sb.Append("</tr>");
@@ -630,11 +630,11 @@ namespace ZenbeNia.Hardware.ModernPrinting
                 sb.Append($"<td style=\"text-align:right\">");
                 if (sale.DiscountPercent > 0)
                 {
-                    sb.Append($"-{Api.Finance.Format(Api.Finance.GetSaleDiscountAmount(items, sale.DiscountPercent))}");
+                    sb.Append($"-{Api.Finance.Format(Api.Finance.GetCustomerCategoryDiscountAmount(items, sale.DiscountPercent))}");
                 }
                 else
                 {
-                    sb.Append($"+{Api.Finance.Format(Api.Finance.GetSaleDiscountAmount(items, -sale.DiscountPercent))}");
+                    sb.Append($"+{Api.Finance.Format(Api.Finance.GetCustomerCategoryDiscountAmount(items, -sale.DiscountPercent))}");
                 }
                 sb.Append("</td></tr>");
                 sb.Append(RowBorder);
@@ -659,8 +659,7 @@ namespace ZenbeNia.Hardware.ModernPrinting
             // The total is taken before any sale discount and then reduced by the customer
             // category discount.
             sb.Append(Api.Finance.Format(Api.Finance.GetSaleTotal(items, 0, 0m)
-                        - Api.Finance.GetCustomerCategoryDiscountAmount(new Lazy<IList<SaleItem>>(() => items), sale.GetCustomerUnsafe(), sale.DiscountPercent,
-                            Api.Finance.GetCustomerUsesExclusiveDiscount(items, sale.GetCustomerUnsafe()))));
+                        - Api.Finance.GetCustomerCategoryDiscountAmount(items, sale.DiscountPercent)));
             sb.Append("</td></tr>");
             sb.Append(RowBorder);
 

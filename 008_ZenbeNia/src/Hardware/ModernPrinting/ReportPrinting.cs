@@ -149,21 +149,21 @@ namespace ZenbeNia.Hardware.ModernPrinting
                 // renamed.
                 string methodName = item.PaymentMethod.ToString();
 
-                if (item.PaymentMethod == PaymentType.CustomPayment)
+                if (item.PaymentMethod == PaymentType.Custom)
                 {
                     // The venue's custom name is used when set; otherwise the generic "Custom"
                     // label.
                     methodName = BusinessProfile.CustomPaymentName ?? "Custom";
                 }
-                else if (item.PaymentMethod == PaymentType.CustomPayment2)
+                else if (item.PaymentMethod == PaymentType.Custom2)
                 {
                     methodName = BusinessProfile.CustomPayment2Name ?? "Custom";
                 }
-                else if (item.PaymentMethod == PaymentType.CustomPayment3)
+                else if (item.PaymentMethod == PaymentType.Custom3)
                 {
                     methodName = BusinessProfile.CustomPayment3Name ?? "Custom";
                 }
-                else if (item.PaymentMethod == PaymentType.EFTPOS)
+                else if (item.PaymentMethod == PaymentType.Eftpos)
                 {
                     methodName = "EFTPOS";
                 }

@@ -36,8 +36,25 @@ namespace ZenbeNia.Hardware.Scales
             _scales = (OposScale_CCO.OPOSScale)Activator.CreateInstance(type);
         }
 
+        /// <summary>
+        /// Opens and claims the scale named by the configuration, enables its events, and asks it for the weight
+        /// every second.
+        /// </summary>
+        public void Open()
+        {
+            _scales.DataEvent += Scales_DataEvent;
+            _scales.ErrorEvent += Scales_ErrorEvent;
+            _scales.StatusUpdateEvent += _scales_StatusUpdateEvent;
+            CheckResult(_scales.Open(_config), "Open");
+            CheckResult(_scales.ClaimDevice(1000), "Claim");
+            _scales.DeviceEnabled = true;
+            _scales.DataEventEnabled = true;
+            _refreshTimer = new DispatcherTimer(TimeSpan.FromSeconds(1), DispatcherPriority.Normal, RefreshTimer_Tick, Dispatcher.CurrentDispatcher);
+        }
+
         public void Close()
         {
+            _refreshTimer?.Stop();
             _scales.Close();
         }
 

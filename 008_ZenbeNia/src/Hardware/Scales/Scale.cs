@@ -14,6 +14,7 @@ namespace ZenbeNia.Hardware.Scales
         OPOS_S_BUSY = 3, // 3 0x00000003
         OPOS_S_ERROR = 4, // 4 0x00000004
         OPOS_SUCCESS = 0, // 0x00000000
+        Success = OPOS_SUCCESS,
         /// <summary>
         /// Each OPOS_E_ code is OPOSERR plus an offset, for example OPOS_E_CLOSED = 100 + 1.
         /// </summary>

@@ -143,6 +143,14 @@ namespace ZenbeNia.Api
             return total;
         }
 
+        /// <summary>
+        /// Whether the sale's customer has a discount of their own: their category gives a discount percent.
+        /// </summary>
+        public static bool GetCustomerUsesExclusiveDiscount(IEnumerable<SaleItem> saleItems, Customer customer)
+        {
+            return saleItems.Any() && (customer?.GetCategory()?.DiscountPercent ?? 0) != 0;
+        }
+
         public static decimal GetCustomerCategoryDiscountAmount(IEnumerable<SaleItem> saleItems, int discountPercent)
         {
             return (GetSaleTotal(saleItems, 0) * ((decimal)discountPercent / 100)).Round();

@@ -12,6 +12,7 @@ using System.Text;
 
 namespace ZenbeNia.Service
 {
+    using CustomerDetails = ZenbeNia.Public.Model.CustomerDetails;
     /// <summary>
     /// Direct, blocking server calls. Failures reach the caller, unlike QueuedApiClient.
     /// </summary>

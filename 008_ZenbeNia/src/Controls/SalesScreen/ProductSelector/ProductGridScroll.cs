@@ -29,7 +29,7 @@ namespace ZenbeNia.Controls.SalesScreen.ProductSelector
 			{
 				// The button style setting is read once here; changing it later has no effect on
 				// an existing grid.
-				ProductButtonBase button = LocalSettings.Values.ProductGridButtonStyle == ProductGridButtonStyle.Fancy
+				ProductButtonBase button = LocalSettings.Values.ProductGridButtonStyle == ProductGridButtonStyle.Modern
 					? new ProductButton(product)
 					: (ProductButtonBase) new ProductButtonLegacy(product); //legacy
 

@@ -51,7 +51,7 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
             int discountPercent = _sale.GetCustomerUnsafe()?.GetCategory()?.DiscountPercent ?? 0;
             RefundAmount.Text =Finance.Format(Finance.GetSaleTotal( _sale.Items, discountPercent));
             PaymentList.Text = string.Empty;
-            foreach (Payment payment in _sale.Payments)
+            foreach (ZenbeNia.Payment payment in _sale.Payments)
             {
                 PaymentList.Text += payment.TypeText + " - " + Finance.Format(payment.Amount) + "\r\n";
             }

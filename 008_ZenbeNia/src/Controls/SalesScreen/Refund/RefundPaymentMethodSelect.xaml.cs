@@ -97,7 +97,7 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
             {
                 // Refund payments are stored as negative amounts, e.g. a 12.50 refund becomes
                 // -12.50.
-                RefundProcess.PaymentAccepted(_sale, _refundCompleted, _partialItems, new Payment()
+                RefundProcess.PaymentAccepted(_sale, _refundCompleted, _partialItems, new Public.Model.Payment()
                 {
                     Amount = -_refundAmount,
                     Type = paymentType,

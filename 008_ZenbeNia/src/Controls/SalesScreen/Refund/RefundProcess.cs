@@ -60,7 +60,7 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
 			r.ShowAsync(sale, refundCompleted, items);
 		}
 
-		internal static void PaymentAccepted(Sale sale, Action refundCompleted, RefundItemViewModel[] partialItems, ZenbeNia.Payment payment)
+		internal static void PaymentAccepted(Sale sale, Action refundCompleted, RefundItemViewModel[] partialItems, Public.Model.Payment payment)
 		{
 			// The drawer balance is adjusted as soon as the payment method is accepted, before the
 			// submit dialog is shown.

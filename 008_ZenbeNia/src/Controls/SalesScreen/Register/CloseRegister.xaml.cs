@@ -5,6 +5,7 @@ using ZenbeNia.Controls.General;
 using ZenbeNia.Helpers;
 using ZenbeNia.Legacy.BusinessLogic.Settings;
 using ZenbeNia.Properties;
+using Settings = ZenbeNia.Properties.Settings;
 using ZenbeNia.Public.Model.CashDrawer;
 using ZenbeNia.Service;
 using System;

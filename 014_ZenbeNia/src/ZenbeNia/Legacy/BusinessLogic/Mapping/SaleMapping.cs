@@ -173,7 +173,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 				yield return Map(item);
 		}
 
-		public static Public.Model.SaleItem Map(SaleItem item)
+		public static Public.Model.SaleItem Map(this SaleItem item)
 		{
 			return new Public.Model.SaleItem
 			{

@@ -79,7 +79,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Settings
         public LabelSettings LabelSettings { get; set; } = new LabelSettings();
         public ModernPrinterSettings ModernReceiptEngineSettings { get; set; } = new ModernPrinterSettings();
         public ModernKitchenPrinterSettings ModernKitchenPrinterSettings { get; set; } = new ModernKitchenPrinterSettings();
-        public PrinterSettings TokenPrinter { get; set; } = new PrinterSettings();
+        public TokenPrinterSettings TokenPrinter { get; set; } = new TokenPrinterSettings();
         public TerminalSettings EftposNewZealandSettings { get; set; } = new TerminalSettings();
         public TerminalSettings VerifoneVxLinkSettings { get; set; } = new TerminalSettings();
         public TerminalSettings SmartPaySettings { get; set; } = new TerminalSettings();
@@ -112,7 +112,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Settings
         public bool PackedOnEnabled { get; set; }
     }
 
-    public class PrinterSettings
+    public class TokenPrinterSettings
     {
         public string Name { get; set; }
     }
@@ -151,6 +151,9 @@ namespace ZenbeNia.Legacy.BusinessLogic.Settings
         public bool PrintingEnabled { get; set; }
         public bool TransactionCanAcceptDecline { get; set; }
         public bool LastTransactionSuccessful { get; set; }
+        /// <summary>The id of the terminal's transaction under way, and whether its outcome was recorded.</summary>
+        public int CurrentTransactionId { get; set; }
+        public bool CurrentTransactionIdSuccesful { get; set; } = true;
         public decimal CurrentTransactionAmount { get; set; }
         public decimal CurrentTransactionCashAmount { get; set; }
     }
