@@ -72,6 +72,15 @@ namespace ZenbeNia
             ShowDay(DateTime.Today);
         }
 
+        /// <summary>
+        /// Opens the calendar over the screen, on today (the admin screen's form of ShowAsync).
+        /// </summary>
+        public void Show(string accessKey, int? staffId)
+        {
+            MainWindow.Current.AddAsyncDialog(this);
+            ShowAsync(staffId, accessKey, null, null);
+        }
+
         private void ShowDay(DateTime day)
         {
             _dayText.Text = day.ToLongDateString();

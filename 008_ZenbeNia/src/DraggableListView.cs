@@ -15,5 +15,7 @@ namespace ZenbeNia
         }
 
         public bool HasSelectedItem => SelectedItem != null;
+
+        public System.Collections.Generic.List<T> ToList<T>() => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<T>(Items));
     }
 }

@@ -11,6 +11,11 @@ namespace ZenbeNia
 	{
 		private Action _done;
 		#region -----  Public Methods  -----
+		/// <summary>
+		/// The editors' name of ShowAsync: the message shows over the screen while the caller goes on.
+		/// </summary>
+		internal static void Show(string message) => ShowAsync(message);
+
 		internal static void ShowAsync(string message, Action done = null)
 		{
 			ShowAsync("Error", message, done);

@@ -20,5 +20,8 @@ namespace ZenbeNia
         }
 
         public static string BusinessProfilePath => BusinessProfile.CachePath;
+
+        /// <summary>A new file name in the cache folder with the given extension (e.g. a webcam picture's "jpg").</summary>
+        public static string GenerateUniqueFile(string extension) => Path.Combine(AppCacheDirectory, Guid.NewGuid().ToString("N") + "." + extension);
     }
 }

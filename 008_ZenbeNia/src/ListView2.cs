@@ -11,6 +11,7 @@ namespace ZenbeNia
     {
         public bool HasSelectedItem => SelectedItem != null;
 
-        public List<T> ToList<T>() => Items.Cast<T>().ToList();
+        /// <summary>The items of this list, then those of the other lists.</summary>
+        public List<T> ToList<T>(params ItemsControl[] others) => Items.Cast<T>().Concat(others.SelectMany(o => o.Items.Cast<T>())).ToList();
     }
 }

@@ -400,6 +400,20 @@ namespace ZenbeNia {
 			Panel.SetZIndex(dialog, 999999997);
 		}
 
+		/// <summary>
+		/// Brings a dialog over the screens: an AsyncDialog stays until it closes; an IShowable control is shown
+		/// until its Show returns.
+		/// </summary>
+		public void Show(AsyncDialog dialog) {
+			AddAsyncDialog(dialog);
+		}
+
+		public void Show(IShowable dialog) {
+			AddControlToRoot((Control)dialog);
+			dialog.Show();
+			RemoveControlFromRoot((Control)dialog);
+		}
+
 		public void RemoveControlFromRoot(Control control) {
 			MainWindowRoot.Children.Remove(control);
 		}

@@ -86,6 +86,24 @@ namespace ZenbeNia
         public bool AllowDecimal { get; set; }
         public bool IsCurrencyInput { get; set; }
 
+        /// <summary>
+        /// What the box takes: a number, or a currency amount (CurrencyGST: a price with GST in it), which
+        /// takes currency input.
+        /// </summary>
+        public NumericMode Mode
+        {
+            get { return _mode; }
+            set { _mode = value; IsCurrencyInput = value != NumericMode.Number; }
+        }
+        private NumericMode _mode;
+
+        public enum NumericMode
+        {
+            Number,
+            Currency,
+            CurrencyGST
+        }
+
         void NumericTextBox_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             // Hiding a focused box raises the static LostFocus itself, since OnLostFocus is not

@@ -67,7 +67,14 @@ namespace ZenbeNia {
             return _orderedControls;
         }
 
-        void LayoutChildren() {
+        /// <summary>
+        /// The button's place in the layout order, or -1.
+        /// </summary>
+        public int IndexOf( ProductButtonBase button ) {
+            return GetChildren()?.IndexOf( button ) ?? -1;
+        }
+
+        internal void LayoutChildren() {
             CalculateRows();
 
             List<Data> columnData = new List<Data>();

@@ -204,6 +204,22 @@ namespace ZenbeNia
         /// Errors from any button are logged and swallowed, so buttons after a failing one keep
         /// their old price. Only ProductGrid children are expected here.
         /// </summary>
+        /// <summary>
+        /// The grid that holds the button, or null (the admin screen's preview arranges buttons in it).
+        /// </summary>
+        public ProductGrid GetLayoutGrid(ProductButtonBase button)
+        {
+            return button == null ? null : VisualHelpers.TryFindParent<ProductGrid>(button);
+        }
+
+        /// <summary>
+        /// Lays out again the grid that holds the button, once its product's size or place changed.
+        /// </summary>
+        public void LayoutGrid(ProductButtonBase button)
+        {
+            GetLayoutGrid(button)?.LayoutChildren();
+        }
+
         internal void UpdatePricing()
         {
             try

@@ -3,6 +3,8 @@ using System.Linq;
 using System.Text;
 using System.Net;
 using System.Windows;
+using ZenbeNia.BackgroundSync;
+using ZenbeNia.Hardware.ModernPrinting;
 
 namespace ZenbeNia
 {
@@ -38,14 +40,14 @@ namespace ZenbeNia
             {
                 try
                 {
-                    var CacheSale = StaffApiFunctions.RecallSale(Uri.UnescapeDataString(UrlSegments[3]), UrlSegments[5], UrlSegments[4], int.Parse(UrlSegments[2]), false);
-                    Products products = MainWindow.SalesScreen.Products != null ? MainWindow.SalesScreen.Products : Products.LoadFromCache(FileCache.ProductsPath);
+                    Products products = MainWindow.SalesScreen.Products != null ? MainWindow.SalesScreen.Products : ProductSync.Products;
+                    var CacheSale = StaffApiFunctions.RecallSale(Uri.UnescapeDataString(UrlSegments[3]), int.Parse(UrlSegments[5]), int.Parse(UrlSegments[2]), products.AllItems);
                     var StaffName = string.Empty;
-                    foreach (var User in BusinessProfile.Staff)
+                    foreach (var User in BusinessProfile.GetStaff())
                     {
                         if (User.ID == CacheSale.StaffId) StaffName = User.FullName;
                     }
-                    Printing.PrintSale(CacheSale.ID ?? -1, StaffName, CacheSale.Items, CacheSale.DiscountPercent, CacheSale.Payments, CacheSale.Change, products, CacheSale.Customer, CacheSale.Date);
+                    ModernReceipt.PrintHtmlReceipt(CacheSale);
                 }
                 catch { }
             }

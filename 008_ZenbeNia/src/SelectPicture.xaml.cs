@@ -24,7 +24,10 @@ namespace ZenbeNia
         {
             File,
             Cancel,
-            NoPicture
+            NoPicture,
+            // the names the product and staff editors give a picked picture
+            Ok = File,
+            PictureSelected = File
         }
 
         private string _titleName;

@@ -66,6 +66,15 @@ namespace ZenbeNia
             return child as T;
         }
 
+        /// <summary>The nearest element above child of type T with the given name, or null.</summary>
+        public static T FindParent<T>(this DependencyObject child, string name) where T : FrameworkElement
+        {
+            for (var parent = TryFindParent<T>(child); parent != null; parent = TryFindParent<T>(VisualTreeHelper.GetParent(parent)))
+                if (parent.Name == name)
+                    return parent;
+            return null;
+        }
+
         public static void DisableAllTooltips(DependencyObject root)
         {
             ToolTipService.SetIsEnabled(root, false);

@@ -7,6 +7,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Navigation;
+// the sales screen's product button, which the preview arranges
+using ProductSelectorButton = ZenbeNia.Controls.SalesScreen.ProductSelector.ProductButtonBase;
 namespace ZenbeNia;
 
 public partial class AdminScreen : UserControl
@@ -37,8 +39,7 @@ public partial class AdminScreen : UserControl
         _staffId = staffID;
 
         // NewAPI
-        if (staffID.HasValue) NewApi.Auth.SetAuth(accessKey, staffID.ToString(), false, Api.Settings.AccountID);
-        else NewApi.Auth.SetAuth(accessKey, Api.Settings.AccountID, true, Api.Settings.AccountID);
+        NewApi.Auth.SetAuth(accessKey, staffID, Api.Settings.AccountID);
 
         try
         {
@@ -510,7 +511,7 @@ public partial class AdminScreen : UserControl
         {
             if (_staffId.HasValue)
             {
-                StaffApiFunctions.LogOut(_accessKey, _staffId.Value.ToString(), false);
+                StaffApiFunctions.LogOut(_accessKey, _staffId.Value, false);
                 // Only staff sessions are tracked in ActiveSessions, so only they are finished
                 // here.
                 Helpers.ActiveSessions.Finish(_staffId.Value);
@@ -734,19 +735,19 @@ public partial class AdminScreen : UserControl
             var allStaff = GetStaff();
             _dontLogOut = true;
             Close();
-            // A staff session passes its own name. An account-level session passes "-1" as the
-            // staff ID along with the full staff list.
+            // A staff session passes its own name. An account-level session passes no staff ID
+            // and the business's name.
             if (_staffId.HasValue)
             {
                 var name = "";
                 foreach (var staff in allStaff)
                     if (staff.ID == _staffId)
                         name = staff.FullName;
-                MainWindow.ShowSalesScreen(_accessKey, _staffId.Value.ToString(), name, null);
+                MainWindow.ShowSalesScreen(_accessKey, _staffId, name);
             }
             else
             {
-                MainWindow.ShowSalesScreen(_accessKey, "-1", BusinessProfile.FirstName, allStaff);
+                MainWindow.ShowSalesScreen(_accessKey, null, BusinessProfile.FirstName);
             }
         }
         catch (ApiException aex)
@@ -1653,19 +1654,17 @@ public partial class AdminScreen : UserControl
 
     private void tbDoProducts_MouseDown(object sender, MouseButtonEventArgs e)
     {
-        MainWindow.ShowSupport(2);
+        MainWindow.ShowSupport();
     }
 
     private void tbDoCustomers_MouseDown(object sender, MouseButtonEventArgs e)
     {
-        // This opens support topic 14.
-        MainWindow.ShowSupport(14);
+        MainWindow.ShowSupport();
     }
 
     private void tbDoSalesScreen_MouseDown(object sender, MouseButtonEventArgs e)
     {
-        // This opens support topic 15.
-        MainWindow.ShowSupport(15);
+        MainWindow.ShowSupport();
     }
 
     private void AdminScreen_SalesButtonPreviewOnClick(object sender, RoutedEventArgs e)
@@ -1771,7 +1770,7 @@ public partial class AdminScreen : UserControl
             {
                 // The calendar editor is opened with the same credentials.
                 tkKeyboard.Visibility = wbReports.Visibility = Visibility.Collapsed;
-                MainWindow.Calendar.Show(_accessKey, _staffId);
+                new Calendar().Show(_accessKey, _staffId);
                 e.Handled = true;
                 wbReports.Visibility = webBrowserVisibility;
                 // Only the calendar path restores the keyboard here, using the HideCursor setting.

@@ -28,6 +28,14 @@ namespace ZenbeNia
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The dialog for the given products, shown at once (the admin screen's form).
+        /// </summary>
+        public PrintLabel(Product[] products) : this()
+        {
+            ShowAsync(products);
+        }
+
         public void ShowAsync(Product[] products)
         {
             if (products == null || products.Length == 0) return;

@@ -11,7 +11,7 @@ namespace ZenbeNia
     /// Client calls for catalogue administration; each call posts to the API and turns an error
     /// response into an ApiException.
     /// </summary>
-    public class AdminApiFunctions
+    public partial class AdminApiFunctions
     {
 
         /// <summary>
@@ -128,6 +128,11 @@ namespace ZenbeNia
                 products.Categories.Add(pc);
             }
 
+            // The suppliers the request asks for; each product is linked to its own below.
+            if (productsResponse.XmlResponse.FirstChild["SupplierList"] != null)
+                foreach (XmlNode supplierXml in productsResponse.XmlResponse.FirstChild["SupplierList"])
+                    products.Suppliers.Add(new Supplier(supplierXml));
+
             // This list is not null-checked, so a response without CustomerCategoryPricingList
             // fails here.
             foreach (XmlNode pricingXml in customerCategoryPricingListXml)
@@ -146,6 +151,7 @@ namespace ZenbeNia
             foreach (XmlNode itemXml in productListXml)
             {
                 Product product = new Product(itemXml);
+                product.Supplier = products.Suppliers.FirstOrDefault(s => s.ID == product.SupplierId);
 
                 // Each product goes into exactly one list: combo takes precedence over gift
                 // voucher, and everything else is a normal item.

@@ -15,7 +15,11 @@ namespace ZenbeNia.Api
         {
             AddProduct, GetProducts, GetProfile, GetCustomers, RefundSale, ProductSalesite, items_data__gift_card_create,
             StaffLogin, StaffQuickLogin, StaffLogout, SaleRecall, SaleEdit, SaleComplete, GiftCardLookup, StoreLogin,
-            GetAppointments, ModifyAppointment, DeleteAppointment, GetProductQuantity
+            GetAppointments, ModifyAppointment, DeleteAppointment, GetProductQuantity,
+            // the back office's calls (AdminScreen and its editors)
+            UpdateProduct, DeleteProduct, UploadProductPicture, RemoveProductPicture, AddCategory, UpdateCategory, DeleteCategory,
+            AddSupplier, UpdateSupplier, DeleteSupplier, AddDiscount, UpdateDiscount, DeleteDiscount, GetGiftCards, DeleteGiftCard,
+            LoadStaff, GetTables, SetTables, DeleteTable, AddTable, LogOut
         }
 
         private byte[] _post = new byte[0];
@@ -35,6 +39,16 @@ namespace ZenbeNia.Api
         public ApiRequest PostString(string postData)
         {
             _post = Encoding.UTF8.GetBytes(postData ?? string.Empty);
+            return this;
+        }
+
+        /// <summary>
+        /// A multipart form post, for fields that carry a file.
+        /// </summary>
+        internal ApiRequest PostMultipart(params PostData[] fields)
+        {
+            _post = PostData.GenerateMultiFormData(fields);
+            Request.ContentType = "multipart/form-data; boundary=" + PostData.Boundary;
             return this;
         }
 

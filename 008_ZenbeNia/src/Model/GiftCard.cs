@@ -23,6 +23,8 @@ namespace ZenbeNia
         public decimal Balance { get; set; }
         public DateTime? Expiry { get; set; }
 
+        public void Delete(string accessKey, int? staffId) => AdminApiFunctions.Call(ApiRequest.ApiAction.DeleteGiftCard, accessKey, staffId, "&id=" + ID);
+
         public override string ToString() => Code + "  " + Finance.Format(Balance);
     }
 }

@@ -9,7 +9,7 @@ namespace ZenbeNia
     /// <summary>
     /// A product of the older till's catalogue, read from an item element of the XML API's GetProducts.
     /// </summary>
-    public partial class Product
+    public partial class Product : System.ComponentModel.INotifyPropertyChanged
     {
         public Product()
         {
@@ -64,8 +64,14 @@ namespace ZenbeNia
             RequiresId = XmlHelper.SafeInnerBool(node, "RequiresId");
             KitchenTicketNumber = XmlHelper.SafeInnerNullableInt(node, "KitchenTicketNumber");
             Serials = XmlHelper.SafeInnerText(node, "Serials").Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries).Select(s => s.TrimEnd('\r')).ToArray();
-            foreach (var data in XmlHelper.SafeInnerText(node, "Types").Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries))
-                Types.Add(ProductType.FromData(data.TrimEnd('\r')));
+            Types = XmlHelper.SafeInnerText(node, "Types");
+            OptionsForced = XmlHelper.SafeInnerBool(node, "OptionsForced");
+            CoReduceBy = XmlHelper.SafeInnerText(node, "CoReduceBy");
+            SupplierId = XmlHelper.SafeInnerNullableInt(node, "SupplierID");
+            Sold = XmlHelper.SafeInnerDecimal(node, "Sold");
+            RowSpan = XmlHelper.SafeInnerInt(node, "RowSpan");
+            ColSpan = XmlHelper.SafeInnerInt(node, "ColSpan");
+            Offset = XmlHelper.SafeInnerInt(node, "Offset");
             foreach (XmlNode level in node.SelectNodes("StockLevels/StockLevel"))
                 StockLevels[XmlHelper.SafeInnerInt(level, "StoreId")] = XmlHelper.SafeInnerDecimal(level, "Level");
         }
@@ -129,8 +135,42 @@ namespace ZenbeNia
         /// <summary>The serial numbers in stock of a serialised product; a scanned serial finds its product.</summary>
         public string[] Serials { get; set; }
         public string CountString { get; set; }
-        public List<ProductType> Types { get; set; } = new List<ProductType>();
-        public ProductType[] TypeArray => Types.ToArray();
+        public ProductTypeList Types { get; set; } = new ProductTypeList();
+
+        /// <summary>The option groups, as the product editor shows them: each one's title and its options' texts.</summary>
+        public ProductType[] TypeArray => Types.GroupBy(t => t.Title).Select(g => new ProductType { Title = g.Key, Types = g.Select(t => t.Text).ToArray() }).ToArray();
+
+        /// <summary>The product editor's fields beyond the till's: options must be picked, linked stock reductions
+        /// ("ID=qty;ID=qty"), the supplier, units sold, and the button's size and place on the sales screen.</summary>
+        public bool OptionsForced { get; set; }
+        public string CoReduceBy { get; set; }
+        public int? SupplierId { get; set; }
+
+        [Newtonsoft.Json.JsonIgnore]
+        public Supplier Supplier { get => _supplier; set { _supplier = value; SupplierId = value?.ID; } }
+        private Supplier _supplier;
+
+        public decimal Sold { get; set; }
+        public int RowSpan { get; set; }
+        public int ColSpan { get; set; }
+        public int Offset { get; set; }
+
+        public bool NoLoyalty { get => HasSetting(ProductSettings.NoLoyalty); set => SetSetting(ProductSettings.NoLoyalty, value); }
+
+        /// <summary>The stock of all the stores together.</summary>
+        public decimal TotalCount => StockLevels.Values.Sum();
+
+        public string CategoryText => Category?.Name ?? string.Empty;
+
+        public void SetStockLevels(Dictionary<Store, decimal> levels)
+        {
+            foreach (var level in levels)
+                StockLevels[level.Key.ID] = level.Value;
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public void OnPropertyChanged(string name) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(name));
 
         /// <summary>Stock level per store id.</summary>
         public Dictionary<int, decimal> StockLevels { get; set; } = new Dictionary<int, decimal>();
@@ -141,7 +181,10 @@ namespace ZenbeNia
         public Dictionary<Store, decimal> GetStockLevels() =>
             (BusinessProfile.Stores ?? new List<Store> { Store.MainStore }).ToDictionary(s => s, s => StockLevels.TryGetValue(s.ID, out var level) ? level : 0);
 
-        public ProductCategory Category => GetCategory();
+        /// <summary>The category set here, else the catalogue's category of CategoryID.</summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public ProductCategory Category { get => _category ?? GetCategory(); set { _category = value; CategoryID = value?.ID; } }
+        private ProductCategory _category;
 
         public ProductCategory GetCategory() =>
             CategoryID == null ? null : BackgroundSync.ProductSync.Products?.Categories.FirstOrDefault(c => c.ID == CategoryID);
@@ -190,6 +233,8 @@ namespace ZenbeNia
             ID = int.Parse(response.GetResponseProperty("ID"));
         }
 
+        public void Update(string accessKey, int? staffId) => AdminApiFunctions.Call(ApiRequest.ApiAction.UpdateProduct, accessKey, staffId, "&id=" + ID + PostData);
+
         public int ID { get; set; }
         public string Name { get; set; }
         public string Code { get; set; }
@@ -232,7 +277,20 @@ namespace ZenbeNia
             "&price=" + Price.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             "&category=" + CategoryID +
             "&combo=" + (Combo ? "1" : "0") +
-            "&giftvoucher=" + (GiftVoucher ? "1" : "0");
+            "&giftvoucher=" + (GiftVoucher ? "1" : "0") +
+            string.Concat(PostFields.Select(f => "&" + f.ToLower() + "=" + System.Uri.EscapeDataString(PostValue(GetType().GetProperty(f).GetValue(this))))) +
+            string.Concat(StockLevels.Select(l => "&stocklevel[" + l.Key + "]=" + PostValue(l.Value)));
+
+        private static readonly string[] PostFields =
+        {
+            "Description", "CostPrice", "WholesalePrice", "ShowOnSalesScreen", "TrackStockLevel", "AskForQuantity", "AskForPrice", "Deprecated",
+            "RequiresId", "Settings", "SettingsData", "EveryXFree", "SellInKg", "SellInL", "Types", "CoReductionSource", "MultipleTypes", "OptionsForced",
+            "MinStockLevel", "ReduceStockLevel", "CoReduceBy", "Recommendations", "SupplierId", "KitchenOrder", "KitchenOrderAuxillary",
+            "KitchenPrintsOnReceiptPrinter", "RowSpan", "ColSpan", "Offset"
+        };
+
+        private static string PostValue(object value) =>
+            value is bool b ? (b ? "1" : "0") : value is System.Enum ? System.Convert.ToInt32(value).ToString() : System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture) ?? string.Empty;
 
         public override string ToString() => Name;
 
@@ -253,6 +311,13 @@ namespace ZenbeNia
             public string Name { get; set; }
             public decimal AddsToPrice { get; set; }
 
+            /// <summary>The title of the option's group; for a group (TypeArray) also its options' texts.</summary>
+            public string Title { get; set; }
+            public string[] Types { get; set; }
+
+            /// <summary>The option as the product editor writes it: "Name +price" when it adds to the price.</summary>
+            public string Text => Name + (AddsToPrice > 0 ? " +" + AddsToPrice.ToString(System.Globalization.CultureInfo.InvariantCulture) : string.Empty);
+
             /// <summary>
             /// The option as one line of the XML API's product_type field: name and price, tab between.
             /// </summary>
@@ -264,6 +329,36 @@ namespace ZenbeNia
                 decimal.TryParse(parts.Length > 1 ? parts[1] : "0", System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var adds);
                 return new ProductType { Name = parts[0], AddsToPrice = adds };
             }
+        }
+
+        /// <summary>
+        /// The options of a product as the XML API and the product editor hold them in text: groups apart by a
+        /// blank line, a group's title as "|Title|", then an option a line, "Name +price" when it adds to the price.
+        /// </summary>
+        public class ProductTypeList : List<ProductType>
+        {
+            public static implicit operator ProductTypeList(string data)
+            {
+                var list = new ProductTypeList();
+                foreach (var group in (data ?? string.Empty).Replace("\r\n", "\n").Split(new[] { "\n\n" }, System.StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string title = null;
+                    foreach (var line in group.Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        var plus = line.LastIndexOf(" +");
+                        if (line.Length > 1 && line.StartsWith("|") && line.EndsWith("|"))
+                            title = line.Trim('|');
+                        else if (plus > 0 && decimal.TryParse(line.Substring(plus + 2).Trim('(', ')', '$'), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var adds))
+                            list.Add(new ProductType(line.Substring(0, plus)) { AddsToPrice = adds, Title = title });
+                        else
+                            list.Add(new ProductType(line) { Title = title });
+                    }
+                }
+                return list;
+            }
+
+            public override string ToString() =>
+                string.Join("\r\n\r\n", this.GroupBy(t => t.Title).Select(g => (g.Key == null ? string.Empty : "|" + g.Key + "|\r\n") + string.Join("\r\n", g.Select(t => t.Text))));
         }
     }
 }

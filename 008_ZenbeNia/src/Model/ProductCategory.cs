@@ -35,8 +35,24 @@ namespace ZenbeNia
             }
         }
 
-        public bool UsesStartTime => System.TimeSpan.TryParse(AvailabilityStartTime, out _);
-        public bool UsesFinishTime => System.TimeSpan.TryParse(AvailabilityFinishTime, out _);
+        /// <summary>Whether the hours apply; unless set, whether the times are given.</summary>
+        public bool UsesStartTime { get => _usesStartTime ?? System.TimeSpan.TryParse(AvailabilityStartTime, out _); set => _usesStartTime = value; }
+        public bool UsesFinishTime { get => _usesFinishTime ?? System.TimeSpan.TryParse(AvailabilityFinishTime, out _); set => _usesFinishTime = value; }
+        private bool? _usesStartTime, _usesFinishTime;
+
+        /// <summary>How many of the catalogue's items are in the category (Products.UpdateCategoryProductCount).</summary>
+        public int ProductCount { get; set; }
+
+        /// <summary>The category's fields as the XML API takes them; a time is sent only while it applies.</summary>
+        public string PostData =>
+            "&id=" + ID + "&name=" + System.Uri.EscapeDataString(Name ?? string.Empty) + "&color=" + Color + "&settings=" + Settings +
+            "&availabilitystarttime=" + (UsesStartTime ? AvailabilityStartTime : string.Empty) + "&availabilityfinishtime=" + (UsesFinishTime ? AvailabilityFinishTime : string.Empty) +
+            "&customtax=" + CustomTax?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&sortorder=" + SortOrder + "&parentid=" + ParentId;
+
+        public void Add(string accessKey, int? staffId) =>
+            ID = int.Parse(AdminApiFunctions.Call(Api.ApiRequest.ApiAction.AddCategory, accessKey, staffId, PostData).GetResponseProperty("ID"));
+
+        public void Update(string accessKey, int? staffId) => AdminApiFunctions.Call(Api.ApiRequest.ApiAction.UpdateCategory, accessKey, staffId, PostData);
 
         public static ProductCategory Other { get; } = new ProductCategory { ID = -1, Name = "Other", Color = 0x66CC };
 

@@ -21,6 +21,16 @@ namespace ZenbeNia
         public List<ProductOption2Group> Options2Groups { get; set; } = new List<ProductOption2Group>();
         public List<ProductOption2Item> Options2Items { get; set; } = new List<ProductOption2Item>();
         public List<Api.Types.StockMatrix> StockMatrix { get; set; } = new List<Api.Types.StockMatrix>();
+        public List<Supplier> Suppliers { get; set; } = new List<Supplier>();
+
+        /// <summary>
+        /// Counts each category's items afresh.
+        /// </summary>
+        public void UpdateCategoryProductCount()
+        {
+            foreach (var category in Categories)
+                category.ProductCount = Items.Count(p => p.CategoryID == category.ID);
+        }
 
         /// <summary>
         /// Items, combos and gift vouchers together.

@@ -28,6 +28,21 @@ namespace ZenbeNia
             }
         }
 
+        /// <summary>A table as the XML API's GetTables gives it.</summary>
+        public Table(System.Xml.XmlNode node)
+            : this(Api.XmlHelper.SafeInnerInt(node, "ID"), Api.XmlHelper.SafeInnerText(node, "Name"), Api.XmlHelper.SafeInnerText(node, "Rect"),
+                Api.XmlHelper.SafeInnerInt(node, "Type"), Api.XmlHelper.SafeInnerInt(node, "Page"), Api.XmlHelper.SafeInnerNullableInt(node, "Color"))
+        {
+        }
+
+        /// <summary>The table's fields as the XML API takes them, the rectangle as "X,Y,Width,Height".</summary>
+        public string PostData =>
+            "&id=" + ID + "&name=" + System.Uri.EscapeDataString(Name ?? string.Empty) + "&rect=" + X + "," + Y + "," + Width + "," + Height +
+            "&type=" + (int)Type + "&page=" + Page + "&color=" + Color;
+
+        public void Add(string accessKey, int? staffId) =>
+            ID = int.Parse(AdminApiFunctions.Call(Api.ApiRequest.ApiAction.AddTable, accessKey, staffId, PostData).GetResponseProperty("ID"));
+
         public int ID { get; set; }
         public string Name { get; set; }
         public int? Color { get; set; }
@@ -72,7 +87,10 @@ namespace ZenbeNia
             Progress,
             Close,
             Takeaway,
-            RectangleTable
+            RectangleTable,
+
+            /// <summary>The table editor's name of the plain table.</summary>
+            Table = Square
         }
     }
 }

@@ -62,6 +62,11 @@ namespace ZenbeNia.Controls.General
         public Action ActionSuccess { get; set; }
 
         /// <summary>
+        /// The table editor's name of ActionSuccess.
+        /// </summary>
+        public Action OnSuccess { get => ActionSuccess; set => ActionSuccess = value; }
+
+        /// <summary>
         /// Action to perform in another thread.
         /// </summary>
         public Action Action { get; set; }

@@ -70,6 +70,14 @@ namespace ZenbeNia.Service
                 .Get<CustomerDetails>();
         }
 
+        /// <summary>
+        /// A sale's receipt as the back office renders it, in HTML.
+        /// </summary>
+        public static string Receipt(long saleId)
+        {
+            return ApiClient.Create("Sale/Receipt?saleId={0}", saleId).Get<string>();
+        }
+
         public static CustomerCard CustomerCard(int customerId)
         {
             return ApiClient.Create("customer/card/{0}", customerId)
