@@ -12,7 +12,8 @@ namespace ZenbeNia.Public.AppLogic.Helpers
 
         static AESEncryptionHelper()
         {
-            _encryptionKey = "<ENCRYPTION_KEY_BASE64>";
+            // The key is not kept in the source: it comes from the till's environment.
+            _encryptionKey = Environment.GetEnvironmentVariable("ZENBENIA_ENCRYPTION_KEY");
 
             if (string.IsNullOrEmpty(_encryptionKey))
             {

@@ -125,6 +125,9 @@ namespace ZenbeNia.Tests.Jobs
             till.Until(() => (tab = Rec.Of(queue).Made.Select(m => m.Made).OfType<IDynamicListViewTab>().FirstOrDefault()) != null && tab.ListView.Items != null, "queue list");
             var row = ((IEnumerable<object>)tab.ListView.Items).Cast<dynamic>().Single();
             Assert.Contains("Kim", (string)row.Name);
+            row.ClickCommand.Execute(null);
+            till.Select("Recall Sale");
+            till.Until(() => Sale.Items.Length == 1, "take-away recalled");
         }
 
         [Fact]
@@ -133,6 +136,7 @@ namespace ZenbeNia.Tests.Jobs
             var (till, sales) = SaleJobs.Selling(t =>
             {
                 RecallJobs.Sold(t);
+                t.Office.Products[0].PrintKitchen = true;
                 t.Office.EcommerceOrders.Add(new EcommerceOrder(3) { SaleId = 1, State = EcommerceOrderState.New, ShippingFirstName = "Lia", CreatedUtc = System.DateTime.UtcNow });
             });
             using var _ = till;
@@ -145,6 +149,7 @@ namespace ZenbeNia.Tests.Jobs
             till.Answers["accept this order"] = "Accept";
             till.Select("Accept");
             till.Until(() => till.Office.EcommerceOrders[0].State == EcommerceOrderState.Accepted, "order accepted");
+            till.Until(() => till.Printed("PrintKitchen").Count == 1, "kitchen ticket");
         }
 
         [Fact]
@@ -161,6 +166,31 @@ namespace ZenbeNia.Tests.Jobs
             Assert.Contains("calendar", ((string)Rec.Of(web).To("Navigate")[0][0]).ToLower());
             web.ShouldNavigate(till.Office.Address + "recall/9");
             till.Until(() => Sale.Id == 9, "appointment sale recalled");
+        }
+
+        [Fact]
+        public void J53_TerminalConnectTakesASaleLeftOnAnotherTerminal()
+        {
+            // The till reads the key for stored credentials from its environment; this one is made here.
+            System.Environment.SetEnvironmentVariable("ZENBENIA_ENCRYPTION_KEY", System.Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32)));
+            var xchange = new Stubs.BackOffice.XchangeITServer();
+            xchange.Stores.Add(new() { StoreIdentifier = "S1", UserName = "till", Password = "pw" });
+            xchange.Messages.Add(new() { StoreIdentifier = "S1", SessionUpc = "0287499000017", IssuerOutletTerminal = "3", IssuedUTC = System.DateTime.UtcNow, Transactions = { new() { ProductId = 7, Quantity = 2, UnitPrice = 1.5m } } });
+            xchange.Start(0);
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                t.Extended("XChangeITApiConnect", new Public.Model.XchangeIT.DTOs.XchangeITRequestDto { StoreIdentifier = "S1", UserName = "till", Password = Public.AppLogic.Helpers.AESEncryptionHelper.EncryptCredentials("pw"), DomainUrl = xchange.Address + "xchange/" });
+                var lotto = Till.Product(8, "Lotto", 0m, "0287407");
+                lotto.ProductType = ProductType.XchangeIT;
+                t.Office.Products.Add(lotto);
+            });
+            using var _ = till;
+            sales.TerminalConnect.Click();
+            var list = till.View<IGenericListView>();
+            ((IEnumerable<XchangeITListItem>)list.ListView.Items).Single().ClickCommand.Execute(null);
+            list.Accept.Click();
+            till.Until(() => Sale.Items?.SingleOrDefault() is { ProductId: 8, Quantity: 2, Price: 1.5m }, "slip lines in the sale");
+            xchange.Stop();
         }
     }
 }

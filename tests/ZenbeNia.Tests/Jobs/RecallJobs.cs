@@ -92,7 +92,7 @@ namespace ZenbeNia.Tests.Jobs
             var part2 = till.View<IExchangePart2View>();
             part2.Search.Type("flat");
             ((IEnumerable<object>)part2.Results.Items).Cast<dynamic>().Single().ClickCommand.Execute(null);
-            till.Until(() => Sale.Items.Length == 3, "flat white in exchange for the muffin");
+            till.Until(() => Sale.Items.Length == 3 && Sale.Items[1].GetSetting(SaleItemSettings.IsExchange), "flat white in exchange for the muffin");
         }
     }
 

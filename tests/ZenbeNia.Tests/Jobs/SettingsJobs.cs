@@ -37,7 +37,7 @@ namespace ZenbeNia.Tests.Jobs
             var settings = Settings(till);
             settings.PointName.Type("Front Counter");
             settings.Save.Click();
-            till.Until(() => Till.Get<ISystemSettings>().Values.PointName == "Front Counter", "point name saved");
+            till.Until(() => new SystemSettings(Till.Get<ISettings>(), null).Values.PointName == "Front Counter", "point name saved");
         }
 
         [Fact]

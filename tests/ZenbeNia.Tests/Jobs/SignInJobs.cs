@@ -39,6 +39,7 @@ namespace ZenbeNia.Tests.Jobs
             Assert.True(web.ShouldNavigate(till.Office.Address + "signup"));
             Assert.False(web.ShouldNavigate(till.Office.Address + "signupsuccess?username=cafe&profileAccessKey=" + till.Account.ProfileKey + "&accesskey=x&userid=1"));
             till.View<ISignInView>();
+            Assert.Equal("cafe", Till.Get<IUserSession>().AccountUserName);
         }
 
         [Fact]

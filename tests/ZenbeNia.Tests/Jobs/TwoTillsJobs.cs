@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.Linq;
 using Xunit;
 using ZenbeNia.CustomerDisplay.BusinessLogic;
@@ -16,12 +17,36 @@ namespace ZenbeNia.Tests.Jobs
 {
     /// <summary>
     /// Tills that talk to each other and to a customer display over loopback. The container and
-    /// MasterX state are one per process, so the one till here plays the master, then a client of
-    /// it, then the master again.
+    /// MasterX state are one per process, so the second till runs in a process of its own: this
+    /// test assembly, started by Main below.
     /// </summary>
     [Collection("Till")]
     public class TwoTillsJobs
     {
+        /// <summary>
+        /// The second till: a client of the master on loopback. Every table call crosses MasterX
+        /// TCP to the master's listener, which answers from the master's tables.
+        /// </summary>
+        internal static void Main()
+        {
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                HospitalityJobs.Tables(t);
+                MasterManagerX.Role = MasterXRole.Client;
+                MasterManagerX.ServerAddress = "127.0.0.1";
+            });
+            using var _ = till;
+            sales.Raise("F6Pressed");
+            var t1 = HospitalityJobs.Button(till, "T1");
+            t1.Raise("Clicked", t1);
+            till.Until(() => Till.Get<ISaleManager>().Sale.Items?.Single().ProductId == 1, "the master's item on T1");
+            SaleJobs.Tap(till, sales, 2);
+            sales.Park.Click();
+            till.Until(() => Till.Get<ISaleManager>().Table == null, "T1 parked on the master");
+        }
+
+        // This till is the master: the process may hold port 1321 already (MasterXTests), and the
+        // listener answers from the tables of the till live at the time.
         [Fact]
         public void TableOpenedOnTheMasterIsSeenAndAddedToOnTheClient()
         {
@@ -33,13 +58,19 @@ namespace ZenbeNia.Tests.Jobs
             using var _ = till;
             HospitalityJobs.Serve(till, sales, "T1", 1);
 
-            // The till becomes a client of the master on loopback: every table call now crosses
-            // MasterX TCP to the master's listener, which answers from the master's tables.
-            MasterManagerX.Role = MasterXRole.Client;
-            MasterManagerX.ServerAddress = "127.0.0.1";
-            HospitalityJobs.Serve(till, sales, "T1", 2);
+            using var client = Process.Start(new ProcessStartInfo("dotnet", $"\"{typeof(TwoTillsJobs).Assembly.Location}\"") { RedirectStandardError = true });
+            try
+            {
+                var error = client.StandardError.ReadToEndAsync();
+                Assert.True(client.WaitForExit(60000), "the client till is still running");
+                Assert.True(client.ExitCode == 0, error.Result);
+            }
+            finally
+            {
+                if (!client.HasExited)
+                    client.Kill(true);
+            }
 
-            MasterManagerX.Role = MasterXRole.Server;
             sales.Raise("F6Pressed");
             var t1 = HospitalityJobs.Button(till, "T1");
             t1.Raise("Clicked", t1);

@@ -24,6 +24,8 @@ namespace ZenbeNia.Tests.Jobs.Platform
         public List<(object[] Args, object Made)> Made { get; } = new List<(object[], object)>();
         public Type Type { get; private set; }
         public object Controller { get; set; }
+        /// <summary>Set once its controller has hooked it up and shown it.</summary>
+        public bool Shown { get; set; }
         public bool CallsBack { get; set; }
         /// <summary>Told of each call as it comes.</summary>
         public Action<string, object[]> Spy { get; set; }

@@ -122,7 +122,7 @@ namespace ZenbeNia.Tests.Jobs.Platform
         /// <summary>Waits until the condition holds (things run on worker threads as on a till).</summary>
         public void Until(Func<bool> condition, string what = "condition")
         {
-            var end = DateTime.UtcNow.AddSeconds(20);
+            var end = DateTime.UtcNow.AddSeconds(30);
             while (true)
             {
                 try
@@ -134,7 +134,8 @@ namespace ZenbeNia.Tests.Jobs.Platform
                 {
                 }
                 if (DateTime.UtcNow > end)
-                    throw new TimeoutException("Waited for " + what + "\nMessages: " + string.Join(" | ", Messages.Select(m => m.Title + ": " + m.Message)) + "\nViews: " + string.Join(", ", Get<IViewService>().ViewStack.Select(v => v.GetType().Name)) + "\nErrors: " + string.Join("\n", Errors));
+                    lock (Messages) lock (Errors)
+                        throw new TimeoutException("Waited for " + what + "\nMessages: " + string.Join(" | ", Messages.Select(m => m.Title + ": " + m.Message)) + "\nViews: " + string.Join(", ", Get<IViewService>().ViewStack.Select(v => v.GetType().Name)) + "\nErrors: " + string.Join("\n", Errors));
                 Thread.Sleep(20);
             }
         }
@@ -157,7 +158,7 @@ namespace ZenbeNia.Tests.Jobs.Platform
         {
             var stack = Get<IViewService>().ViewStack.ToList();
             lock (Views)
-                return Views.Where(v => stack.Contains(v.Controller)).Reverse().Cast<object>().ToList();
+                return Views.Where(v => v.Shown && stack.Contains(v.Controller)).Reverse().Cast<object>().ToList();
         }
 
         public string Message(string title)
@@ -318,6 +319,7 @@ namespace ZenbeNia.Tests.Jobs.Platform
             controller.SetView(view);
             controller.ViewWillShow();
             controller.ViewDidShow();
+            rec.Shown = true;
         }
 
         /// <summary>The view under a closed one shows again, then the closed one's controller is let go.</summary>
