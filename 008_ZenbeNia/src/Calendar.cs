@@ -114,10 +114,7 @@ namespace ZenbeNia
         {
             var post = "&start=" + Uri.EscapeDataString(day.Date.AddDays(-1).ToString(Appointment.SubmitDateTimeFormat)) +
                        "&end=" + Uri.EscapeDataString(day.Date.AddDays(2).ToString(Appointment.SubmitDateTimeFormat));
-            var response = ApiRequest.Create(ApiRequest.ApiAction.GetAppointments).PostString(post, AccessKey, StaffId).GetResponse();
-            if (response.Error != ApiResponse.ApiError.NoError)
-                throw new ApiException("GetAppointments Error", response.Error);
-            return response.XmlResponse.SelectNodes("//Appointment").Cast<XmlNode>().Select(n => new Appointment(n)).ToList();
+            return AdminApiFunctions.Call(ApiRequest.ApiAction.GetAppointments, AccessKey, StaffId, post).XmlResponse.SelectNodes("//Appointment").Cast<XmlNode>().Select(n => new Appointment(n)).ToList();
         }
 
         private void Submit(Appointment appointment, ApiRequest.ApiAction action, string post)
@@ -126,12 +123,7 @@ namespace ZenbeNia
             {
                 ActionMessage = "Saving Appointment",
                 FailureMessage = "Failed To Save Appointment",
-                Action = () =>
-                {
-                    var response = ApiRequest.Create(action).PostString(post, AccessKey, StaffId).GetResponse();
-                    if (response.Error != ApiResponse.ApiError.NoError)
-                        throw new ApiException(action + " Error", response.Error);
-                },
+                Action = () => AdminApiFunctions.Call(action, AccessKey, StaffId, post),
                 ActionSuccess = () => ShowDay(_day.Day),
             }.Act();
         }

@@ -37,20 +37,11 @@ namespace ZenbeNia
         /// <summary>The names of the keyboard devices attached now.</summary>
         public static List<string> GetKeyboardDevices()
         {
-            uint count = 0, size = (uint)Marshal.SizeOf<DeviceListItem>();
-            GetRawInputDeviceList(null, ref count, size);
-            var list = new DeviceListItem[count];
-            GetRawInputDeviceList(list, ref count, size);
-            var names = new List<string>();
-            foreach (var item in list.Where(d => d.Type == 1))
-            {
-                uint length = 0;
-                Win32Methods.GetRawInputDeviceInfo(item.Device, RawInputDeviceInfo.RIDI_DEVICENAME, null, ref length);
-                var name = new StringBuilder((int)length + 1);
-                Win32Methods.GetRawInputDeviceInfo(item.Device, RawInputDeviceInfo.RIDI_DEVICENAME, name, ref length);
-                names.Add(name.ToString());
-            }
-            return names;
+            uint count = 0, size = (uint)Marshal.SizeOf<RawInputDeviceList>();
+            Win32Methods.GetRawInputDeviceList(null, ref count, size);
+            var list = new RawInputDeviceList[count];
+            Win32Methods.GetRawInputDeviceList(list, ref count, size);
+            return list.Where(d => d.dwType == DeviceType.RimTypekeyboard).Select(d => Win32Methods.GetDeviceName(d.hDevice)).ToList();
         }
 
         public void AddDeviceFilter(string deviceId)
@@ -84,16 +75,6 @@ namespace ZenbeNia
             var length = Win32Methods.ToUnicode((uint)e.VirtualKey, scanCode, state, text, text.Capacity, 0);
             KeyPressed?.Invoke(this, new KeyPressedEventArgs(e.Device.Name, length > 0 ? text.ToString(0, length) : string.Empty));
         }
-
-        [StructLayout(LayoutKind.Sequential)]
-        private struct DeviceListItem
-        {
-            public IntPtr Device;
-            public uint Type;
-        }
-
-        [DllImport("user32.dll", SetLastError = true)]
-        private static extern uint GetRawInputDeviceList([Out] DeviceListItem[] list, ref uint count, uint size);
     }
 
     public delegate void ProductSearchResultHandler(object sender, List<Product> results);

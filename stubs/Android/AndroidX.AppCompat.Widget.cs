@@ -11,12 +11,13 @@ namespace AndroidX.AppCompat.Widget
 {
     public class Toolbar : ViewGroup
     {
-        public Toolbar(Context context) : base(context) { Menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(context); }
-        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { Menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(context); }
-        public Toolbar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { Menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(context); }
-        protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Menu = new AndroidX.AppCompat.View.Menu.MenuBuilder(Context); }
+        public Toolbar(Context context) : base(context) { }
+        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public Toolbar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public IMenu Menu { get; private set; }
+        IMenu _menu;
+        public IMenu Menu => _menu ??= new AndroidX.AppCompat.View.Menu.MenuBuilder(Context);
         public string Title { get; set; }
         public string Subtitle { get; set; }
         public Android.Graphics.Drawables.Drawable NavigationIcon { get; set; }
@@ -26,13 +27,11 @@ namespace AndroidX.AppCompat.Widget
         public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
         public event EventHandler<NavigationClickEventArgs> NavigationClick;
 
-        IMenu MenuOrNew => Menu ??= new AndroidX.AppCompat.View.Menu.MenuBuilder(Context);
-
         /// <summary>There are no menu resources here: the menu keeps the resource ids inflated into it.</summary>
         public void InflateMenu(int resId)
         {
             InflatedMenus.Add(resId);
-            new MenuInflater(Context).Inflate(resId, MenuOrNew);
+            new MenuInflater(Context).Inflate(resId, Menu);
         }
 
         public void CollapseActionView() => ExpandedActionViewCollapses++;

@@ -64,7 +64,6 @@ namespace ZenbeNia.Public.AppLogic.Products {
             // and for EanName products.
             return product.ProductType != ProductType.EziPay &&
                    product.ProductType != ProductType.EpayEpay &&
-                   product.ProductType != ProductType.EpayEpay &&
                    !product.HasSetting(Product.ProductSettings.NotesIsName) && 
                    !product.HasSetting2(ProductSettings2.EanName);
 

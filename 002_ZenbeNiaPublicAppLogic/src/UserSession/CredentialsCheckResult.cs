@@ -1,6 +1,6 @@
 // ZenbeNia.Public.AppLogic.UserSession.CredentialsCheckResult
 
-using static ZenbeNia.Public.Model.Staff;
+using ZenbeNia.Public.Model.Staff;
 
 #nullable disable
 namespace ZenbeNia.Public.AppLogic.UserSession
@@ -20,7 +20,5 @@ namespace ZenbeNia.Public.AppLogic.UserSession
     public int UserId { get; set; }
 
     public string Picture { get; set; }
-
-    public ZenbeNia.Public.Model.StaffCustomPermissions CustomPermissions { get; set; }
   }
 }

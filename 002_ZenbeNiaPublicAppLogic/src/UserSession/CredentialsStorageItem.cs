@@ -1,6 +1,6 @@
 // ZenbeNia.Public.AppLogic.UserSession.CredentialsStorageItem
 
-using static ZenbeNia.Public.Model.Staff;
+using ZenbeNia.Public.Model.Staff;
 
 #nullable disable
 namespace ZenbeNia.Public.AppLogic.UserSession
@@ -21,16 +21,5 @@ namespace ZenbeNia.Public.AppLogic.UserSession
     public int UserId { get; set; }
 
     public string Picture { get; set; }
-
-    public ZenbeNia.Public.Model.StaffCustomPermissions CustomPermissions { get; set; }
-
-    internal ZenbeNia.Public.Model.Staff ToStaff() => new ZenbeNia.Public.Model.Staff(UserId)
-    {
-      FullName = FullName,
-      UserName = Username,
-      Picture = Picture,
-      Permission = Permissions,
-      CustomPermissions = CustomPermissions
-    };
   }
 }

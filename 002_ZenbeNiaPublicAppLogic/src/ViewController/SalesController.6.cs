@@ -314,8 +314,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // Items already sent to the kitchen or printer groups cannot be changed; this check
             // runs before either options screen opens. Products with neither kind of options do
             // nothing.
-            if (item.GetSetting(SaleItemSettings.HasPrinted) ||
-                item.GetSetting(SaleItemSettings.HasPrinted))
+            if (item.GetSetting(SaleItemSettings.HasPrinted))
             {
                 _messageBox.ShowMessage("Error", "Cannot change quantity for an item that has already printed.");
                 return;
@@ -396,7 +395,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             // The printed check runs before the permission prompt, so staff are not asked for a
             // permission the edit would then refuse.
-            if (item.GetSetting(SaleItemSettings.HasPrinted) || item.GetSetting(SaleItemSettings.HasPrinted))
+            if (item.GetSetting(SaleItemSettings.HasPrinted))
             {
                 _messageBox.ShowMessage("Error", "Cannot change quantity for a product that has already printed.");
                 return;
@@ -413,7 +412,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
         private void ChangeCourse(SaleItem item)
         {
-            if (item.GetSetting(SaleItemSettings.HasPrinted) || item.GetSetting(SaleItemSettings.HasPrinted))
+            if (item.GetSetting(SaleItemSettings.HasPrinted))
             {
                 _messageBox.ShowMessage("Error", "Cannot change course for an item that has already printed.");
                 return;
@@ -432,7 +431,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 return;
             }
 
-            if (item.GetSetting(SaleItemSettings.HasPrinted) || item.GetSetting(SaleItemSettings.HasPrinted))
+            if (item.GetSetting(SaleItemSettings.HasPrinted))
             {
                 _messageBox.ShowMessage("Error", "Cannot change notes for a product that has already printed.");
                 return;

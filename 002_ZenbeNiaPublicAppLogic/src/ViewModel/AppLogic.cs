@@ -183,7 +183,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
             !string.IsNullOrEmpty(this.Picture);
 
         public string FirstName =>
-            this.Model.ToStaff().FullName?.Split(' ')[0];
+            this.FullName?.Split(' ')[0];
 
         public ZenbeNia.Public.Model.Auth.UserAuth Model { get; }
     }

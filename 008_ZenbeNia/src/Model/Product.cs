@@ -225,13 +225,7 @@ namespace ZenbeNia
         public void SetScheduledWaitTime(int minutes) => ScheduledWaitTime = minutes;
 
         /// <summary>Adds the product to the catalogue through the XML API; the ID it gets is kept.</summary>
-        public void Add(string accessKey, int? staffId)
-        {
-            var response = ApiRequest.Create(ApiRequest.ApiAction.AddProduct).PostString(PostData, accessKey, staffId).GetResponse();
-            if (response.Error != ApiResponse.ApiError.NoError)
-                throw new ApiException("AddProduct Error", response.Error);
-            ID = int.Parse(response.GetResponseProperty("ID"));
-        }
+        public void Add(string accessKey, int? staffId) => ID = AdminApiFunctions.AddProduct(accessKey, staffId, this);
 
         public void Update(string accessKey, int? staffId) => AdminApiFunctions.Call(ApiRequest.ApiAction.UpdateProduct, accessKey, staffId, "&id=" + ID + PostData);
 

@@ -78,9 +78,6 @@ namespace ZenbeNia
         public int Settings { get; set; }
         public int? StaffId { get; set; }
 
-        /// <summary>
-        /// The unit price with what each chosen option adds.
-        /// </summary>
         public bool DiscountIsPercent { get; set; }
 
         /// <summary>
@@ -111,7 +108,10 @@ namespace ZenbeNia
         /// <summary>How many of the quantity a multi-buy ("any X for $Y") deal has discounted so far.</summary>
         public decimal DiscountedXForYQuantity { get; set; }
 
-        public decimal PriceWithOptions => Price + (SelectedTypes?.Sum(t => t.AddsToPrice) ?? 0m);
+        /// <summary>
+        /// The unit price with what each chosen option adds.
+        /// </summary>
+        public decimal PriceWithOptions => Price + TypeAddAmount;
 
         public int? DiscountId { get; set; }
 

@@ -124,7 +124,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 		/// <summary>
 		/// Unknown product ids map to Product.DeletedProduct, so callers never get null.
 		/// </summary>
-		private static Product GetProductSafe(Product[] products, SaleItem i) => products.FirstOrDefault(p => p.Id == i.ProductId) ?? Product.DeletedProduct;
+		internal static Product GetProductSafe(Product[] products, SaleItem i) => products.FirstOrDefault(p => p.Id == i.ProductId) ?? Product.DeletedProduct;
 		private static ProductCategory GetProductCategorySafe(SaleItem i, ProductCategory[] productCategories, Product[] products, bool useParentCategory)
 		{
 			var product = GetProductSafe(products, i);

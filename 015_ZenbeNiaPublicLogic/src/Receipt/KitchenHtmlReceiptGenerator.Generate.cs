@@ -49,7 +49,7 @@ namespace ZenbeNia.Public.Logic.Receipt
 
             // Unless the original order is kept, items are ordered by product name.
             var items = profile.HasKitchenTicketSetting(KitchenTicketSettings.OriginalOrder) ? printItems
-                : printItems.OrderBy(i => (products.FirstOrDefault(p => p.Id == i.ProductId) ?? Product.DeletedProduct).Name).ToArray();
+                : printItems.OrderBy(i => KitchenCustomReceiptGenerator.GetProductSafe(products, i).Name).ToArray();
             if (items.HasCourseItems())
             {
                 foreach (var course in items.GroupBy(CourseHelpers.GetItemCourse).OrderBy(g => CourseHelpers.GetCourseSortOrder(g.Key)))

@@ -37,13 +37,15 @@ namespace ZenbeNia.Windows.Platform
 
         private static string CreateFilePath(string key) => Path.Combine(SettingsPath, key + ObjectFileExtension);
 
+        private void WriteValues() => File.WriteAllText(ValuesFile, JsonConvert.SerializeObject(_values));
+
         private void Set(string key, string value)
         {
             lock (_threadLock)
             {
                 _values[key] = value;
                 if (!IsMakingChanges)
-                    File.WriteAllText(ValuesFile, JsonConvert.SerializeObject(_values));
+                    WriteValues();
             }
         }
 
@@ -60,7 +62,7 @@ namespace ZenbeNia.Windows.Platform
             base.CommitChanges();
             lock (_threadLock)
             {
-                File.WriteAllText(ValuesFile, JsonConvert.SerializeObject(_values));
+                WriteValues();
             }
         }
 
@@ -69,7 +71,7 @@ namespace ZenbeNia.Windows.Platform
             lock (_threadLock)
             {
                 _values.Clear();
-                File.WriteAllText(ValuesFile, JsonConvert.SerializeObject(_values));
+                WriteValues();
             }
             FileHelpers.DeleteAllFileSafe(_log, SettingsPath, ObjectFileExtension);
         }

@@ -44,7 +44,7 @@ namespace ZenbeNia.Tests.Displays
 
         // Plays the display app: answers PING with PONG and acknowledges resend messages, the first
         // `ignore` of them left unanswered. Returns what the server read.
-        static ConcurrentQueue<Message> Answer(CustomerDisplayServer server, int ignore = 0)
+        internal static ConcurrentQueue<Message> Answer(CustomerDisplayServer server, int ignore = 0)
         {
             var seen = new ConcurrentQueue<Message>();
             server.MessageReceived += (from, m) =>

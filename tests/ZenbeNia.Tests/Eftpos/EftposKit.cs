@@ -102,6 +102,14 @@ namespace ZenbeNia.Tests.Eftpos
             service.Current = service.Available.Single(p => p.Name == name);
             return service;
         }
+
+        /// <summary>Starts a purchase; the task ends with the amount the service hands back.</summary>
+        public Task<EftposAmount> Purchase(decimal amount, decimal cashOut = 0)
+        {
+            var (accepted, done) = Wait.For<EftposAmount>();
+            Purchase(amount, cashOut, accepted);
+            return done;
+        }
     }
 
     public static class Wait

@@ -16,13 +16,8 @@ namespace ZenbeNia.Tests.Eftpos
     {
         private readonly Prompt _prompt = new Prompt();
 
-        private EftposAmount Purchase(string name, params (string, object)[] settings)
-        {
-            var service = TestEftposService.Choose(name, Fake.Of<ISettings>(settings), _prompt);
-            var (accepted, amount) = Wait.For<EftposAmount>();
-            service.Purchase(12.50m, 0, accepted);
-            return amount.Result();
-        }
+        private EftposAmount Purchase(string name, params (string, object)[] settings) =>
+            TestEftposService.Choose(name, Fake.Of<ISettings>(settings), _prompt).Purchase(12.50m).Result();
 
         [Fact]
         public void SmartConnect()
@@ -93,9 +88,7 @@ namespace ZenbeNia.Tests.Eftpos
             POSLinkSemi.ResponseCode = "100002";
             try
             {
-                var service = TestEftposService.Choose("JALRERA POSLink", Fake.Of<ISettings>(), _prompt);
-                var (accepted, amount) = Wait.For<EftposAmount>();
-                service.Purchase(12.50m, 0, accepted);
+                var amount = TestEftposService.Choose("JALRERA POSLink", Fake.Of<ISettings>(), _prompt).Purchase(12.50m);
                 _prompt.WaitFor("Cancelled");
                 Assert.False(amount.IsCompleted);
             }
@@ -125,9 +118,7 @@ namespace ZenbeNia.Tests.Eftpos
         [Fact]
         public void ManualAsksTheOperator()
         {
-            var service = TestEftposService.Choose("Manual", Fake.Of<ISettings>(), _prompt);
-            var (accepted, amount) = Wait.For<EftposAmount>();
-            service.Purchase(12.50m, 5m, accepted);
+            var amount = TestEftposService.Choose("Manual", Fake.Of<ISettings>(), _prompt).Purchase(12.50m, 5m);
 
             _prompt.WaitFor("ACCEPTED?").Button1CallBack();
             Assert.Equal((17.50m, 5m), (amount.Result().Total, amount.Result().CashOut));

@@ -28,8 +28,7 @@ namespace ZenbeNia.Tests.Eftpos
         [Fact]
         public void PurchaseIsApprovedAndItsAmountHandedBack()
         {
-            var (accepted, amount) = Wait.For<EftposAmount>();
-            _service.Purchase(12.50m, 0, accepted);
+            var amount = _service.Purchase(12.50m);
 
             Assert.Equal(12.50m, amount.Result().Total);
             Assert.Contains("PU?", _terminal.Received);
@@ -39,8 +38,7 @@ namespace ZenbeNia.Tests.Eftpos
         public void DeclinedPurchaseHandsNothingBack()
         {
             _terminal.Result = VXLinkResult.Declined;
-            var (accepted, amount) = Wait.For<EftposAmount>();
-            _service.Purchase(12.50m, 0, accepted);
+            var amount = _service.Purchase(12.50m);
 
             _prompt.WaitFor("DECLINED");
             Assert.False(amount.IsCompleted);
@@ -50,8 +48,7 @@ namespace ZenbeNia.Tests.Eftpos
         public void PurchaseCancelledFromTheTillHandsNothingBack()
         {
             _terminal.Cancel = true;
-            var (accepted, amount) = Wait.For<EftposAmount>();
-            _service.Purchase(12.50m, 0, accepted);
+            var amount = _service.Purchase(12.50m);
 
             _prompt.WaitFor("PROCESSING").Button1CallBack();
             _prompt.WaitFor("CANCELLED");

@@ -38,11 +38,18 @@ namespace ZenbeNia.Tests.Jobs
             return button;
         }
 
+        /// <summary>Shows the floor plan and clicks the table's button.</summary>
+        public static void OpenTable(Till till, ISalesView sales, string table)
+        {
+            sales.Raise("F6Pressed");
+            var button = Button(till, table);
+            button.Raise("Clicked", button);
+        }
+
         /// <summary>Opens the table from the floor plan, adds the product and parks it back.</summary>
         public static void Serve(Till till, ISalesView sales, string table, int product)
         {
-            sales.Raise("F6Pressed");
-            Button(till, table).Raise("Clicked", Button(till, table));
+            OpenTable(till, sales, table);
             till.Until(() => Till.Get<ISaleManager>().Table?.Name == table, "table open");
             SaleJobs.Tap(till, sales, product);
             sales.Park.Click();
@@ -173,10 +180,7 @@ namespace ZenbeNia.Tests.Jobs
         {
             // The till reads the key for stored credentials from its environment; this one is made here.
             System.Environment.SetEnvironmentVariable("ZENBENIA_ENCRYPTION_KEY", System.Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32)));
-            var xchange = new Stubs.BackOffice.XchangeITServer();
-            xchange.Stores.Add(new() { StoreIdentifier = "S1", UserName = "till", Password = "pw" });
-            xchange.Messages.Add(new() { StoreIdentifier = "S1", SessionUpc = "0287499000017", IssuerOutletTerminal = "3", IssuedUTC = System.DateTime.UtcNow, Transactions = { new() { ProductId = 7, Quantity = 2, UnitPrice = 1.5m } } });
-            xchange.Start(0);
+            var xchange = AppLogic.XchangeITTests.Started();
             var (till, sales) = SaleJobs.Selling(t =>
             {
                 t.Extended("XChangeITApiConnect", new Public.Model.XchangeIT.DTOs.XchangeITRequestDto { StoreIdentifier = "S1", UserName = "till", Password = Public.AppLogic.Helpers.AESEncryptionHelper.EncryptCredentials("pw"), DomainUrl = xchange.Address + "xchange/" });

@@ -74,8 +74,9 @@ namespace ZenbeNia.Tests.Jobs
             till.View<IRefundPaymentView>().Cash.Click();
             till.View<IRefundCompleteView>();
             var refund = till.Office.Refunds.Single();
-            Assert.Equal((PaymentType.Cash, -8.30m), (refund.Payment ?? refund.Payments.Single()).Let(p => (p.Type, p.Amount)));
-            Assert.Contains(till.Printed("OpenCashDrawer"), _ => true);
+            var payment = refund.Payment ?? refund.Payments.Single();
+            Assert.Equal((PaymentType.Cash, -8.30m), (payment.Type, payment.Amount));
+            Assert.NotEmpty(till.Printed("OpenCashDrawer"));
         }
 
         [Fact]
@@ -94,10 +95,5 @@ namespace ZenbeNia.Tests.Jobs
             ((IEnumerable<object>)part2.Results.Items).Cast<dynamic>().Single().ClickCommand.Execute(null);
             till.Until(() => Sale.Items.Length == 3 && Sale.Items[1].GetSetting(SaleItemSettings.IsExchange), "flat white in exchange for the muffin");
         }
-    }
-
-    internal static class Fn
-    {
-        public static TR Let<T, TR>(this T value, System.Func<T, TR> f) => f(value);
     }
 }

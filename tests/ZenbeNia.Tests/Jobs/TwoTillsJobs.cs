@@ -1,16 +1,11 @@
-using System;
-using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Linq;
 using Xunit;
 using ZenbeNia.CustomerDisplay.BusinessLogic;
-using ZenbeNia.CustomerDisplay.Model.Messages;
 using ZenbeNia.CustomerDisplay.Model.Messages.Request;
-using ZenbeNia.CustomerDisplay.Model.Messages.Response;
 using ZenbeNia.Public.AppLogic.MasterX;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
-using ZenbeNia.RemoteDisplay.Model;
 using ZenbeNia.Tests.Jobs.Platform;
 
 namespace ZenbeNia.Tests.Jobs
@@ -36,9 +31,7 @@ namespace ZenbeNia.Tests.Jobs
                 MasterManagerX.ServerAddress = "127.0.0.1";
             });
             using var _ = till;
-            sales.Raise("F6Pressed");
-            var t1 = HospitalityJobs.Button(till, "T1");
-            t1.Raise("Clicked", t1);
+            HospitalityJobs.OpenTable(till, sales, "T1");
             till.Until(() => Till.Get<ISaleManager>().Sale.Items?.Single().ProductId == 1, "the master's item on T1");
             SaleJobs.Tap(till, sales, 2);
             sales.Park.Click();
@@ -71,9 +64,7 @@ namespace ZenbeNia.Tests.Jobs
                     client.Kill(true);
             }
 
-            sales.Raise("F6Pressed");
-            var t1 = HospitalityJobs.Button(till, "T1");
-            t1.Raise("Clicked", t1);
+            HospitalityJobs.OpenTable(till, sales, "T1");
             till.Until(() => Till.Get<ISaleManager>().Sale.Items?.Select(i => i.ProductId).OrderBy(i => i).SequenceEqual(new[] { 1, 2 }) == true, "both items on T1");
         }
 
@@ -81,16 +72,7 @@ namespace ZenbeNia.Tests.Jobs
         public void J63_SaleIsMirroredOnTheCustomerDisplay()
         {
             var server = new CustomerDisplayServer();
-            var seen = new ConcurrentQueue<Message>();
-            var display = Guid.NewGuid();
-            server.MessageReceived += (from, m) =>
-            {
-                seen.Enqueue(m);
-                if (m is PingRequest)
-                    server.Send(from, new ZenbeNia.CustomerDisplay.Model.Messages.Response.PingResponse { Id = m.Id, IsPaired = true, DeviceId = display });
-                else if (m is UdpResendMessage)
-                    server.Send(from, new AcknowledgeResponse { Id = m.Id, DeviceId = display });
-            };
+            var seen = Displays.CustomerDisplayTests.Answer(server);
             server.Start();
             try
             {

@@ -1,5 +1,4 @@
 using System;
-using ZenbeNia.Public.AppLogic.Products;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
@@ -26,7 +25,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
             _clicked = clicked;
             _payingForClicked = payingForClicked;
             Model = item;
-            Label = item.Quantity.ToStringTrimTrailingZerosV2() + " x " + ProductNameDisplay.Get(lookupService.LookupProductSafe(item.ProductId), item);
+            Label = RecallSaleItemViewModel.FormatItems(item, lookupService.LookupProductSafe(item.ProductId));
             Options = item.SelectedOptionsDisplay();
         }
 

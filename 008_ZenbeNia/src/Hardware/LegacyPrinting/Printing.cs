@@ -1,6 +1,6 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Text;
+using ZenbeNia.Windows.Service.Hardware.Printing;
 
 namespace ZenbeNia.Hardware.LegacyPrinting
 {
@@ -30,52 +30,7 @@ namespace ZenbeNia.Hardware.LegacyPrinting
         {
             var bytes = Encoding.GetEncoding(437).GetBytes(Buffer.ToString());
             Buffer.Clear();
-            if (!OpenPrinter(printerName, out var printer, IntPtr.Zero))
-                return false;
-            try
-            {
-                var doc = new DocInfo { Name = "ZenbeNia Ticket", DataType = "RAW" };
-                if (!StartDocPrinter(printer, 1, doc))
-                    return false;
-                StartPagePrinter(printer);
-                var written = WritePrinter(printer, bytes, bytes.Length, out _);
-                EndPagePrinter(printer);
-                EndDocPrinter(printer);
-                return written;
-            }
-            finally
-            {
-                ClosePrinter(printer);
-            }
+            return RawPrinterHelper.SendBytesToPrinter(bytes, printerName, "ZenbeNia Ticket");
         }
-
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-        private class DocInfo
-        {
-            public string Name;
-            public string OutputFile;
-            public string DataType;
-        }
-
-        [DllImport("winspool.drv", EntryPoint = "OpenPrinterW", CharSet = CharSet.Unicode, SetLastError = true)]
-        private static extern bool OpenPrinter(string name, out IntPtr printer, IntPtr defaults);
-
-        [DllImport("winspool.drv", SetLastError = true)]
-        private static extern bool ClosePrinter(IntPtr printer);
-
-        [DllImport("winspool.drv", EntryPoint = "StartDocPrinterW", CharSet = CharSet.Unicode, SetLastError = true)]
-        private static extern bool StartDocPrinter(IntPtr printer, int level, [In] DocInfo doc);
-
-        [DllImport("winspool.drv", SetLastError = true)]
-        private static extern bool EndDocPrinter(IntPtr printer);
-
-        [DllImport("winspool.drv", SetLastError = true)]
-        private static extern bool StartPagePrinter(IntPtr printer);
-
-        [DllImport("winspool.drv", SetLastError = true)]
-        private static extern bool EndPagePrinter(IntPtr printer);
-
-        [DllImport("winspool.drv", SetLastError = true)]
-        private static extern bool WritePrinter(IntPtr printer, byte[] bytes, int count, out int written);
     }
 }

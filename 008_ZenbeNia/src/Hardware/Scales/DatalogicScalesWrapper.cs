@@ -81,7 +81,7 @@ namespace ZenbeNia.Hardware.Scales
             _lastWeightReceived = true;
         }
 
-        private static void CheckResult(int result, string message)
+        internal static void CheckResult(int result, string message)
         {
             var res = (DatalogicResultCodes)result;
             if (res != DatalogicResultCodes.Success)

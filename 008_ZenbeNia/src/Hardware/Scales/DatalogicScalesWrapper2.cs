@@ -28,17 +28,11 @@ namespace ZenbeNia.Hardware.Scales
         {
             _scales.StatusUpdateEvent += status => WeightUpdated?.Invoke(status, _scales.ScaleLiveWeight);
             _scales.ErrorEvent += (int resultCode, int resultCodeExtended, int errorLocus, ref int errorResponse) => Error?.Invoke(resultCode, resultCodeExtended);
-            Check(_scales.Open(_config), "Open");
-            Check(_scales.ClaimDevice(1000), "Claim");
+            DatalogicScalesWrapper.CheckResult(_scales.Open(_config), "Open");
+            DatalogicScalesWrapper.CheckResult(_scales.ClaimDevice(1000), "Claim");
             _scales.DeviceEnabled = true;
             _scales.StatusNotify = StatusNotifyEnabled;
             _scales.DataEventEnabled = true;
-        }
-
-        private static void Check(int result, string message)
-        {
-            if ((DatalogicResultCodes)result != DatalogicResultCodes.Success)
-                throw new DatalogicException((DatalogicResultCodes)result, message + ": " + (DatalogicResultCodes)result + " (" + result + ")");
         }
     }
 }

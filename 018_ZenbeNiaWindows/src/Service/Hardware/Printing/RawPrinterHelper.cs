@@ -39,15 +39,15 @@ namespace ZenbeNia.Windows.Service.Hardware.Printing
         private static extern bool WritePrinter(IntPtr printer, byte[] bytes, int count, out int written);
 
         /// <summary>
-        /// Returns whether every byte reached the queue.
+        /// Sends the bytes as one RAW job of the given name; returns whether every byte reached the queue.
         /// </summary>
-        public static bool SendBytesToPrinter(byte[] bytes, string printerName)
+        public static bool SendBytesToPrinter(byte[] bytes, string printerName, string docName = "ZenbeNia")
         {
             if (!OpenPrinter(printerName, out var printer, IntPtr.Zero))
                 return false;
             try
             {
-                if (!StartDocPrinter(printer, 1, new DocInfo { DocName = "ZenbeNia", DataType = "RAW" }))
+                if (!StartDocPrinter(printer, 1, new DocInfo { DocName = docName, DataType = "RAW" }))
                     return false;
                 try
                 {

@@ -5,8 +5,8 @@ using System.Text;
 namespace ZenbeNia.RawInputProcessor.Win32
 {
 	/// <summary>
-	/// The user32 raw input and keyboard functions that the raw input reader and the HID scanner
-	/// call.
+	/// The user32 raw input and keyboard functions that the raw input reader, the HID scanner and
+	/// the older till's keyboard hook call.
 	/// </summary>
 	internal static class Win32Methods
 	{
@@ -30,6 +30,21 @@ namespace ZenbeNia.RawInputProcessor.Win32
 
 		[DllImport("user32.dll", CharSet = CharSet.Unicode)]
 		internal static extern uint GetRawInputDeviceInfo(IntPtr hDevice, RawInputDeviceInfo command, StringBuilder data, ref uint size);
+
+		[DllImport("user32.dll", SetLastError = true)]
+		internal static extern uint GetRawInputDeviceList([Out] RawInputDeviceList[] list, ref uint count, uint size);
+
+		/// <summary>
+		/// The device's name (its interface path): the first call gives the length, the second the text.
+		/// </summary>
+		internal static string GetDeviceName(IntPtr hDevice)
+		{
+			uint size = 0;
+			GetRawInputDeviceInfo(hDevice, RawInputDeviceInfo.RIDI_DEVICENAME, null, ref size);
+			var name = new StringBuilder((int)size + 1);
+			GetRawInputDeviceInfo(hDevice, RawInputDeviceInfo.RIDI_DEVICENAME, name, ref size);
+			return name.ToString();
+		}
 
 		[DllImport("user32.dll")]
 		internal static extern bool GetKeyboardState(byte[] keyState);
