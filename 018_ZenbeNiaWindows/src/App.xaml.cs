@@ -42,14 +42,16 @@ namespace ZenbeNia.Windows
 		}
 
 		/// <summary>
-		/// Starts a new copy of the till and ends this one; the mutex is released first so the new
-		/// copy does not take itself for a second instance.
+		/// Starts a new copy of the till and ends this one; the mutex is released and closed first so
+		/// the new copy does not take itself for a second instance. ReleaseMutex throws when this
+		/// thread does not own the mutex; the handle is closed and the new copy started anyway.
 		/// </summary>
 		internal static void Restart()
 		{
 			try
 			{
-				_appMutex?.ReleaseMutex();
+				try { _appMutex?.ReleaseMutex(); } catch (ApplicationException e) { new FileLogger().Exception("Restart", e); }
+				_appMutex?.Close();
 				Process.Start(Environment.ProcessPath);
 			}
 			catch (Exception e)

@@ -320,6 +320,20 @@ namespace ZenbeNia.Windows
 			UpdateKeyboardPadding();
 		}
 
+		/// <summary>
+		/// Closes every view on the stack, oldest first and without animation, leaving the stack
+		/// empty for a new first view.
+		/// </summary>
+		internal void CloseAllViews()
+		{
+			foreach (var view in _viewStack.ToList())
+			{
+				ViewContainer.Children.Remove(view);
+				view.ViewClosed();
+			}
+			_viewStack.Clear();
+		}
+
 		internal void ShowKeyboard(TextBoxKeyboard? keyboard)
 		{
 			if (!WindowsSettings.TouchScreenKeyboard) return;

@@ -1,20 +1,15 @@
-using System;
 using System.Diagnostics;
-using ZenbeNia.Public.AppLogic;
-using ZenbeNia.Public.AppLogic.Settings;
 
 namespace ZenbeNia.Windows.Platform
 {
 	/// <summary>
-	/// Starts the remote support program named by the "RemoteSupportProgram" setting; Windows'
-	/// own Quick Assist unless set.
+	/// Starts Windows' own remote support program, Quick Assist.
 	/// </summary>
 	internal static class RemoteSupport
 	{
 		public static void Start()
 		{
-			var program = IoC.Resolve<ISettings>().GetString("RemoteSupportProgram");
-			Process.Start(new ProcessStartInfo(string.IsNullOrEmpty(program) ? "quickassist.exe" : program) { UseShellExecute = true });
+			Process.Start(new ProcessStartInfo("quickassist.exe") { UseShellExecute = true });
 		}
 	}
 }

@@ -146,6 +146,23 @@ namespace ZenbeNia.Windows.Platform
             }
         }
 
+        /// <summary>
+        /// If the target is not on the stack there is nothing to pop back to, so every open screen
+        /// closes and the target is pushed as a fresh root.
+        /// </summary>
+        public override void PopToView<TViewController>()
+        {
+            if (!ViewStackContains<TViewController>())
+            {
+                while (ViewStack.Count > 0) PopViewControllerOnly();
+                MainWindow.Current.Dispatcher.Invoke(MainWindow.Current.CloseAllViews);
+                PushViewController<TViewController>();
+                return;
+            }
+
+            base.PopToView<TViewController>();
+        }
+
         public override void ShowView<T>(T viewController, bool animated)
         {
             var controller = viewController.GetType();

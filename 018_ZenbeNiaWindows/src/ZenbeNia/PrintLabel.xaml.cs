@@ -490,7 +490,7 @@ namespace ZenbeNia
         private void PrintDymo89x28(Product product, ProductCategory category)
         {
             TokenSettings settings = new TokenSettings();
-            settings.Settings = TokenSettingsFlags.None;
+            settings.Settings = TokenSettingsFlags.PrintSettingsOnAnyError;
             settings.Text = new []
             {
                 new TokenTextSettings()
@@ -542,7 +542,7 @@ namespace ZenbeNia
             }
 
             TokenSettings settings = new TokenSettings();
-            settings.Settings = TokenSettingsFlags.None;
+            settings.Settings = TokenSettingsFlags.PrintSettingsOnAnyError;
             // The two-up label repeats the same name, price and barcode block 48 units lower, so
             // both halves of the label carry identical content.
             settings.Text = new[]

@@ -13,5 +13,6 @@ namespace ZenbeNia.Public.Model.Settings.TokenPrinting
         DebugOutline = 2,
         Portrait=4,
         Landscape=8,
+        PrintSettingsOnAnyError=16,
     }
 }

@@ -116,8 +116,12 @@ namespace ZenbeNia.Hardware
                 top += line;
             }
 
+            // The 25x25 and 54x25 labels take Interleaved 2 of 5: the label screen lets only even-length
+            // codes of at most ten digits through to them.
+            var type = size == LabelSize.Label60x40 || size == LabelSize.Label32x24x2 ? TYPE.CODE128B
+                : size == LabelSize.Label25x25 || size == LabelSize.Label54x25 ? TYPE.Interleaved2of5 : TYPE.CODE39;
             using (var barcode = new Barcode { IncludeLabel = true })
-            using (var image = barcode.Encode(size == LabelSize.Label60x40 || size == LabelSize.Label32x24x2 ? TYPE.CODE128B : TYPE.CODE39, _productBarcode))
+            using (var image = barcode.Encode(type, _productBarcode))
                 g.DrawImage(image, new RectangleF(area.Left + 1, top, area.Width - 2, area.Bottom - top - 1));
         }
     }
