@@ -4,7 +4,7 @@ namespace POSLinkAdmin
 {
     public class ExecutionResult
     {
-        public enum Code { OK, CONNECT_ERROR }
+        public enum Code { OK }
 
         private readonly Code _code;
 

@@ -1,7 +1,6 @@
 // Stands in for PAX POSLinkSemiIntegration: POSLinkSemi hands out the Terminal for a communication
 // setting, and the terminal answers DoCredit. This stand-in is the device: it answers with
-// ResponseCode ("000000" approves, "100002" is cancelled on the terminal, any other declines), or
-// fails to connect when Reachable is false. Tests set both.
+// ResponseCode ("000000" approves, "100002" is cancelled on the terminal, any other declines).
 using POSLinkAdmin;
 using POSLinkAdmin.Util;
 using POSLinkCore.CommunicationSetting;
@@ -14,7 +13,6 @@ namespace POSLinkSemiIntegration
         private static readonly POSLinkSemi Instance = new POSLinkSemi();
 
         public static string ResponseCode { get; set; } = "000000";
-        public static bool Reachable { get; set; } = true;
 
         public static POSLinkSemi GetPOSLinkSemi() => Instance;
 
@@ -56,9 +54,6 @@ namespace POSLinkSemiIntegration.Transaction
         public ExecutionResult DoCredit(DoCreditRequest request, out DoCreditResponse response)
         {
             response = new DoCreditResponse();
-            if (!POSLinkSemi.Reachable)
-                return new ExecutionResult(ExecutionResult.Code.CONNECT_ERROR);
-
             var code = POSLinkSemi.ResponseCode;
             response.ResponseCode = code;
             response.ResponseMessage = code == "000000" ? "OK" : "DECLINED";

@@ -8,7 +8,6 @@ namespace WebCam_Capture
     public class WebcamEventArgs : EventArgs
     {
         public Image WebCamImage { get; set; }
-        public ulong FrameNumber { get; set; }
     }
 
     public delegate void WebCamEventHandler(object source, WebcamEventArgs e);
@@ -17,16 +16,13 @@ namespace WebCam_Capture
     {
         public ulong FrameNumber { get; set; }
         public int TimeToCapture_milliseconds { get; set; }
-        public bool Running { get; private set; }
 
         public event WebCamEventHandler ImageCaptured;
 
-        public void Start(ulong frameNumber)
-        {
-            FrameNumber = frameNumber;
-            Running = true;
-        }
+        public void Start(ulong frameNumber) => FrameNumber = frameNumber;
 
-        public void Stop() => Running = false;
+        public void Stop()
+        {
+        }
     }
 }

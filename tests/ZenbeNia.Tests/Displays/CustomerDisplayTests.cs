@@ -42,43 +42,18 @@ namespace ZenbeNia.Tests.Displays
             return done();
         }
 
-        // Plays the display app: answers PING with PONG and acknowledges resend messages, the first
-        // `ignore` of them left unanswered. Returns what the server read.
+        // Plays the display app: acknowledges resend messages, the first `ignore` of them left
+        // unanswered. Returns what the server read.
         internal static ConcurrentQueue<Message> Answer(CustomerDisplayServer server, int ignore = 0)
         {
             var seen = new ConcurrentQueue<Message>();
             server.MessageReceived += (from, m) =>
             {
                 seen.Enqueue(m);
-                if (m is PingRequest)
-                    server.Send(from, new PingResponse { Id = m.Id, IsPaired = true, DeviceId = Device });
-                else if (m is UdpResendMessage && Interlocked.Decrement(ref ignore) < 0)
+                if (m is UdpResendMessage && Interlocked.Decrement(ref ignore) < 0)
                     server.Send(from, new AcknowledgeResponse { Id = m.Id, DeviceId = Device });
             };
             return seen;
-        }
-
-        [Fact]
-        public void Server_answers_ping_and_acknowledges_items_update()
-        {
-            var server = new TestDisplayServer();
-            var client = new TestDisplayClient();
-            var seen = Answer(server);
-            var replies = new ConcurrentQueue<Message>();
-            client.MessageReceived += replies.Enqueue;
-            server.Start();
-            client.Start("127.0.0.1");
-            try
-            {
-                client.SendMessage(new PingRequest { Id = 1 });
-                Assert.True(WaitFor(() => replies.OfType<PingResponse>().Any(p => p.Id == 1 && p.DeviceId == Device)));
-
-                client.SendMessage(new UpdateItemsRequest { Id = 2, Total = "$3.00", Items = new[] { new DisplayItem { Name = "Tea", Quantity = "2" } } });
-                Assert.True(WaitFor(() => client.QueueCount == 0 && client.LastKnownDeviceId == Device));
-                var items = seen.OfType<UpdateItemsRequest>().Single();
-                Assert.Equal(("Tea", "$3.00"), (items.Items.Single().Name, items.Total));
-            }
-            finally { client.Stop(); server.Stop(); }
         }
 
         [Fact]

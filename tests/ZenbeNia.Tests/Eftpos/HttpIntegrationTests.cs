@@ -10,14 +10,15 @@ namespace ZenbeNia.Tests.Eftpos
 {
     /// <summary>
     /// One purchase through each of the other integrations, against a stand-in of its service or
-    /// terminal at the address of the settings it reads: approved, with the amount handed back.
+    /// terminal at the address of the settings it reads: approved, with the amounts the terminal
+    /// received and the amount handed back.
     /// </summary>
     public class HttpIntegrationTests
     {
         private readonly Prompt _prompt = new Prompt();
 
-        private EftposAmount Purchase(string name, params (string, object)[] settings) =>
-            TestEftposService.Choose(name, Fake.Of<ISettings>(settings), _prompt).Purchase(12.50m).Result();
+        private EftposAmount Purchase(string name, decimal cashOut, params (string, object)[] settings) =>
+            TestEftposService.Choose(name, Fake.Of<ISettings>(settings), _prompt).Purchase(12.50m, cashOut).Result();
 
         [Fact]
         public void SmartConnect()
@@ -26,7 +27,7 @@ namespace ZenbeNia.Tests.Eftpos
             host.On("POST", "Transaction", r => new { Data = new { PollingUrl = host.Address + "poll" } })
                 .On("GET", "poll", r => new { transactionStatus = "completed", Data = new { TransactionResult = "OK-ACCEPTED", AmountTotal = "1250" } });
 
-            Assert.Equal(12.50m, Purchase("SmartConnect", ("SC_ApiUrl", host.Address.TrimEnd('/'))).Total);
+            Assert.Equal(12.50m, Purchase("SmartConnect", 0, ("SC_ApiUrl", host.Address.TrimEnd('/'))).Total);
             Assert.Contains("AmountTotal=1250", host.Requests[0].Body);
         }
 
@@ -36,7 +37,9 @@ namespace ZenbeNia.Tests.Eftpos
             using var host = new CardHost();
             host.On("POST", "purchase", r => new { Response = new { success = true, purchase_amount = 1250 } });
 
-            Assert.Equal(12.50m, Purchase("Spice", ("Spice_Server", host.Address)).Total);
+            Assert.Equal(12.50m, Purchase("Spice", 5m, ("Spice_Server", host.Address)).Total);
+            var sent = host.Requests[0].Read<dynamic>();
+            Assert.Equal((1250, 500), ((int)sent.purchaseAmount, (int)sent.cashoutAmount));
         }
 
         [Fact]
@@ -45,8 +48,10 @@ namespace ZenbeNia.Tests.Eftpos
             using var host = new CardHost();
             host.On("POST", "transaction", r => new { Response = new { Success = true, AmtPurchase = 1250, PurchaseAnalysisData = new { REF = "R1" } } });
 
-            var amount = Purchase("Linkly MPOS", ("LinklyMpos_Host", "127.0.0.1"), ("LinklyMpos_Port", host.Port));
+            var amount = Purchase("Linkly MPOS", 5m, ("LinklyMpos_Host", "127.0.0.1"), ("LinklyMpos_Port", host.Port));
             Assert.Equal((12.50m, "R1"), (amount.Total, amount.Reference));
+            var sent = host.Requests[0].Read<dynamic>().Request;
+            Assert.Equal((1250, 500, "P"), ((int)sent.AmtPurchase, (int)sent.AmtCash, (string)sent.TxnType));
         }
 
         [Fact]
@@ -56,7 +61,7 @@ namespace ZenbeNia.Tests.Eftpos
             host.On("POST", "cloudpos", r => new { Token = "T", ExpirySeconds = 600 })
                 .On("POST", "transaction", r => new { response = new { success = true, amtPurchase = 1250, txnRef = "R1", purchaseAnalysisData = new { } } });
 
-            var amount = Purchase("Linkly Cloud", ("LinklyCloud.Secret", "S"), ("LinklyCloud.UrlBase", host.Address + "sessions"), ("LinklyCloud.AuthUrl", host.Address.TrimEnd('/')));
+            var amount = Purchase("Linkly Cloud", 0, ("LinklyCloud.Secret", "S"), ("LinklyCloud.UrlBase", host.Address + "sessions"), ("LinklyCloud.AuthUrl", host.Address.TrimEnd('/')));
             Assert.Equal((12.50m, "R1"), (amount.Total, amount.Reference));
             Assert.Equal("Bearer T", host.Requests[1].Headers["Authorization"]);
         }
@@ -67,7 +72,9 @@ namespace ZenbeNia.Tests.Eftpos
             using var host = new CardHost();
             host.On("POST", "purchase", r => new { result = "SUCCESS", total_amount = 12.50m });
 
-            Assert.Equal(12.50m, Purchase("Verifone VCloud", ("VCloud_ApiUrl", host.Address)).Total);
+            Assert.Equal(12.50m, Purchase("Verifone VCloud", 5m, ("VCloud_ApiUrl", host.Address)).Total);
+            var sent = host.Requests[0].Read<dynamic>();
+            Assert.Equal((17.50m, 5m), ((decimal)sent.total_amount, (decimal)sent.cash_amount));
         }
 
         [Fact]
@@ -77,13 +84,15 @@ namespace ZenbeNia.Tests.Eftpos
             host.On("POST", "transaction", r => new { Response = new { Status = 2 } })
                 .On("GET", "querytransaction", r => new { Response = new { Status = 1, Transaction = new { Success = "1", lAuthorizedTotal = 1250 } } });
 
-            Assert.Equal(12.50m, Purchase("PaySuite", ("Jalrera_Host", "127.0.0.1"), ("Jalrera_Port", host.TlsPort)).Total);
+            Assert.Equal(12.50m, Purchase("PaySuite", 5m, ("Jalrera_Host", "127.0.0.1"), ("Jalrera_Port", host.TlsPort)).Total);
+            var sent = host.Requests[0].Read<dynamic>();
+            Assert.Equal((1250, 500, "PC"), ((int)sent.Amount, (int)sent.AmtCash, (string)sent.TxnType));
         }
 
         [Fact]
         public void JalreraPosLinkApprovesAndDeclinesAsTheTerminalSays()
         {
-            Assert.Equal(12.50m, Purchase("JALRERA POSLink").Total);
+            Assert.Equal(12.50m, Purchase("JALRERA POSLink", 0).Total);
 
             POSLinkSemi.ResponseCode = "100002";
             try

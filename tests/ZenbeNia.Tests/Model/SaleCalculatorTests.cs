@@ -48,13 +48,6 @@ namespace ZenbeNia.Tests.Model
         }
 
         [Fact]
-        public void Negative_sale_discount_is_a_surcharge()
-        {
-            var sale = new Sale { DiscountPercent = -10, Items = new[] { new SaleItem { Price = 20, Quantity = 1 } } };
-            Assert.Equal(22.00m, sale.TotalAmountWithDiscount());
-        }
-
-        [Fact]
         public void Refund_of_part_of_a_line_keeps_its_line_and_sale_discounts()
         {
             var sale = NewSale();

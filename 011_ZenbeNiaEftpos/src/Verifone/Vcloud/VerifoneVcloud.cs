@@ -36,7 +36,7 @@ namespace ZenbeNia.Eftpos.Verifone.Vcloud
         public VCloudApiClient ApiClient { get; }
 
         /// <summary>
-        /// Never assigned in the shown code, so it stays null; each purchase uses its own
+        /// Never assigned, so it stays null; each purchase uses its own
         /// VCloudPurchase instance.
         /// </summary>
         public VCloudPurchase Payment { get; }

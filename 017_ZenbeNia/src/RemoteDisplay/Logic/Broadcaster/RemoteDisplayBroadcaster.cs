@@ -18,7 +18,7 @@ namespace ZenbeNia.RemoteDisplay.Logic.Broadcaster
     public abstract class RemoteDisplayBroadcaster
     {
         internal const string BoardcastIpAddress = "238.212.223.51";
-        // Where the announcements go; the display app or a test may point it elsewhere.
+        // The display broadcast address setting: where the announcements go, the local network by default.
         public static string BroadcastAddress { get; set; } = "255.255.255.255";
         private readonly int _port;
         private readonly string _clientType;
