@@ -129,7 +129,7 @@ namespace ZenbeNia
             }
 
             // Offline: staff who signed in here before are let in from the cache.
-            if (result.Error != null)
+            if (result.Error != null || result.ApiError?.ApiError == ApiResponse.ApiError.API_UNREACHABLE)
             {
                 var detail = quickCode != null ? StaffCredentialCache.CheckQuickCode(quickCode) : StaffCredentialCache.Check(result.Username, password);
                 if (detail != null)

@@ -36,7 +36,9 @@ namespace ZenbeNia.Public.Model
         /// (Also called Sale Percent) 
         /// </summary>
         IsAnyXForYDiscount=4,
-        PriceOverridden=8
+        PriceOverridden=8,
+        WholesalePrice=16,
+        None=32
     }
     /// <summary>
     /// Course1 to Course4 are separate bits, 8 to 64.

@@ -1,6 +1,7 @@
 // Stands in for the Smartpay.Eftpos SDK (SimplePaymentProvider and its message fields): the SmartPay
 // terminal takes a request and raises OnResponse with the outcome. This stand-in is the device: it
-// answers every request at once with Result Ok and TransactionResult set to Answer, which a test sets.
+// answers every request at once with Result Ok and TransactionResult OkAccepted, and a status request
+// with the terminal Ready.
 using System;
 using System.Collections.Generic;
 using Smartpay.Eftpos.Logging;
@@ -65,8 +66,6 @@ namespace Smartpay.Eftpos
 
     public class SimplePaymentProvider : IMultiMerchantSimplePaymentProvider
     {
-        public static string Answer { get; set; } = TransactionResult.OkAccepted;
-
         public SimplePaymentProvider(string host, int port, LogEventLevel level)
         {
         }
@@ -78,7 +77,7 @@ namespace Smartpay.Eftpos
 
         public void ProcessRequestAsync(Message request)
         {
-            var response = new Message { [MessageField.Result] = Result.Ok, [MessageField.TransactionResult] = Answer };
+            var response = new Message { [MessageField.Result] = Result.Ok, [MessageField.TransactionResult] = TransactionResult.OkAccepted };
             if (request[MessageField.Function] == "Terminal.GetStatus")
                 response[MessageField.Status] = TerminalStatus.Ready;
             OnResponse?.Invoke(this, new ResponseEventArgs(response));

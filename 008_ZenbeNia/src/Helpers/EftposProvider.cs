@@ -10,8 +10,9 @@ namespace ZenbeNia.Helpers
 {
     /// <summary>
     /// The integrated terminal chosen in hardware setup (Settings.EftposProvider names it), or none: then eftpos is
-    /// manual and staff confirm each result by hand. The terminal's display events are passed on to the
-    /// EftposDisplay.
+    /// manual, staff key the amount into the terminal themselves and the payment is taken as keyed, or, with
+    /// NonIntegratedEftposAcceptDecline, as staff accept or decline it. The terminal's display events are passed
+    /// on to the EftposDisplay.
     /// </summary>
     public static class EftposProvider
     {
@@ -78,6 +79,11 @@ namespace ZenbeNia.Helpers
                     _provider.SetSetting("server", settings.EnzIP);
                     _provider.SetSetting("port", settings.EnzPort);
                     break;
+                case "Verifone/VXLink version 1.81.27":
+                case "Verifone/VXLink version 1.81.27 (Serial)":
+                    _provider = new VerifoneVXLinkSerial();
+                    _provider.SetSetting("serial", settings.EftposProvider.EndsWith("(Serial)"));
+                    break;
                 default:
                     return;
             }
@@ -102,14 +108,14 @@ namespace ZenbeNia.Helpers
         /// <summary>A zero amount with cash is a cash-out without purchase.</summary>
         public static void StartTransaction(decimal amount, decimal cash, Action accepted, Action declined)
         {
-            Begin(accepted, declined);
-            _provider.Process(amount, cash);
+            if (Begin(accepted, declined))
+                _provider.Process(amount, cash);
         }
 
         public static void StartRefundTransaction(decimal amount, Action accepted, Action declined)
         {
-            Begin(accepted, declined);
-            _provider.ProcessRefund(amount);
+            if (Begin(accepted, declined))
+                _provider.ProcessRefund(amount);
         }
 
         public static void CheckLastTransaction(Action<decimal> accepted, Action<decimal> manual) =>
@@ -117,11 +123,21 @@ namespace ZenbeNia.Helpers
 
         public static void SendButton(DisplayButtons button) => _provider?.SendButton(button);
 
-        private static void Begin(Action accepted, Action declined)
+        /// <summary>False when eftpos is manual: then the result is already taken, or asked of staff.</summary>
+        private static bool Begin(Action accepted, Action declined)
         {
             _accepted = accepted;
             _declined = declined;
+            if (_provider == null)
+            {
+                if (LocalSettings.Values.NonIntegratedEftposAcceptDecline)
+                    ConfirmMessageBox.ShowAsync("EFTPOS", "Was the EFTPOS transaction accepted?", "Accepted", () => Finish(accepted), () => Finish(declined), "Declined");
+                else
+                    Finish(accepted);
+                return false;
+            }
             TransactionStarted?.Invoke(null, EventArgs.Empty);
+            return true;
         }
 
         private static void OnAccepted(object sender, EventArgs e) => Finish(_accepted);

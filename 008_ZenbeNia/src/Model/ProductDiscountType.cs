@@ -11,6 +11,8 @@ namespace ZenbeNia
         XForY = 2,
         AmountForX = 3,
         None = 4,
-        PriceOverridden = 8
+        PriceOverridden = 8,
+        Manual = 16,
+        RecipeDiscountApplied = 32
     }
 }

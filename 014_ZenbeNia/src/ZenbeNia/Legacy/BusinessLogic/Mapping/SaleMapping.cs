@@ -117,15 +117,19 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 		{
 			switch (discountType)
 			{
+				case Public.Model.ProductDiscountType.WholesalePrice:
+					return ProductDiscountType.Manual;
+				case Public.Model.ProductDiscountType.None:
+					return ProductDiscountType.PriceOverridden;
+				case Public.Model.ProductDiscountType.PriceOverridden:
+					return ProductDiscountType.RecipeDiscountApplied;
 				case Public.Model.ProductDiscountType.Dollar:
 					return ProductDiscountType.Amount;
 				case Public.Model.ProductDiscountType.Percent:
 					return ProductDiscountType.Percent;
-				case Public.Model.ProductDiscountType.PriceOverridden:
-					return ProductDiscountType.PriceOverridden;
 			}
-			// Any discount type outside the three listed cases throws, and that aborts the whole
-			// sale mapping.
+			// Any discount type outside the listed cases throws, and that aborts the whole sale
+			// mapping.
 			throw new NotSupportedException($"Don't know discount type: {discountType}");
 		}
 
@@ -195,12 +199,17 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 		{
 			switch (discountType)
 			{
+				case ProductDiscountType.Manual:
+					return Public.Model.ProductDiscountType.WholesalePrice;
+				case ProductDiscountType.None:
+				case ProductDiscountType.PriceOverridden:
+					return Public.Model.ProductDiscountType.None;
+				case ProductDiscountType.RecipeDiscountApplied:
+					return Public.Model.ProductDiscountType.PriceOverridden;
 				case ProductDiscountType.Amount:
 					return Public.Model.ProductDiscountType.Dollar;
 				case ProductDiscountType.Percent:
 					return Public.Model.ProductDiscountType.Percent;
-				case ProductDiscountType.PriceOverridden:
-					return Public.Model.ProductDiscountType.PriceOverridden;
 			}
 			throw new NotSupportedException($"Don't know discount type: {discountType}");
 		}
