@@ -17,12 +17,13 @@ namespace ZenbeNia.Public.AppLogic
     public static class EpayExtensions
     {
 	    /// <summary>
-	    /// Returns null for non-Epay products, empty settings, or settings that fail to decompress.
-	    /// A successful decode is cached on the product, so later calls skip decompression.
+	    /// Returns null for products neither Epay nor EziPay, empty settings, or settings that fail
+	    /// to decompress. A successful decode is cached on the product, so later calls skip
+	    /// decompression.
 	    /// </summary>
 	    public static EpayProductSettings GetEpaySettings(this Product p)
 	    {
-		    if (p.ProductType != ProductType.Epay || string.IsNullOrEmpty(p.SettingsJson))
+		    if (p.ProductType != ProductType.Epay && p.ProductType != ProductType.EziPay || string.IsNullOrEmpty(p.SettingsJson))
 			    return null;
 
 		    var settingsObject = p.GetSettingsObject() as EpayProductSettings;

@@ -59,7 +59,7 @@ namespace ZenbeNia.Public.Model
 		/// <summary>
 		/// Bitwise number of enabled settings
 		/// </summary>
-		public int Settings { get; set; }
+		public long Settings { get; set; }
 
 		public int PaymentMethods { get; set; }
 		

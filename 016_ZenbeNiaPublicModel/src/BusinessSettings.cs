@@ -4,10 +4,10 @@ namespace ZenbeNia.Public.Model
 {
     /// <summary>
     /// Each member is its own power of two. Obsolete members keep their bits so old stored values
-    /// still decode. All 32 bits of the int are in use.
+    /// still decode.
     /// </summary>
     [Flags]
-    public enum BusinessSettings
+    public enum BusinessSettings : long
     {
         None = 0,
         CustomerChargeAccount = 1,
@@ -44,6 +44,10 @@ namespace ZenbeNia.Public.Model
         CombineItems = 268435456,
         CashdrawerShowStoreName = 536870912,
         ButtonToAddNewRowsOfAnyItemToSales = 1073741824,
-        HideTablesFromRegister = int.MinValue
+        HideTablesFromRegister = 1L << 31,
+        AskEmailAfterComplete = 1L << 32,
+        ContactsAreCustomers = 1L << 33,
+        EnablePriceGroupLookup = 1L << 34,
+        ShowCustomerMemberships = 1L << 35
     }
 }

@@ -6,5 +6,6 @@ namespace ZenbeNia.Public.Model
     public enum CategoryType
     {
         CustomerCategoryType = 0, MembershipType = 1,
+        POSButtonCategory = 2
     }
 }

@@ -21,6 +21,7 @@ namespace ZenbeNia.Public.Model
         Desk,
         Takeaway,
         SaleTransferTo,
-        ClosedArea
+        ClosedArea,
+        Tablet
     }
 }

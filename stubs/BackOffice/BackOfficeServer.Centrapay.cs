@@ -1,7 +1,6 @@
 // Stands in for Centrapay as the till reaches it: through the back office's centrapay/* endpoints
 // (ApiFunctions.CentraPay*), each answer wrapped with its own ResponseCode. Payment requests,
-// connections and refunds are kept; a test plays the customer with PayCentrapayRequest and
-// AuthorizeCentrapayConnection, and barcode payments draw on CentrapayWallets.
+// connections and refunds are kept, and barcode payments draw on CentrapayWallets.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -57,19 +56,6 @@ namespace ZenbeNia.Stubs.BackOffice
                 request.Status = "cancelled";
                 return new { type = "cancelled", paymentRequestId = request.Id, value = Value(request.Amount), createdAt = DateTime.UtcNow.ToString("o") };
             }));
-        }
-
-        /// <summary>The customer pays the request (scans its QR) from the given asset.</summary>
-        public void PayCentrapayRequest(string id, string assetType, long cents)
-        {
-            lock (Gate)
-                Pay(FindRequest(id), assetType, cents);
-        }
-
-        public void AuthorizeCentrapayConnection(string id)
-        {
-            lock (Gate)
-                CentrapayConnections.First(c => c.Id == id).Status = "authorized";
         }
 
         /// <summary>Centrapay's own code and error go inside the reply; the HTTP call itself succeeds.</summary>

@@ -1,6 +1,6 @@
 // Stands in for the back office's web-shop order endpoints (EcommerceApiFunctions): they take the
-// account and its profile key in the query, list the orders a test placed, and keep the state and
-// wait-time changes the till makes.
+// account and its profile key in the query, list the orders in EcommerceOrders, and keep the state
+// and wait-time changes the till makes.
 using System;
 using System.Collections.Generic;
 using System.Linq;

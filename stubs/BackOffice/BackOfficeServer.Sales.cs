@@ -21,7 +21,6 @@ namespace ZenbeNia.Stubs.BackOffice
         public Payment Payment { get; set; }
         public Payment[] Payments { get; set; }
         public int? CustomerId { get; set; }
-        public bool UseFlags { get; set; }
     }
 
     public partial class BackOfficeServer

@@ -1,8 +1,8 @@
 // Stands in for the back office's web API (the address ApiFunctionsBase.BaseUrl and
 // EnvironmentHelper.BuildApiUri name): only the endpoints the till's jobs call, answered from what
-// a test seeds here and what the till sends. Store and staff sign-in accept the credentials a test
-// adds to Accounts and Staff. This file: sign-in, sync (static data down, queued items up), ping,
-// log upload.
+// its caller puts here and what the till sends. Store and staff sign-in accept the credentials in
+// Accounts and Staff and refuse others as unauthorized (401). This file: sign-in, sync (static
+// data down, queued items up), ping, log upload.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -122,7 +122,7 @@ namespace ZenbeNia.Stubs.BackOffice
             return key;
         }
 
-        private static Fail BadSignIn() => new Fail(404, "Invalid username or password");
+        private static Fail BadSignIn() => new Fail(401, "Invalid username or password");
 
         private Account FindAccount(string store) =>
             Accounts.FirstOrDefault(a => string.Equals(a.Store, store, StringComparison.OrdinalIgnoreCase)) ?? throw BadSignIn();
@@ -198,7 +198,7 @@ namespace ZenbeNia.Stubs.BackOffice
 
         /// <summary>
         /// Sends each list's records edited after the version the till names for it (all of them
-        /// when it names none). Records without a LastEdit are stamped now, so what a test adds
+        /// when it names none). Records without a LastEdit are stamped now, so what is added
         /// between syncs goes down on the next one.
         /// </summary>
         private object Sync(Request r)

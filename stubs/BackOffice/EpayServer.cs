@@ -1,7 +1,7 @@
 // Stands in for the ePay voucher/prepaid service (EpayHelpers.SendRetryRequest): every request is
 // JSON posted to "<endpoint>up", its TYPE and MODE saying what it is (SALE/DIRECT activates,
 // CANCEL voids, SALE/REPRINT repeats a receipt). The till finds it through the "EpayEpay" extended
-// setting's Endpoints, e.g. "http://127.0.0.1:port/". Terminals are the credentials a test adds;
+// setting's Endpoints, e.g. "http://127.0.0.1:port/". Terminals are the credentials it accepts;
 // each sale is kept and answered again on cancel and reprint.
 using System.Collections.Generic;
 using System.Linq;

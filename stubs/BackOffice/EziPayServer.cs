@@ -1,7 +1,7 @@
 // Stands in for the EziPay card activation service (EziPayHelpers.PostWithRetry): an XML REQUEST
 // posted to the endpoint itself, TYPE="SALE" activating a card or product, TYPE="CANCEL" voiding an
 // earlier one named by its TXREF. The till finds it through the "Epay" extended setting's
-// Endpoints. Terminals are the usernames and terminal ids a test adds (the signature is not
+// Endpoints. Terminals are the usernames and terminal ids it accepts (the signature is not
 // checked); every activation is kept and answered with its receipt rows.
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 // Base of the loopback stand-ins for the outside HTTP services the till calls (back office, ePay,
-// EziPay, XchangeIT): a Kestrel host bound to 127.0.0.1 on the port a test chooses. It keeps every
-// request it is sent (Requests) and hands each one to the route its stand-in registered.
+// EziPay, XchangeIT): a Kestrel host bound to 127.0.0.1 on the port its caller chooses. It keeps
+// every request it is sent (Requests) and hands each one to the route its stand-in registered.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -63,7 +63,7 @@ namespace ZenbeNia.Stubs.BackOffice
         private readonly Dictionary<string, Func<Request, object>> _routes = new Dictionary<string, Func<Request, object>>(StringComparer.OrdinalIgnoreCase);
         private WebApplication _app;
 
-        /// <summary>Held while a request is answered; tests may take it to read the stores.</summary>
+        /// <summary>Held while a request is answered; a caller takes it to read the stores.</summary>
         public object Gate { get; } = new object();
 
         /// <summary>Every request received, in order.</summary>

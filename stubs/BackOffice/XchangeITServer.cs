@@ -3,7 +3,7 @@
 // (messages) for the till to take into a sale. It answers the requests XchangeITAPIClient sends:
 //   POST login {StoreIdentifier, UserName, Password} -> {Token}        (401 when not known)
 //   GET messages -> Message[];  GET messages/{SessionUpc} -> Message (404);  DELETE messages/{SessionUpc}
-// with "Authorization: Bearer <Token>". A test adds the stores and the slips.
+// with "Authorization: Bearer <Token>". Stores and Messages hold the stores and the slips.
 using System;
 using System.Collections.Generic;
 using System.Linq;

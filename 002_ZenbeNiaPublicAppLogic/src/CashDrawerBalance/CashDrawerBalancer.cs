@@ -126,7 +126,7 @@ namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
         /// </summary>
         public decimal CashSales => GetPaymentTotal(PaymentType.Cash) + GetPaymentTotal(PaymentType.CashChange);
         public decimal EftposIntake => GetPaymentTotal(PaymentType.Eftpos) + _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.Eftpos).Sum(s => s.Amount);
-        public decimal EftposSales => GetPaymentTotal(PaymentType.Eftpos) + GetPaymentTotal(PaymentType.EftposCashOut);
+        public decimal EftposSales => GetPaymentTotal(PaymentType.Eftpos) + GetPaymentTotal(PaymentType.CashOut);
         public decimal CustomerAccountSales => GetPaymentTotal(PaymentType.Account);
         public decimal Custom1Sales => GetPaymentTotal(PaymentType.Custom);
         public decimal Custom2Sales => GetPaymentTotal(PaymentType.Custom2);
@@ -139,10 +139,10 @@ namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
 
         public decimal AccountSales => GetPaymentTotal(PaymentType.Account);
         /// <summary>
-        /// FloatEftpos totals are negated so that float EFTPOS amounts count as cash handed out,
+        /// Cash-out payment totals are negated so that EFTPOS cash-out counts as cash handed out,
         /// plus any recorded EFTPOS cash-out withdrawals.
         /// </summary>
-        public decimal EftposCashOut => -GetPaymentTotal(PaymentType.EftposCashOut) + _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.Eftpos).Sum(s => s.Amount);
+        public decimal EftposCashOut => -GetPaymentTotal(PaymentType.CashOut) + _cashWithdrawals.Where(c => c.WithdrawalType == CashWidthDrawalType.Eftpos).Sum(s => s.Amount);
 
         /// <summary>
         /// Worked example: start 100, cash sales 250, cash-out 40, cash refunds 10, other

@@ -104,6 +104,8 @@ namespace ZenbeNia.Public.AppLogic.TakeAway
 
         private TakeAwayItem NewItem(string name, string phone)
         {
+            // The queue finds each take-away by its sale's recall id.
+            _saleManager.Sale.EnsureRecallId();
             return new TakeAwayItem { Sale = _saleManager.Sale, Name = name, Phone = phone, Added = DateTime.Now };
         }
     }

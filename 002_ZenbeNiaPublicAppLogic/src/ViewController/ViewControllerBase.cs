@@ -20,7 +20,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         protected virtual void ViewLoaded() => ViewLoaded(View);
 
         /// <summary>
-        /// The older screens' hook: they take the view here and set it through the base.
+        /// For controllers that take the view as an argument: it is set through the base.
         /// </summary>
         public virtual void ViewLoaded(object view) => SetView(view);
 
@@ -29,7 +29,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         }
 
         /// <summary>
-        /// The older screens take their services from the container.
+        /// For controllers made without arguments: the services come from the container.
         /// </summary>
         protected ViewControllerBase() : this(IoC.Resolve<IViewService>(), IoC.Resolve<IMessageBox>())
         {

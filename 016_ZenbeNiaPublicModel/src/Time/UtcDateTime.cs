@@ -6,10 +6,10 @@ namespace ZenbeNia.Public.Model.Time
 {
     /// <summary>
     /// A point in time held in UTC. A local time given to it is turned into UTC; any other kind
-    /// is taken as UTC. It travels as an ISO 8601 text.
+    /// is taken as UTC. It travels as an ISO 8601 text, and orders by its time.
     /// </summary>
     [TypeConverter(typeof(UtcDateTimeConverter))]
-    public class UtcDateTime
+    public class UtcDateTime : IComparable
     {
         public UtcDateTime(DateTime value)
         {
@@ -27,6 +27,8 @@ namespace ZenbeNia.Public.Model.Time
         public static implicit operator UtcDateTime(DateTime? value) => value == null ? null : new UtcDateTime(value.Value);
 
         public override string ToString() => Value.ToString("o", CultureInfo.InvariantCulture);
+
+        public int CompareTo(object other) => other is UtcDateTime time ? Value.CompareTo(time.Value) : 1;
     }
 
     /// <summary>

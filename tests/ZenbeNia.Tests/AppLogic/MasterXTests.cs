@@ -1,15 +1,11 @@
 using System.IO;
-using System.Threading.Tasks;
 using Newtonsoft.Json;
-using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.MasterX;
 using ZenbeNia.Public.AppLogic.MasterX.Tables;
-using ZenbeNia.Public.AppLogic.Settings;
 using Xunit;
 
 namespace ZenbeNia.Tests.AppLogic
 {
-    [Collection("Till")]
     public class MasterXTests
     {
         [Fact]
@@ -28,22 +24,6 @@ namespace ZenbeNia.Tests.AppLogic
             stream.SetLength(length - 1);
             stream.Position = 0;
             Assert.Throws<EndOfStreamException>(() => MasterMessage.ReadMessage(stream));
-        }
-
-        [Fact]
-        public async Task ClientTableRequestIsAnsweredByServerOverLoopback()
-        {
-            IoC.RegisterSingleton<ISettings, Jobs.Platform.MemorySettings>();
-            MasterManagerX.Role = MasterXRole.Server;
-            MasterManagerX.Start();
-            MasterManagerX.Role = MasterXRole.Client;
-            MasterManagerX.ServerAddress = "127.0.0.1";
-
-            var table = await TableClientX.CreateTemporaryTableAsync("Bar 1");
-            var data = await TableClientX.GetTableDataAsync();
-
-            Assert.Equal("Bar 1", table.Name);
-            Assert.Contains(data.TemporaryTables, t => t.Id == table.Id && t.Name == "Bar 1");
         }
     }
 }

@@ -11,6 +11,7 @@ using ZenbeNia.Public.AppLogic.ViewModel;
 using ZenbeNia.Public.AppLogic.ViewModel.Sales;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Ecommerce;
+using ZenbeNia.Stubs.BackOffice;
 using ZenbeNia.Tests.Jobs.Platform;
 using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
 
@@ -80,8 +81,10 @@ namespace ZenbeNia.Tests.Jobs
             var t2 = Button(till, "T2");
             t2.Raise("Clicked", t2);
             var move = till.View<ITableItemTransferView>();
-            till.Until(() => move.From.Items != null, "items of T1");
+            till.Until(() => Rec.Of(move.Accept).To("set_Enabled").Count > 0, "items of T1");
+            Assert.False(move.Accept.Enabled);
             ((IEnumerable<object>)move.From.Items).Cast<dynamic>().Single().ClickCommand.Execute(null);
+            Assert.True(move.Accept.Enabled);
             move.Accept.Click();
             till.Until(() => Button(till, "T2").HasItems && !Button(till, "T1").HasItems, "item moved");
         }
@@ -119,22 +122,31 @@ namespace ZenbeNia.Tests.Jobs
         {
             var (till, sales) = SaleJobs.Selling(t => t.Extended("TakeAwayConfig", new TakeAwayConfig { TakeAwayQueueEnabled = true, TakeAwayQueueCustomerDetails = true }));
             using var _ = till;
-            sales.DiningChoice.ContextMenu.Pick("Take Away");
-            SaleJobs.Tap(till, sales, 1);
-            sales.Park.Click();
-            var form = till.View<IDynamicView>();
-            Rec.Find<ITextBox>(form, "Name").Type("Kim");
-            form.Accept.Click();
-            till.Until(() => Sale.Items.Length == 0, "queued");
+            foreach (var (product, name) in new[] { (1, "Kim"), (2, "Jo") })
+            {
+                sales.DiningChoice.ContextMenu.Pick("Take Away");
+                SaleJobs.Tap(till, sales, product);
+                sales.Park.Click();
+                var form = till.View<IDynamicView>();
+                Rec.Find<ITextBox>(form, "Name").Type(name);
+                form.Accept.Click();
+                till.Until(() => Sale.Items.Length == 0, "queued " + name);
+            }
             sales.TakeAwayQueue.Click();
             var queue = till.View<IDynamicTabbedView>();
-            IDynamicListViewTab tab = null;
-            till.Until(() => (tab = Rec.Of(queue).Made.Select(m => m.Made).OfType<IDynamicListViewTab>().FirstOrDefault()) != null && tab.ListView.Items != null, "queue list");
-            var row = ((IEnumerable<object>)tab.ListView.Items).Cast<dynamic>().Single();
+            List<IDynamicListViewTab> tabs = null;
+            List<dynamic> Rows(int tab) => ((IEnumerable<object>)tabs[tab].ListView.Items).Cast<dynamic>().ToList();
+            till.Until(() => (tabs = Rec.Of(queue).Made.Select(m => m.Made).OfType<IDynamicListViewTab>().ToList()).Count == 2 && Rows(0).Count == 2, "queue list");
+            till.Answers["archive this sale"] = "Archive";
+            Rows(0).Single(r => ((string)r.Name).Contains("Jo")).ClickCommand.Execute(null);
+            till.Select("Archive");
+            till.Until(() => Rows(0).Count == 1 && Rows(1).Count == 1, "Jo archived");
+            Assert.Contains("Jo", (string)Rows(1)[0].Name);
+            var row = Rows(0)[0];
             Assert.Contains("Kim", (string)row.Name);
             row.ClickCommand.Execute(null);
             till.Select("Recall Sale");
-            till.Until(() => Sale.Items.Length == 1, "take-away recalled");
+            till.Until(() => Sale.Items.Length == 1 && Sale.Items[0].ProductId == 1, "take-away recalled");
         }
 
         [Fact]
@@ -180,7 +192,10 @@ namespace ZenbeNia.Tests.Jobs
         {
             // The till reads the key for stored credentials from its environment; this one is made here.
             System.Environment.SetEnvironmentVariable("ZENBENIA_ENCRYPTION_KEY", System.Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32)));
-            var xchange = AppLogic.XchangeITTests.Started();
+            var xchange = new XchangeITServer();
+            xchange.Stores.Add(new XchangeITStore { StoreIdentifier = "S1", UserName = "till", Password = "pw" });
+            xchange.Messages.Add(new XchangeITMessage { StoreIdentifier = "S1", SessionUpc = "0287499000017", IssuerOutletTerminal = "3", IssuedUTC = System.DateTime.UtcNow, Transactions = { new XchangeITTransaction { ProductId = 7, Quantity = 2, UnitPrice = 1.5m } } });
+            xchange.Start(0);
             var (till, sales) = SaleJobs.Selling(t =>
             {
                 t.Extended("XChangeITApiConnect", new Public.Model.XchangeIT.DTOs.XchangeITRequestDto { StoreIdentifier = "S1", UserName = "till", Password = Public.AppLogic.Helpers.AESEncryptionHelper.EncryptCredentials("pw"), DomainUrl = xchange.Address + "xchange/" });
@@ -194,6 +209,12 @@ namespace ZenbeNia.Tests.Jobs
             ((IEnumerable<XchangeITListItem>)list.ListView.Items).Single().ClickCommand.Execute(null);
             list.Accept.Click();
             till.Until(() => Sale.Items?.SingleOrDefault() is { ProductId: 8, Quantity: 2, Price: 1.5m }, "slip lines in the sale");
+            sales.Raise("PayClickedOrF1Pressed");
+            var pay = till.View<Public.AppLogic.View.Sales.PaymentProcess.IPaymentView>();
+            pay.Amount.Type("3");
+            pay.Cash.Click();
+            till.View<Public.AppLogic.View.Sales.PaymentProcess.IPaymentReceivedView>().Complete.Click();
+            till.Until(() => xchange.Messages.Count == 0, "slip deleted once paid");
             xchange.Stop();
         }
     }

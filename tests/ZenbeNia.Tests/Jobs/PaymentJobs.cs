@@ -6,6 +6,7 @@ using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
+using ZenbeNia.Public.Model.Epay.EziPay.Product;
 using ZenbeNia.Tests.Jobs.Platform;
 using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
 using IPaymentView = ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess.IPaymentView;
@@ -191,13 +192,52 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
+        public void J32_EziPayCardIsActivatedAfterPayment()
+        {
+            var ezipay = new Stubs.BackOffice.EziPayServer();
+            ezipay.Terminals.Add(new Stubs.BackOffice.EpayTerminal { TerminalId = "T2", Username = "u" });
+            ezipay.Start(0);
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                t.Extended("Epay", new Public.Model.Epay.EziPay.Config.EziPayConfig { TerminalId = "T2", Username = "u", Password = "p", Endpoints = ezipay.Address });
+                var card = Till.Product(6, "Gift card", 0m);
+                card.ProductType = ProductType.EziPay;
+                card.SettingsJson = Public.AppLogic.Settings.CompressedExtendedSettingHelper.Compress(new EpayProductSettings
+                {
+                    TransactionTypes = new[] { new TransactionType { Type = "2", Name = "Cards", Items = new[] { new TransactionTypeItem { Ean = "9300000000037", Value = "2500", Title = "Card 25" } } } }
+                });
+                t.Office.Products.Add(card);
+            });
+            using var _t = till;
+            sales.Raise("ProductClicked", Till.Synced(6));
+            till.Select("Card 25");
+            till.Until(() => Sale.Items?.SingleOrDefault()?.Price == 25m, "card line");
+            sales.Raise("PayClickedOrF1Pressed");
+            var pay = till.View<IPaymentView>();
+            pay.Amount.Type("25");
+            till.Answers["epay content"] = "Activate";
+            pay.Cash.Click();
+            till.Until(() => till.Printed("PrintEziPayMerchant").Count == 1, "merchant receipt printed");
+            var sent = ezipay.Activations.Single().Sent;
+            Assert.Equal(("9300000000037", "2500"), (sent.Element("PRODUCTID")?.Value, sent.Element("AMOUNT")?.Value));
+            Assert.Contains("Ref E1", Till.Get<Public.AppLogic.ThirdParty.IEziPayManager>().LastEziPayMerchantReceiptRows);
+            ezipay.Stop();
+        }
+
+        [Fact]
         public void J33_CompletedSaleIsSyncedAndItsReceiptPrinted()
         {
-            var (till, _, pay) = Paying();
+            var (till, _, pay) = Paying(t =>
+            {
+                t.Office.BusinessProfile.Settings |= (long)BusinessSettings.AskEmailAfterComplete;
+                t.Office.Customers.Add(SaleJobs.Ann);
+                Till.Get<ISaleManager>().SetCustomer(SaleJobs.Ann);
+            });
             using var _t = till;
             pay.Amount.Type("4.50");
             pay.Cash.Click();
             var received = till.View<IPaymentReceivedView>();
+            Assert.Equal(("ann@example.com", false), (received.EmailReceiptAddress.Text, received.EnableEmailReceipt.Checked));
             received.PrintReceipt.Checked = true;
             var sale = Completed(till);
             Assert.Equal(1, sale.Items.Single().ProductId);

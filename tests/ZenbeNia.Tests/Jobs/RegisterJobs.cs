@@ -18,9 +18,9 @@ namespace ZenbeNia.Tests.Jobs
         private static void Balancing(Till till) => till.Office.BusinessProfile.StaffSettings |= (int)(StaffSettings.BalanceCashDrawer | StaffSettings.CashInOut);
 
         /// <summary>A till whose register was opened with a float of 100 through its screen.</summary>
-        private static (Till, ISalesView) Opened()
+        private static (Till, ISalesView) Opened(System.Action<Till> seed = null)
         {
-            var (till, sales) = SaleJobs.Selling(Balancing);
+            var (till, sales) = SaleJobs.Selling(t => { Balancing(t); seed?.Invoke(t); });
             var open = till.View<IOpenRegisterView>();
             open.StartingBalance.Type("100");
             open.Complete.Click();
@@ -73,19 +73,24 @@ namespace ZenbeNia.Tests.Jobs
         [Fact]
         public void J42_DrawerStatusShowsTheShift()
         {
-            var (till, sales) = Opened();
+            var (till, sales) = Opened(t => t.Office.BusinessProfile.PaymentMethods = (int)(PaymentMethods.Eftpos | PaymentMethods.EftposWithCash));
             using var _t = till;
             SaleJobs.Tap(till, sales, 1);
             sales.Raise("PayClickedOrF1Pressed");
             var pay = till.View<Public.AppLogic.View.Sales.PaymentProcess.IPaymentView>();
             pay.Amount.Type("4.50");
-            pay.Cash.Click();
+            pay.EftposWithCash.Click();
+            var cashOut = till.View<Public.AppLogic.View.Sales.PaymentProcess.ICashOutView>();
+            cashOut.CashOut.Type("20");
+            cashOut.Accept.Click();
+            till.Terminal("ACCEPTED");
             till.View<Public.AppLogic.View.Sales.PaymentProcess.IPaymentReceivedView>().Complete.Click();
             till.Until(() => Till.Get<Public.AppLogic.SaleManager.ISaleManager>().Sale.Items.Length == 0, "sale done");
             sales.CashDrawer.ContextMenu.Pick("Sales Summary");
             var status = till.View<ICashDrawerStatusView>();
-            Assert.EndsWith("4.50", status.CashSales.Text);
-            Assert.EndsWith("104.50", status.ExpectedCash.Text);
+            Assert.EndsWith("4.50", status.EftposSales.Text);
+            Assert.EndsWith("20.00", status.EftposCashOut.Text);
+            Assert.EndsWith("80.00", status.ExpectedCash.Text);
         }
 
         [Fact]

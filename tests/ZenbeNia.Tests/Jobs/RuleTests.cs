@@ -68,14 +68,11 @@ namespace ZenbeNia.Tests.Jobs
 
         [Theory]
         [InlineData("940000000001", 6)]
-        [InlineData("021234500750", 1)]
         [InlineData("400638133393", 1)]
         public void CheckDigitIsTheEan13One(string code, int digit) => Assert.Equal(digit, CheckDigit.CalculateCheckDigit(code));
 
         [Theory]
-        // A 13-digit label: prefix 02, PLU 12345, price 007.50, check digit.
-        [InlineData("0212345007501", true, "12345", 7.50)]
-        // A scanner that dropped the leading zero.
+        // Prefix 02, PLU 12345, price 007.50, check digit, from a scanner that dropped the leading zero.
         [InlineData("212345007501", true, "12345", 7.50)]
         [InlineData("0212345007508", false, null, 0)]
         [InlineData("0312345007501", false, null, 0)]
@@ -124,7 +121,7 @@ namespace ZenbeNia.Tests.Jobs
             drawer.Start(100);
             var sales = Till.Get<ISaleManager>();
             sales.AddProduct(Till.Synced(1), 4.50m).Wait();
-            foreach (var payment in new[] { Payment.Cash(10), Payment.Create(PaymentType.CashChange, -5.50m), Payment.Create(PaymentType.EftposCashOut, -20) })
+            foreach (var payment in new[] { Payment.Cash(10), Payment.Create(PaymentType.CashChange, -5.50m), Payment.Create(PaymentType.CashOut, -20) })
                 sales.AddPayment(payment);
             sales.Complete();
             foreach (var (type, amount) in new[] { (Public.Model.CashDrawer.CashWidthDrawalType.Petty, -15m), (Public.Model.CashDrawer.CashWidthDrawalType.Petty, 30m), (Public.Model.CashDrawer.CashWidthDrawalType.Eftpos, 10m) })

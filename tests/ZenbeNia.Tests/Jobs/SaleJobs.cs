@@ -278,13 +278,16 @@ namespace ZenbeNia.Tests.Jobs
             var (till, sales) = Selling(t =>
             {
                 t.Office.Customers.Add(Ann);
+                t.Office.Sales.Add(new Sale { Id = 2, CustomerId = 5, Completed = UtcDateTime.Now.AddDays(-1), Items = new[] { new SaleItem { ProductId = 2, Price = 3.80m, Quantity = 1 } } });
                 t.Office.Sales.Add(new Sale { Id = 1, CustomerId = 5, Completed = UtcDateTime.Now, Items = new[] { new SaleItem { ProductId = 1, Price = 4.50m, Quantity = 2 } } });
             });
             using var _ = till;
             sales.Raise("SearchInfoClicked", Tuple.Create(Till.Get<ZenbeNia.Public.AppLogic.Sync.ISyncService>().GetCustomer(5), (Product)null));
             var info = till.View<ICustomerInfoView>();
-            till.Until(() => info.ViewModel?.LifetimeSalesCount == 1, "lifetime sales");
-            Assert.Equal(9m, info.ViewModel.LifetimeSalesAmount);
+            till.Until(() => info.ViewModel?.LifetimeSalesCount == 2, "lifetime sales");
+            Assert.Equal(12.80m, info.ViewModel.LifetimeSalesAmount);
+            info.Recreate.Click();
+            till.Until(() => Sale.Items?.SingleOrDefault()?.ProductId == 1, "newest sale recreated");
         }
 
         [Fact]

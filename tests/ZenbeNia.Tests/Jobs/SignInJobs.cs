@@ -61,6 +61,9 @@ namespace ZenbeNia.Tests.Jobs
             using var till = new Till().SignedIn(staff: false);
             Till.Get<IUserSession>().ClearCurrentSession();
             var signIn = till.Start().View<ISignInView>();
+            signIn.QuickCode.Type("9999");
+            signIn.QuickCodeAccept.Click();
+            Assert.Equal("Invalid quick code", till.Message("Sign In Error"));
             signIn.Username.Type("sam");
             signIn.Password.Type("pw");
             signIn.SignOn.Click();

@@ -4,6 +4,7 @@ using Xunit;
 using ZenbeNia.CustomerDisplay.BusinessLogic;
 using ZenbeNia.CustomerDisplay.Model.Messages.Request;
 using ZenbeNia.Public.AppLogic.MasterX;
+using ZenbeNia.Public.AppLogic.MasterX.Tables;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Tests.Jobs.Platform;
@@ -36,10 +37,11 @@ namespace ZenbeNia.Tests.Jobs
             SaleJobs.Tap(till, sales, 2);
             sales.Park.Click();
             till.Until(() => Till.Get<ISaleManager>().Table == null, "T1 parked on the master");
+            TableClientX.CreateTemporaryTableAsync("Bar 1").Wait();
         }
 
-        // This till is the master: the process may hold port 1321 already (MasterXTests), and the
-        // listener answers from the tables of the till live at the time.
+        // This till is the master: the process may hold port 1321 already, and the listener
+        // answers from the tables of the till live at the time.
         [Fact]
         public void TableOpenedOnTheMasterIsSeenAndAddedToOnTheClient()
         {
@@ -64,6 +66,7 @@ namespace ZenbeNia.Tests.Jobs
                     client.Kill(true);
             }
 
+            Assert.Contains(TableClientX.GetTableDataAsync().Result.TemporaryTables, t => t.Name == "Bar 1");
             HospitalityJobs.OpenTable(till, sales, "T1");
             till.Until(() => Till.Get<ISaleManager>().Sale.Items?.Select(i => i.ProductId).OrderBy(i => i).SequenceEqual(new[] { 1, 2 }) == true, "both items on T1");
         }

@@ -131,7 +131,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         /// </summary>
         private void ReloadItems()
         {
-            View.Customers.Items = _lookupService.LookupCustomers(_filter, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.RestrictCustomersToStore))
+            View.Customers.Items = _lookupService.LookupCustomers(_filter, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.ShowCustomerMemberships))
                 .Where(c => !c.Deactivated)
                 .OrderBy(c => c.GetFullName())
                 .Take(20)

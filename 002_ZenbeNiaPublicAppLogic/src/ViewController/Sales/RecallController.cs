@@ -258,7 +258,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             // At most 50 customers, ordered by full name, are listed for the current filter and
             // store.
             View.Customers.Items = _lookupService
-                .LookupCustomers(View.CustomerFilter.Text, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.RestrictCustomersToStore))
+                .LookupCustomers(View.CustomerFilter.Text, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.ContactsAreCustomers))
                 .OrderBy(c => c.GetFullName())
                 .Take(50)
                 .Select(c => new CustomerListItemViewModel(c, CustomerSelected));

@@ -39,7 +39,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         {
             // Each result holds either a customer or a product; it is sorted by whichever name is
             // present, and at most 50 results are shown.
-            View.SetResults(_lookupService.SearchProductCustomers(View.SearchText.Text, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.RestrictCustomersToStore)).OrderBy(p => (p.Item1 is null ? p.Item2.Name : p.Item1.Name)).Take(50).ToArray());
+            View.SetResults(_lookupService.SearchProductCustomers(View.SearchText.Text, _storeManager.CurrentStoreId, _syncService.BusinessProfile.HasSetting(BusinessSettings.EnablePriceGroupLookup)).OrderBy(p => (p.Item1 is null ? p.Item2.Name : p.Item1.Name)).Take(50).ToArray());
         }
 
         void Close()

@@ -160,7 +160,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
 
                 // This setting unchecks the email option even when the customer has an email
                 // address on file.
-                if (_syncService.BusinessProfile.HasSetting(BusinessSettings.EmailReceipts))
+                if (_syncService.BusinessProfile.HasSetting(BusinessSettings.AskEmailAfterComplete))
                 {
                     View.EnableEmailReceipt.Checked = false;
                 }

@@ -54,7 +54,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess
                 string paymentType = PaymentDisplay.TypeToString(obj.Model, _syncService.BusinessProfile);
                 // Card payments cannot be removed here; terminal payments can only be removed when
                 // the current EFTPOS mode is manual.
-                if (obj.Model.Type == PaymentType.CreditCard || obj.Model.Type == PaymentType.EftposCashOut || (obj.Model.Type == PaymentType.Eftpos && !_eftposService.CurrentIsManual))
+                if (obj.Model.Type == PaymentType.CreditCard || obj.Model.Type == PaymentType.CashOut || (obj.Model.Type == PaymentType.Eftpos && !_eftposService.CurrentIsManual))
                 {
                     await MessageBox.ShowMessage("Error", $"Cannot remove {paymentType} payment.");
                     return;

@@ -85,7 +85,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
                 new SaleItemViewModel(i, ItemClicked, _lookupService, TransferDirection.ToFrom)).ToList();
 
             _fromItemsOriginal = _fromItems.ToList();
-            _toItemsOriginal = _fromItems.ToList();
+            _toItemsOriginal = _toItems.ToList();
             UpdateUi(UpdateItems);
         }
 
@@ -95,7 +95,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
             // through another UpdateItems call.
             View.From.Items = _fromItems.ToList();
             View.To.Items = _toItems.ToList();
-            View.Accept.Enabled = !_fromItemsOriginal.SequenceEqual(_fromItemsOriginal) || _toItemsOriginal.SequenceEqual(_toItemsOriginal);
+            View.Accept.Enabled = !_fromItemsOriginal.SequenceEqual(_fromItems) || !_toItemsOriginal.SequenceEqual(_toItems);
         }
 
         private void ItemClicked(SaleItemViewModel item)

@@ -289,7 +289,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
                 // Tabs, tablets and takeaway tables have no place on the floor plan, so only the
                 // other types get positioned buttons.
                 foreach (var table in _tables.Where(
-                             t => t.Type != TableType.Temp && t.Type != TableType.TempCompleted &&
+                             t => t.Type != TableType.Temp && t.Type != TableType.Tablet &&
                                   t.Type != TableType.Takeaway))
                 {
                     var tableDatum = tableData.TableData.FirstOrDefault(ts => ts.TableId == table.Id);
