@@ -1,5 +1,5 @@
-// The JNI callback delegate types that the generator emits once per binding assembly; this library's
-// first commit lacks them. The name encodes the native signature (P: pointer, L: object, V/Z: void/bool).
+// The JNI callback delegate types that the generator emits once per binding assembly; no other file of
+// this library declares them. The name encodes the native signature (P: pointer, L: object, V/Z: void/bool).
 using System;
 
 delegate IntPtr _JniMarshal_PPL_L (IntPtr jnienv, IntPtr klass, IntPtr p0);

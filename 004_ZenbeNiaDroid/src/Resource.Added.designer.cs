@@ -1,3 +1,6 @@
+// The ids of the resources in Resources/ that the code names and the other Resource pieces lack, kept by
+// hand, since a net10.0 build does not generate Resource ids as the Android build does; each id is
+// distinct within its kind, and .ci/android-resources.py checks that every name the code uses is a resource.
 #pragma warning disable 1591
 
 namespace ZenbeNia.Droid {
@@ -619,6 +622,7 @@ namespace ZenbeNia.Droid {
 			public const int NavigationView = 2131232226;
 			public const int viewpager = 2131232227;
 			public const int browserProgressIndicator = 2131232228;
+			public const int genericList = 2131232229;
 		}
 		
 		public partial class Layout {
@@ -738,6 +742,7 @@ namespace ZenbeNia.Droid {
 			public const int Terminal = 2131427667;
 			public const int WebBrowser = 2131427668;
 			public const int usercontrol_busymessage = 2131427669;
+			public const int GenericListView = 2131427670;
 		}
 		
 		public partial class Menu {

@@ -21,6 +21,10 @@ namespace ZenbeNia.Public.Model
         Desk,
         Takeaway,
         SaleTransferTo,
-        ClosedArea
+        ClosedArea,
+        wall,
+        windowWall,
+        customInteractive,
+        circle
     }
 }

@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: the android.animation classes of Mono.Android.
-// An animator keeps its target and whether it runs; no frames are produced.
+// No frames are produced here.
 using System;
 using Android.Content;
 
@@ -7,11 +7,9 @@ namespace Android.Animation
 {
     public abstract class Animator : Java.Lang.Object
     {
-        public Java.Lang.Object Target { get; private set; }
-        public bool IsRunning { get; private set; }
-        public virtual void SetTarget(Java.Lang.Object target) => Target = target;
-        public virtual void Start() => IsRunning = true;
-        public virtual void End() => IsRunning = false;
+        public virtual void SetTarget(Java.Lang.Object target) { }
+        public virtual void Start() { }
+        public virtual void End() { }
     }
 
     public sealed class AnimatorSet : Animator { }

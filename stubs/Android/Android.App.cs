@@ -1,6 +1,6 @@
 // A plain stand-in of the Android host for compiling here: the android.app classes of Mono.Android
 // (application, activities, dialogs and their builder, toasts, the Activity/Application attributes).
-// An activity or dialog keeps what it is given (content view, window, title, result) and hands it back;
+// An activity or dialog keeps its content view and window (an activity its title too) and hands them back;
 // nothing is shown. There is no looper: work handed to the UI thread runs at once.
 using System;
 using System.Collections.Generic;
@@ -24,16 +24,15 @@ namespace Android.App
         public virtual void OnTerminate() { }
     }
 
-    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+    public enum Result { Ok = -1 }
 
     [Flags]
-    public enum PendingIntentFlags { UpdateCurrent = 134217728, Immutable = 67108864, Mutable = 33554432 }
+    public enum PendingIntentFlags { Mutable = 33554432 }
 
     public sealed class PendingIntent : Java.Lang.Object
     {
-        PendingIntent(Intent intent) { Intent = intent; }
-        public Intent Intent { get; }
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
+        PendingIntent() { }
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent();
     }
 
     public class ActivityManager : Java.Lang.Object
@@ -49,7 +48,6 @@ namespace Android.App
     public class Activity : ContextThemeWrapper
     {
         public Activity() { }
-        protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Application Application => Application.Context as Application;
         public View ContentView { get; private set; }
@@ -58,24 +56,21 @@ namespace Android.App
         public MenuInflater MenuInflater => new MenuInflater(this);
         public View CurrentFocus { get; set; }
         public string Title { get; set; }
-        public bool IsFinishing { get; private set; }
-        public IList<KeyValuePair<int, Intent>> StartedForResult { get; } = new List<KeyValuePair<int, Intent>>();
 
         public virtual void SetContentView(int layoutResID) => ContentView = LayoutInflater.Inflate(layoutResID, null);
         public virtual void SetContentView(View view) => ContentView = view;
         public View FindViewById(int id) => ContentView?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
         public void RunOnUiThread(Action action) => action();
-        public void StartActivityForResult(Intent intent, int requestCode) => StartedForResult.Add(new KeyValuePair<int, Intent>(requestCode, intent));
+        public void StartActivityForResult(Intent intent, int requestCode) { }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
         protected virtual void OnRestart() { }
-        protected virtual void OnDestroy() { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnBackPressed() { Finish(); }
-        public virtual void Finish() { IsFinishing = true; }
+        public virtual void Finish() { }
         public void FinishAffinity() => Finish();
         public virtual void OnLowMemory() { }
         public virtual void OnUserInteraction() { }
@@ -92,28 +87,23 @@ namespace Android.App
     public class Dialog : Java.Lang.Object, IDialogInterface
     {
         public Dialog(Context context) { Context = context; }
-        public Dialog(Context context, int themeResId) : this(context) { }
-        protected Dialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public Context Context { get; }
         public Window Window { get; } = new Window();
         public View ContentView { get; private set; }
         public bool IsShowing { get; private set; }
-        public bool Cancelable { get; private set; } = true;
         public View CurrentFocus { get; set; }
-        public bool CanceledOnTouchOutside { get; private set; } = true;
         public IDialogInterfaceOnKeyListener OnKeyListener { get; private set; }
 
         public event EventHandler<DialogKeyEventArgs> KeyPress;
-        public event EventHandler DismissEvent;
         public event EventHandler ShowEvent;
 
         public void SetContentView(View view) => ContentView = view;
         public void SetContentView(int layoutResID) => ContentView = LayoutInflater.From(Context).Inflate(layoutResID, null);
         public View FindViewById(int id) => ContentView?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
-        public void SetCancelable(bool flag) => Cancelable = flag;
-        public void SetCanceledOnTouchOutside(bool cancel) => CanceledOnTouchOutside = cancel;
+        public void SetCancelable(bool flag) { }
+        public void SetCanceledOnTouchOutside(bool cancel) { }
         public void SetOnKeyListener(IDialogInterfaceOnKeyListener onKeyListener) => OnKeyListener = onKeyListener;
 
         public virtual void Show()
@@ -131,7 +121,6 @@ namespace Android.App
                 return;
             IsShowing = false;
             OnStop();
-            DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
@@ -154,9 +143,6 @@ namespace Android.App
 
         protected AlertDialog(Context context) : base(context) { }
 
-        public string Title { get; private set; }
-        public string Message { get; private set; }
-
         /// <summary>A button exists once the dialog has been shown, as on Android.</summary>
         public Android.Widget.Button GetButton(int whichButton) => IsShowing && _buttons.TryGetValue(whichButton, out var b) ? b : null;
 
@@ -167,9 +153,8 @@ namespace Android.App
             public Builder(Context context) { _dialog = new AlertDialog(context); }
             public Context Context => _dialog.Context;
 
-            public Builder SetTitle(string title) { _dialog.Title = title; return this; }
-            public Builder SetTitle(Java.Lang.ICharSequence title) => SetTitle(title?.ToString());
-            public Builder SetMessage(string message) { _dialog.Message = message; return this; }
+            public Builder SetTitle(string title) { return this; }
+            public Builder SetMessage(string message) { return this; }
             public Builder SetView(View view) { _dialog.SetContentView(view); return this; }
             public Builder SetCancelable(bool cancelable) { _dialog.SetCancelable(cancelable); return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(DialogButtonType.Positive, text, handler);
@@ -202,14 +187,7 @@ namespace Android.App
 
     public class DatePickerDialog : AlertDialog
     {
-        public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base(context)
-        {
-            Listener = listener;
-            DatePicker = new Android.Widget.DatePicker(context) { Year = year, Month = month, DayOfMonth = dayOfMonth };
-        }
-
-        public IOnDateSetListener Listener { get; }
-        public Android.Widget.DatePicker DatePicker { get; }
+        public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base(context) { }
 
         public interface IOnDateSetListener : IJavaObject
         {
@@ -219,14 +197,7 @@ namespace Android.App
 
     public class TimePickerDialog : AlertDialog
     {
-        public TimePickerDialog(Context context, IOnTimeSetListener listener, int hourOfDay, int minute, bool is24HourView) : base(context)
-        {
-            Listener = listener;
-            TimePicker = new Android.Widget.TimePicker(context) { Hour = hourOfDay, Minute = minute };
-        }
-
-        public IOnTimeSetListener Listener { get; }
-        public Android.Widget.TimePicker TimePicker { get; }
+        public TimePickerDialog(Context context, IOnTimeSetListener listener, int hourOfDay, int minute, bool is24HourView) : base(context) { }
 
         public interface IOnTimeSetListener : IJavaObject
         {
@@ -236,8 +207,7 @@ namespace Android.App
 
     public class Presentation : Dialog
     {
-        public Presentation(Context outerContext, Display display) : base(outerContext) { Display = display; }
-        public Display Display { get; }
+        public Presentation(Context outerContext, Display display) : base(outerContext) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

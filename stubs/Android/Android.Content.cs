@@ -1,8 +1,7 @@
 // A plain stand-in of the Android host for compiling here: the android.content classes of Mono.Android
 // (contexts, intents, broadcast receivers, shared preferences).
 // There is no Android system behind a context: system services are plain objects made on first ask,
-// shared preferences are kept in memory per name for the process, and started activities and
-// registered receivers are kept in lists.
+// shared preferences are kept in memory per name for the process, and started activities are kept in a list.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -27,7 +26,6 @@ namespace Android.Content
         public virtual Res.Resources Resources { get; } = new Res.Resources();
         public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager();
         public IList<Intent> StartedActivities { get; } = new List<Intent>();
-        public IList<KeyValuePair<BroadcastReceiver, IntentFilter>> Receivers { get; } = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
 
         public virtual Java.Lang.Object GetSystemService(string name)
         {
@@ -70,7 +68,6 @@ namespace Android.Content
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
         {
-            Receivers.Add(new KeyValuePair<BroadcastReceiver, IntentFilter>(receiver, filter));
             return null;
         }
     }
@@ -78,42 +75,29 @@ namespace Android.Content
     public class ContextWrapper : Context
     {
         public ContextWrapper() { }
-        public ContextWrapper(Context baseContext) { BaseContext = baseContext; }
         protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public Context BaseContext { get; }
     }
 
     [Flags]
-    public enum ActivityFlags { NewTask = 268435456, ClearTask = 32768, ClearTop = 67108864, SingleTop = 536870912 }
+    public enum ActivityFlags { NewTask = 268435456, ClearTask = 32768 }
 
     public class Intent : Java.Lang.Object
     {
-        readonly Dictionary<string, object> _extras = new Dictionary<string, object>();
-
-        public Intent() { }
         public Intent(string action) { Action = action; }
         public Intent(Context packageContext, Type type) { Component = type; }
         public string Action { get; set; }
         public Type Component { get; }
-        public ActivityFlags Flags { get; private set; }
         public Android.Net.Uri Data { get; set; }
         public ClipData ClipData { get; set; }
-
-        public string Type { get; private set; }
-        public IList<string> Categories { get; } = new List<string>();
-        public Intent SetType(string type) { Type = type; return this; }
-        public Intent AddCategory(string category) { Categories.Add(category); return this; }
+        public Intent SetType(string type) { return this; }
+        public Intent AddCategory(string category) { return this; }
 
         public Intent SetFlags(ActivityFlags flags)
         {
-            Flags = flags;
             return this;
         }
-
-        public Intent PutExtra(string name, bool value) { _extras[name] = value; return this; }
-        public Intent PutExtra(string name, Java.Lang.Object value) { _extras[name] = value; return this; }
-        public bool GetBooleanExtra(string name, bool defaultValue) => _extras.TryGetValue(name, out var v) && v is bool b ? b : defaultValue;
-        public Java.Lang.Object GetParcelableExtra(string name) => _extras.TryGetValue(name, out var v) ? v as Java.Lang.Object : null;
+        public bool GetBooleanExtra(string name, bool defaultValue) => defaultValue;
+        public Java.Lang.Object GetParcelableExtra(string name) => null;
 
         /// <summary>The activity that handles this intent: its component, when it names one.</summary>
         public ComponentName ResolveActivity(PM.PackageManager pm) => Component == null ? null : new ComponentName(Component);
@@ -121,30 +105,23 @@ namespace Android.Content
 
     public sealed class ComponentName : Java.Lang.Object
     {
-        public ComponentName(Type type) { ClassName = type.FullName; }
-        public string ClassName { get; }
+        public ComponentName(Type type) { }
     }
 
     public class ClipData : Java.Lang.Object
     {
-        readonly List<Item> _items = new List<Item>();
-        public ClipData(params Item[] items) { _items.AddRange(items); }
-        public int ItemCount => _items.Count;
-        public Item GetItemAt(int index) => _items[index];
+        public int ItemCount => 0;
+        public Item GetItemAt(int index) => throw new Java.Lang.IndexOutOfBoundsException();
 
         public class Item : Java.Lang.Object
         {
-            public Item(Android.Net.Uri uri) { Uri = uri; }
-            public Item(string text) { Text = text; }
             public Android.Net.Uri Uri { get; }
-            public string Text { get; }
         }
     }
 
     public class IntentFilter : Java.Lang.Object
     {
-        public IntentFilter(string action) { Action = action; }
-        public string Action { get; }
+        public IntentFilter(string action) { }
     }
 
     public abstract class BroadcastReceiver : Java.Lang.Object
@@ -175,7 +152,6 @@ namespace Android.Content
 
     public class DialogMultiChoiceClickEventArgs : EventArgs
     {
-        public DialogMultiChoiceClickEventArgs(int which, bool isChecked) { Which = which; IsChecked = isChecked; }
         public int Which { get; }
         public bool IsChecked { get; }
     }

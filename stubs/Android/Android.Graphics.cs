@@ -1,10 +1,9 @@
 // A plain stand-in of the Android host for compiling here: the android.graphics classes of Mono.Android
 // (colours, bitmaps, canvas, typefaces). A colour is its ARGB value and a bitmap its pixels; nothing is drawn
-// on a screen. No image format is decoded here, so BitmapFactory finds no image (null, as Android does for
-// data it cannot decode); Compress writes PNG.
+// on a screen. No image format is decoded or encoded here: BitmapFactory finds no image (null, as Android does
+// for data it cannot decode), and Compress writes nothing.
 using System;
 using System.IO;
-using System.IO.Compression;
 using Android.Runtime;
 
 namespace Android.Graphics
@@ -45,7 +44,7 @@ namespace Android.Graphics
     }
 
     [Flags]
-    public enum PaintFlags { AntiAlias = 1, UnderlineText = 8, StrikeThruText = 16 }
+    public enum PaintFlags { StrikeThruText = 16 }
 
     /// <summary>An ARGB pixel grid.</summary>
     public sealed class Bitmap : Java.Lang.Object
@@ -70,50 +69,8 @@ namespace Android.Graphics
             return dst;
         }
 
-        /// <summary>Writes the pixels as an 8-bit RGBA PNG; quality does not apply to PNG.</summary>
-        public bool Compress(CompressFormat format, int quality, Stream stream)
-        {
-            var raw = new MemoryStream();
-            using (var z = new ZLibStream(raw, CompressionLevel.Optimal, true))
-                for (int y = 0; y < Height; y++)
-                {
-                    z.WriteByte(0);
-                    for (int x = 0; x < Width; x++)
-                    {
-                        var c = new Color(GetPixel(x, y));
-                        z.Write(new[] { c.R, c.G, c.B, c.A }, 0, 4);
-                    }
-                }
-            stream.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
-            var header = new byte[13];
-            BigEndian(header, 0, Width);
-            BigEndian(header, 4, Height);
-            header[8] = 8;
-            header[9] = 6;
-            WriteChunk(stream, "IHDR", header);
-            WriteChunk(stream, "IDAT", raw.ToArray());
-            WriteChunk(stream, "IEND", new byte[0]);
-            return true;
-        }
-
-        static void BigEndian(byte[] b, int at, int v) { b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v; }
-
-        static void WriteChunk(Stream s, string type, byte[] data)
-        {
-            var b = new byte[data.Length + 12];
-            BigEndian(b, 0, data.Length);
-            System.Text.Encoding.ASCII.GetBytes(type, 0, 4, b, 4);
-            Buffer.BlockCopy(data, 0, b, 8, data.Length);
-            uint crc = 0xFFFFFFFF;
-            for (int i = 4; i < b.Length - 4; i++)
-            {
-                crc ^= b[i];
-                for (int k = 0; k < 8; k++)
-                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
-            }
-            BigEndian(b, b.Length - 4, (int)~crc);
-            s.Write(b, 0, b.Length);
-        }
+        /// <summary>No image format is encoded here: nothing is written (false, as Android gives when it cannot compress).</summary>
+        public bool Compress(CompressFormat format, int quality, Stream stream) => false;
 
         public sealed class Config : Java.Lang.Object
         {
@@ -134,26 +91,13 @@ namespace Android.Graphics
         public static Bitmap DecodeFile(string pathName) => null;
     }
 
-    public class Canvas : Java.Lang.Object
-    {
-        public Canvas(Bitmap bitmap) { Bitmap = bitmap; }
-        public Bitmap Bitmap { get; }
-    }
-
-    public class Rect : Java.Lang.Object
-    {
-        public Rect(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-        public int Left { get; }
-        public int Top { get; }
-        public int Right { get; }
-        public int Bottom { get; }
-    }
+    public class Canvas : Java.Lang.Object { }
 
     public class Typeface : Java.Lang.Object { }
-    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+    public enum TypefaceStyle { Bold = 1 }
 
     public class PorterDuff : Java.Lang.Object
     {
-        public enum Mode { SrcIn = 5, SrcAtop = 9 }
+        public enum Mode { SrcAtop = 9 }
     }
 }

@@ -9,16 +9,15 @@ namespace Android.OS
     public class Parcel : Java.Lang.Object { }
     public interface IBinder : IJavaObject { }
 
-    public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
+    public enum ParcelableWriteFlags { }
     public interface IParcelable : IJavaObject { }
 
     public sealed class ParcelUuid : Java.Lang.Object
     {
-        public ParcelUuid(Java.Util.UUID uuid) { Uuid = uuid; }
         public Java.Util.UUID Uuid { get; }
     }
 
-    public enum BuildVersionCodes { Q = 29, R = 30, S = 31, Tiramisu = 33, UpsideDownCake = 34 }
+    public enum BuildVersionCodes { R = 30, UpsideDownCake = 34 }
 
     public static class Build
     {

@@ -11,11 +11,8 @@ namespace Android.Runtime
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Enum, AllowMultiple = false)]
     public sealed class RegisterAttribute : Attribute
     {
-        public RegisterAttribute(string name) { Name = name; }
-        public RegisterAttribute(string name, string signature, string connector) : this(name) { Signature = signature; Connector = connector; }
-        public string Name { get; }
-        public string Signature { get; set; }
-        public string Connector { get; set; }
+        public RegisterAttribute(string name) { }
+        public RegisterAttribute(string name, string signature, string connector) : this(name) { }
         public bool DoNotGenerateAcw { get; set; }
     }
 
@@ -25,8 +22,7 @@ namespace Android.Runtime
     [AttributeUsage(AttributeTargets.Assembly)]
     public sealed class ResourceDesignerAttribute : Attribute
     {
-        public ResourceDesignerAttribute(string fullName) { FullName = fullName; }
-        public string FullName { get; }
+        public ResourceDesignerAttribute(string fullName) { }
         public bool IsApplication { get; set; }
     }
 
@@ -41,11 +37,9 @@ namespace Android.Runtime
     public struct JValue
     {
         [FieldOffset(0)] readonly long j;
-        [FieldOffset(0)] readonly double d;
         [FieldOffset(0)] readonly IntPtr l;
         public JValue(bool value) : this() { j = value ? 1 : 0; }
         public JValue(long value) : this() { j = value; }
-        public JValue(double value) : this() { d = value; }
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
     }
@@ -57,9 +51,7 @@ namespace Android.Runtime
 
     public class RaiseThrowableEventArgs : EventArgs
     {
-        public RaiseThrowableEventArgs(Exception exception) { Exception = exception; }
         public Exception Exception { get; }
-        public bool Handled { get; set; }
     }
 
     /// <summary>Exceptions surfacing from "Java" would be raised here; with no Java VM none come.</summary>
@@ -71,8 +63,7 @@ namespace Android.Runtime
     /// <summary>Brings a library's resource ids up to the application's; here the ids are final as generated.</summary>
     public static class ResourceIdManager
     {
-        public static bool Updated { get; private set; }
-        public static void UpdateIdValues() { Updated = true; }
+        public static void UpdateIdValues() { }
     }
 
     public static class JNINativeWrapper
@@ -175,19 +166,15 @@ namespace Android.Runtime
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => false;
         public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => false;
         public static sbyte CallSByteMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
-        public static unsafe sbyte CallSByteMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
         public static unsafe sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
         public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
         public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => 0;
-        public static unsafe float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => 0;
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] args) => IntPtr.Zero;
         public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* args) => IntPtr.Zero;
         public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] args) => IntPtr.Zero;
-        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* args) => IntPtr.Zero;
         public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, Java.Interop.JniArgumentValue* args) => IntPtr.Zero;
     }
 

@@ -6,20 +6,17 @@ namespace Android.Text.Style
 {
     public class StyleSpan : Java.Lang.Object
     {
-        public StyleSpan(TypefaceStyle style) { Style = style; }
-        public TypefaceStyle Style { get; }
+        public StyleSpan(TypefaceStyle style) { }
     }
 
     public class RelativeSizeSpan : Java.Lang.Object
     {
-        public RelativeSizeSpan(float proportion) { SizeChange = proportion; }
-        public float SizeChange { get; }
+        public RelativeSizeSpan(float proportion) { }
     }
 
     public class ForegroundColorSpan : Java.Lang.Object
     {
-        public ForegroundColorSpan(Color color) { ForegroundColor = color; }
-        public int ForegroundColor { get; }
+        public ForegroundColorSpan(Color color) { }
     }
 }
 

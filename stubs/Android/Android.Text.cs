@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: the android.text classes of Mono.Android.
-// A spannable string keeps its text and the spans set on it.
+// A spannable string keeps its text and checks that a span set on it lies within it.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -9,18 +9,13 @@ namespace Android.Text
     [Flags]
     public enum InputTypes
     {
-        Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, ClassDatetime = 4,
-        TextVariationEmailAddress = 32, TextVariationPassword = 128, TextVariationPhonetic = 192,
+        Null = 0, ClassText = 1, ClassNumber = 2, TextVariationEmailAddress = 32, TextVariationPassword = 128, TextVariationPhonetic = 192,
         NumberFlagSigned = 4096, NumberFlagDecimal = 8192, TextFlagMultiLine = 131072
     }
 
     public class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(Java.Lang.ICharSequence text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
-        public Java.Lang.ICharSequence Text { get; }
-        public int Start { get; }
-        public int BeforeCount { get; }
-        public int AfterCount { get; }
+        public TextChangedEventArgs(Java.Lang.ICharSequence text, int start, int before, int after) { }
     }
 
     [Flags]
@@ -31,17 +26,14 @@ namespace Android.Text
     public class SpannableString : Java.Lang.Object, ISpannable
     {
         readonly string _text;
-        readonly List<(Java.Lang.Object what, int start, int end, SpanTypes flags)> _spans = new List<(Java.Lang.Object, int, int, SpanTypes)>();
 
         public SpannableString(string source) { _text = source; }
-        public IReadOnlyList<(Java.Lang.Object what, int start, int end, SpanTypes flags)> Spans => _spans;
         public override string ToString() => _text;
 
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
         {
             if (start < 0 || end > _text.Length || start > end)
                 throw new Java.Lang.IndexOutOfBoundsException();
-            _spans.Add((what, start, end, flags));
         }
     }
 }

@@ -15,5 +15,5 @@ namespace Android.Util
         public int HeightPixels { get; set; } = 800;
     }
 
-    public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
+    public enum ComplexUnitType { Dip = 1 }
 }

@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: the android.view.animation classes of Mono.Android.
-// An animation keeps the resource it was loaded from; no frames are produced.
+// No frames are produced here.
 using System;
 using Android.Content;
 
@@ -7,12 +7,11 @@ namespace Android.Views.Animations
 {
     public class Animation : Java.Lang.Object
     {
-        internal Animation(int resource) { Resource = resource; }
-        public int Resource { get; }
+        internal Animation() { }
     }
 
     public class AnimationUtils : Java.Lang.Object
     {
-        public static Animation LoadAnimation(Context context, int id) => new Animation(id);
+        public static Animation LoadAnimation(Context context, int id) => new Animation();
     }
 }

@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: the android.webkit classes of Mono.Android.
-// A web view keeps the address or HTML, settings and clients it is given; no page is loaded and no script runs.
+// A web view keeps its settings; no page is loaded and no script runs (a script's result is null).
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -10,28 +10,17 @@ namespace Android.Webkit
     public class WebView : Android.Views.ViewGroup
     {
         public WebView(Context context) : base(context) { }
-        public WebView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public WebSettings Settings { get; } = new WebSettings();
-        public WebViewClient WebViewClient { get; private set; }
-        public WebChromeClient WebChromeClient { get; private set; }
-        public string Url { get; private set; }
-        public string Data { get; private set; }
-        public bool Destroyed { get; private set; }
 
-        public void SetWebViewClient(WebViewClient client) => WebViewClient = client;
-        public void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
-        public void LoadUrl(string url) => Url = url;
+        public void SetWebViewClient(WebViewClient client) { }
+        public void SetWebChromeClient(WebChromeClient client) { }
+        public void LoadUrl(string url) { }
 
-        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
-        {
-            Url = baseUrl;
-            Data = data;
-        }
+        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) { }
 
         public void EvaluateJavascript(string script, IValueCallback resultCallback) => resultCallback?.OnReceiveValue(null);
-        public void Destroy() => Destroyed = true;
+        public void Destroy() { }
     }
 
     public class WebSettings : Java.Lang.Object
@@ -75,15 +64,13 @@ namespace Android.Webkit
     /// <summary>The answer a page's dialog gets.</summary>
     public class JsResult : Java.Lang.Object
     {
-        public bool? Confirmed { get; private set; }
-        public void Confirm() => Confirmed = true;
-        public void Cancel() => Confirmed = false;
+        public void Confirm() { }
+        public void Cancel() { }
     }
 
     public class JsPromptResult : JsResult
     {
-        public string Result { get; private set; }
-        public void Confirm(string result) { Result = result; Confirm(); }
+        public void Confirm(string result) { Confirm(); }
     }
 
     public interface IValueCallback : IJavaObject

@@ -7,6 +7,5 @@ namespace AndroidX.Activity
     public class ComponentActivity : AndroidX.Core.App.ComponentActivity
     {
         public ComponentActivity() { }
-        protected ComponentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

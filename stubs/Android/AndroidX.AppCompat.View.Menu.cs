@@ -1,6 +1,6 @@
 // A plain stand-in of the Android host for compiling here: AndroidX AppCompat's androidx.appcompat.view.menu
 // classes, the menus that toolbars, navigation views and popups hold. A menu keeps the items added to it;
-// an item keeps its title, state, icon and action view.
+// an item keeps its id, title, state and action view.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -15,8 +15,6 @@ namespace AndroidX.AppCompat.View.Menu
 
         public MenuBuilder(Context context) { Context = context; }
         public Context Context { get; }
-        public int Size() => _items.Count;
-        public IMenuItem GetItem(int index) => _items[index];
 
         public IMenuItem Add(string title) => Add(0, 0, 0, title);
 
@@ -63,18 +61,15 @@ namespace AndroidX.AppCompat.View.Menu
         public bool IsVisible { get; private set; } = true;
         public Java.Lang.ICharSequence TitleFormatted { get; private set; }
         public Android.Views.View ActionView { get; private set; }
-        public Drawable Icon { get; private set; }
-        public ShowAsAction ShowAsAction { get; private set; }
-        public IMenuItemOnActionExpandListener OnActionExpandListener { get; private set; }
         internal MenuBuilder SubMenu { get; set; }
 
         public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
         public IMenuItem SetTitle(string title) { TitleFormatted = new Java.Lang.String(title); return this; }
         public IMenuItem SetTitle(Java.Lang.ICharSequence title) { TitleFormatted = title; return this; }
-        public IMenuItem SetIcon(Drawable icon) { Icon = icon; return this; }
+        public IMenuItem SetIcon(Drawable icon) { return this; }
         public IMenuItem SetActionView(int resId) { ActionView = LayoutInflater.From(_context).Inflate(resId, null); return this; }
-        public IMenuItem SetOnActionExpandListener(IMenuItemOnActionExpandListener listener) { OnActionExpandListener = listener; return this; }
-        public void SetShowAsAction(ShowAsAction actionEnum) => ShowAsAction = actionEnum;
+        public IMenuItem SetOnActionExpandListener(IMenuItemOnActionExpandListener listener) { return this; }
+        public void SetShowAsAction(ShowAsAction actionEnum) { }
     }
 }

@@ -14,9 +14,5 @@ namespace AndroidX.AppCompat.View
         public virtual bool DispatchTouchEvent(MotionEvent e) => Wrapped?.DispatchTouchEvent(e) ?? false;
     }
 
-    public class ContextThemeWrapper : ContextWrapper
-    {
-        public ContextThemeWrapper(Context baseContext, int themeResId) : base(baseContext) { ThemeResId = themeResId; }
-        public int ThemeResId { get; }
-    }
+    public class ContextThemeWrapper : ContextWrapper { }
 }

@@ -21,40 +21,22 @@ namespace AndroidX.AppCompat.Widget
         public string Title { get; set; }
         public string Subtitle { get; set; }
         public Android.Graphics.Drawables.Drawable NavigationIcon { get; set; }
-        public int ExpandedActionViewCollapses { get; private set; }
-        public System.Collections.Generic.List<int> InflatedMenus { get; } = new System.Collections.Generic.List<int>();
 
         public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
         public event EventHandler<NavigationClickEventArgs> NavigationClick;
 
-        /// <summary>There are no menu resources here: the menu keeps the resource ids inflated into it.</summary>
+        /// <summary>There are no menu resources here: inflating one adds nothing to the menu.</summary>
         public void InflateMenu(int resId)
         {
-            InflatedMenus.Add(resId);
             new MenuInflater(Context).Inflate(resId, Menu);
         }
 
-        public void CollapseActionView() => ExpandedActionViewCollapses++;
+        public void CollapseActionView() { }
 
-        public bool PerformMenuItemClick(IMenuItem item)
-        {
-            var args = new MenuItemClickEventArgs(false, item);
-            MenuItemClick?.Invoke(this, args);
-            return args.Handled;
-        }
-
-        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs(this));
-
-        public class NavigationClickEventArgs : EventArgs
-        {
-            public NavigationClickEventArgs(Android.Views.View view) { View = view; }
-            public Android.Views.View View { get; }
-        }
+        public class NavigationClickEventArgs : EventArgs { }
 
         public class MenuItemClickEventArgs : EventArgs
         {
-            public MenuItemClickEventArgs(bool handled, IMenuItem item) { Handled = handled; Item = item; }
-            public bool Handled { get; set; }
             public IMenuItem Item { get; }
         }
     }
@@ -62,23 +44,12 @@ namespace AndroidX.AppCompat.Widget
     public class SearchView : LinearLayoutCompat
     {
         public SearchView(Context context) : base(context) { }
-        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public string QueryHint { get; set; }
-        public string Query { get; private set; } = "";
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
-
-        public void SetQuery(string query, bool submit)
-        {
-            Query = query ?? "";
-            QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, Query));
-        }
 
         public class QueryTextChangeEventArgs : EventArgs
         {
-            public QueryTextChangeEventArgs(bool handled, string newText) { Handled = handled; NewText = newText; }
-            public bool Handled { get; set; }
             public string NewText { get; }
         }
     }
@@ -86,8 +57,6 @@ namespace AndroidX.AppCompat.Widget
     public class LinearLayoutCompat : ViewGroup
     {
         public LinearLayoutCompat(Context context) : base(context) { }
-        public LinearLayoutCompat(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected LinearLayoutCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class AppCompatTextView : TextView
@@ -127,17 +96,11 @@ namespace AndroidX.AppCompat.Widget
     public class AppCompatRadioButton : RadioButton
     {
         public AppCompatRadioButton(Context context) : base(context) { }
-        public AppCompatRadioButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public AppCompatRadioButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        protected AppCompatRadioButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class AppCompatImageView : ImageView
     {
         public AppCompatImageView(Context context) : base(context) { }
-        public AppCompatImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public AppCompatImageView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        protected AppCompatImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class AppCompatImageButton : ImageButton

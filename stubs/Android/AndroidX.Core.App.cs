@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: AndroidX Core's androidx.core.app classes.
-// There is no permission prompt here: a request is kept by the activity and answered as granted through
+// There is no permission prompt here: a request is answered as granted through the activity's
 // OnRequestPermissionsResult, the way a device whose user allows it answers.
 using System;
 using Android.Runtime;
@@ -9,7 +9,6 @@ namespace AndroidX.Core.App
     public class ComponentActivity : Android.App.Activity
     {
         public ComponentActivity() { }
-        protected ComponentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public class ActivityCompat : AndroidX.Core.Content.ContextCompat

@@ -10,8 +10,6 @@ namespace AndroidX.DrawerLayout.Widget
     public class DrawerLayout : ViewGroup
     {
         public DrawerLayout(Context context) : base(context) { }
-        public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected DrawerLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         /// <summary>Whether a drawer is open; opening and closing take no time here.</summary>
         public bool IsOpen { get; private set; }

@@ -11,7 +11,6 @@ namespace AndroidX.Fragment.App
     public class FragmentActivity : AndroidX.Activity.ComponentActivity
     {
         public FragmentActivity() { SupportFragmentManager = new FragmentManager(this); }
-        protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { SupportFragmentManager = new FragmentManager(this); }
 
         public FragmentManager SupportFragmentManager { get; }
     }
@@ -19,21 +18,18 @@ namespace AndroidX.Fragment.App
     public class Fragment : Java.Lang.Object
     {
         public Fragment() { }
-        protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public FragmentActivity Activity { get; internal set; }
         public Context Context => Activity;
         public Android.Content.Res.Resources Resources => Context?.Resources;
         public Fragment ParentFragment { get; internal set; }
         public View View { get; internal set; }
-        public string Tag { get; internal set; }
         public void StartActivity(Intent intent) => Context.StartActivity(intent);
 
         /// <summary>Runs the fragment's creation steps, as the fragment manager does when it is added.</summary>
         internal void Attach(FragmentActivity activity, string tag)
         {
             Activity = activity;
-            Tag = tag;
             OnCreate(null);
             View = OnCreateView(LayoutInflater.From(activity), null, null);
             if (View != null)
@@ -57,14 +53,11 @@ namespace AndroidX.Fragment.App
     {
         public const int StyleNoTitle = 1;
         public DialogFragment() { }
-        protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public bool Cancelable { get; set; } = true;
-        public int Style { get; private set; }
-        public int Theme { get; private set; }
         public Android.App.Dialog Dialog { get; private set; }
 
-        public void SetStyle(int style, int theme) { Style = style; Theme = theme; }
+        public void SetStyle(int style, int theme) { }
 
         public virtual Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => new Android.App.Dialog(Context);
 
@@ -95,6 +88,5 @@ namespace AndroidX.Fragment.App
         public System.Collections.Generic.IList<Fragment> Fragments => _fragments.AsReadOnly();
         internal void Add(Fragment fragment, string tag) => _fragments.Add(fragment);
         internal void Remove(Fragment fragment) => _fragments.Remove(fragment);
-        public Fragment FindFragmentByTag(string tag) => _fragments.Find(f => f.Tag == tag);
     }
 }

@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: AndroidX RecyclerView's androidx.recyclerview.widget classes.
-// A recycler view keeps its adapter and layout manager; an adapter's notifications reach no screen.
+// A recycler view keeps its adapter and the holders it has bound; an adapter's notifications reach no screen.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -14,17 +14,8 @@ namespace AndroidX.RecyclerView.Widget
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public RecyclerView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected RecyclerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        readonly System.Collections.Generic.List<ItemDecoration> _decorations = new System.Collections.Generic.List<ItemDecoration>();
         readonly System.Collections.Generic.Dictionary<int, ViewHolder> _holders = new System.Collections.Generic.Dictionary<int, ViewHolder>();
-
-        public Adapter GetAdapter() => _adapter;
         Adapter _adapter;
-        public LayoutManager GetLayoutManager() => _layoutManager;
-        LayoutManager _layoutManager;
-        public EdgeEffectFactory EdgeEffects { get; private set; }
-        public int ScrolledToPosition { get; private set; }
-        public System.Collections.Generic.IReadOnlyList<ItemDecoration> ItemDecorations => _decorations;
 
         public void SetAdapter(Adapter adapter)
         {
@@ -32,11 +23,11 @@ namespace AndroidX.RecyclerView.Widget
             _holders.Clear();
         }
 
-        public void SetLayoutManager(LayoutManager layout) => _layoutManager = layout;
-        public void AddItemDecoration(ItemDecoration decor) => _decorations.Add(decor);
-        public void SetEdgeEffectFactory(EdgeEffectFactory edgeEffectFactory) => EdgeEffects = edgeEffectFactory;
-        public void ScrollToPosition(int position) => ScrolledToPosition = position;
-        public void SmoothScrollToPosition(int position) => ScrolledToPosition = position;
+        public void SetLayoutManager(LayoutManager layout) { }
+        public void AddItemDecoration(ItemDecoration decor) { }
+        public void SetEdgeEffectFactory(EdgeEffectFactory edgeEffectFactory) { }
+        public void ScrollToPosition(int position) { }
+        public void SmoothScrollToPosition(int position) { }
 
         /// <summary>The holder for a position, made and bound by the adapter on first ask (nothing is laid out
         /// here to make it sooner).</summary>
@@ -55,24 +46,16 @@ namespace AndroidX.RecyclerView.Widget
         public abstract class Adapter : Java.Lang.Object
         {
             protected Adapter() { }
-            protected Adapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
             public abstract int ItemCount { get; }
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
-
-            /// <summary>Counts the change notifications; no list is on a screen to redraw.</summary>
-            public int Notifications { get; private set; }
-            public void NotifyDataSetChanged() => Notifications++;
-            public void NotifyItemChanged(int position) => Notifications++;
-            public void NotifyItemInserted(int position) => Notifications++;
-            public void NotifyItemRemoved(int position) => Notifications++;
+            public void NotifyDataSetChanged() { }
+            public void NotifyItemChanged(int position) { }
         }
 
         public abstract class ViewHolder : Java.Lang.Object
         {
-            protected ViewHolder(View itemView) { ItemView = itemView; }
-            protected ViewHolder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-            public View ItemView { get; }
+            protected ViewHolder(View itemView) { }
         }
 
         public abstract class LayoutManager : Java.Lang.Object { }
@@ -97,18 +80,11 @@ namespace AndroidX.RecyclerView.Widget
 
     public class LinearLayoutManager : RecyclerView.LayoutManager
     {
-        public const int Horizontal = 0;
-        public const int Vertical = 1;
-        public LinearLayoutManager(Context context) { Context = context; }
-        public LinearLayoutManager(Context context, int orientation, bool reverseLayout) : this(context) { Orientation = orientation; ReverseLayout = reverseLayout; }
-        public Context Context { get; }
-        public int Orientation { get; set; } = Vertical;
-        public bool ReverseLayout { get; set; }
+        public LinearLayoutManager(Context context) { }
     }
 
     public class GridLayoutManager : LinearLayoutManager
     {
-        public GridLayoutManager(Context context, int spanCount) : base(context) { SpanCount = spanCount; }
-        public int SpanCount { get; set; }
+        public GridLayoutManager(Context context, int spanCount) : base(context) { }
     }
 }

@@ -13,36 +13,12 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        PagerAdapter _adapter;
-        int _currentItem;
-
-        public PagerAdapter Adapter
-        {
-            get => _adapter;
-            set
-            {
-                _adapter = value;
-                _currentItem = 0;
-            }
-        }
-
-        public int CurrentItem
-        {
-            get => _currentItem;
-            set
-            {
-                if (_currentItem == value)
-                    return;
-                _currentItem = value;
-                PageSelected?.Invoke(this, new PageSelectedEventArgs(value));
-            }
-        }
+        public PagerAdapter Adapter { get; set; }
 
         public event EventHandler<PageSelectedEventArgs> PageSelected;
 
         public class PageSelectedEventArgs : EventArgs
         {
-            public PageSelectedEventArgs(int position) { Position = position; }
             public int Position { get; }
         }
     }
@@ -50,16 +26,12 @@ namespace AndroidX.ViewPager.Widget
     public abstract class PagerAdapter : Java.Lang.Object
     {
         protected PagerAdapter() { }
-        protected PagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public abstract int Count { get; }
         public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
-
-        /// <summary>Counts the change notifications; no pager is on a screen to redraw.</summary>
-        public int Notifications { get; private set; }
-        public void NotifyDataSetChanged() => Notifications++;
+        public void NotifyDataSetChanged() { }
     }
 }

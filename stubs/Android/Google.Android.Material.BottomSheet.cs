@@ -9,7 +9,6 @@ namespace Google.Android.Material.BottomSheet
     public class BottomSheetDialog : AndroidX.AppCompat.App.AppCompatDialog
     {
         public BottomSheetDialog(Context context) : base(context) { }
-        public BottomSheetDialog(Context context, int theme) : base(context, theme) { }
 
         public BottomSheetBehavior Behavior { get; } = new BottomSheetBehavior();
     }
@@ -18,6 +17,5 @@ namespace Google.Android.Material.BottomSheet
     {
         public int PeekHeight { get; set; }
         public bool Draggable { get; set; } = true;
-        public int State { get; set; }
     }
 }

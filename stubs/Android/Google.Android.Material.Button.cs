@@ -12,12 +12,10 @@ namespace Google.Android.Material.Button
         public MaterialButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public MaterialButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected MaterialButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public int IconResource { get; private set; }
         public int IconPadding { get; set; }
         public global::Android.Content.Res.ColorStateList IconTint { get; set; }
         public global::Android.Content.Res.ColorStateList StrokeColor { get; set; }
         public global::Android.Content.Res.ColorStateList RippleColor { get; set; }
-        public void SetIconResource(int iconResourceId) => IconResource = iconResourceId;
+        public void SetIconResource(int iconResourceId) { }
     }
 }

@@ -15,6 +15,5 @@ namespace Google.Android.Material.Card
 
         public bool Checkable { get; set; }
         public bool Checked { get; set; }
-        public global::Android.Content.Res.ColorStateList StrokeColor { get; set; }
     }
 }

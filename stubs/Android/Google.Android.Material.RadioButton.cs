@@ -9,8 +9,5 @@ namespace Google.Android.Material.RadioButton
     public class MaterialRadioButton : AndroidX.AppCompat.Widget.AppCompatRadioButton
     {
         public MaterialRadioButton(Context context) : base(context) { }
-        public MaterialRadioButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public MaterialRadioButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        protected MaterialRadioButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

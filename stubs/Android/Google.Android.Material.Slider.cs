@@ -9,8 +9,6 @@ namespace Google.Android.Material.Slider
     public class Slider : global::Android.Views.View
     {
         public Slider(Context context) : base(context) { }
-        public Slider(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected Slider(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public float Value { get; set; }
         public float ValueFrom { get; set; }

@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: Material Components' com.google.android.material.tabs classes.
-// A tab layout keeps its tabs (one per page of the pager it is set up with), its colours and the selected tab.
+// A tab layout keeps its tabs (one per page of the pager it is set up with) and the selected tab.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -16,22 +16,14 @@ namespace Google.Android.Material.Tabs
         readonly List<Tab> _tabs = new List<Tab>();
 
         public TabLayout(Context context) : base(context) { }
-        public TabLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public TabLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        protected TabLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int TabMode { get; set; } = ModeFixed;
         public int SelectedTabPosition { get; private set; } = -1;
-        public int TabCount => _tabs.Count;
-        public int SelectedTabIndicatorColor { get; private set; }
-        public int TabTextColor { get; private set; }
-        public int SelectedTabTextColor { get; private set; }
-        public AndroidX.ViewPager.Widget.ViewPager ViewPager { get; private set; }
         public event EventHandler<TabSelectedEventArgs> TabSelected;
 
         public Tab GetTabAt(int index) => index >= 0 && index < _tabs.Count ? _tabs[index] : null;
-        public void SetSelectedTabIndicatorColor(int color) => SelectedTabIndicatorColor = color;
-        public void SetTabTextColors(int normalColor, int selectedColor) { TabTextColor = normalColor; SelectedTabTextColor = selectedColor; }
+        public void SetSelectedTabIndicatorColor(int color) { }
+        public void SetTabTextColors(int normalColor, int selectedColor) { }
 
         public Tab NewTab() => new Tab(this);
 
@@ -46,7 +38,6 @@ namespace Google.Android.Material.Tabs
         /// <summary>One tab per page of the pager's adapter, titled by the adapter.</summary>
         public void SetupWithViewPager(AndroidX.ViewPager.Widget.ViewPager viewPager)
         {
-            ViewPager = viewPager;
             _tabs.Clear();
             SelectedTabPosition = -1;
             var adapter = viewPager?.Adapter;
@@ -60,19 +51,15 @@ namespace Google.Android.Material.Tabs
             public TabLayout Parent { get; }
             public TabView View { get; }
             public int Position { get; internal set; }
-            public string Text { get; private set; }
 
             public Tab SetText(string text)
             {
-                Text = text;
                 return this;
             }
 
             public void Select()
             {
                 Parent.SelectedTabPosition = Position;
-                if (Parent.ViewPager != null)
-                    Parent.ViewPager.CurrentItem = Position;
                 Parent.TabSelected?.Invoke(Parent, new TabSelectedEventArgs(this));
             }
         }

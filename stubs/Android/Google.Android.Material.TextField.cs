@@ -9,8 +9,6 @@ namespace Google.Android.Material.TextField
     public class TextInputLayout : global::Android.Widget.LinearLayout
     {
         public TextInputLayout(Context context) : base(context) { }
-        public TextInputLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected TextInputLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public const int EndIconNone = 0;
         public const int EndIconPasswordToggle = 1;
@@ -26,7 +24,5 @@ namespace Google.Android.Material.TextField
     public class TextInputEditText : AndroidX.AppCompat.Widget.AppCompatEditText
     {
         public TextInputEditText(Context context) : base(context) { }
-        public TextInputEditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        protected TextInputEditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

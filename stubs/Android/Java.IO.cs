@@ -7,15 +7,10 @@ namespace Java.IO
 {
     public class IOException : Java.Lang.Exception
     {
-        public IOException() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
         protected IOException(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    public class File : Java.Lang.Object
-    {
-        public File(string path) { Path = path; }
-        public string Path { get; }
-    }
+    public class File : Java.Lang.Object { }
 
     /// <summary>Reads a file; Read gives -1 at the end, as Java does.</summary>
     public class FileInputStream : Java.Lang.Object

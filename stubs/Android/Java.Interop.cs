@@ -28,8 +28,6 @@ namespace Java.Interop
         public JniArgumentValue(long value) { j = value; d = 0; }
         public JniArgumentValue(double value) { j = 0; d = value; }
         public JniArgumentValue(IntPtr value) { j = (long)value; d = 0; }
-        public JniArgumentValue(JniObjectReference value) : this(value.Handle) { }
-        public JniArgumentValue(IJavaPeerable value) : this(value == null ? IntPtr.Zero : value.PeerReference.Handle) { }
     }
 
     public sealed class JniType
@@ -111,28 +109,18 @@ namespace Java.Interop
     public sealed class ExportAttribute : Attribute
     {
         public ExportAttribute() { }
-        public ExportAttribute(string name) { Name = name; }
-        public string Name { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor)]
     public sealed class JavaTypeParametersAttribute : Attribute
     {
-        public JavaTypeParametersAttribute(string[] typeParameters) { TypeParameters = typeParameters; }
-        public string[] TypeParameters { get; }
+        public JavaTypeParametersAttribute(string[] typeParameters) { }
     }
 
-    /// <summary>Keeps the Java package to managed type lookups that a binding registers.</summary>
+    /// <summary>No Java type is looked up here, so the package lookups a binding registers are not kept.</summary>
     public static class TypeManager
     {
-        static readonly System.Collections.Generic.Dictionary<string, Converter<string, Type>> packages = new System.Collections.Generic.Dictionary<string, Converter<string, Type>>();
-
-        public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups)
-        {
-            lock (TypeManager.packages)
-                for (int i = 0; i < packages.Length; i++)
-                    TypeManager.packages[packages[i]] = lookups[i];
-        }
+        public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups) { }
 
         // Each mapping reads "java/type/Name:Managed.Type, Assembly".
         public static string LookupTypeMapping(string[] mappings, string javaType)

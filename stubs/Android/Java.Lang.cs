@@ -34,8 +34,7 @@ namespace Java.Lang
 
         sealed class ArrayPeer : Object
         {
-            public ArrayPeer(Object[] items) { Items = items; }
-            public Object[] Items { get; }
+            public ArrayPeer(Object[] items) { }
         }
 
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
@@ -116,8 +115,7 @@ namespace Java.Lang
     /// <summary>A Java class, standing for the managed peer type it is made from.</summary>
     public sealed class Class : Object
     {
-        Class(string name, Type type) { Name = name; Type = type; }
-        public string Name { get; }
+        Class(string name, Type type) { Type = type; }
         internal Type Type { get; }
 
         public static Class FromType(Type type) => new Class(type.FullName, type);

@@ -1,5 +1,5 @@
 // A plain stand-in of the Android host for compiling here: the java.nio classes of Mono.Android.
-// A byte buffer wraps the array it is given.
+// Only the byte buffer the code names, as a plain peer.
 using System;
 
 namespace Java.Nio
@@ -8,8 +8,7 @@ namespace Java.Nio
 
     public class ByteBuffer : Buffer
     {
-        ByteBuffer(byte[] array) { Array = array; }
-        public byte[] Array { get; }
-        public static ByteBuffer Wrap(byte[] array) => new ByteBuffer(array);
+        ByteBuffer() { }
+        public static ByteBuffer Wrap(byte[] array) => new ByteBuffer();
     }
 }

@@ -1,4 +1,4 @@
-// A plain stand-in for compiling here: Plugin.CurrentActivity (CrossCurrentActivity), which no registry here serves.
+// A plain stand-in for compiling here: Plugin.CurrentActivity (CrossCurrentActivity).
 // It keeps the activity it is given and hands it back.
 using System;
 using Android.App;

@@ -1,5 +1,5 @@
 // A plain stand-in for compiling here: ZXing.Net.Mobile's ZXing.Mobile classes for Android (the camera scanner
-// and the Android bitmap barcode writer), which no registry here serves. The barcode is encoded by ZXing.Net
+// and the Android bitmap barcode writer). The barcode is encoded by ZXing.Net
 // and drawn into an Android.Graphics.Bitmap. There is no camera here: a scan finds nothing (null, as when the
 // user cancels).
 using System;
@@ -37,19 +37,16 @@ namespace ZXing.Mobile
 
     public class MobileBarcodeScanner
     {
-        public static Android.App.Application Application { get; private set; }
-        public static void Initialize(Android.App.Application application) => Application = application;
+        public static void Initialize(Android.App.Application application) { }
 
         public bool UseCustomOverlay { get; set; }
         public Android.Views.View CustomOverlay { get; set; }
         public bool IsTorchOn { get; private set; }
-        public MobileBarcodeScanningOptions Options { get; private set; }
 
         public void ToggleTorch() => IsTorchOn = !IsTorchOn;
 
         public Task<Result> Scan(MobileBarcodeScanningOptions options)
         {
-            Options = options;
             return Task.FromResult<Result>(null);
         }
     }

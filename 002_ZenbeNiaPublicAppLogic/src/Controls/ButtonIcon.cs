@@ -99,6 +99,7 @@ namespace ZenbeNia.Public.AppLogic.Controls
 		Settings,
 		Signature,
 		Sync,
-		Take
+		Take,
+		Void
 	}
 }

@@ -28,6 +28,9 @@ namespace ZenbeNia.Public.AppLogic.Controls
 		Decimal,
 		DecimalSigned,
 		Password,
-		IntegerPassword
+		IntegerPassword,
+		Email,
+		Phone,
+		IntegerNoSymbol
 	}
 }

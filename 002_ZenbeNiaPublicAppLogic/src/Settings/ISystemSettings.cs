@@ -11,7 +11,10 @@ namespace ZenbeNia.Public.AppLogic.Settings
         Pos,
         Kiosk,
         PinPad,
-        SelfCheckout
+        SelfCheckout,
+        Hospitality,
+        Retail,
+        Auto
     }
 
     public interface ISystemSettings: IForgets

@@ -70,6 +70,7 @@ namespace ZenbeNia.Public.AppLogic.View
         Parked,
         Customer,
         Search,
-        ReturnsId
+        ReturnsId,
+        Reference
     }
 }

@@ -1,4 +1,4 @@
-// Binding types that the generated code of this library names but the first commit lacks: the peer and the members that are called.
+// Binding types that the generated code of this library names and no other file of it declares: the peer and the members that are called.
 using System;
 using Android.Runtime;
 using Java.Interop;

@@ -223,7 +223,7 @@ namespace ZenbeNia.Droid.Platform
         {
             get
             {
-                return new SalesMode[] { SalesMode.Pos, SalesMode.SelfCheckout, SalesMode.PinPad };
+                return new SalesMode[] { SalesMode.Hospitality, SalesMode.Retail, SalesMode.Auto };
             }
         }
 

@@ -257,6 +257,10 @@ namespace ZenbeNia.Droid.Platform
                 {
                     ShowDialog(viewController, typeof(BarcodeEntryView));
                 }
+                else if (viewController is ViewControllerBase<IGenericListView>)
+                {
+                    ShowDialog(viewController, typeof(GenericListView));
+                }
                 else if (_dialogLookup.ContainsKey(controller))
                 {
                     ShowDialog(viewController, _dialogLookup[controller]);

@@ -178,8 +178,8 @@ namespace ZenbeNia.Droid.UI
 			if (product.HasSetting2(ProductSettings2.Course1)
 				|| product.HasSetting2(ProductSettings2.Course2)
 				|| product.HasSetting2(ProductSettings2.Course3)
-				|| (product.HasSetting2(ProductSettings2.Course4) && !string.IsNullOrEmpty(courseNames?.GetItemCourseName(SaleItemSettings.Course4)))
-				|| product.HasSetting2(ProductSettings2.ChoseInMultipleCourses))
+				|| (product.HasSetting2(ProductSettings2.CustomCourse) && !string.IsNullOrEmpty(courseNames?.GetItemCourseName(SaleItemSettings.Course4)))
+				|| product.HasSetting2(ProductSettings2.PromptForCourse))
 			{
 				actions.Add(new ContextMenuItem(ButtonIcon.Take, "Course", () => CourseClick?.Invoke(vh.Model)));
 			}

@@ -199,12 +199,15 @@ namespace ZenbeNia.Droid.UI
                     return InputTypes.ClassNumber;
                 case TextBoxKeyboard.Decimal:
                     return InputTypes.ClassNumber | InputTypes.NumberFlagDecimal;
-                // The shared keyboards have no email or phone kind: an email field asks for Qwerty
-                // and a phone field for Integer.
                 case TextBoxKeyboard.Unspecific:
                 case TextBoxKeyboard.Qwerty:
                     return InputTypes.ClassText;
+                case TextBoxKeyboard.Email:
+                    return InputTypes.ClassText | InputTypes.TextVariationEmailAddress;
+                case TextBoxKeyboard.Phone:
+                    return InputTypes.ClassText | InputTypes.TextVariationPhonetic;
                 case TextBoxKeyboard.Integer:
+                case TextBoxKeyboard.IntegerNoSymbol:
                     return InputTypes.ClassNumber;
             }
 
@@ -583,7 +586,7 @@ namespace ZenbeNia.Droid.UI
                     return Resource.Drawable.ic_sync;
                 case ButtonIcon.User:
                     return Resource.Drawable.ic_user;
-                case ButtonIcon.Error:
+                case ButtonIcon.Void:
                     return Resource.Drawable.ic_error;
                 // An unknown icon breaks into an attached debugger and then falls back to the
                 // apply icon.

@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 using ZenbeNia.Droid;
@@ -16,6 +19,7 @@ using ZenbeNia.Public.AppLogic.Logging;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Screensaver;
 using ZenbeNia.Public.AppLogic.Settings;
+using ZenbeNia.Public.AppLogic.ViewController;
 using IDataStorage = ZenbeNia.Public.AppLogic.Settings.IDataStorage;
 
 namespace ZenbeNia.Tests.Android
@@ -26,10 +30,12 @@ namespace ZenbeNia.Tests.Android
     {
         // The Android till starts as AndroidApplication.OnCreate starts it (the shared part initialised,
         // then the customer displays and eftpos providers), and every service it registers resolves to
-        // the Android class written for it. It runs on a pool thread, as on Android: services such as the
+        // the Android class written for it. Then Android creates and resumes the launcher activity,
+        // SplashActivity, which pushes the first view: on a fresh till, store sign-on (SetupController),
+        // whose activity it starts. It runs on a pool thread, as on Android: services such as the
         // image cache start background work that lasts as long as the process, which xunit would wait for.
         [Fact]
-        public Task Start_registers_an_android_class_for_every_platform_service() => Task.Run(() =>
+        public Task Start_reaches_store_sign_on_with_an_android_class_for_every_platform_service() => Task.Run(() =>
         {
             new AndroidApplication().OnCreate();
 
@@ -61,6 +67,13 @@ namespace ZenbeNia.Tests.Android
             };
             foreach (var (service, implementation) in expected)
                 Assert.IsType(implementation, IoC.Resolve(service));
+
+            var splash = new SplashActivity();
+            foreach (var (step, args) in new[] { ("OnCreate", new object[] { null }), ("OnResume", new object[0]) })
+                typeof(SplashActivity).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(splash, args);
+            Assert.True(SpinWait.SpinUntil(() => splash.StartedActivities.Count > 0, TimeSpan.FromSeconds(10)), "the splash screen opened no screen");
+            Assert.Equal(typeof(ZenbeNia.Droid.Views.Tablet.SetupView), splash.StartedActivities.Single().Component);
+            Assert.IsType<SetupController>(IoC.Resolve<IViewService>().ViewStack.Peek());
         });
     }
 }

@@ -173,29 +173,29 @@ namespace ZenbeNia.Droid.Views.Tables
 
       private void UpdateStyle(Table table)
       {
-         _vertWall.Visibility = table.Type == TableType.WallVertical ? ViewStates.Visible : ViewStates.Gone;
-         _horizWall.Visibility = table.Type == TableType.WallHorizontal ? ViewStates.Visible : ViewStates.Gone;
-         // Walls show no desk, so no label either; Desk shows a desk but can't be
+         _vertWall.Visibility = table.Type == TableType.wall ? ViewStates.Visible : ViewStates.Gone;
+         _horizWall.Visibility = table.Type == TableType.windowWall ? ViewStates.Visible : ViewStates.Gone;
+         // Walls show no desk, so no label either; customInteractive shows a desk but can't be
          // clicked.
-         _desk.Visibility = table.Type == TableType.Desk || table.Type == TableType.Round ||  table.Type == TableType.Square ? ViewStates.Visible : ViewStates.Gone;
+         _desk.Visibility = table.Type == TableType.customInteractive || table.Type == TableType.circle || table.Type == TableType.Round ||  table.Type == TableType.Square ? ViewStates.Visible : ViewStates.Gone;
 
          // Autocolor tables to brown if not set
-         if (table.Type == TableType.Round)
+         if (table.Type == TableType.circle)
          {
             // Androids round rect doesnt work
             var shape = new GradientDrawable(); 
             shape.SetShape(ShapeType.Oval);
-            // Round tables fall back to the framework's Brown, while other types fall back to 0x8B4513.
+            // Circles fall back to the framework's Brown, while other types fall back to 0x8B4513.
             shape.SetColor(table.Color != null ? table.Color.Value.ToAndroidColor() : Android.Graphics.Color.Brown);
             _desk.Background = shape;
          }
          else
          {
-            // Desk is always black and ignores table.Color.
-            _desk.SetBackgroundColor(table.Type == TableType.Desk ? Android.Graphics.Color.Black : (table.Color ?? 0x8B4513).ToAndroidColor());
+            // customInteractive is always black and ignores table.Color.
+            _desk.SetBackgroundColor(table.Type == TableType.customInteractive ? Android.Graphics.Color.Black : (table.Color ?? 0x8B4513).ToAndroidColor());
          }
 
-         _root.Clickable = table.Type == TableType.Square || table.Type == TableType.Round;
+         _root.Clickable = table.Type == TableType.Square || table.Type == TableType.circle || table.Type == TableType.Round;
          _label.Visibility = _desk.Visibility;
       }
    }

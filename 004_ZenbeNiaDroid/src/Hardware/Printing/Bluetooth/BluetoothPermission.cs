@@ -10,7 +10,7 @@ namespace ZenbeNia.Droid.Hardware.Printing.Bluetooth
     /// </summary>
     class BluetoothPermission : Permissions.BasePlatformPermission
     {
-        public (string androidPermission, bool isRuntime)[] RequiredPermissions => new List<(string androidPermission, bool isRuntime)>
+        public override (string androidPermission, bool isRuntime)[] RequiredPermissions => new List<(string androidPermission, bool isRuntime)>
         {
             (global::Android.Manifest.Permission.Bluetooth, true),
             (global::Android.Manifest.Permission.BluetoothConnect, true),

@@ -224,7 +224,7 @@ namespace ZenbeNia.Droid.Views.Tablet.Sales
                     _tabs.GetTabAt((int)TabIndex.Parked).Select();
                     break;
 
-                case RecallViewMode.Search:
+                case RecallViewMode.Reference:
                     _tabs.GetTabAt((int)TabIndex.Search).Select();
                     break;
 
@@ -257,7 +257,7 @@ namespace ZenbeNia.Droid.Views.Tablet.Sales
                 return RecallViewMode.Parked;
 
             case (int)TabIndex.Search:
-                return RecallViewMode.Search;
+                return RecallViewMode.Reference;
 
             default: throw new NotSupportedException(string.Format("Recall tab index {0} not supported.", _tabs.SelectedTabPosition));
             }
