@@ -48,6 +48,8 @@ namespace ZenbeNia.Public.Model
         AskEmailAfterComplete = 1L << 32,
         ContactsAreCustomers = 1L << 33,
         EnablePriceGroupLookup = 1L << 34,
-        ShowCustomerMemberships = 1L << 35
+        ShowCustomerMemberships = 1L << 35,
+        ShowProductCode = 1L << 36,
+        CustomerPriceLevel = 1L << 37
     }
 }

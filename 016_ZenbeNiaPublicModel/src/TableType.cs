@@ -22,6 +22,10 @@ namespace ZenbeNia.Public.Model
         Takeaway,
         SaleTransferTo,
         ClosedArea,
-        Tablet
+        Tablet,
+        wall,
+        windowWall,
+        customInteractive,
+        circle
     }
 }
