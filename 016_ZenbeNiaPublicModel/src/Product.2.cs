@@ -81,8 +81,6 @@ namespace ZenbeNia.Public.Model
         UseMilligram = 1L << 31,
         UseMilliLiter = 1L << 32,
         SecondDisplayExcluded = 1L << 33,
-        CustomCourse = 1L << 34,
-        PromptForCourse = 1L << 35,
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ namespace ZenbeNia.Public.Model
         public decimal DiscountAmount { get; set; }
         public decimal XForYPrice { get; set; }
         public decimal XForYCount { get; set; }
-        public int Settings { get; set; }
+        public long Settings { get; set; }
         public int? StaffId { get; set; }
         public ProductOption[] SelectedOptions { get; set; }
         [Obsolete]
@@ -56,9 +56,9 @@ namespace ZenbeNia.Public.Model
         public void SetSetting(SaleItemSettings setting, bool value)
         {
             if (value)
-                Settings |= (int)setting;
+                Settings |= (long)setting;
             else
-                Settings &= ~(int)setting;
+                Settings &= ~(long)setting;
         }
         [Obsolete("Use ProductNameDisplay")]
         public string GetName(Product product)

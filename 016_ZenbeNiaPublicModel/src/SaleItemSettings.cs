@@ -7,7 +7,7 @@ namespace ZenbeNia.Public.Model
     /// There is no None member; 0 means no bits are set.
     /// </summary>
     [Flags]
-    public enum SaleItemSettings
+    public enum SaleItemSettings : long
     {
         HasPrinted = 1,
         IdVerified = 2,
@@ -59,10 +59,11 @@ namespace ZenbeNia.Public.Model
         Discounted=268435456,
         Activated=536870912,
         ActivationFailed=1073741824,
-        IsExchange=int.MinValue,
+        IsExchange=1L << 31,
         /// <summary>
         /// Takes the bit of the unused PartiallyRefunded.
         /// </summary>
-        HandledRecommendations=4194304
+        HandledRecommendations=4194304,
+        DontReportComponents=1L << 32
     }
 }

@@ -127,7 +127,7 @@ namespace ZenbeNia.Droid.UI
 
 			// Both branches set or clear the flags because view holders are recycled; otherwise a
 			// previous item's strike-through would stay.
-			if (item.GetSetting(SaleItemSettings.Refunded))
+			if (item.GetSetting(SaleItemSettings.DontReportComponents))
 			{
 				vh.Total.PaintFlags |= PaintFlags.StrikeThruText;
 				vh.Quantity.PaintFlags |= PaintFlags.StrikeThruText;
@@ -178,8 +178,8 @@ namespace ZenbeNia.Droid.UI
 			if (product.HasSetting2(ProductSettings2.Course1)
 				|| product.HasSetting2(ProductSettings2.Course2)
 				|| product.HasSetting2(ProductSettings2.Course3)
-				|| (product.HasSetting2(ProductSettings2.CustomCourse) && !string.IsNullOrEmpty(courseNames?.GetItemCourseName(SaleItemSettings.Course4)))
-				|| product.HasSetting2(ProductSettings2.PromptForCourse))
+				|| (product.HasSetting2(ProductSettings2.Course4) && !string.IsNullOrEmpty(courseNames?.GetItemCourseName(SaleItemSettings.Course4)))
+				|| product.HasSetting2(ProductSettings2.ChoseInMultipleCourses))
 			{
 				actions.Add(new ContextMenuItem(ButtonIcon.Take, "Course", () => CourseClick?.Invoke(vh.Model)));
 			}

@@ -75,7 +75,7 @@ namespace ZenbeNia
         public decimal DiscountAmount { get; set; }
         public ProductDiscountType DiscountType { get; set; }
         public string Notes { get; set; }
-        public int Settings { get; set; }
+        public long Settings { get; set; }
         public int? StaffId { get; set; }
 
         public bool DiscountIsPercent { get; set; }
