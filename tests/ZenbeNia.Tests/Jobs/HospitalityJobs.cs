@@ -131,6 +131,8 @@ namespace ZenbeNia.Tests.Jobs
                 Rec.Find<ITextBox>(form, "Name").Type(name);
                 form.Accept.Click();
                 till.Until(() => Sale.Items.Length == 0, "queued " + name);
+                // A recall id counts seconds: two sales parked in one second may share it.
+                System.Threading.Thread.Sleep(1000);
             }
             sales.TakeAwayQueue.Click();
             var queue = till.View<IDynamicTabbedView>();
