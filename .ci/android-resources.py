@@ -1,7 +1,9 @@
 #!/usr/bin/env python3
 """Compiles the Android till's manifest and resources with Debian's aapt against the framework's
 resources, then checks that every Resource.Layout/Id/String/Menu/Color name 004's code uses is in
-the R that aapt made. Exits 1 if aapt fails or a name is missing."""
+the R that aapt made, and that every zenbenia.* element in a layout names a Java class the Android build
+makes for 004: a class's [Register] name or, for a class with none, its lowercased namespace and class
+name. Exits 1 if aapt fails or a name is missing."""
 import glob, os, re, shutil, subprocess, sys, tempfile
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
@@ -42,7 +44,9 @@ for kind, body in re.findall(r"public static final class (\w+) \{(.*?)\n    \}",
 
 token = re.compile(r'@"(?:""|[^"])*"|"(?:\\.|[^"\\\n])*"|//[^\n]*|/\*.*?\*/', re.S)
 use = re.compile(r"(?<![\w.])(?:global::)?(?:ZenbeNia\.Droid\.)?Resource\.(" + "|".join(KINDS) + r")\.(\w+)")
-missing, used = set(), set()
+decl = re.compile(r"((?:\[[^\]]*\]\s*)*)(?:(?:public|internal|sealed|abstract|partial|static)\s+)*class\s+(\w+)")
+register = re.compile(r"\b(?:Android\.Runtime\.)?Register\s*\(\s*\"([^\"]+)\"\s*\)")
+missing, used, java = set(), set(), set()
 for path in glob.glob(os.path.join(APP, "src", "**", "*.cs"), recursive=True):
     if re.match(r"resources?\..*designer\.cs$", os.path.basename(path), re.I):
         continue
@@ -52,6 +56,15 @@ for path in glob.glob(os.path.join(APP, "src", "**", "*.cs"), recursive=True):
         used.add((k, name))
         if (name.lower() if k in FILE_KINDS else name) not in have.get(k, ()):
             missing.add(f"Resource.{kind}.{name} ({os.path.relpath(path, ROOT)})")
+    namespace = re.search(r"\bnamespace\s+([\w.]+)", code)
+    for attributes, name in decl.findall(code):
+        registered = register.search(attributes)
+        java.add(registered.group(1) if registered else f"{namespace.group(1).lower() if namespace else ''}.{name}".lstrip("."))
+
+for path in glob.glob(os.path.join(APP, "Resources", "layout*", "*.xml")):
+    for name in re.findall(r"<(zenbenia\.[\w.]+)", open(path, encoding="utf-8-sig").read()):
+        if name not in java:
+            missing.add(f"<{name}> names no class of 004 ({os.path.relpath(path, ROOT)})")
 
 for k in KINDS.values():
     print(f"{k:7} {sum(1 for u in used if u[0] == k):4} used by the code, {len(have.get(k, ())):4} in R")
