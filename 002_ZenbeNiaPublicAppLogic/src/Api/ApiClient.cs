@@ -232,8 +232,7 @@ namespace ZenbeNia.Public.AppLogic.Api
         }
 
         /// <summary>
-        /// JObject.Parse throws on a non-JSON body, and that exception then escapes from inside the
-        /// caller's catch block in place of the WebException.
+        /// A non-JSON body is ignored here, so the caller rethrows the original WebException.
         /// </summary>
         private static void TryReadException(HttpWebResponse response)
         {
@@ -244,7 +243,15 @@ namespace ZenbeNia.Public.AppLogic.Api
                 using (var reader = new StreamReader(stream, Encoding.UTF8))
                 {
                     // Try to read the error from the stream
-                    var jobject = JObject.Parse(reader.ReadToEnd());
+                    JObject jobject;
+                    try
+                    {
+                        jobject = JObject.Parse(reader.ReadToEnd());
+                    }
+                    catch (JsonReaderException)
+                    {
+                        return;
+                    }
 
                     // Get the message attribute value
                     var result = jobject["Message"];
