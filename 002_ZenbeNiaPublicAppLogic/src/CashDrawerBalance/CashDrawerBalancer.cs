@@ -83,6 +83,11 @@ namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
 
         private void SaleManager_SaleRefunded(RefundItem[] items, Payment payment)
         {
+            if (!CashDrawerSet)
+            {
+                return;
+            }
+
             if (!_refunds.ContainsKey(payment.Type))
             {
                 _refunds.Add(payment.Type, 0);
@@ -92,7 +97,7 @@ namespace ZenbeNia.Public.AppLogic.CashDrawerBalance
             // totals. For example, a -20 cash payment adds 20 to the cash refunds.
             _refunds[payment.Type] += -payment.Amount;
 
-            // Refunds are recorded even when no drawer is open, unlike completed sales.
+            // Refunds are recorded only while a drawer is open, like completed sales.
             _settings.SaveObject(RefundsSettingsKey, _refunds);
         }
 
