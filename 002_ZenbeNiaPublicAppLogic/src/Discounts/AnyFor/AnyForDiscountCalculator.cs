@@ -79,8 +79,8 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
                         }
                         else
                         {
-                            uniqueLookup.Add(key, saleItem);
-                            newKeys.Add(key);
+                            // A line that cannot be merged keeps its place in the list.
+                            continue;
                         }
                     }
                     else
@@ -210,6 +210,9 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
                 newSaleItems2.AddRange(_tmpSaleItemsCloned2);
                 // On a tie the ranked order is kept.
                 var finalSaleItems = (score1 >= score2) ? newSaleItems : newSaleItems2;
+                // If neither order saves money, no discount is applied.
+                if (Math.Max(score1, score2) <= 0)
+                    finalSaleItems = saleItemsCloned;
                 return UpdateSaleItems(existingSaleItems, finalSaleItems);
             }
             else
@@ -287,6 +290,9 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
                 var groupedBackstock = new Dictionary<int, List<SaleItem>>();
                 foreach (var saleItem in saleItemsCloned)
                 {
+                    // A line with less than one unit left cannot fill a slot.
+                    if (saleItem.Quantity < 1)
+                        continue;
                     var product = GetProductMemoized(saleItem.ProductId);
                     if (discount.AppliesTo(product))
                     {
@@ -348,6 +354,8 @@ namespace ZenbeNia.Public.AppLogic.Discounts.AnyFor
                 // All slots are filled with the same count of units, set by the smallest slot
                 // quantity. For example, slot quantities 3, 2 and 5 give 2 sets at once.
                 var result = (int)slots.Select(s => s.Item.Quantity).Min();
+                if (result == 0)
+                    break;
                 {
                     var list = new List<SaleItem>();
                     foreach (var slot in slots)
