@@ -51,8 +51,8 @@ namespace ZenbeNia.Public.AppLogic.Discounts
             {
                 customerCategory = _syncService.GetCustomerCategory(customer.MembershipCategoryId.Value);
 
-                // GetCustomerCategory is assumed to return a category here; a null would throw.
-                if (customerCategory.DiscountPercent == 0 && customer.CategoryId != null)
+                // If the membership category is not found, the normal category is used instead.
+                if ((customerCategory == null || customerCategory.DiscountPercent == 0) && customer.CategoryId != null)
                     customerCategory = _syncService.GetCustomerCategory(customer.CategoryId.Value);
             }
             else
