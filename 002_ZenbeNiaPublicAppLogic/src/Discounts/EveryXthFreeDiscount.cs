@@ -181,7 +181,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
         private void DoActualUpdate(int shouldBePaid, int currentlyPaid, int shouldBeFree, int currentlyFree, List<SaleItem> discountSaleItems, int productId)
         {
             //special case when an item is being added and it's the last item for a discount
-            if (_itemAdded != null && _itemAdded.ProductId == productId && shouldBeFree > currentlyFree)
+            if (_itemAdded != null && _itemAdded.ProductId == productId && shouldBeFree - currentlyFree >= _itemAdded.Quantity)
             {
                 var fullFreeSaleItem = discountSaleItems.FirstOrDefault(p => p.DiscountId.HasValue && p.ProductId == productId);
                 if (fullFreeSaleItem != null)
@@ -189,8 +189,8 @@ namespace ZenbeNia.Public.AppLogic.Discounts
                     _itemAdded.DiscountAmount = 100;
                     _itemAdded.DiscountType = ProductDiscountType.Percent;
                     _itemAdded.DiscountId = fullFreeSaleItem.DiscountId;
-                    currentlyFree++;
-                    currentlyPaid--;
+                    currentlyFree += (int)_itemAdded.Quantity;
+                    currentlyPaid -= (int)_itemAdded.Quantity;
                 }
             }
 
@@ -326,7 +326,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
             {
                 var remainingQuantity = toRemovePaid;
                 foreach (var product in _saleManager.Sale.Items
-                    .Where(p => p != _itemAdded && !p.DiscountId.HasValue && p.ProductId == productId))
+                    .Where(p => !p.DiscountId.HasValue && p.ProductId == productId))
                 {
                     if (toRemovePaid < product.Quantity)
                     {
@@ -734,11 +734,14 @@ namespace ZenbeNia.Public.AppLogic.Discounts
             {
                 LoadingCustomerHistory = true;
                 _log.Info("Loading customer purchase history");
-                _saleHistoryCustomer = await _apiFunctionsAsync.CustomerSoldItemSummary(_userSession.CurrentSession, customerId);
-                // The id is read again from the current sale, not taken from customerId. If the
-                // customer changed during the fetch, the cached id no longer matches the loaded
-                // data.
-                _saleHistoryCustomerId = _saleManager.Sale.CustomerId;
+                var history = await _apiFunctionsAsync.CustomerSoldItemSummary(_userSession.CurrentSession, customerId);
+                // The history is only kept when the current sale still belongs to customerId, so
+                // data fetched for an earlier customer is never cached under another id.
+                if (_saleManager.Sale?.CustomerId == customerId)
+                {
+                    _saleHistoryCustomer = history;
+                    _saleHistoryCustomerId = customerId;
+                }
             }
             catch (Exception e)
             {
