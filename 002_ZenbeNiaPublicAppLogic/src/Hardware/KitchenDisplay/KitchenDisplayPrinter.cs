@@ -24,7 +24,7 @@ namespace ZenbeNia.Public.AppLogic.Hardware.KitchenDisplay
     public class KitchenDisplayPrinter : IPrinter
     {
         public string Name => "Kitchen Display";
-        public bool CanPrintText => true;
+        public bool CanPrintText => false;
         public bool CanPrintGiftCard => false;
 
         public bool HasConfigController => true;
