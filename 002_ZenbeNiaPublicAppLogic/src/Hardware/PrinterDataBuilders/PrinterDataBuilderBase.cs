@@ -297,11 +297,11 @@ namespace ZenbeNia.Public.AppLogic.Hardware.PrinterDataBuilders
                 left = left.Substring(_characterWidth);
             }
 
-            // When both no longer fit on one line, the printer's right alignment is used and the
-            // device decides the layout.
+            // When both no longer fit on one line, right text goes on its own line using the
+            // printer's right alignment.
             if (left.Length + right.Length > _characterWidth)
             {
-                _data.AddRange(Encoding.UTF8.GetBytes(left));
+                _data.AddRange(Encoding.UTF8.GetBytes(left + "\n"));
                 _data.AddRange(RightAlignBytes);
                 _data.AddRange(Encoding.UTF8.GetBytes(right));
                 _data.AddRange(Encoding.UTF8.GetBytes("\n"));
