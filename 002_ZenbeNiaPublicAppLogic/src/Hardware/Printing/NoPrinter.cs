@@ -60,6 +60,8 @@ namespace ZenbeNia.Public.AppLogic.Hardware.Printing
 
         public override void PrintReceipt(TargetPrinter printer, Sale sale, Action completedAction, bool customerBalancesCurrent, bool calculateLoyalty, Payment refundPayment = null, SplitItem[] splitItems = null, PeopleSplitPayment peopleSplitPayments = null)
         {
+            if (completedAction != null)
+                completedAction();
         }
 
         public override void PrintCashDrawerClosingBalance(TargetPrinter printer, ClosingBalance closingBalance, ClosingBalanceResult closingBalanceResult, Staff staff)
@@ -76,6 +78,8 @@ namespace ZenbeNia.Public.AppLogic.Hardware.Printing
 
         public override void PrintKitchen(TargetPrinter printer, Table table, Sale sale, SaleItem[] items, ProductOption2Item[] options, TakeAwayItem takeAway, EcommerceOrder ecommerceOrder, Action completedAction)
         {
+            if (completedAction != null)
+                completedAction();
         }
 
         public override void PrintReport(TargetPrinter printer, ZTapeReport report, string title)
