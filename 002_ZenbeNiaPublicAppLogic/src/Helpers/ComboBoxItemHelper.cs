@@ -60,10 +60,10 @@ namespace ZenbeNia.Public.AppLogic.Helpers
 
         public static object GetSelectedItemFromSettings(object[] interfaceItems, string name, object defaultItem)
         {
-            // Matches by display text first. The fallback compares references, so a boxed value
-            // type default matches only the same boxed instance.
+            // Matches by display text first. The fallback compares values with Equals, so a boxed
+            // value type default matches an equal item value.
             return interfaceItems.Cast<ComboBoxItemHolder>().FirstOrDefault(i => i.Text == name) ??
-                   interfaceItems.Cast<ComboBoxItemHolder>().First(i => i.Value == defaultItem);
+                   interfaceItems.Cast<ComboBoxItemHolder>().First(i => Equals(i.Value, defaultItem));
         }
 
         public static T GetSelectedItem<T>(object selectedItem)
