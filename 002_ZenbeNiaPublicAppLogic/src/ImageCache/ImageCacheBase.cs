@@ -124,8 +124,8 @@ namespace ZenbeNia.Public.AppLogic.ImageCache
             try
             {
                 var httpClient = new HttpClient();
-                // Downloads the raw path, while the cache key is hashed from fullPath.
-                var bytes = httpClient.GetByteArrayAsync(path).Result;
+                // Downloads the full URL, the same one the cache key is hashed from.
+                var bytes = httpClient.GetByteArrayAsync(fullPath).Result;
                 WriteFileBytes(localPath, bytes);
                 filePath = localPath;
                 return true;
