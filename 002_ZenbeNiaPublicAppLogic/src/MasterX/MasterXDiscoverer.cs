@@ -54,8 +54,8 @@ namespace ZenbeNia.Public.AppLogic.MasterX {
             try {
                 var req = await Dns.GetHostEntryAsync(Dns.GetHostName());
                 var tasks = new List<TaskReference<MasterXResult>>();
-                // Link-local, multicast and site-local IPv6 addresses are skipped.
-                foreach (var ip in req.AddressList.Where(a => !(a.IsIPv6LinkLocal || a.IsIPv6Multicast || a.IsIPv6SiteLocal))) {
+                // Only IPv4 (or IPv4-mapped) addresses are scanned; link-local, multicast and site-local IPv6 addresses are skipped.
+                foreach (var ip in req.AddressList.Where(a => (a.AddressFamily == AddressFamily.InterNetwork || a.IsIPv4MappedToIPv6) && !(a.IsIPv6LinkLocal || a.IsIPv6Multicast || a.IsIPv6SiteLocal))) {
                     var parts = ip.MapToIPv4().ToString().Split('.').Select(byte.Parse).ToArray();
                     // The bound stops at 254, which also keeps the byte counter from wrapping
                     // round at 255.

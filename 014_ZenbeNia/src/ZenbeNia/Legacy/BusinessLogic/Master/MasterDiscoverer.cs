@@ -16,7 +16,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Master
 		public static string Search()
 		{
 		    var has_complete_ip = Dns.GetHostEntry(Dns.GetHostName()).AddressList
-		        .Where(a => !a.IsIPv6LinkLocal && !a.IsIPv6Multicast && !a.IsIPv6SiteLocal);
+		        .Where(a => (a.AddressFamily == AddressFamily.InterNetwork || a.IsIPv4MappedToIPv6) && !a.IsIPv6LinkLocal && !a.IsIPv6Multicast && !a.IsIPv6SiteLocal);
 
 		    foreach (var ip in has_complete_ip)
 		    {
