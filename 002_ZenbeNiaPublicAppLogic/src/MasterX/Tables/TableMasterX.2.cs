@@ -89,10 +89,13 @@ namespace ZenbeNia.Public.AppLogic.MasterX.Tables
         {
             // Clears memory and storage for sales and temporary tables only; locks and the temp
             // table index are kept.
-            _tableData.Clear();
-            _tempTables.Clear();
-            _settings.DeleteObject(TableDataSettingsKey);
-            _settings.DeleteObject(TemporaryTablesSettingsKey);
+            lock (_tableSalesSync)
+            {
+                _tableData.Clear();
+                _tempTables.Clear();
+                _settings.DeleteObject(TableDataSettingsKey);
+                _settings.DeleteObject(TemporaryTablesSettingsKey);
+            }
         }
 
         internal void ClearTable(int tableId)
@@ -245,15 +248,15 @@ namespace ZenbeNia.Public.AppLogic.MasterX.Tables
                 var toTable = _tableData.FirstOrDefault(td => td.TableId == toTableId);
 
                 // Locked is only set on the copies made by GetTableData, not on stored entries, so
-                // these checks depend on what has been written to the stored entries.
-                if (fromTable?.Locked == true)
+                // these checks read the lock list.
+                if (_locks.TryGetValue(fromTableId, out var fromLock))
                 {
-                    throw new TableLockedExceptionX("Table is locked by " + fromTable.LockedBy);
+                    throw new TableLockedExceptionX("Table is locked by " + fromLock);
                 }
 
-                if (toTable?.Locked == true)
+                if (_locks.TryGetValue(toTableId, out var toLock))
                 {
-                    throw new TableLockedExceptionX("Table is locked by " + toTable.LockedBy);
+                    throw new TableLockedExceptionX("Table is locked by " + toLock);
                 }
 
                 // Ids are swapped on both the entry and its sale, so the two stay in step. A side
@@ -274,14 +277,14 @@ namespace ZenbeNia.Public.AppLogic.MasterX.Tables
                 var fromTable = _tableData.FirstOrDefault(td => td.TableId == fromTableId);
                 var toTable = _tableData.FirstOrDefault(td => td.TableId == toTableId);
 
-                if (fromTable?.Locked == true)
+                if (_locks.TryGetValue(fromTableId, out var fromLock))
                 {
-                    throw new TableLockedExceptionX("Table is locked by " + fromTable.LockedBy);
+                    throw new TableLockedExceptionX("Table is locked by " + fromLock);
                 }
 
-                if (toTable?.Locked == true)
+                if (_locks.TryGetValue(toTableId, out var toLock))
                 {
-                    throw new TableLockedExceptionX("Table is locked by " + toTable.LockedBy);
+                    throw new TableLockedExceptionX("Table is locked by " + toLock);
                 }
 
                 // Park creates an empty sale for a side with none, so the concatenations below
