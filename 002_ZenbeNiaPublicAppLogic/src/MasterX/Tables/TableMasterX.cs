@@ -141,15 +141,10 @@ namespace ZenbeNia.Public.AppLogic.MasterX.Tables
 
                 if (fromTableData != null && toTableData != null)
                 {
-                    // This block and the next each exchange the two ids, and they run one after
-                    // the other.
+                    // This block exchanges the two ids.
                     int? idTemp1 = toTableData.TableId;
                     toTableData.TableId = fromTableData.TableId;
                     fromTableData.TableId = idTemp1 ?? 0;
-
-                    var intTemp = toTableData.TableId;
-                    toTableData.TableId = fromTableData.TableId;
-                    fromTableData.TableId = intTemp;
 
                     if (toTableData.Sale != null)
                     {
@@ -184,7 +179,10 @@ namespace ZenbeNia.Public.AppLogic.MasterX.Tables
                         toTableData.Sale.Positions = new List<SalePosition>();
                     }
 
-                    toTableData.Sale.Positions.AddRange(fromTableData.Sale.Positions);
+                    if (fromTableData.Sale.Positions != null)
+                    {
+                        toTableData.Sale.Positions.AddRange(fromTableData.Sale.Positions);
+                    }
 
                     // Clearing the source removes its sale, and also removes the table itself if
                     // it is temporary.
@@ -266,14 +264,17 @@ namespace ZenbeNia.Public.AppLogic.MasterX.Tables
         }
 
         /// <summary>
-        /// The lock is taken before the read, so a locked-table error leaves nothing changed; this
-        /// method takes no lock on _dataSync.
+        /// The lock is taken before the read, so a locked-table error leaves nothing changed; only
+        /// the locking step takes the lock on _dataSync.
         /// </summary>
         internal Sale Recall(TableRecallRequest request)
         {
             if (request.LockRecall)
             {
-                LockRecall(request);
+                lock (_dataSync)
+                {
+                    LockRecall(request);
+                }
             }
 
             var data = _data.FirstOrDefault(d => d.TableId == request.TableId);
