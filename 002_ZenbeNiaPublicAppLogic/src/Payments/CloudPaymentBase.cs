@@ -18,6 +18,7 @@ namespace ZenbeNia.Public.AppLogic.Payments
         private bool _started;
         private IEftposPrompt _prompt;
         private Timer _tempTimer;
+        private int _completedRaised;
 
         protected abstract Task<bool> InitiateTransaction();
         protected abstract Task<bool> PollTransaction();
@@ -41,6 +42,7 @@ namespace ZenbeNia.Public.AppLogic.Payments
             if (_started) return;
 
             _started = true;
+            _completedRaised = 0;
             // The loop runs off the caller's thread; Start returns before initiation finishes.
             Task.Run(() => PaymentThread(true));
         }
@@ -165,17 +167,22 @@ namespace ZenbeNia.Public.AppLogic.Payments
                     await Task.Delay(PollingRate);
             }
 
-            // Raised after success, timeout or a Stop; Cancel raises it too, so a cancel during
-            // polling can raise it twice.
-            Completed?.Invoke(this, EventArgs.Empty);
+            // Raised after success, timeout or a Stop; Cancel raises it too, but only once per run.
+            RaiseCompleted();
             Logger.Debug("Finished");
             _started = false;
         }
 
         public virtual void Cancel()
         {
-            Completed?.Invoke(this, EventArgs.Empty);
+            RaiseCompleted();
             Stop();
+        }
+
+        private void RaiseCompleted()
+        {
+            if (System.Threading.Interlocked.Exchange(ref _completedRaised, 1) == 0)
+                Completed?.Invoke(this, EventArgs.Empty);
         }
 
         private void Restart()
