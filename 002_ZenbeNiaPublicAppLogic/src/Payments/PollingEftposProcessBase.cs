@@ -46,6 +46,8 @@ namespace ZenbeNia.Public.AppLogic.Payments
 
         private bool _started;
 
+        private int _run;
+
         /// <summary>
         /// Calling Start again while running does nothing, so at most one payment thread is
         /// launched per run.
@@ -58,6 +60,7 @@ namespace ZenbeNia.Public.AppLogic.Payments
             }
 
             _started = true;
+            _run++;
 
             Task.Run(() => PaymentThread(true));
         }
@@ -90,6 +93,7 @@ namespace ZenbeNia.Public.AppLogic.Payments
             Logger.Debug("Initiating Payment");
 
             var startTime = DateTime.Now;
+            var run = _run;
 
             if (runInitiation)
             {
@@ -147,7 +151,8 @@ namespace ZenbeNia.Public.AppLogic.Payments
 
             // Stop clears the flag, so Cancel or a timeout ends this loop after the current poll
             // or delay.
-            while (_started)
+            var finished = false;
+            while (_started && run == _run)
             {
                 var diff = (DateTime.Now - startTime);
 
@@ -156,6 +161,7 @@ namespace ZenbeNia.Public.AppLogic.Payments
                 if (diff.TotalMilliseconds > TimeoutMs)
                 {
                     OnTimeout();
+                    finished = true;
                     break;
                 }
 
@@ -167,6 +173,7 @@ namespace ZenbeNia.Public.AppLogic.Payments
                     if (await PollTransaction())
                     {
                         Logger.Debug("Successful poll");
+                        finished = true;
                         break;
                     }
                 }
@@ -198,6 +205,11 @@ namespace ZenbeNia.Public.AppLogic.Payments
                 {
                     await Task.Delay(PollingRate);
                 }
+            }
+
+            if (!finished || run != _run)
+            {
+                return;
             }
 
             // Raised after a successful poll and also after a timeout, so handlers must check the
