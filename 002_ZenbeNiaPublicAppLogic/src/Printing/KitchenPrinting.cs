@@ -98,6 +98,12 @@ namespace ZenbeNia.Public.AppLogic.Printing
                     return;
                 }
                 
+                if (forcePrintNow && table != null && TablePrintDelay > 0 && _printQueue.TryRemove(table.Id, out var queued))
+                {
+                    items = items.Union(queued).ToArray();
+                    SavePrintQueue();
+                }
+
                 // Each target gets its own groups, so an item whose product prints to more than
                 // one target appears in each of those groups.
                 var receiptItems = FilterAndGroup(items, i => Prints(i, p => p.HasSetting(Product.ProductSettings.ReceiptPrintOrder)),lookupService);
