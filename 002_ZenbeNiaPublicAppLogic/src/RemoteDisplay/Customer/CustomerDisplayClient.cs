@@ -79,7 +79,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.Customer
         /// </summary>
         private void _userSession_CurrentSessionChanged(object sender, EventArgs e)
         {
-            _itemIds.Clear();
+            lock (_itemIds) _itemIds.Clear();
             SendSaleItems();
         }
         
@@ -90,7 +90,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.Customer
 
         private void _saleManager_NewSaleCreated(object sender, EventArgs e)
         {
-            _itemIds.Clear();
+            lock (_itemIds) _itemIds.Clear();
             SendSaleItems();
         }
 
@@ -104,7 +104,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.Customer
         /// </summary>
         private void _saleManager_SaleChanged(object sender, EventArgs e)
         {
-            _itemIds.Clear();
+            lock (_itemIds) _itemIds.Clear();
             SendSaleItems();
         }
 
@@ -120,7 +120,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.Customer
             _saleManager.NewSaleCreated -= _saleManager_NewSaleCreated;
             _userSession.CurrentSessionChanged -= _userSession_CurrentSessionChanged;
             _syncService.SyncCompleted -= _syncService_SyncCompleted;
-            _itemIds.Clear();
+            lock (_itemIds) _itemIds.Clear();
             base.OnStopping();
         }
 
@@ -226,18 +226,21 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.Customer
         /// </summary>
         private int GetItemId(SaleItem i)
         {
-            if (!_itemIds.ContainsKey(i))
+            lock (_itemIds)
             {
-                if (_itemIds.Count == 0)
+                if (!_itemIds.ContainsKey(i))
                 {
-                    _itemIds.Add(i, 1);
+                    if (_itemIds.Count == 0)
+                    {
+                        _itemIds.Add(i, 1);
+                    }
+                    else
+                    {
+                        _itemIds.Add(i, _itemIds.Max(ii => ii.Value) + 1);
+                    }
                 }
-                else
-                {
-                    _itemIds.Add(i, _itemIds.Max(ii => ii.Value) + 1);
-                }
+                return _itemIds[i];
             }
-            return _itemIds[i];
         }
     }
 }
