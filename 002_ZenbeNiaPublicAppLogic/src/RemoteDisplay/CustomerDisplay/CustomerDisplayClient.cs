@@ -80,7 +80,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.CustomerDisplay
         {
             // A new session, new sale or switched sale starts numbering again, so ids from the
             // previous sale are not reused.
-            _itemIds.Clear();
+            lock (_itemIds) _itemIds.Clear();
             SendSaleItems();
         }
 
@@ -91,7 +91,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.CustomerDisplay
 
         private void _saleManager_NewSaleCreated(object sender, EventArgs e)
         {
-            _itemIds.Clear();
+            lock (_itemIds) _itemIds.Clear();
             SendSaleItems();
         }
 
@@ -102,7 +102,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.CustomerDisplay
 
         private void _saleManager_SaleChanged(object sender, EventArgs e)
         {
-            _itemIds.Clear();
+            lock (_itemIds) _itemIds.Clear();
             SendSaleItems();
         }
 
@@ -115,7 +115,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.CustomerDisplay
             _userSession.CurrentSessionChanged -= _userSession_CurrentSessionChanged;
             _syncService.SyncCompleted -= _syncService_SyncCompleted;
             // Cleared on stop so a restart does not keep item references from a stale sale.
-            _itemIds.Clear();
+            lock (_itemIds) _itemIds.Clear();
             base.OnStopping();
         }
 
@@ -294,19 +294,22 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.CustomerDisplay
         /// </summary>
         private int GetItemId(SaleItem i)
         {
-            if (!_itemIds.ContainsKey(i))
+            lock (_itemIds)
             {
-                if (_itemIds.Count == 0)
+                if (!_itemIds.ContainsKey(i))
                 {
-                    _itemIds.Add(i, 1);
+                    if (_itemIds.Count == 0)
+                    {
+                        _itemIds.Add(i, 1);
+                    }
+                    else
+                    {
+                        _itemIds.Add(i, _itemIds.Max(ii => ii.Value) + 1);
+                    }
                 }
-                else
-                {
-                    _itemIds.Add(i, _itemIds.Max(ii => ii.Value) + 1);
-                }
-            }
 
-            return _itemIds[i];
+                return _itemIds[i];
+            }
         }
     }
 }
