@@ -36,7 +36,7 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.KitchenDisplay
         private readonly PrinterSettingsHelper<KitchenDisplaySettings> _settingsHelper;
 
         public string Name => "Kitchen Display";
-        public bool CanPrintText => true;
+        public bool CanPrintText => false;
         public bool CanPrintGiftCard => false;
         public bool HasConfigController => true;
         
