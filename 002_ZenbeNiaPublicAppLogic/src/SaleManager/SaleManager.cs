@@ -602,15 +602,26 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
 			_parkedSales.RemoveAll(s => s.RecallId == Sale.RecallId);
 			_parkedSales.Add(Sale);
             
-            // The connected-flow cancel runs in the background and is not awaited. It reads Sale
-            // when it runs, and by then NewSale below may already have replaced Sale. So the
-            // cancel and the clearing of details can apply to the new sale rather than the parked
-            // one.
-            Task.Run(async () =>
+            // The parked sale's request id is captured and its details are cleared before NewSale
+            // replaces Sale. The connected-flow cancel then runs in the background and is not
+            // awaited.
+            var parkedPaymentRequestId = Sale.PaymentRequestId;
+            var cancelParkedRequest = !string.IsNullOrEmpty(parkedPaymentRequestId) && Sale.isConnectionAuthorized;
+            EmptyConnectFlowDetailsFromSale();
+            if (cancelParkedRequest)
             {
-                await CancelPaymentRequest();
-                EmptyConnectFlowDetailsFromSale();
-            });
+                Task.Run(async () =>
+                {
+                    try
+                    {
+                        await _centrapayApiClient.CentraPayCancelPaymentRequest(parkedPaymentRequestId);
+                    }
+                    catch (CentrapayApiException ex)
+                    {
+                        _log.Exception("Connect Flow - Cancel Payment Request is not successful.", ex);
+                    }
+                });
+            }
             
 			while (_parkedSales.Count > 20) _parkedSales.RemoveAt(0);
 			
@@ -1298,6 +1309,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
                 cancellationToken.ThrowIfCancellationRequested();
                 var pollingDuration = TimeSpan.FromMinutes(2);
                 var startTime = DateTime.UtcNow;
+                if (_centrapayConfig == null) _extendedSettingsHelper.TryGetObject("Centrapay", out _centrapayConfig);
 
                 // Polling runs every 3 seconds for up to 2 minutes, so there are about 40 status
                 // checks. Cancelling the token ends the Task.Delay with an
@@ -1317,7 +1329,7 @@ namespace ZenbeNia.Public.AppLogic.SaleManager
                         // The loop stops early either when an asset total matches the configured
                         // CokeAssetType, compared without case, or when the request reaches a
                         // final status of paid, expired or cancelled.
-                        var hasCokeCredit = statusResponse.paidBy?.assetTotals?.Length > 0 && statusResponse.paidBy.assetTotals.Any(a => a.type.ToLower() == _centrapayConfig.CokeAssetType.ToLower());
+                        var hasCokeCredit = statusResponse.paidBy?.assetTotals?.Length > 0 && statusResponse.paidBy.assetTotals.Any(a => a.type.ToLower() == _centrapayConfig?.CokeAssetType?.ToLower());
                         var isPaidOrCancelled = statusResponse.status.ToLower() == "paid" || statusResponse.status.ToLower() == "expired" || statusResponse.status.ToLower() == "cancelled";
                         if (hasCokeCredit || isPaidOrCancelled)
                         {
