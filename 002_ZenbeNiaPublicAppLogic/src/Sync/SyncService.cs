@@ -89,6 +89,8 @@ namespace ZenbeNia.Public.AppLogic.Sync
 
         private DateTime _lastRegisterInfoPost = DateTime.MinValue;
 
+        private long _lastKeyTicks;
+
         private Dictionary<int, Product> _productsLookup = new Dictionary<int, Product>();
 
         private readonly List<ISyncAsyncTask> _syncTasks = new List<ISyncAsyncTask>();
@@ -172,6 +174,8 @@ namespace ZenbeNia.Public.AppLogic.Sync
                 _discounts.Clear();
                 _stores.Clear();
                 _tables.Clear();
+                OptimiseProductLookup();
+                OptimiseCustomerLookup();
                 _settings.DeleteObject("Products");
                 _settings.DeleteObject("ProductCategories");
                 _settings.DeleteObject("Customers");
@@ -302,11 +306,13 @@ namespace ZenbeNia.Public.AppLogic.Sync
             syncItem.FriendlyType = ApiFunctionsLookup.NameFor<T>();
             syncItem.Type = typeof(T).ToString();
             SyncItem syncItem2 = syncItem;
-            // The key is the current tick count plus the runtime type name. It is unique only if
-            // two items of the same type are not queued within the same tick.
-            string key = DateTime.Now.Ticks + item.GetType().ToString();
+            // The key is the current tick count, kept strictly increasing, plus the runtime type
+            // name.
+            string key;
             lock (_dataSyncObject)
             {
+                _lastKeyTicks = Math.Max(DateTime.Now.Ticks, _lastKeyTicks + 1);
+                key = _lastKeyTicks + item.GetType().ToString();
                 _dataStorage.Store(key, syncItem2);
             }
 
