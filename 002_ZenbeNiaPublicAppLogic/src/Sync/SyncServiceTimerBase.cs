@@ -35,12 +35,13 @@ namespace ZenbeNia.Public.AppLogic.Sync
             {
                 await PerformSync();
 
+                DelayTimer timer;
                 lock (_autoSyncObj)
                 {
-                    _autoSyncTimer = new DelayTimer(45 * 1000);
+                    _autoSyncTimer = timer = new DelayTimer(45 * 1000);
                 }
 
-                await _autoSyncTimer.Task;
+                await timer.Task;
             }
         }
 
@@ -81,18 +82,18 @@ namespace ZenbeNia.Public.AppLogic.Sync
 
             public void Trigger()
             {
-                if (_timer == null)
+                var timer = Interlocked.Exchange(ref _timer, null);
+                if (timer == null)
                     return;
 
-                _timer.Change(-1, -1);
-                _timer.Dispose();
-                _timer = null;
+                timer.Change(-1, -1);
+                timer.Dispose();
 
-                if (_tcs == null)
+                var tcs = Interlocked.Exchange(ref _tcs, null);
+                if (tcs == null)
                     return;
 
-                _tcs.TrySetResult(true);
-                _tcs = null;
+                tcs.TrySetResult(true);
             }
         }
     }
