@@ -28,15 +28,25 @@ namespace ZenbeNia.Public.AppLogic.Sync
 
 			lock (_startStopLock)
 			{
-				if (_syncTask != null)
+				if (_syncTask != null && !_cts.IsCancellationRequested)
 				{
 					Logger.Debug("Didn't start SyncTask, it's already running");
 					return;
 				}
 
-				_cts = new CancellationTokenSource();
+				var cts = new CancellationTokenSource();
+				_cts = cts;
 
-				_syncTask = Task.Run(() => SyncLoopAsync(_cts.Token));
+				// A stopped loop that has not exited yet is awaited first, so two loops never sync at once
+				var previous = _syncTask;
+				_syncTask = Task.Run(async () =>
+				{
+					if (previous != null)
+					{
+						try { await previous; } catch { }
+					}
+					await SyncLoopAsync(cts.Token);
+				});
 			}
 		}
 
@@ -88,8 +98,11 @@ namespace ZenbeNia.Public.AppLogic.Sync
 			{
 				lock (_startStopLock)
 				{
-					_syncTask = null;
-					_cts = null;
+					if (_cts != null && _cts.Token == token)
+					{
+						_syncTask = null;
+						_cts = null;
+					}
 				}
 				Syncing = false;
 				Logger.Debug("SyncTask Exit");
