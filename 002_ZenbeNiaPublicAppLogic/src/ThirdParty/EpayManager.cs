@@ -271,7 +271,7 @@ namespace ZenbeNia.Public.AppLogic.ThirdParty
                         // Ordering by track-2 IIN descending lets a longer IIN that shares a
                         // prefix be tested before a shorter one, e.g. "6012" before "601", for the
                         // same leading digits.
-                        var found = withBarcode.OrderByDescending(p => p.ETUTrack2IIN).FirstOrDefault(i => trimmedPan?.StartsWith(i.ETUTrack2IIN) ?? false);
+                        var found = withBarcode.OrderByDescending(p => p.ETUTrack2IIN).FirstOrDefault(i => i.ETUTrack2IIN != null && (trimmedPan?.StartsWith(i.ETUTrack2IIN) ?? false));
                         return found != null ? new [] { found } : withBarcode;
                     }
                 }
