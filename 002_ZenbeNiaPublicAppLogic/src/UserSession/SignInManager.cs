@@ -112,10 +112,10 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 		{
 			_logger.Debug("Starting staff sign in");
 
-			if (StaffSignInActiveSession(username))
+			var credentials = _credentialsStorage.Get(username, password);
+			if (credentials != null && StaffSignInActiveSession(username))
 				return SignInResult.Sales;
 
-			var credentials = _credentialsStorage.Get(username, password);
 			if (credentials != null && credentials.Permissions == StaffPermission.Sales)
 			{
 				_logger.Debug("Doing offline staff sign in");
@@ -173,6 +173,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 			{
 				FullName = credentials.FullName,
 				Permissions = credentials.Permissions,
+				CustomPermissions = credentials.CustomPermissions,
 				UserId = credentials.UserId,
 				Picture = credentials.Picture
 			};
@@ -196,9 +197,14 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 			}
 			else
 			{
+				// An offline session carries no username, so the failed user is found by the stored credentials
+				var failedUserId = _credentialsStorage.Get(obj.Username, obj.Password)?.UserId
+					?? _userSession.GetUserSession(obj.Username)?.UserId;
+
 				_credentialsStorage.Remove(obj.Username);
 
-				_userSession.ClearAndRemoveCurrentSession();
+				if (failedUserId != null)
+					_userSession.RemoveSession(failedUserId.Value);
 			}
 		}
 
