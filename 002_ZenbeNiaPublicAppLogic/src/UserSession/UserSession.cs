@@ -66,7 +66,11 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 			get => _currentSession;
 			private set
 			{
-				_settings.SaveObject(UserAuthSettingsName, value);
+				// A reports session is not kept, nor is the session it replaces
+				if (value != null && value.Permissions == Staff.StaffPermission.Reports)
+					_settings.DeleteObject(UserAuthSettingsName);
+				else
+					_settings.SaveObject(UserAuthSettingsName, value);
 				_currentSession = value;
 				CurrentSessionChanged?.Invoke(this, EventArgs.Empty);
 			}
