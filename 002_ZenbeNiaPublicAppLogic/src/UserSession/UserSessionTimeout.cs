@@ -160,9 +160,9 @@ namespace ZenbeNia.Public.AppLogic.UserSession
             //If we've been asked to cancel the timer we don't need to do anything more
             if (newTimeout == DisabledValue)
             {
-                // The stored minutes are left as they were here. A later return to that same value
-                // hits the equality check above and no timer is started again.
+                // The stored minutes are reset here, so a later return to any value starts a new timer.
                 CancelTimer(ref timer);
+                oldTimeout = DisabledValue;
                 return;
             }
 
