@@ -63,7 +63,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 			if (string.IsNullOrEmpty(password) || string.IsNullOrEmpty(adminPassword))
 				return false;
 
-			return password == adminPassword || HashPassword(password) == adminPassword;
+			return HashPassword(password) == adminPassword;
 		}
 
 		public void Remove(string username)
@@ -75,7 +75,7 @@ namespace ZenbeNia.Public.AppLogic.UserSession
 		public CredentialsCheckResult Get(string username, string password)
 		{
 			var credential = _credentials.FirstOrDefault(c => c.Username == username);
-			if (credential != null && (credential.Password == password || credential.Password == HashPassword(password)))
+			if (credential != null && credential.Password == HashPassword(password))
 			{
 				return new CredentialsCheckResult
 				{
