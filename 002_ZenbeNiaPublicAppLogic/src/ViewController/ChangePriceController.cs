@@ -144,8 +144,9 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     await Accept(p.Value);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                await MessageBox.ShowMessage("Error", ex.Message);
             }
         }
 
