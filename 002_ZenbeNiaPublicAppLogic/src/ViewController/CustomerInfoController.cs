@@ -220,12 +220,12 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 										// The sale takes this customer only when it has none yet;
 										// a sale already tied to another customer keeps that
 										// customer.
-										if (_saleManager.Sale.CustomerId == null)
+										if (_saleManager.Sale?.CustomerId == null)
 											_saleManager.SetCustomer(Customer);
 
 										// An unexpired membership of another category on the
 										// customer blocks the purchase; expiry is compared in UTC.
-										if (_saleManager.Sale.CustomerId != null && Customer.MembershipCategoryId != null && Customer.MembershipExpiryDate != null && Customer.MembershipCategoryId != p.MembershipCategoryId && Customer.MembershipExpiryDate.Value > DateTime.UtcNow)
+										if (_saleManager.Sale?.CustomerId != null && Customer.MembershipCategoryId != null && Customer.MembershipExpiryDate != null && Customer.MembershipCategoryId != p.MembershipCategoryId && Customer.MembershipExpiryDate.Value > DateTime.UtcNow)
 										{
 											await MessageBox.ShowMessage("Purchase not allowed", "The customer already has an active membership from a different category.\nPlease wait for it to expire first.");
 											return;
