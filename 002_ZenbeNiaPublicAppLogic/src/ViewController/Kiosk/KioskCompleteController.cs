@@ -82,7 +82,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
             // groups all items again and does not read this array.
             _saleKitchenItems = _sale.GetKitchenPrintItems(_lookupService).Where(i => !i.GetSetting(SaleItemSettings.HasPrinted)).ToArray();
 
-            HandleKitchenPrint();
+            if (!_hasKitchenPrinted)
+            {
+                _hasKitchenPrinted = true;
+                HandleKitchenPrint();
+            }
             PrintReceipt();
         }
 
