@@ -87,14 +87,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
         _syncService.Start();
 
         View.ProductClicked += View_ProductClicked;
-        View.CloseClicked += delegate
-        {
-            Close();
-        };
-        View.Cart.Clicked += delegate
-        {
-            PushViewController<KioskCartController>(true);
-        };
+        View.CloseClicked += View_CloseClicked;
+        View.Cart.Clicked += Cart_Clicked;
         View.Pay.Clicked += Pay_Clicked;
         View.IdleScreenClicked += View_IdleScreenClicked;
 
@@ -118,6 +112,16 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
 
         RefreshProducts();
         UpdateCart();
+    }
+
+    private void View_CloseClicked(object sender, EventArgs e)
+    {
+        Close();
+    }
+
+    private void Cart_Clicked(object sender, EventArgs e)
+    {
+        PushViewController<KioskCartController>(true);
     }
 
     private void _signInManager_OfflineCountChanged(object sender, EventArgs e)
@@ -327,6 +331,9 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
 
         View.ProductClicked -= View_ProductClicked;
         View.IdleScreenClicked -= View_IdleScreenClicked;
+        View.CloseClicked -= View_CloseClicked;
+        View.Cart.Clicked -= Cart_Clicked;
+        View.Pay.Clicked -= Pay_Clicked;
 
         _syncService.Stop("View Unloaded");
 
