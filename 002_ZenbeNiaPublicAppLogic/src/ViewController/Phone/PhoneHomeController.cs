@@ -77,6 +77,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Phone
             {
                 if (ex.Type == ApiErrorTypes.Unauthorized)
                     await DoAsyncLogin(action);
+                else
+                    HandleException("Error", ex);
             }
             catch (Exception ex)
             {
