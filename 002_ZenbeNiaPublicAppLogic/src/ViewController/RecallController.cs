@@ -147,6 +147,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
 			if (string.IsNullOrEmpty(View.Search.Text))
 			{
+				_lastSearch = null;
 				View.SearchResults.Visible = false;
 				return;
 			}
