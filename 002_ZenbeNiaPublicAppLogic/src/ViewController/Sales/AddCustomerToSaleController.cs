@@ -208,7 +208,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             bool valid = true;
             if (customer?.MembershipExpiryDate != null)
             {
-                valid = customer.MembershipExpiryDate.Value < DateTime.UtcNow;
+                // Expired and upcoming dates both reach the reminder; the day count below decides.
+                valid = false;
             }
             if (!valid && memberConfig.MembershipEnabled)
             {
