@@ -180,7 +180,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
 
         /// <summary>
         /// The warning shows only when the counted cash is below expected and the user may see
-        /// totals. Without cash, the button is always enabled except while busy is ignored.
+        /// totals. Without cash, the button is enabled whenever the screen is not busy.
         /// </summary>
         private void UpdateCompleteEnabled()
         {
@@ -191,7 +191,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.CashDrawer
 
             if (!_allowsCash)
             {
-                View.Complete.Enabled = true;
+                View.Complete.Enabled = !IsBusy;
                 View.ActualCashWarning = false;
             }
         }
