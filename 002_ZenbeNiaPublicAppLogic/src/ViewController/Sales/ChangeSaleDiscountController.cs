@@ -49,8 +49,11 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 View.DiscountSurcharge.Visible = false;
                 // The picker stays populated even when hidden, because Accept and DetermineAccept
                 // read SelectedItem to choose the sign.
-                View.DiscountSurcharge.SetItems(new object[] { ToggleDiscountText });
-                View.DiscountSurcharge.SelectedItem = ToggleDiscountText;
+                View.DiscountSurcharge.SetItems(_saleManager.Sale.DiscountPercent < 0.0M
+                    ? new object[] { ToggleDiscountText, ToggleSurchargeText }
+                    : new object[] { ToggleDiscountText });
+                View.DiscountSurcharge.SelectedItem =
+                    _saleManager.Sale.DiscountPercent < 0.0M ? ToggleSurchargeText : ToggleDiscountText;
             }
             else
             {
