@@ -397,7 +397,18 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                     {
                         if (table != null)
                         {
-                            _tableManager.ParkToTableAsync(table, sale);
+                            this.RunAsyncUiTask(async () =>
+                            {
+                                try
+                                {
+                                    await _tableManager.ParkToTableAsync(table, sale);
+                                }
+                                catch
+                                {
+                                    await _tableManager.UnLockAsync(table);
+                                    throw;
+                                }
+                            }, "Parking Sale", "Failed To Park Sale To Table");
                         }
                     }
 
