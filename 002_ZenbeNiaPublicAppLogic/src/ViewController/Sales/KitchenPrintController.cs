@@ -28,10 +28,10 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
     private readonly ITableManager _tableManager;
     private readonly ILookupService _lookupService;
     /// <summary>
-    /// Built once from the sale manager's current sale, even when SaleOverride is set later, so the
-    /// list reflects that sale.
+    /// Built from the functional sale when the view loads, so the list reflects SaleOverride
+    /// when it is set.
     /// </summary>
-    private readonly KitchenPrintItemViewModel[] _printItems;
+    private KitchenPrintItemViewModel[] _printItems;
 
     public Action Complete { get; private set; }
 
@@ -75,16 +75,16 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
       _kitchenPrinting = kitchenPrinting;
       _tableManager = tableManager;
       _lookupService = lookupService;
-
-      _printItems = KitchenPrintHelpers
-        .GetKitchenPrintItems(saleManager.Sale, lookupService)
-        .Select(p => new KitchenPrintItemViewModel(p, lookupService))
-        .ToArray();
     }
 
     protected override void ViewLoaded()
     {
       View.Title = "Kitchen Print";
+
+      _printItems = KitchenPrintHelpers
+        .GetKitchenPrintItems(FunctionalSale, _lookupService)
+        .Select(p => new KitchenPrintItemViewModel(p, _lookupService))
+        .ToArray();
 
       // With nothing to print, the view closes straight away and Complete still runs, so callers
       // always continue.
@@ -164,7 +164,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
       if (selected.Length > 0)
       {
-        _kitchenPrinting.Process(FunctionalTable, FunctionalSale, selected, TakeAway, null, _lookupService, forcePrintNow);
+        _kitchenPrinting.Process(FunctionalTable, FunctionalSale, selected, TakeAway, EcommerceOrder, _lookupService, forcePrintNow);
 
         // Progress is saved only for non-ecommerce sales, matching the static paths.
         if (EcommerceOrder == null)
@@ -180,8 +180,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
     internal static void ShowOrAutoPrint(IViewService viewService, ISystemSettings systemSettings, ISaleManager saleManager, ILookupService lookupService, IKitchenPrinting kitchenPrinting, Action complete, ModelTable tableOverride = null, TakeAwayItem takeAway = null, EcommerceOrder ecommerceOrder = null, Sale saleOverride = null)
     {
-      // Tokens print from the current sale's items, even when saleOverride is given.
-      kitchenPrinting.PrintTokens(saleManager.Sale.Items);
+      // Tokens print from saleOverride's items if given, else the current sale's.
+      kitchenPrinting.PrintTokens((saleOverride ?? saleManager.Sale).Items);
 
       // The check uses saleOverride if given; with no kitchen items, only complete runs.
       if (KitchenPrintHelpers.HasKitchenPrintItems(saleOverride ?? saleManager.Sale, lookupService) == false)
