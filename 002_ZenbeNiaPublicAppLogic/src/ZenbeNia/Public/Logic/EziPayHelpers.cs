@@ -58,7 +58,7 @@ namespace ZenbeNia.Public.Logic
 
         public static T Post<T>(string destinationUrl, string requestXml, ILogger logger = null)
         {
-            logger?.Info("Creating epay request to {0}\r\n{1}", destinationUrl, requestXml);
+            logger?.Info("Creating epay request to {0}", destinationUrl);
             var request = (HttpWebRequest)WebRequest.Create(destinationUrl);
             // ASCII encoding turns any non-ASCII character into a question mark before sending.
             byte[] bytes = Encoding.ASCII.GetBytes(requestXml);
