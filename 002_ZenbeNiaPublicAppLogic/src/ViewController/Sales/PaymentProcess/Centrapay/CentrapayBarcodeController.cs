@@ -95,6 +95,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.Centrapay
 			if (string.IsNullOrEmpty(barcode)) return;
 			// Each scan replaces _payment; relies on the config being present because the button
 			// is only visible when it is.
+			_payment?.Cancel();
 			_payment = new BarcodePayment(_eftposPrompt, _saleManager, _lookupService, _systemSettings, _syncService,_api, _centraPayConfig!, barcode, Amount, SplitItems, OnUrlAvailable, OnAccepted, OnCancelled, IsPayAccountTransaction);
 			_payment.Start();
 		}
