@@ -87,14 +87,19 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.Centrapay
 			SetViewLabel("Generating QR");
             // Started on every show, not on load, so each time the screen appears a new QR payment
             // begins.
+            _payment?.Cancel();
             _payment = new QrPayment(_eftposPrompt, _saleManager, _lookupService, _systemSettings, _syncService, _api, _centraPayConfig!, Amount, SplitItems, OnUrlAvailable, OnAccepted, OnCancelled, IsPayAccountTransaction);
 			_payment.Start();
 		}
 
 		private void OnCancelled()
 		{
-			HideCduQr();
-			View.Busy.Visible = false;
+			UpdateUi(() =>
+			{
+				HideCduQr();
+				if (_closed) return;
+				View.Busy.Visible = false;
+			});
 		}
 
 		/// <summary>
