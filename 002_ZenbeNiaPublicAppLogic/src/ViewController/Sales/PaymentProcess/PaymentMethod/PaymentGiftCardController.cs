@@ -210,8 +210,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                     catch (WebException ex)
                     {
                         // HTTP 410 Gone means the card is expired. Every other status is reported
-                        // as not found or balance too low. A WebException with no response shows
-                        // no message at all.
+                        // as not found or balance too low. A WebException with no response is
+                        // reported as a connection problem.
                         if (ex.Response != null)
                         {
                             if (((HttpWebResponse)ex.Response).StatusCode == HttpStatusCode.Gone)
@@ -222,6 +222,10 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                             {
                                 UpdateUi(() => MessageBox.ShowMessage("Error", "Gift card not found or balance too low."));
                             }
+                        }
+                        else
+                        {
+                            UpdateUi(() => MessageBox.ShowMessage("Error", "Could not reach the server. Check the gift card balance before retrying."));
                         }
                     }
                     catch
