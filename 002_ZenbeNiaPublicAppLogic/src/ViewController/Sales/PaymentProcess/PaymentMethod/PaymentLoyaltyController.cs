@@ -79,7 +79,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 			// Adds loyalty already used on this sale, so two loyalty payments can't together
 			// exceed the balance. For example, with 30 already paid by loyalty and 25 entered, 55
 			// is checked against the balance.
-			var amountIncludingSpent = (amount ?? 0) + _saleManager.Sale.Payments?.Where(p => p.Type == PaymentType.Loyalty).Sum(p => p.Amount) ?? 0;
+			var amountIncludingSpent = (amount ?? 0) + (_saleManager.Sale.Payments?.Where(p => p.Type == PaymentType.Loyalty).Sum(p => p.Amount) ?? 0);
 
 			if (amount == null) return;
 
