@@ -24,6 +24,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         private readonly ILookupService _lookupService;
         private RefundItemViewModel[] _refundItems;
         private Payment _succesfulRefundPayment;
+        private bool _refundBlocked;
         public bool FullRefund { get; internal set; }
 
         private bool _allSelected = true;
@@ -124,6 +125,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             }
             catch (Exception ex)
             {
+                _refundBlocked = true;
                 await HandleExceptionAsync("Cannot Refund Sale", ex);
 
                 // Back
@@ -136,7 +138,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             base.ViewDidShow();
 
             // Do not start process if we do not have anything to show
-            if (_refundItems == null)
+            if (_refundItems == null || _refundBlocked)
                 return;
 
             // Check for full refund

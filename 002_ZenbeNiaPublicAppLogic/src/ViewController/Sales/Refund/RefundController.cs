@@ -23,6 +23,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 
         private Payment _successfulRefundPayment;
 
+        private bool _refundBlocked;
+
         public RefundController(
             ISaleManager saleManager,
             ILookupService lookupService,
@@ -143,6 +145,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
                 }
                 catch (Exception ex)
                 {
+                    _refundBlocked = true;
                     await HandleExceptionAsync("Cannot Refund Sale", ex);
                     PopViewController();
                 }
@@ -155,7 +158,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
         public override void ViewDidShow()
         {
             base.ViewDidShow();
-            if (_refundItems == null)
+            if (_refundItems == null || _refundBlocked)
                 return;
 
             // The flag is reset before use, so returning to this screen does not start a second
