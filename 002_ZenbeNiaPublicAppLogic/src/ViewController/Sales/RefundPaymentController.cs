@@ -82,7 +82,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 				// All() is true for an empty payment list too, so a sale with no payments also
 				// hides cash and card when the account option shows.
 				var restrictPayment =
-					_saleManager.Sale.Payments.All(p => p.Type == PaymentType.CustomerAccount);
+					_saleManager.Sale.Payments?.All(p => p.Type == PaymentType.CustomerAccount) ?? true;
 
 				if (restrictPayment)
 				{
@@ -325,8 +325,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 		protected override void OnIsBusyChanged()
 		{
 			base.OnIsBusyChanged();
-			// CustomerAccount is left out, so it stays enabled while a refund is processing.
-			View.Cash.Enabled = View.Eftpos.Enabled =
+			// All refund buttons are disabled while a refund is processing.
+			View.Cash.Enabled = View.Eftpos.Enabled = View.CustomerAccount.Enabled =
 				View.Cancel.Enabled = !IsBusy;
 		}
 	}

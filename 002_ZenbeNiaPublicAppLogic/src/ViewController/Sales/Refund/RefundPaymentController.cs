@@ -128,7 +128,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
 
                 // A sale paid only with customer credit can be refunded only to the account, so
                 // the cash and EFTPOS options are hidden.
-                if (View.CustomerAccount.Visible && _saleManager.Sale.Payments.All(p => p.Type == PaymentType.Account))
+                if (View.CustomerAccount.Visible && (_saleManager.Sale.Payments?.All(p => p.Type == PaymentType.Account) ?? true))
 				{
 					View.Eftpos.Visible = View.Cash.Visible = false;
 				}
@@ -472,8 +472,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Refund
         protected override void OnIsBusyChanged()
 		{
 			base.OnIsBusyChanged();
-			// Only EFTPOS, cash and cancel are locked while busy; the other buttons stay enabled.
-			View.Eftpos.Enabled = View.Cash.Enabled = View.Cancel.Enabled = !IsBusy;
+			// EFTPOS, cash, account and cancel are locked while busy; the other buttons stay enabled.
+			View.Eftpos.Enabled = View.Cash.Enabled = View.CustomerAccount.Enabled = View.Cancel.Enabled = !IsBusy;
 		}
 
 		private async void CentraPay_Clicked()
