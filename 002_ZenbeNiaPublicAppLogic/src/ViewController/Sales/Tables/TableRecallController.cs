@@ -757,10 +757,12 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.Tables
                     return;
                 }
 
-                // The new mode has already been stored at this point. With a table open, only the
-                // message is shown, and no highlight or cancel button appears.
+                // With a table open, the mode is reset and only the message is shown, and no
+                // highlight or cancel button appears.
                 if (_saleManager.Table != null)
                 {
+                    _mode = TableRecallMode.None;
+                    _modeTableButton = null;
                     await MessageBox.ShowMessage("Error", $@"Cannot {mode} when a table is open.");
                     return;
                 }
