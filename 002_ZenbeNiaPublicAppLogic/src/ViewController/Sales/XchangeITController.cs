@@ -103,15 +103,23 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 
                     var timeAgo = DateTime.UtcNow - message.IssuedUTC;
                     var timeAgoString = new StringBuilder("Time ago: ");
-                    // Minutes are shown only when they are non-zero or days are present; hours are
-                    // never shown, so 3h05m reads "5 minutes".
+                    // Days, hours and minutes are shown once the elapsed time reaches them; under a
+                    // minute reads "less than a minute".
                     if (timeAgo.Days > 0)
                     {
                         timeAgoString.Append($"{timeAgo.Days} days, ");
                     }
-                    if (timeAgo.Days > 0 || timeAgo.Minutes > 0)
+                    if (timeAgo.TotalHours >= 1)
+                    {
+                        timeAgoString.Append($"{timeAgo.Hours} hours, ");
+                    }
+                    if (timeAgo.TotalMinutes >= 1)
                     {
                         timeAgoString.Append($"{timeAgo.Minutes} minutes");
+                    }
+                    else
+                    {
+                        timeAgoString.Append("less than a minute");
                     }
 
                     item.Text = $"{timeAgoString}, Items: {message.TransactionSize}, Total: {message.SessionBalance}";
