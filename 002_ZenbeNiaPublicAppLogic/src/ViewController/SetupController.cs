@@ -157,7 +157,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                 }
                 // The sign-in is fire-and-forget, and exceptions inside Setup are handled there;
                 // the catch below covers only validation failures.
-                Task.Run(() => Setup(store, username, View.Password.Text));
+                var password = View.Password.Text;
+                Task.Run(() => Setup(store, username, password));
             }
             catch (Exception ex)
             {
@@ -175,7 +176,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     this.IsBusy = true;
                 });
 
-                var storeLogin = await _apiFunctionsAsync.StoreSignIn(store, username, View.Password.Text);
+                var storeLogin = await _apiFunctionsAsync.StoreSignIn(store, username, password);
                 if (storeLogin == null)
                 {
                     throw new Exception("Server returned empty result");
