@@ -293,7 +293,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
 
             if (!View.QuickCodeAvailable && View.SelectedTab == SignInTab.QuickCode)
             {
-                View.SelectedTab = SignInTab.QuickCode;
+                View.SelectedTab = SignInTab.UsernamePassword;
             }
         }
 
