@@ -113,6 +113,9 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
                 Model.SelectedOptions = value;
                 OnPropertyChanged("SelectedOptions");
                 OnPropertyChanged("HasSelectedTypes");
+                OnPropertyChanged("SelectedTypesUi");
+                OnPropertyChanged("TypeAddAmount");
+                Refresh();
             }
         }
         
