@@ -87,6 +87,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
             OnPropertyChanged("CancelButtonEnabled");
             OnPropertyChanged("CancelButtonText");
             OnPropertyChanged("ParkButtonText");
+            OnPropertyChanged("PayButtonEnabled");
         }
 
         private void Sale_ItemsChanged(object sender, EventArgs e)
@@ -140,6 +141,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
             {
                 _saleService.Submit(Sale.Model);
                 _dialogService.ShowParked(Sale.Model);
+                NewSale();
             }
             else
             {
