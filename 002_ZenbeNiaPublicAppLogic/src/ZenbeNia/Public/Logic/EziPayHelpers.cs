@@ -141,12 +141,12 @@ namespace ZenbeNia.Public.Logic
         public static string[] GetReceiptRows(object receipt, long saleId)
         {
             var rows = GetXmlReceiptRows(receipt);
-            // Union removes duplicate rows as well as prepending the sale number, so repeated
-            // receipt lines appear once.
-            return new[] { "Sale #" + saleId }.Union(rows).ToArray();
+            // Concat prepends the sale number and keeps every receipt line, repeated ones
+            // included.
+            return new[] { "Sale #" + saleId }.Concat(rows).ToArray();
         }
 
-        public static string[] AddDuplicateRow(string[] rows, bool isDuplicate = false) => (isDuplicate ? new[] { "* DUPLICATE *" } : Array.Empty<string>()).Union(rows).ToArray();
+        public static string[] AddDuplicateRow(string[] rows, bool isDuplicate = false) => (isDuplicate ? new[] { "* DUPLICATE *" } : Array.Empty<string>()).Concat(rows).ToArray();
         public static string[] GetXmlReceiptRows(object receipt) => receipt is XmlNode[] nodes ? nodes.Where(n => n.Name == "LINE").Select(n => n.InnerText).ToArray() : throw new Exception("Receipt not expected format.");
         /// <summary>
         /// Endpoints are separated by CRLF; entries not starting with "http" are dropped and each
