@@ -5,7 +5,15 @@ using Android.Runtime;
 
 namespace Android.OS
 {
-    public class Bundle : Java.Lang.Object { }
+    /// <summary>Values kept by key.</summary>
+    public class Bundle : Java.Lang.Object
+    {
+        readonly System.Collections.Generic.Dictionary<string, object> _values = new System.Collections.Generic.Dictionary<string, object>();
+        public void PutInt(string key, int value) => _values[key] = value;
+        public void PutString(string key, string value) => _values[key] = value;
+        public int GetInt(string key) => _values.TryGetValue(key, out var value) && value is int i ? i : 0;
+        public string GetString(string key) => _values.TryGetValue(key, out var value) ? value as string : null;
+    }
     public class Parcel : Java.Lang.Object { }
     public interface IBinder : IJavaObject { }
 

@@ -23,6 +23,7 @@ namespace AndroidX.Fragment.App
         public Context Context => Activity;
         public Android.Content.Res.Resources Resources => Context?.Resources;
         public Fragment ParentFragment { get; internal set; }
+        public Bundle Arguments { get; set; }
         public View View { get; internal set; }
         public void StartActivity(Intent intent) => Context.StartActivity(intent);
 

@@ -14,12 +14,20 @@ namespace ZenbeNia.Droid.Hardware.BarcodeScanner.CameraScanner
         /// dialog, and both listeners read it.
         /// </summary>
         static AndroidX.Fragment.App.Fragment _parent;
-        private readonly int _permission;
-        private readonly string _permissionStr;
+        private int _permission;
+        private string _permissionStr;
+        public PermissionsConfirmationDialog()
+        {
+        }
+
         public PermissionsConfirmationDialog(int permission, string permissionStr)
         {
             _permission = permission;
             _permissionStr = permissionStr;
+            var args = new Bundle();
+            args.PutInt("permission", permission);
+            args.PutString("permissionStr", permissionStr);
+            Arguments = args;
         }
 
         public override global::Android.App.Dialog OnCreateDialog(Bundle savedInstanceState)
@@ -27,6 +35,11 @@ namespace ZenbeNia.Droid.Hardware.BarcodeScanner.CameraScanner
             // Captured here because the listeners are nested classes with no reference to this
             // fragment.
             _parent = ParentFragment;
+            if (Arguments != null)
+            {
+                _permission = Arguments.GetInt("permission");
+                _permissionStr = Arguments.GetString("permissionStr");
+            }
             return new AlertDialog.Builder(Activity)
                 .SetMessage("This app requires camera permissions")
                 .SetPositiveButton(global::Android.Resource.String.Ok, new PositiveListener(_permission, _permissionStr))
