@@ -45,14 +45,25 @@ namespace Android.Media
         }
     }
 
+    public enum PlayState { Stopped = 1, Paused = 2, Playing = 3 }
+
+    /// <summary>Playing finishes at once: the head stands at the end of what was written.</summary>
     public class AudioTrack : Java.Lang.Object
     {
+        int _written;
+
+        public PlayState PlayState { get; private set; } = PlayState.Stopped;
+        public int PlaybackHeadPosition => PlayState == PlayState.Stopped ? 0 : _written;
+
         public int Write(short[] audioData, int offsetInShorts, int sizeInShorts)
         {
+            _written += sizeInShorts;
             return sizeInShorts;
         }
 
-        public void Play() { }
+        public void Play() => PlayState = PlayState.Playing;
+        public void Stop() => PlayState = PlayState.Stopped;
+        public void Release() => PlayState = PlayState.Stopped;
 
         public class Builder : Java.Lang.Object
         {

@@ -73,10 +73,26 @@ namespace ZenbeNia.Droid.Hardware
                 .SetBufferSizeInBytes(bufferSizeInBytes)
                 .SetTransferMode(global::Android.Media.AudioTrackMode.Static)
                 .Build();
-            using (audioTrack)
+            audioTrack.Write(buffer, 0, buffer.Length);
+            audioTrack.Play();
+            _ = ReleaseWhenFinishedAsync(audioTrack, numSamples, durationMs);
+        }
+
+        async Task ReleaseWhenFinishedAsync(AudioTrack track, int numSamples, int durationMs)
+        {
+            try
             {
-                audioTrack.Write(buffer, 0, buffer.Length);
-                audioTrack.Play();
+                do
+                {
+                    await Task.Delay(durationMs);
+                }
+                while (track.PlayState == PlayState.Playing && track.PlaybackHeadPosition < numSamples);
+                track.Stop();
+            }
+            finally
+            {
+                track.Release();
+                track.Dispose();
             }
         }
 
