@@ -30,12 +30,9 @@ namespace ZenbeNia.Droid.Hardware.CardReader
 
         public void Start()
         {
-            // Start is a no-op while a service exists, so only one polling loop runs.
-            if (_reader is not null)
-            {
-                return;
-            }
-            _reader = new JalreraCardReaderService(_onRead);
+            // An existing service is started again: its Start is a no-op while its loop runs, so
+            // only one polling loop runs, and a loop that ended on an error starts anew.
+            _reader ??= new JalreraCardReaderService(_onRead);
             _reader.Start();
         }
 

@@ -14,6 +14,8 @@ namespace ZenbeNia.Droid.Hardware.CardReader
         private readonly Action<CardTrackData> _onRead;
         private ILogger _logger = LogManager.Get<JalreraCardReaderService>();
         private IDAL _dal;
+        private bool _loopActive;
+        private readonly object _sync = new object();
 
         public JalreraCardReaderService(Action<CardTrackData> onRead)
         {
@@ -22,12 +24,23 @@ namespace ZenbeNia.Droid.Hardware.CardReader
 
         internal void Start()
         {
-            if (_running)
+            lock (_sync)
             {
-                return;
-            }
+                if (_running)
+                {
+                    return;
+                }
 
-            _running = true;
+                _running = true;
+
+                // A loop that has not yet exited simply carries on.
+                if (_loopActive)
+                {
+                    return;
+                }
+
+                _loopActive = true;
+            }
 
             // Polling runs off the caller's thread; Start returns before the device is opened.
             Task.Factory.StartNew(JalreraCardReaderThread);
@@ -42,7 +55,7 @@ namespace ZenbeNia.Droid.Hardware.CardReader
                 _dal.Mag.Open();
                 _dal.Mag.Reset();
 
-                while (_running)
+                while (KeepLooping())
                 {
                     try
                     {
@@ -88,13 +101,32 @@ namespace ZenbeNia.Droid.Hardware.CardReader
                     await Task.Delay(100);
                 }
 
-                // Any exception escaping the setup lands in the outer catch and ends the loop for
-                // good.
-                _running = false;
+                // Any exception escaping the setup lands in the outer catch and ends the loop.
+                lock (_sync)
+                {
+                    if (!_loopActive)
+                    {
+                        _running = false;
+                    }
+                }
             }
             catch (Exception ex)
             {
                 _logger.Exception("Start error", ex);
+                lock (_sync)
+                {
+                    _running = false;
+                    _loopActive = false;
+                }
+            }
+        }
+
+        private bool KeepLooping()
+        {
+            lock (_sync)
+            {
+                _loopActive = _running;
+                return _running;
             }
         }
 
@@ -103,7 +135,10 @@ namespace ZenbeNia.Droid.Hardware.CardReader
         /// </summary>
         internal void Stop()
         {
-            _running = false;
+            lock (_sync)
+            {
+                _running = false;
+            }
         }
 
         internal void OnAppResumed()
