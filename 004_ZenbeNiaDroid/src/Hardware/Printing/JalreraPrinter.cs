@@ -220,8 +220,7 @@ namespace ZenbeNia.Droid.Hardware.Printing
         /// <summary>
         /// Runs the print on PrintTaskQueue. Any failure, whether from setup, rendering or a
         /// non-zero status from Start, goes to ShowPrintError with the HTML so the job can be
-        /// retried. Success is not invoked on the normal path, so callers get no completion signal
-        /// unless they cancel after an error.
+        /// retried. Success is invoked when Start returns zero.
         /// </summary>
         private void QueuePrint(string html, Action success, Action cancel)
         {
@@ -293,10 +292,12 @@ namespace ZenbeNia.Droid.Hardware.Printing
                 catch (Exception ex)
                 {
                     this.ShowPrintError(html, ex.Message, success, cancel);
+                    return Task.CompletedTask;
                 }
 
-                // Errors are caught above, so the queued task always completes normally and the
-                // queue keeps going.
+                // Invoked outside the try, so a failing callback never offers to print the job
+                // again; the queue logs it and keeps going.
+                success?.Invoke();
                 return Task.CompletedTask;
             });
         }
