@@ -26,6 +26,7 @@ namespace Android.Content
         public virtual Res.Resources Resources { get; } = new Res.Resources();
         public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager();
         public IList<Intent> StartedActivities { get; } = new List<Intent>();
+        public virtual string PackageName { get; set; }
 
         public virtual Java.Lang.Object GetSystemService(string name)
         {
@@ -89,7 +90,9 @@ namespace Android.Content
         public Type Component { get; }
         public Android.Net.Uri Data { get; set; }
         public ClipData ClipData { get; set; }
+        public string Package { get; private set; }
         public Intent SetType(string type) { return this; }
+        public Intent SetPackage(string packageName) { Package = packageName; return this; }
         public Intent AddCategory(string category) { return this; }
 
         public Intent SetFlags(ActivityFlags flags)

@@ -141,7 +141,7 @@ namespace ZenbeNia.Droid.Hardware.Printing.Usb
                 // can arrive as soon as the request is made.
                 _usbPermissionReceiver.AddBytes(bytes);
                 var filter = new IntentFilter(ACTION_USB_PERMISSION);
-                var permissionIntent = PendingIntent.GetBroadcast(ViewBase.Current, 0, new Intent(ACTION_USB_PERMISSION), PendingIntentFlags.Mutable);
+                var permissionIntent = PendingIntent.GetBroadcast(ViewBase.Current, 0, new Intent(ACTION_USB_PERMISSION).SetPackage(ViewBase.Current.PackageName), PendingIntentFlags.Mutable);
                 // The receiver is registered again on every send.
                 ViewBase.Current.RegisterReceiver(_usbPermissionReceiver, filter);
                 // When the manager or its device list is null, nothing is sent and no error is
