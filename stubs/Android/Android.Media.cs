@@ -6,13 +6,15 @@ using Android.Runtime;
 
 namespace Android.Media
 {
-    /// <summary>Preparing finishes at once and raises Prepared.</summary>
+    /// <summary>Preparing finishes at once and raises Prepared; playing finishes at once and raises Completion.</summary>
     public class MediaPlayer : Java.Lang.Object
     {
         public event EventHandler Prepared;
+        public event EventHandler Completion;
         public void SetDataSource(string path) { }
         public void PrepareAsync() => Prepared?.Invoke(this, EventArgs.Empty);
-        public void Start() { }
+        public void Start() => Completion?.Invoke(this, EventArgs.Empty);
+        public void Release() { }
     }
 
     public enum Encoding { Pcm16bit = 2 }

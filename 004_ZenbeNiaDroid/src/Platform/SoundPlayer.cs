@@ -29,6 +29,12 @@ namespace ZenbeNia.Droid.Platform
                 player.Start();
             };
 
+            // Completion also follows a playback error, so the native player is freed either way.
+            player.Completion += (s, e) =>
+            {
+                player.Release();
+            };
+
             player.SetDataSource(path);
 
             player.PrepareAsync();
