@@ -427,7 +427,9 @@ namespace ZenbeNia.Droid.Platform
 
             builder.SetView(layout);
 
-            builder.SetPositiveButton(flags.AcceptButtonText, (e, s) =>
+            AndroidX.AppCompat.App.AlertDialog dlg = null;
+
+            EventHandler<DialogClickEventArgs> onAccept = (e, s) =>
             {
                 // Blank input keeps the prompt open with an error when blank is not allowed.
                 if (!flags.AllowBlank && string.IsNullOrEmpty(input.Text))
@@ -442,12 +444,15 @@ namespace ZenbeNia.Droid.Platform
                 }
                 
                 NavigatingClickPrevention.SetLatestAction();
+                dlg?.Dismiss();
 
                 // The tracked dialog is cleared before the callback, so a dialog opened by the
                 // callback can replace it.
                 _currentDialog = null;
                 accepted?.Invoke(input.Text);
-            });
+            };
+
+            builder.SetPositiveButton(flags.AcceptButtonText, (e, s) => { });
 
             if (flags.CanCancel)
             {
@@ -466,7 +471,7 @@ namespace ZenbeNia.Droid.Platform
                 });
             }
 
-            var dlg = builder.Create();
+            dlg = builder.Create();
 
             dlg.ShowEvent += async (s, e) =>
             {
@@ -500,6 +505,7 @@ namespace ZenbeNia.Droid.Platform
             dlg.SetCancelable(false);
 
             dlg.Show();
+            dlg.GetButton((int)DialogButtonType.Positive).Click += (s, e) => onAccept(s, null);
 
             // The tracked dialog is a wrapper around the prompt and its text box, not the alert
             // dialog itself.
