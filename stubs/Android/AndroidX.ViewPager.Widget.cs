@@ -25,6 +25,9 @@ namespace AndroidX.ViewPager.Widget
 
     public abstract class PagerAdapter : Java.Lang.Object
     {
+        public const int PositionUnchanged = -1;
+        public const int PositionNone = -2;
+
         protected PagerAdapter() { }
 
         public abstract int Count { get; }
@@ -32,6 +35,7 @@ namespace AndroidX.ViewPager.Widget
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
+        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
         public void NotifyDataSetChanged() { }
     }
 }

@@ -36,7 +36,7 @@ namespace ZenbeNia.Droid.UI.Adapters
 
         public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object obj)
         {
-            ((ViewPager) container).RemoveView (_views [position]);
+            ((ViewPager) container).RemoveView ((View) obj);
         }
 
         /// <summary>
@@ -70,6 +70,12 @@ namespace ZenbeNia.Droid.UI.Adapters
         public int IndexOf(View tab)
         {
             return _views.IndexOf(tab);
+        }
+
+        public override int GetItemPosition (Java.Lang.Object obj)
+        {
+            var index = _views.IndexOf ((View) obj);
+            return index < 0 ? PagerAdapter.PositionNone : index;
         }
     }
 }

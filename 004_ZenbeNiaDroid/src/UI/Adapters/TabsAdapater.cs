@@ -89,6 +89,12 @@ namespace ZenbeNia.Droid.UI.Adapters
         {
             return _views.IndexOf(tab);
         }
+
+        public override int GetItemPosition(Java.Lang.Object obj)
+        {
+            var index = _views.IndexOf((View)obj);
+            return index < 0 ? PagerAdapter.PositionNone : index;
+        }
     }
 
 }
