@@ -34,7 +34,7 @@ namespace ZenbeNia.Droid.UI.Adapters
         /// </summary>
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object obj)
         {
-            ((ViewPager)container).RemoveView(_views[position]);
+            ((ViewPager)container).RemoveView((View)obj);
         }
 
         /// <summary>
