@@ -97,6 +97,7 @@ namespace Android.App
 
         public event EventHandler<DialogKeyEventArgs> KeyPress;
         public event EventHandler ShowEvent;
+        public event EventHandler CancelEvent;
 
         public void SetContentView(View view) => ContentView = view;
         public void SetContentView(int layoutResID) => ContentView = LayoutInflater.From(Context).Inflate(layoutResID, null);

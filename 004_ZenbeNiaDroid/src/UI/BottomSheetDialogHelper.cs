@@ -41,6 +41,12 @@ namespace ZenbeNia.Droid.UI
 			if (canCancel)
 			{
 				bsdlg.SetCancelable(true);
+				bsdlg.CancelEvent += (s, e) =>
+				{
+					Logger.Value.Debug("Closing bottom sheet dialog " + title);
+					cancel?.Invoke();
+					closed?.Invoke();
+				};
 				cancelButton.Click += (s, e) =>
 				{
 					Logger.Value.Debug("Closing bottom sheet dialog " + title);
@@ -104,6 +110,12 @@ namespace ZenbeNia.Droid.UI
 			if (canCancel)
 			{
 				bsdlg.SetCancelable(true);
+				bsdlg.CancelEvent += (s, e) =>
+				{
+					Logger.Value.Debug("Closing bottom sheet dialog " + title);
+					closed?.Invoke();
+					cancel?.Invoke();
+				};
 				cancelButton.Click += (s, e) =>
 				{
 					Logger.Value.Debug("Closing bottom sheet dialog " + title);
