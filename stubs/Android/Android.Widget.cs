@@ -152,6 +152,7 @@ namespace Android.Widget
         public Android.Content.Res.ColorStateList ImageTintList { get; set; }
 
         public void SetImageResource(int resId) { Drawable = null; }
+        public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) => Drawable = drawable;
         public void SetImageBitmap(Android.Graphics.Bitmap bm) => Drawable = new Android.Graphics.Drawables.BitmapDrawable(bm);
         public void SetScaleType(ScaleType scaleType) { }
 

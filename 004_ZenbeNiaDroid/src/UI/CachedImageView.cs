@@ -70,7 +70,24 @@ namespace ZenbeNia.Droid.UI
 
             if (!string.IsNullOrEmpty(url))
             {
-                ImageCache.Get(_url, DownloadComplete);
+                ImageCache.Get(_url, path =>
+                {
+                    try
+                    {
+                        ((Android.App.Activity)ViewBase.Current)?.RunOnUiThread(() =>
+                        {
+                            if (_url == url)
+                            {
+                                DownloadComplete(path);
+                            }
+                        });
+                    }
+                    catch { }
+                });
+            }
+            else
+            {
+                SetImageDrawable(null);
             }
         }
 
