@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -17,6 +18,7 @@ namespace ZenbeNia.Droid.UI
 	public class ExtendedListView : ExtendedRecyclerView, IListView
 	{
 		Action _setItems;
+		Action _detachItems;
 		IEnumerable _items;
 
 		public ViewStates InvisibleViewState { get; } = ViewStates.Gone;
@@ -94,14 +96,15 @@ namespace ZenbeNia.Droid.UI
 			SetAdapter(adapter);
 			_setItems = () =>
 			{
-				// An observable collection is followed for additions only; any removal or
-				// replacement throws NotSupportedException.
+				// An observable collection is followed for additions; a removal or
+				// replacement reloads the whole collection into the adapter.
+				_detachItems?.Invoke();
+				_detachItems = null;
 				if (Items is ObservableCollection<TModel> observableItems)
 				{
 					adapter.SetItems(observableItems);
-					// A new handler is added on each call, so setting the same collection again
-					// adds duplicate items.
-					observableItems.CollectionChanged += (s, e) =>
+					// The handler of the previously followed collection is removed before a new one is added.
+					NotifyCollectionChangedEventHandler handler = (s, e) =>
 					{
 						if (e.NewItems != null)
 						{
@@ -112,9 +115,11 @@ namespace ZenbeNia.Droid.UI
 						}
 						if (e.OldItems != null && e.OldItems.Count > 0)
 						{
-							throw new NotSupportedException();
+							adapter.SetItems(observableItems);
 						}
 					};
+					observableItems.CollectionChanged += handler;
+					_detachItems = () => observableItems.CollectionChanged -= handler;
 				}
 				else if (Items is IEnumerable<TModel> enumerableItems)
 				{
