@@ -221,8 +221,8 @@ namespace ZenbeNia.Droid.UI
             }
 
             // Anchors the popup on the item's own view when one is found, otherwise on the anchor;
-            // a null menu item here throws.
-            ContextMenuPopup.Show(_context, _anchor.FindViewById(_menuItem.ItemId) ?? _anchor, ContextMenu);
+            // without a bound menu item the view is looked up by the menu id.
+            ContextMenuPopup.Show(_context, _anchor.FindViewById(_menuItem?.ItemId ?? _menuId) ?? _anchor, ContextMenu);
         }
 
         private string _superText;
