@@ -58,7 +58,7 @@ namespace ZenbeNia.Droid.UI.ProductSelector
             // Uses the full screen height, not the space available to the grid. If the rows would
             // be shorter than 80dp, a scrolling grid with fixed-height buttons is used. Otherwise
             // the buttons stretch to fill.
-            var ideal = pHeight / rows;
+            var ideal = pHeight / System.Math.Max( rows, 1 );
             if ( ideal < productButtonHeight )
             {
                 return new ProductButtonsScroll( Context, (int)spacing, (int)productButtonHeight).AddItems(products, category, cols, pricingManager, contextMenuItems );
