@@ -92,9 +92,8 @@ namespace ZenbeNia.Droid.UI
 
         private void Toolbar_MenuItemClick(object sender, Toolbar.MenuItemClickEventArgs e)
         {
-            // Matches by id, or for the item-instance constructor by reference when its id is 0.
-            // An id of 0 from the first constructor would also match any item with id 0.
-            if (e.Item.ItemId == _idMenuItemId || (e.Item == _menuItem && _menuItem.ItemId == 0))
+            // Matches by reference when the wrapped item's id is 0, otherwise by id.
+            if ((_menuItem != null && _menuItem.ItemId == 0) ? e.Item == _menuItem : e.Item.ItemId == _idMenuItemId)
             {
                 RaiseClicked();
             }
