@@ -456,9 +456,9 @@ namespace ZenbeNia.Droid.UI
 
         public static int ResourceDimen(this Context context, int resourceId)
         {
-            // GetDimension already returns pixels, so converting again multiplies by density a
-            // second time. For example a 10dp dimen at density 2 becomes 20, then 40.
-            return context.DpToPx( ( int )context.Resources.GetDimension( resourceId ) );
+            // GetDimension already returns pixels, so no further density conversion is applied.
+            // For example a 10dp dimen at density 2 becomes 20.
+            return ( int )context.Resources.GetDimension( resourceId );
         }
 
         public static LinearLayout.LayoutParams CreateMatchParentWrapContent( Action<LinearLayout.LayoutParams> onCreate = null)
