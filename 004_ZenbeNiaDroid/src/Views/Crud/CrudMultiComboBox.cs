@@ -92,7 +92,7 @@ namespace ZenbeNia.Droid.Views.Crud
                 {
                     label = item.ToString(),
                     item = item,
-                    selected = SelectedItems?.Any(i => i == item) ?? false
+                    selected = SelectedItems?.Any(i => object.Equals(i, item)) ?? false
                 });
             }
 
