@@ -50,7 +50,7 @@ namespace ZenbeNia.Droid.Views.Crud
             // Focusable stands in for enabled: an unfocusable field cannot be typed into but still
             // shows its text.
             get { return _crudText.Focusable; }
-            set { _crudText.Focusable = value; }
+            set { _crudText.Focusable = value; _crudText.FocusableInTouchMode = value; }
         }
         public bool Visible
         {
