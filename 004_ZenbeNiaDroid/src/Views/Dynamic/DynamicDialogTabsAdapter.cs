@@ -99,7 +99,7 @@ namespace ZenbeNia.Droid.Views.Dynamic
         /// </summary>
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object obj)
         {
-            container.RemoveView(_tabs[position].View);
+            container.RemoveView((Android.Views.View)obj);
         }
 
         internal DynamicDialogTab Add(Android.Views.View view, string title)
