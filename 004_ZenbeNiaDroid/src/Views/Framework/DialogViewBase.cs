@@ -123,8 +123,9 @@ namespace ZenbeNia.Droid.Views.Framework
 
             ViewBase.HideSystemUi(window);
 
-            // This handler is added on every OnStart, so a dialog started again gets it more than
-            // once.
+            // The handler is removed before being added, so a dialog started again keeps a single
+            // subscription.
+            Dialog.KeyPress -= Dialog_KeyPress;
             Dialog.KeyPress += Dialog_KeyPress;
         }
 
