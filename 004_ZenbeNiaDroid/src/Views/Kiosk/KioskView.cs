@@ -49,7 +49,7 @@ namespace ZenbeNia.Droid.Views.Kiosk
         private readonly List<View> _buttonsContainers = new();
         private TabsAdapater _tabsAdapater;
         private TabLayout _tabs;
-        private readonly int _profileColor = 0x000066CC;
+        private readonly int _profileColor = unchecked((int)0xFF0066CC);
         private int _backButtonClickCount = 0;
         private DateTime _backButtonClickStartTime;
 
@@ -172,6 +172,7 @@ namespace ZenbeNia.Droid.Views.Kiosk
             }
             catch (Exception ex)
             {
+                Public.AppLogic.Logging.LogManager.Get<KioskView>().Exception("Error Loading View", ex);
             }
 
             // The styling runs after the try block, so the tabs are still coloured when grouping
