@@ -74,6 +74,7 @@ namespace ZenbeNia.Droid.Views.Tablet.Sales.RefundProcess
                 // Set directly first so a recycled row shows the right tick before the binding
                 // takes over.
                 vh.Tick.Visibility = item.Refund ? ViewStates.Visible : ViewStates.Invisible;
+                vh.QuantityChanged = null;
                 vh.Quantity.Text = item.Quantity;
                 // Typed text is stored as entered; parsing or validating the quantity is left to
                 // the view model.
