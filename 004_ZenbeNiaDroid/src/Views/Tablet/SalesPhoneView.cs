@@ -84,13 +84,13 @@ namespace ZenbeNia.Droid.Views.Tablet
         public string UserNameText
         {
             get { return _navigationDrawerHeaderTitle.Text; }
-            set { _navigationDrawerHeaderSubtitle.Text = value; }
+            set { _navigationDrawerHeaderTitle.Text = value; }
         }
 
         public string BusinessNameText
         {
             get { return _navigationDrawerHeaderSubtitle.Text; }
-            set { _navigationDrawerHeaderTitle.Text = value; }
+            set { _navigationDrawerHeaderSubtitle.Text = value; }
         }
 
         /// <summary>
