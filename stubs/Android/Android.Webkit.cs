@@ -57,6 +57,7 @@ namespace Android.Webkit
     public interface IWebResourceRequest : IJavaObject
     {
         Android.Net.Uri Url { get; }
+        bool IsForMainFrame { get; }
     }
 
     public abstract class WebResourceError : Java.Lang.Object { }

@@ -138,24 +138,28 @@ namespace ZenbeNia.Droid.Views
 
          /// <summary>
          /// Returning true tells the WebView the dialog handles the result, so each button must
-         /// confirm or cancel it.
+         /// confirm or cancel it, and so must Back or a tap outside the dialog.
          /// </summary>
          public override bool OnJsConfirm(WebView view, string url, string message, JsResult result)
          {
-            new AlertDialog.Builder(_context)
+            var dialog = new AlertDialog.Builder(_context)
                   .SetTitle("ZenbeNia")
                   .SetMessage(message)
                   .SetPositiveButton("Ok", (s, e) => result.Confirm())
-                  .SetNegativeButton("Cancel", (s, e) => result.Cancel()).Create().Show();
+                  .SetNegativeButton("Cancel", (s, e) => result.Cancel()).Create();
+            dialog.CancelEvent += (s, e) => result.Cancel();
+            dialog.Show();
             return true;
          }
 
          public override bool OnJsAlert(WebView view, string url, string message, JsResult result)
          {
-            new AlertDialog.Builder(_context)
+            var dialog = new AlertDialog.Builder(_context)
                   .SetTitle("ZenbeNia")
                   .SetMessage(message)
-                  .SetPositiveButton("Ok", (s, e) => result.Confirm()).Create().Show();
+                  .SetPositiveButton("Ok", (s, e) => result.Confirm()).Create();
+            dialog.CancelEvent += (s, e) => result.Cancel();
+            dialog.Show();
 
             return true;
          }
@@ -166,7 +170,7 @@ namespace ZenbeNia.Droid.Views
             input.InputType = Android.Text.InputTypes.ClassText;
             input.Text = defaultValue;
 
-            new AlertDialog.Builder(_context)
+            var dialog = new AlertDialog.Builder(_context)
                   .SetTitle("ZenbeNia")
                   .SetView(input)
                   .SetMessage(message)
@@ -177,7 +181,9 @@ namespace ZenbeNia.Droid.Views
                   .SetNegativeButton("Cancel", (s, e) =>
                   {
                      result.Cancel();
-                  }).Create().Show();
+                  }).Create();
+            dialog.CancelEvent += (s, e) => result.Cancel();
+            dialog.Show();
 
             return true;
          }
@@ -266,10 +272,15 @@ namespace ZenbeNia.Droid.Views
          }
 
          /// <summary>
-         /// Any resource error raises this, including failed subresources, not only the main page.
+         /// Any resource error raises this, including failed subresources; only a main page error
+         /// counts as a failed navigation.
          /// </summary>
          public override void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error)
          {
+            if (!request.IsForMainFrame)
+            {
+               return;
+            }
             _navigationFailed?.Invoke();
          }
       }
