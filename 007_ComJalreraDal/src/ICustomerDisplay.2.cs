@@ -14,7 +14,7 @@ namespace Com.Jalrera.Dal
     /// ICustomerDisplayInvoker.
     /// </summary>
     [Register("com/jalrera/dal/ICustomerDisplay", "", "Com.Jalrera.Dal.ICustomerDisplayInvoker")]
-    public interface ICustomerDisplay : IJavaObject, IDisposable, IJavaPeerable
+    public partial interface ICustomerDisplay : IJavaObject, IDisposable, IJavaPeerable
     {
         /**
      * GetProperty
