@@ -282,6 +282,7 @@ namespace ZenbeNia
         private void Current_DispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
         {
             SubmitException(e.Exception);
+            e.Handled = true;
             // Cancel leaves the process running.
             if (MessageBox2.Show("ZenbeNia has encountered an error and must restart.", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
@@ -353,7 +354,10 @@ namespace ZenbeNia
                 }
 
                 // Has effect only when a debugger is attached.
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                {
+                    Debugger.Break();
+                }
 
                 var request = (HttpWebRequest)WebRequest.Create("http://crashreports.example/newapi.php?action=crashreport");
                 request.AllowWriteStreamBuffering = false;

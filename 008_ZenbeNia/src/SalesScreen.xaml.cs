@@ -4076,7 +4076,8 @@ namespace ZenbeNia
             {
                 if (RecallSale == null)
                 {
-                    System.Diagnostics.Debugger.Break();
+                    if (System.Diagnostics.Debugger.IsAttached)
+                        System.Diagnostics.Debugger.Break();
                 }
                 else
                 {

@@ -212,7 +212,8 @@ namespace ZenbeNia
             }
             catch
             {
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                    Debugger.Break();
             }
             // ExtendedSettings is never left null after this, whether the cache text was empty,
             // missing or failed to parse.

@@ -222,7 +222,8 @@ namespace ZenbeNia.Windows
 				return (ExtendedButtonIcon)result;
 
 			// An unrecognised name pauses an attached debugger, then falls back to None.
-			System.Diagnostics.Debugger.Break();
+			if (System.Diagnostics.Debugger.IsAttached)
+				System.Diagnostics.Debugger.Break();
 			return ExtendedButtonIcon.None;
 		}
 

@@ -43,7 +43,8 @@ namespace ZenbeNia.Public.AppLogic.MasterX {
                 try {
                     await task.RunAsync();
                 } catch (Exception) {
-                    Debugger.Break();
+                    if (Debugger.IsAttached)
+                        Debugger.Break();
                 } finally {
                     mutex.Release();
                 }

@@ -79,7 +79,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             if (!_userSession.HasProfileAccessKey)
             {
                 _logger.Info("Profile key has been lost, resetting!");
-                System.Diagnostics.Debugger.Break();
+                if (System.Diagnostics.Debugger.IsAttached)
+                    System.Diagnostics.Debugger.Break();
                 ForgetAccount.ForceForget(_storeManager,
                                           _deviceInfo,
                                           ViewService);
@@ -210,7 +211,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             // is missing.
             if (_syncService.BusinessProfile == null)
             {
-                System.Diagnostics.Debugger.Break();
+                if (System.Diagnostics.Debugger.IsAttached)
+                    System.Diagnostics.Debugger.Break();
                 return;
             }
 

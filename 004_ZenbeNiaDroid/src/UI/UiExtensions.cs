@@ -213,7 +213,8 @@ namespace ZenbeNia.Droid.UI
 
             // An unmapped keyboard type breaks into an attached debugger and then falls back to
             // plain text.
-            Debugger.Break();
+            if (Debugger.IsAttached)
+                Debugger.Break();
             return InputTypes.ClassText;
         }
         /// <summary>
@@ -239,7 +240,8 @@ namespace ZenbeNia.Droid.UI
                 return TextBoxKeyboard.Integer;
             }
 
-            Debugger.Break();
+            if (Debugger.IsAttached)
+                Debugger.Break();
             return TextBoxKeyboard.Unspecific;
         }
 
@@ -591,7 +593,8 @@ namespace ZenbeNia.Droid.UI
                 // An unknown icon breaks into an attached debugger and then falls back to the
                 // apply icon.
                 default:
-                    Debugger.Break();
+                    if (Debugger.IsAttached)
+                        Debugger.Break();
                     return Resource.Drawable.ic_apply;
             }
         }

@@ -92,7 +92,8 @@ namespace ZenbeNia.Windows.Controls
             }
             catch
             {
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                    Debugger.Break();
             }
         }
 

@@ -19,7 +19,8 @@ namespace ZenbeNia.Droid.UI.Wrapper
 			{
 				// Breaks into an attached debugger on a missing toolbar; later updates are then
 				// skipped rather than throwing.
-				Debugger.Break();
+				if (Debugger.IsAttached)
+					Debugger.Break();
 			}
 		}
 

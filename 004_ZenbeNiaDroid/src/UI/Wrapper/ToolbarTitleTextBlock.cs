@@ -22,7 +22,8 @@ namespace ZenbeNia.Droid.UI.Wrapper
             // does nothing.
             if (_toolbar is null)
             {
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                    Debugger.Break();
             }
         }
 

@@ -199,7 +199,7 @@ namespace ZenbeNia.Droid.Views.Framework
             {
                 if (button is MenuItemButton b)
                     _menuButtons.Add(b);
-                else
+                else if (System.Diagnostics.Debugger.IsAttached)
                     System.Diagnostics.Debugger.Break();
             }
         }

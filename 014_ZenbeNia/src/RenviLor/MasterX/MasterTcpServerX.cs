@@ -80,14 +80,16 @@ namespace RenviLor.MasterX
             catch (SocketException ex)
             {
                 Log.Exception("Socket exception", ex);
-                System.Diagnostics.Debugger.Break();
+                if (System.Diagnostics.Debugger.IsAttached)
+                    System.Diagnostics.Debugger.Break();
 
                 MasterError?.Invoke(ex);
             }
             catch (Exception ex)
             {
                 Log.Exception("Exception", ex);
-                System.Diagnostics.Debugger.Break();
+                if (System.Diagnostics.Debugger.IsAttached)
+                    System.Diagnostics.Debugger.Break();
 
                 MasterError?.Invoke(ex);
             }
@@ -153,7 +155,8 @@ namespace RenviLor.MasterX
             catch (Exception ex)
             {
                 Log.Exception("Connection thread exception", ex);
-                System.Diagnostics.Debugger.Break();
+                if (System.Diagnostics.Debugger.IsAttached)
+                    System.Diagnostics.Debugger.Break();
             }
             finally
             {

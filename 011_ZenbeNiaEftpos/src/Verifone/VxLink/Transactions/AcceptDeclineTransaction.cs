@@ -190,7 +190,8 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
                 return;
             }
 
-            System.Diagnostics.Debugger.Break();
+            if (System.Diagnostics.Debugger.IsAttached)
+                System.Diagnostics.Debugger.Break();
         }
 
         /// <summary>

@@ -70,7 +70,8 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic.Tcp
                 }
                 catch (Exception)
                 {
-                    Debugger.Break();
+                    if (Debugger.IsAttached)
+                        Debugger.Break();
                     break;
                 }
             }
@@ -100,7 +101,8 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic.Tcp
             }
             catch (Exception)
             {
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                    Debugger.Break();
             }
             Stop();
         }

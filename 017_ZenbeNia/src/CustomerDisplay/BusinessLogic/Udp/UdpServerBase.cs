@@ -82,7 +82,8 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic.Udp
                         }
                         catch (Exception)
                         {
-                            Debugger.Break();
+                            if (Debugger.IsAttached)
+                                Debugger.Break();
                         }
                     }
                 }

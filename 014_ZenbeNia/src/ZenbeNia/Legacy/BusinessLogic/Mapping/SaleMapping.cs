@@ -47,7 +47,8 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 		{
 			if (string.IsNullOrEmpty(guid))
 			{
-				System.Diagnostics.Debugger.Break();
+				if (System.Diagnostics.Debugger.IsAttached)
+					System.Diagnostics.Debugger.Break();
 				return Guid.Parse(Api.Settings.PointId);
 			}
 			return Guid.Parse(guid);

@@ -129,7 +129,8 @@ namespace ZenbeNia.Windows.Service.Hardware.Eftpos.VxLinkSerial.Transactions
                 return;
             }
 
-            System.Diagnostics.Debugger.Break();
+            if (System.Diagnostics.Debugger.IsAttached)
+                System.Diagnostics.Debugger.Break();
         }
 
         protected override void OnReconnectError()
