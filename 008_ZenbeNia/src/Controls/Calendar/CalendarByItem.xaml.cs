@@ -23,6 +23,8 @@ namespace ZenbeNia.Controls.Calendar
         /// clicks check it first.
         /// </summary>
         private Appointment _movingAppointment;
+        private bool _table;
+        private bool _staff;
 
         public event Action<Appointment> AppointmentDeleted;
         public event Action<Appointment> AppointmentModified;
@@ -95,6 +97,8 @@ namespace ZenbeNia.Controls.Calendar
         /// </summary>
         public void Show(Dictionary<int, string> columns, bool table, bool staff, List<Appointment> appointments)
         {
+            this._table = table;
+            this._staff = staff;
             this.SetupColumns(columns, table, staff);
             this.SetupAppointments(appointments);
         }
@@ -140,7 +144,7 @@ namespace ZenbeNia.Controls.Calendar
                             {
                                 // Appointments whose table or staff id matches no column are not
                                 // shown.
-                                var column = columns.FirstOrDefault(c => c.Id != null && (c.Id == appointment.TableId || c.Id == appointment.StaffId));
+                                var column = columns.FirstOrDefault(c => c.Id != null && (((this._table || !this._staff) && c.Id == appointment.TableId) || ((this._staff || !this._table) && c.Id == appointment.StaffId)));
 
                                 if (column != null)
                                 {
