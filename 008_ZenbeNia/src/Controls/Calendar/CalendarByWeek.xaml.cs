@@ -9,6 +9,7 @@ namespace ZenbeNia.Controls.Calendar
     {
         public CalendarByWeek()
         {
+            InitializeComponent();
         }
     }
 }
