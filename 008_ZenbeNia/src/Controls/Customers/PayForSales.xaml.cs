@@ -142,6 +142,8 @@ namespace ZenbeNia.Controls.Customers
         void OnPaymentCancel()
         {
             MainWindow.Current.RemoveControlFromRoot(_paymentDialog);
+            // Back to the sale list, collapsed while the payment dialog was up.
+            Visibility = Visibility.Visible;
         }
 
         /// <summary>
@@ -206,6 +208,8 @@ namespace ZenbeNia.Controls.Customers
             CashDrawerBalance.OnPayment(payment, true);
             Pages.Printing.CustomerAccountPayment(_customer, originalBalance, payment);
 
+            // Close does nothing while the dialog is collapsed.
+            Visibility = Visibility.Visible;
             Close(() => _done?.Invoke(result));
         }
     }
