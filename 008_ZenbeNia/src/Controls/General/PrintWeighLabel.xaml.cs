@@ -6,6 +6,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -94,9 +95,8 @@ namespace ZenbeNia.Controls.General
             {
                 return false;
             }
-            // A 13-digit code starting "02" is rejected here, so only codes starting with "2"
-            // reach the barcode step.
-            if (product.Code.StartsWith("02") && !product.Code.StartsWith("2"))
+            // Only codes starting with "02" or "2" reach the barcode step.
+            if (!product.Code.StartsWith("02") && !product.Code.StartsWith("2"))
             {
                 return false;
             }
@@ -183,8 +183,18 @@ namespace ZenbeNia.Controls.General
 
         private void PrintButton_Click(object sender, RoutedEventArgs e)
         {
-            // SelectedItem must be set here. Print stays disabled until the weight is stable, but
-            // a printer is not checked.
+            // Print stays disabled until the weight is stable; a missing printer selection is
+            // checked here.
+            if (PrinterComboBox.SelectedItem == null)
+            {
+                return;
+            }
+            // The barcode holds the total in five digits, so 1000.00 or more cannot be encoded.
+            if (Finance.Round(_product.Price * ScalesManager.Current.Value.Value) >= 1000)
+            {
+                ErrorMessageBox.ShowAsync("Error", "The total is too large for a weigh label.");
+                return;
+            }
             PrintDocument doc = new PrintDocument()
             {
                 PrinterSettings = { PrinterName = PrinterComboBox.SelectedItem.ToString() }
@@ -289,19 +299,17 @@ namespace ZenbeNia.Controls.General
             float barCodeHeight = packedOnHeight;
             // Calculate GTIN.
             string gtin = _product.Code;
-            // A 12-digit code starting with "2" gets a leading zero so it becomes 13 digits, as
-            // EAN-13 expects.
-            if (gtin.StartsWith("2"))
+            // A 12-digit code gets a leading zero so it becomes 13 digits, as EAN-13 expects.
+            if (gtin.Length == 12)
             {
                 //if the first digit of a product is "2", need to add a "0" prefix for correct gtin calculation
                 gtin = "0" + gtin;
             }
             // Keeps the first 7 of the 13 digits. Five price digits and one check digit follow,
             // giving 13 again. For example, a total of 12.34 gives "1234", padded to "01234". The
-            // "n2" format puts thousands separators in larger totals, and those are not removed
-            // here.
+            // total is formatted with the invariant culture and no group separators.
             gtin = gtin.Substring(0, gtin.Length - 6); // Cut away last 6 ..
-            gtin += productTotal.ToString("n2").Replace(".", "").PadLeft(5, '0'); //.. and replace with the product total
+            gtin += productTotal.ToString("0.00", CultureInfo.InvariantCulture).Replace(".", "").PadLeft(5, '0'); //.. and replace with the product total
             gtin += GetGTINCheckDigitUsingRange(gtin).ToString();
             using (Barcode barcode = new Barcode())
             using (Font barcodeTextFont = new Font("Arial", BarCodeFontSize * scale, System.Drawing.FontStyle.Regular))
