@@ -76,9 +76,9 @@ namespace ZenbeNia.Controls.SalesScreen.Payment
                 else
                 {
                     // Otherwise, invoke done callback
-                    done();
-                    // Returns before _done is stored, so the Done button would invoke whatever was
-                    // stored by an earlier call.
+                    _done = done;
+                    // Closes the dialog that was already shown and invokes done through Close.
+                    Close(_done);
                     return;
                 }
             }
