@@ -99,9 +99,9 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
             }
             else
             {
-                // Records every item with its QuantityToRefund, including unchecked ones, unlike
-                // the request, which sends only checked items.
-                sale.PartialRefundedItems = refundItems.Select(i => Tuple.Create(i.Model, i.QuantityToRefund)).ToArray();
+                // Records each checked item with its QuantityToRefund, matching the request,
+                // which sends only checked items.
+                sale.PartialRefundedItems = refundItems.Where(i => i.IsChecked).Select(i => Tuple.Create(i.Model, i.QuantityToRefund)).ToArray();
             }
 
             // A failure to save local history is logged and swallowed, because the back office
