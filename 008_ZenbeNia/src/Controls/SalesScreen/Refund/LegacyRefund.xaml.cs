@@ -175,11 +175,9 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
                 {
                     if (_refundSingleItem != null)
                     {
-                        // Sets the amount text inside Action; ActionSuccess then sets it again to
-                        // the sale total, and that later value is what is shown.
+                        // Action runs off the UI thread; ActionSuccess shows the item value.
                         RefundSingleItemToAccountApi();
                         SaleHistoryClient.AddOrUpdateSale(_sale);
-                        CustomerRefundAmount.Text = Finance.Format(Finance.GetItemTotal(_refundSingleItem));
                         return;
                     }
                      RefundSaleToAccountApi();
@@ -188,7 +186,7 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
                 },
                 ActionSuccess = () =>
                 {
-                    CustomerRefundAmount.Text = Finance.Format(Finance.GetSaleTotal( _sale.Items, _sale.DiscountPercent));
+                    CustomerRefundAmount.Text = Finance.Format(_refundSingleItem != null ? Finance.GetItemTotal(_refundSingleItem) : Finance.GetSaleTotal( _sale.Items, _sale.DiscountPercent));
                     ShowStage(CustomerAccountRefundCompleteContainer);
                     // Once money has been refunded, cancelling is disabled so the dialog can only
                     // be left through Done, which runs the refunded callback.
