@@ -125,12 +125,17 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
 
         private void UpdateQuantities(Sale newSale, RefundItemViewModel[] partialItems)
         {
+            var saleItems = _sale.Items.ToList();
+            var newSaleItems = newSale.Items.ToList();
             foreach (var item in partialItems)
             {
-                // Matches by ItemId, so when several lines share an item id only the first is
-                // reduced.
-                var newSaleItem = newSale.Items.FirstOrDefault(i =>
-                    i.ItemId == item.Model.ItemId);
+                // Matches the line at the same position in the copy; falls back to the first line
+                // with the same ItemId when the line is not part of the sale.
+                var index = saleItems.IndexOf(item.Model);
+                var newSaleItem = index >= 0 && index < newSaleItems.Count
+                    ? newSaleItems[index]
+                    : newSale.Items.FirstOrDefault(i =>
+                        i.ItemId == item.Model.ItemId);
 
                 if (newSaleItem != null)
                 {
