@@ -23,6 +23,7 @@ namespace ZenbeNia.Controls.SalesScreen.Register
         private Action _done;
         private Action _goBack;
         private Action _signOut;
+        private DispatcherTimer _openDrawerTimer;
 
         public OpenRegister()
         {
@@ -139,7 +140,8 @@ namespace ZenbeNia.Controls.SalesScreen.Register
             // The timer ticks on this dialog's Dispatcher so the label and drawer calls run on the
             // UI thread; the first tick comes one second after start, so the drawer opens about
             // three seconds after showing.
-            new DispatcherTimer(TimeSpan.FromSeconds(1), DispatcherPriority.Normal, OpenCashDrawerTimerTick, Dispatcher).Start();
+            _openDrawerTimer = new DispatcherTimer(TimeSpan.FromSeconds(1), DispatcherPriority.Normal, OpenCashDrawerTimerTick, Dispatcher);
+            _openDrawerTimer.Start();
 
             Show(txtFloat); // Give focus straight to the amount
         }
@@ -175,12 +177,14 @@ namespace ZenbeNia.Controls.SalesScreen.Register
 
         private void OpenGoBackButton_Click(object sender, RoutedEventArgs e)
         {
+            _openDrawerTimer?.Stop();
             _goBack?.Invoke();
             Close();
         }
 
         private void SignOutButton_Click(object sender, RoutedEventArgs e)
         {
+            _openDrawerTimer?.Stop();
             _signOut?.Invoke();
             Close();
         }
