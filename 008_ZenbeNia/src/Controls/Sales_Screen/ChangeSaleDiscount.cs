@@ -46,13 +46,13 @@ namespace ZenbeNia.Controls.Sales_Screen {
             // surcharge is already on the sale.
             RemoveDiscountButton.Content = "Remove " + (_previousDiscountPercent < 0 ? DiscountTypeSurcharge : DiscountTypeDiscount);
 
-            // The amount-type selector is hidden and set to percent here, so the entered value is
-            // read as a percent.
+            // The amount-type selector is hidden and set to match the value shown in the text box,
+            // so the entered value is read in the same unit.
             segmentDiscountAmountType.Visibility = System.Windows.Visibility.Collapsed;
-            segmentDiscountAmountType.ActiveSegment = DiscountTypePercent;
+            segmentDiscountAmountType.ActiveSegment = discountDollars != 0 ? DiscountTypeDollar : DiscountTypePercent;
             // The selector carries the sign, so the text box always shows a magnitude. For
             // example, -10 shows "10" with Surcharge selected.
-            segmentDiscountType.ActiveSegment = discountPercent < 0 ? DiscountTypeSurcharge : DiscountTypeDiscount;
+            segmentDiscountType.ActiveSegment = (discountDollars != 0 ? discountDollars : discountPercent) < 0 ? DiscountTypeSurcharge : DiscountTypeDiscount;
             // A stored dollar amount takes precedence over the percent when filling the text box.
             if (discountDollars != 0) {
                 txtPrice.Text = (discountDollars < 0 ? -discountDollars : discountDollars).ToString();
