@@ -80,8 +80,7 @@ namespace ZenbeNia
             {
                 customerCategory.Name = CategoryName.Text;
                 customerCategory.Color = VisualHelpers.BrushToInt(ColorPicker.CurrentColor);
-                // Only the upper bound was checked, so a negative number such as "-5" passes and
-                // is stored as is.
+                // The value was checked to lie between 0 and 100 in OkButton_Click.
                 customerCategory.DiscountPercent = int.Parse(CategoryDiscount.Text);
                 return true;
             }
@@ -104,6 +103,12 @@ namespace ZenbeNia
             else if (intResult > 100)
             {
                 MessageBox2.Show("Discount cannot be higher than 100%.");
+                CategoryDiscount.SelectAll();
+                CategoryDiscount.Focus();
+            }
+            else if (intResult < 0)
+            {
+                MessageBox2.Show("Discount cannot be negative.");
                 CategoryDiscount.SelectAll();
                 CategoryDiscount.Focus();
             }
