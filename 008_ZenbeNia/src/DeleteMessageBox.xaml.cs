@@ -128,8 +128,13 @@ namespace ZenbeNia
             {
                 // Fade-out starts before the action runs, so the action runs while the box is
                 // still visible.
+                var delete = _delete;
+                _delete = null;
+                _keep = null;
+                btnDelete.IsEnabled = false;
+                btnKeep.IsEnabled = false;
                 CloseAsync();
-                _delete?.Invoke();
+                delete?.Invoke();
             }
             else
             {
@@ -142,8 +147,13 @@ namespace ZenbeNia
         {
             if (_isAsync)
             {
+                var keep = _keep;
+                _delete = null;
+                _keep = null;
+                btnDelete.IsEnabled = false;
+                btnKeep.IsEnabled = false;
                 CloseAsync();
-                _keep?.Invoke();
+                keep?.Invoke();
             }
             else
             {

@@ -53,6 +53,8 @@ namespace ZenbeNia
 
 		protected override void BtnKeep_Click(object sender, RoutedEventArgs e)
 		{
+			// Disabled so a second click during the fade-out does not run the callback again.
+			btnKeep.IsEnabled = false;
 			CloseAsync(_done);
 		}
 		#region ----- Delegates  -----
