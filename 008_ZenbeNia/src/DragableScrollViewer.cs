@@ -111,7 +111,8 @@ namespace ZenbeNia
         {
             var pos = e.GetPosition(this);
             // Presses on the scroll bars are outside the viewport and never start a drag.
-            if (pos.X <= ViewportWidth && pos.Y < ViewportHeight && ComputedVerticalScrollBarVisibility == Visibility.Visible)
+            if (pos.X <= ViewportWidth && pos.Y < ViewportHeight
+                && (ComputedVerticalScrollBarVisibility == Visibility.Visible || ComputedHorizontalScrollBarVisibility == Visibility.Visible))
             {
                 this.mouseDownPoint = pos;
             }
