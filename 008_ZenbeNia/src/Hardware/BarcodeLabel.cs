@@ -126,7 +126,7 @@ namespace ZenbeNia.Hardware
                 PrintZebra32x24(g, labelTop, labelLeft, labelWidthMm);
                 // Two labels are drawn per page, so each page counts once against the requested
                 // page total.
-                PrintZebra32x24(g, labelTop, labelLeft + Scale(54), labelWidthMm);
+                PrintZebra32x24(g, labelTop, labelLeft + 54, labelWidthMm);
             }
             else
             {
@@ -169,8 +169,9 @@ namespace ZenbeNia.Hardware
                     // Bitmap width converted back to 96 DPI units so the barcode can be centred
                     // within w: for w 112 and a 100-unit barcode it starts at x plus 6.
                     var barwidth = img2.Width / _dpi;
-                    // x, y and w here are not passed through Scale, unlike the text above, so on
-                    // printers above 191 DPI the barcode and text sit at different scales.
+                    // x, y and w are not passed through Scale here: DrawImage places the image in
+                    // the printer graphics' page units (hundredths of an inch), while the text
+                    // above is drawn by TextRenderer in device pixels.
                     g.DrawImage(img2, new PointF((int)(x + (w / 2) - (barwidth / 2)), y + 28));
                 }
             }
