@@ -23,8 +23,8 @@ namespace ZenbeNia.Hardware.LegacyPrinting
 
         private static string AutoUpper(string text)
         {
-            // Callers pass only non-null text except the table text at the KitchenTicketTableText
-            // branch, where a null setting would throw here when upper-casing is on.
+            // Callers pass only non-null text; an unset KitchenTicketTableText is passed as an
+            // empty string.
             if (BusinessProfile.KitchenTicketSettings.HasFlag(KitchenTicketSettings.AlwaysUpperCaseOutput))
             {
                 return text.ToUpper();
@@ -140,7 +140,7 @@ namespace ZenbeNia.Hardware.LegacyPrinting
                 }
                 else
                 {
-                    DigitalPrinting.PrintLine(AutoUpper(BusinessProfile.KitchenTicketTableText) + " " + table.Name);
+                    DigitalPrinting.PrintLine(AutoUpper(BusinessProfile.KitchenTicketTableText ?? string.Empty) + " " + table.Name);
                 }
 
                 if (sale != null)
