@@ -338,9 +338,9 @@ namespace ZenbeNia.Hardware.ModernPrinting
             try
             {
                 var uri = new Uri(ZenbeNia.MainWindow.LoginScreen.businessLogo1.Source.ToString());
-                // AbsolutePath turns the file URI into a local path. Any failure returns an empty
+                // LocalPath turns the file URI into a local path. Any failure returns an empty
                 // string, which leaves the image data empty.
-                return Convert.ToBase64String(File.ReadAllBytes(uri.AbsolutePath));
+                return Convert.ToBase64String(File.ReadAllBytes(uri.LocalPath));
             }
             catch (Exception)
             {
@@ -656,8 +656,8 @@ namespace ZenbeNia.Hardware.ModernPrinting
 
             sb.Append($"<tr style=\"font-weight: bold;\"><td>Total</td>");
             sb.Append($"<td style=\"text-align:right\">");
-            // The total is taken before any sale discount and then reduced by the customer
-            // category discount.
+            // The total is taken before the sale discount and then reduced by the sale's
+            // discount percent (raised when it is a surcharge), the amount shown just above.
             sb.Append(Api.Finance.Format(Api.Finance.GetSaleTotal(items, 0, 0m)
                         - Api.Finance.GetCustomerCategoryDiscountAmount(items, sale.DiscountPercent)));
             sb.Append("</td></tr>");
