@@ -92,11 +92,10 @@ namespace ZenbeNia.Hardware.ModernPrinting
                 // Zero or negative guest counts print nothing.
                 if (result.GuestCount > 0)
                 {
-                    // This line also dereferences result.Payments, so it throws when guests are
-                    // set but payments are null.
+                    // This line also reads result.Payments; a null payments list counts as zero.
                     ModernPrintingHelpers.AppendTable(sb, new[]
                     {
-                        new PrintTable($"Guest Count Total - {result.Payments.Length.ToString()}", Bold),
+                        new PrintTable($"Guest Count Total - {(result.Payments?.Length ?? 0).ToString()}", Bold),
                         new PrintTable(result.GuestCount.ToString(), Bold | Right),
                     });
                 }
