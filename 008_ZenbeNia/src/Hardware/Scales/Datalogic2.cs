@@ -28,15 +28,16 @@ namespace ZenbeNia.Hardware.Scales
         private ScaleReading _value = new ScaleReading {Value = 0, Stable = true};
 
         /// <summary>
-        /// The setter ignores readings equal in Value and Stable, so ValueUpdated fires only on
-        /// change; changes in the over- or underweight flags alone do not raise it.
+        /// The setter ignores readings equal in Value, Stable and the over- and underweight flags,
+        /// so ValueUpdated fires only on change.
         /// </summary>
         public ScaleReading Value
         {
             get { return _value; }
             set
             {
-                if (_value.Value != value.Value || _value.Stable != value.Stable)
+                if (_value.Value != value.Value || _value.Stable != value.Stable
+                    || _value.Overweight != value.Overweight || _value.Underweight != value.Underweight)
                 {
                     _value = value;
                     RaiseValueUpdated();
