@@ -84,7 +84,7 @@ namespace ZenbeNia.Hardware.Scales
         internal static void CheckResult(int result, string message)
         {
             var res = (DatalogicResultCodes)result;
-            if (res != DatalogicResultCodes.Success)
+            if (res != DatalogicResultCodes.OPOS_SUCCESS)
             {
                 throw new DatalogicException(res, message + ": " + res.ToString() + " (" + result.ToString() + ")");
             }
