@@ -18,15 +18,23 @@ namespace ZenbeNia.Helpers
         }
 
         /// <summary>
-        /// Each call adds another Completed handler to the same shared storyboard, so a callback
-        /// from an earlier call also runs on later completions.
+        /// Each call adds a Completed handler to the same shared storyboard that removes itself
+        /// once it has run, so a callback runs only on the next completion.
         /// </summary>
         public static void PlayStoryboard(this FrameworkElement controlWithStoryboardAsResource, String storyboardName, Action onCompleted)
         {
             Storyboard storyboard = controlWithStoryboardAsResource.Resources[storyboardName] as Storyboard;
             storyboard.Seek(TimeSpan.Zero);
             if (onCompleted != null)
-                storyboard.Completed += (s, e) => onCompleted();
+            {
+                EventHandler handler = null;
+                handler = (s, e) =>
+                {
+                    storyboard.Completed -= handler;
+                    onCompleted();
+                };
+                storyboard.Completed += handler;
+            }
             storyboard.Begin();
         }
 
