@@ -484,7 +484,7 @@ namespace ZenbeNia {
 			if (!_runSbCompletedCode)
 				return;
 
-			_runSbCompletedCode = true;
+			_runSbCompletedCode = false;
 
 			if (_lastScreen != null) {
 				_lastScreen.Opacity = 0;
