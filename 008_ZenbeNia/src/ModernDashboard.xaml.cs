@@ -168,7 +168,7 @@ namespace ZenbeNia
                 {
                     // A price that is not a decimal throws here. The catch in ShouldNavigate then
                     // cancels the navigation and shows the browser again.
-                    products.Add(new Product() { Code = Uri.UnescapeDataString(split[i + 1]), Price = decimal.Parse(Uri.UnescapeDataString(split[i + 2])), Name = Uri.UnescapeDataString(split[i]) });
+                    products.Add(new Product() { Code = Uri.UnescapeDataString(split[i + 1]), Price = decimal.Parse(Uri.UnescapeDataString(split[i + 2]), System.Globalization.CultureInfo.InvariantCulture), Name = Uri.UnescapeDataString(split[i]) });
                 }
             }
             Log.Debug("{0} products", products.Count);

@@ -132,7 +132,7 @@ namespace ZenbeNia.Windows.Views
                 {
                     // An unparsable price becomes 0. An unparsable category becomes 0, which skips
                     // the sync check below.
-                    decimal.TryParse(prices[i], out var retail);
+                    decimal.TryParse(prices[i], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var retail);
                     int.TryParse(categoryIds[i], out var categoryIdValue);
                     productItems.Add(new Product(-1)
                     {
