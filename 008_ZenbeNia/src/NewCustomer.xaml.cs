@@ -69,6 +69,7 @@ namespace ZenbeNia
 			DoSwipeCardReaderWarningVisible();
 			segmentGender.ActiveSegment = UnspecifiedValue;
 			ntbChargeAccountLimit.Text = string.Empty;
+			ntbChargeAccountLimit.Visibility = Visibility.Visible;
 			ChargeAccountTabItem.Visibility = BusinessProfile.CustomerChargeAccount.BoolToVisible();
 			ntbLoyalty.Visibility = Visibility.Collapsed;
 
