@@ -209,9 +209,10 @@ namespace ZenbeNia
             if (_result.Value)
             {
                 editStaff.FullName = FullName.Text;
-                // The password box starts empty, so accepting without typing a new one writes an
-                // empty string.
-                editStaff.Password = Password.Password;
+                // The password box starts empty, so accepting without typing a new one keeps the
+                // existing password.
+                if (!string.IsNullOrEmpty(Password.Password))
+                    editStaff.Password = Password.Password;
                 editStaff.Type = Type.SelectedIndex;
                 editStaff.QuickLogin = QuickLogin.Text;
             }
