@@ -29,9 +29,10 @@ namespace ZenbeNia
             this.PreviewTextInput += NumericTextBox_PreviewTextInput;
             this.IsVisibleChanged += NumericTextBox_IsVisibleChanged;
             this.Unloaded += NumericTextBox_Unloaded;
+            this.Loaded += NumericTextBox_Loaded;
             this.TextChanged += NumericTextBox_TextChanged;
             // Pasted text skips PreviewTextInput, so it is checked separately here; the handler is
-            // removed again on Unloaded.
+            // removed again on Unloaded and restored on Loaded.
             DataObject.AddPastingHandler(this, HandleDataPaste);
 
         }
@@ -54,6 +55,12 @@ namespace ZenbeNia
                 }
 
             }
+        }
+
+        private void NumericTextBox_Loaded(object sender, RoutedEventArgs e)
+        {
+            DataObject.RemovePastingHandler(this, HandleDataPaste);
+            DataObject.AddPastingHandler(this, HandleDataPaste);
         }
 
         private void NumericTextBox_Unloaded(object sender, RoutedEventArgs e)
