@@ -93,11 +93,11 @@ namespace ZenbeNia.Platform
         public event EventHandler SessionSet;
 
         /// <summary>
-        /// The task is created but never started, so SignedOut fires only if the caller starts it.
+        /// The returned task is already started and raises SignedOut when it runs.
         /// </summary>
         public System.Threading.Tasks.Task SignOut(bool postToServer)
         {
-            return new System.Threading.Tasks.Task(() =>
+            return System.Threading.Tasks.Task.Run(() =>
                         {
                             if (SignedOut != null)
                                 SignedOut(this, new EventArgs());
