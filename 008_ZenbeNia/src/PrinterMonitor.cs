@@ -48,8 +48,10 @@ namespace ZenbeNia
             {
                 try
                 {
-                    var queue = LocalPrintServer.GetDefaultPrintQueue();
-                    var jobs = queue.GetPrintJobInfoCollection().ToList();
+                    var server = new LocalPrintServer();
+                    var jobs = server.GetPrintQueues(new[] { EnumeratedPrintQueueTypes.Local, EnumeratedPrintQueueTypes.Connections })
+                        .Where(q => q.Name == _receipt || q.Name == _kitchen || q.Name == _kitchenAux)
+                        .SelectMany(q => q.GetPrintJobInfoCollection()).ToList();
                     var lastTotal = TotalCount;
                     
                     ReceiptCount = !string.IsNullOrEmpty(_receipt) ? jobs.Count(s => s.HostingPrintQueue.Name == _receipt) : 0;
