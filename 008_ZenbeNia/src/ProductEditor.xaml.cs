@@ -141,12 +141,14 @@ namespace ZenbeNia
 			this._currentProduct = null;
 			this._currentProducts = null;
 			this._newSettingsData = null;
+			this._newCoReduceBy = null;
 
 			this.NewPicture = false;
 			this.NewPicturePath = string.Empty;
 			this.DeletePicture = false;
 
 			this.AvailableForSale.IsChecked = true;
+			this.RequiresId.IsChecked = false;
 			this.tbName.Text = string.Empty;
 			this.tbDescription.Text = string.Empty;
 			this.tbCode.Text = defaultCode;
@@ -166,6 +168,7 @@ namespace ZenbeNia
 			this.ntbMinStockLevel.Text = "5";
 			this.ntbReduceStock.Text = "1";
 
+			this.ShowOnSalesScreen.IsChecked = true;
 			this.ShowOnSalesScreen.Used = true;
 			this.trackStockCount.IsChecked = false;
 			this.AskForQuantity.IsChecked = false;
@@ -490,6 +493,7 @@ namespace ZenbeNia
 			this.tbTax.Text = "" + BusinessProfile.Tax + "% Tax";
 
 			this._newSettingsData = null;
+			this._newCoReduceBy = null;
 			this.ShowAgain = false;
 			this.Loading = true;
 			this.NewPicture = false;
@@ -540,6 +544,10 @@ namespace ZenbeNia
 			this.CoReductionSource.Used = false;
 			this.sRecommendations.IsChecked = false;
 			this.sRecommendations.Used = false;
+			this.RequiresId.IsChecked = false;
+			this.RequiresId.Used = false;
+			this.EarnsLoyalty.IsChecked = true;
+			this.EarnsLoyalty.Used = false;
 
 			this.LoadAndSelectCategory(null, existingCategories);
 			this.LoadAndSelectSupplier(null, suppliers);
@@ -597,13 +605,14 @@ namespace ZenbeNia
 						p.WholesalePrice = this.ntbWholesale.DecimalValue;
 				}
 
-				// Applies recommendation data even if the overlay was never saved, so
-				// _newSettingsData may be null here. This branch does not set productEdit.
+				// Applies recommendation data only if the overlay was saved; null keeps each
+				// product's stored list. This branch does not set productEdit.
 				if (this.sRecommendations.Used)
 				{
 					foreach (Product p in editProducts)
 					{
-						p.SettingsData = this._newSettingsData;
+						if (this._newSettingsData != null)
+							p.SettingsData = this._newSettingsData;
 						p.Recommendations = this.sRecommendations.IsChecked;
 					}
 				}
@@ -1057,8 +1066,9 @@ namespace ZenbeNia
 		/// </summary>
 		private void ImageButton_Click(object sender, RoutedEventArgs e)
 		{
-			// Reset so the preview below reflects only this selection. Cancel returns before the
-			// preview, leaving the path empty; the NewPicture flag from an earlier pick stays set.
+			// Reset so the preview below reflects only this selection. Cancel restores the earlier
+			// path and returns before the preview.
+			string previousPicturePath = this.NewPicturePath;
 			this.NewPicturePath = string.Empty;
 			try
 			{
@@ -1071,7 +1081,10 @@ namespace ZenbeNia
 						this.NewPicture = true;
 					}
 					else if (sr == SelectPicture.SelectPictureResult.Cancel)
+					{
+						this.NewPicturePath = previousPicturePath;
 						return;
+					}
 				}
 				else
 				{
@@ -1081,11 +1094,15 @@ namespace ZenbeNia
 					{
 						this.NewPicturePath = this.PictureSelector.PicturePath;
 						this.NewPicture = true;
+						this.DeletePicture = false;
 					}
 					else if (sr == SelectPicture.SelectPictureResult.NoPicture)
 						this.DeletePicture = true;
 					else if (sr == SelectPicture.SelectPictureResult.Cancel)
+					{
+						this.NewPicturePath = previousPicturePath;
 						return;
+					}
 				}
 			}
 			catch
@@ -1776,8 +1793,9 @@ namespace ZenbeNia
 			if (t.Children.Count >= 6)
 			{
 				MessageBoxResult a = MessageBox2.Show("Delete category or delete option?", "Which do you want to delete?", MessageBoxButton.YesNoCancel, MessageBox2.Location.Middle, "Ok", "Delete Category", "Keep Option", "Delete Option", MessageBox2.MessageBoxColor.Red);
-				// No deletes the last option pair, which is at Count-3 before the buttons, removed
-				// twice. Yes deletes the group, and Cancel keeps everything.
+				// The buttons read Delete Category (Cancel), Keep Option (Yes) and Delete Option
+				// (No). No deletes the last option pair, which is at Count-3 before the buttons,
+				// removed twice. Cancel deletes the group, and Yes keeps everything.
 				if (a == MessageBoxResult.No)
 				{
 					t.Children.RemoveAt(t.Children.Count - 3);
