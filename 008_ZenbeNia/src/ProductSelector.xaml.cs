@@ -159,7 +159,8 @@ namespace ZenbeNia
                         // A sub-category whose parent is not in Categories breaks into an attached
                         // debugger and is otherwise skipped here; it is still shown on its own by
                         // the loop for orphaned children below.
-                        System.Diagnostics.Debugger.Break();
+                        if (System.Diagnostics.Debugger.IsAttached)
+                            System.Diagnostics.Debugger.Break();
                         continue;
                     }
 
