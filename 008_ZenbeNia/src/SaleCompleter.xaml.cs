@@ -298,6 +298,7 @@ namespace ZenbeNia
 
         private void OnDone()
         {
+            StopCounter();
             // The sale is marked complete and synced before the receipts go out, whether or not
             // email or print then fails.
             _sale.Completed = true;
@@ -325,6 +326,7 @@ namespace ZenbeNia
 
         private void OnRemoveLastPayment()
         {
+            StopCounter();
             _removeLastPayment?.Invoke();
             _done = null;
             _removeLastPayment = null;
