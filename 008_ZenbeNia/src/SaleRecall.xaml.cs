@@ -101,8 +101,8 @@ namespace ZenbeNia
 			foreach (var fc in FocusCheck)
 				fc.Text = string.Empty;
 			
-			lvRecentAll.Visibility = Visibility.Hidden;
-			lvParkedAll.ItemsSource = null;
+			lvParkedAll.Visibility = Visibility.Hidden;
+			lvParkedAllSearch.ItemsSource = null;
 			lvRecentAll.Visibility = Visibility.Hidden;
 			lvRecentAllSearch.ItemsSource = null;
 
