@@ -148,7 +148,7 @@ namespace ZenbeNia
 						}
 						else
 						{
-							si.ViewModel.SetQuantity(si.SaleItem.Quantity + 1);
+							si.ViewModel.SetQuantity(si.SaleItem.Quantity + quantity);
 							OnItemsChanged();
 							return;
 						}
@@ -351,7 +351,7 @@ namespace ZenbeNia
 					continue; // this item's alr been entirely discounted
 
 				discountableCandidates.Add(item);
-				if (discountableCandidates.Sum(candidate => candidate.SaleItem.Quantity) < y)
+				if (discountableCandidates.Sum(candidate => candidate.SaleItem.Quantity - candidate.SaleItem.DiscountedXForYQuantity) < y)
 					continue; // not yet enough for the 'y' quantity
 
 				for (int i = 0; i < y; i++)
@@ -368,7 +368,7 @@ namespace ZenbeNia
 					var qDiffPerc = (si.SaleItem.Quantity - qDiff) / si.SaleItem.Quantity;
 					var q = si.SaleItem.Price - split;
 					var dAmt = ZenbeNia.Api.Finance.Round(q * qDiffPerc);
-					roundingErrors += ZenbeNia.Api.Finance.Round(dAmt) - q;
+					roundingErrors += ZenbeNia.Api.Finance.Round(dAmt) - q * qDiffPerc;
 					si.SaleItem.SetDiscount(ProductDiscountType.Amount, dAmt);
 					si.RefreshUi();
 					si.SaleItem.DiscountedXForYQuantity += 1;
@@ -535,11 +535,11 @@ namespace ZenbeNia
 							item.SelectedTypes.Count == 0 &&
 							item.DiscountAmount == 0)
 						{
-							if (comboProductsZpdated.Contains(product))
+							if (comboProductsZpdated.Contains(product) && !allPartsMatched.Contains(item))
+							{
 								comboProductsZpdated.Remove(product);
-
-							if (!allPartsMatched.Contains(item))
 								allPartsMatched.Add(item);
+							}
 						}
 					}
 				}
