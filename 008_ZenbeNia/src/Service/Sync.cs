@@ -208,9 +208,9 @@ namespace ZenbeNia.Service
         {
             try
             {
-                // Ticks prefix keeps names unique per push and sorts them roughly by time, e.g.
-                // 637..."ZenbeNia.Public.Model.EmailReceipt.json".
-                var fileName = Path.Combine(CacheDirectory, DateTime.Now.Ticks + syncItem.GetType().ToString() + ".json");
+                // Ticks prefix sorts names roughly by time and the Guid keeps them unique per push, e.g.
+                // 637...{guid}"ZenbeNia.Public.Model.EmailReceipt.json".
+                var fileName = Path.Combine(CacheDirectory, DateTime.Now.Ticks + Guid.NewGuid().ToString("N") + syncItem.GetType().ToString() + ".json");
                 var data = JsonConvert.SerializeObject(syncItem);
 
                 var queueItem = new QueueItem { Data = data, Controller = controller };

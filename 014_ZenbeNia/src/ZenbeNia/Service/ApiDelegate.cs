@@ -410,9 +410,9 @@ namespace ZenbeNia.Service
         {
             try
             {
-                // The file name starts with a tick count, which keeps the order of pushes and
-                // makes names unique in practice.
-                string fileName = System.IO.Path.Combine(CacheDirectory, DateTime.Now.Ticks + syncItem.GetType().ToString() + ".json");
+                // The file name starts with a tick count, which keeps the order of pushes, and a
+                // Guid keeps names unique.
+                string fileName = System.IO.Path.Combine(CacheDirectory, DateTime.Now.Ticks + Guid.NewGuid().ToString("N") + syncItem.GetType().ToString() + ".json");
 
                 string bodySerialzed = Newtonsoft.Json.JsonConvert.SerializeObject(syncItem);
 
