@@ -80,8 +80,8 @@ namespace ZenbeNia
     public event EventHandler Clicked;
     void OnClicked()
     {
-      // Walls, empty cells and rectangle tables never raise Clicked.
-      if (Clicked == null || Table.Type == Table.TableType.HorizontalWall || Table.Type == Table.TableType.VerticalWall || Table.Type == Table.TableType.Empty || Table.Type == Table.TableType.RectangleTable)
+      // Walls and empty cells never raise Clicked.
+      if (Clicked == null || Table.Type == Table.TableType.HorizontalWall || Table.Type == Table.TableType.VerticalWall || Table.Type == Table.TableType.Empty)
         return;
 
       Clicked(this, new EventArgs());
