@@ -41,10 +41,11 @@ namespace ZenbeNia.TokenPrinting
                     if(textItem.Rotate != 0)
                     {
                         // Appending the translation before rotating makes the element rotate about
-                        // its own X,Y point; the element is then drawn at X,Y again on top of that
-                        // translation.
+                        // its own X,Y point; the origin is then moved back so the element is drawn
+                        // at X,Y once.
                         _g.TranslateTransform(textItem.X, textItem.Y, MatrixOrder.Append);
                         _g.RotateTransform(textItem.Rotate);
+                        _g.TranslateTransform(-textItem.X, -textItem.Y);
                         Draw(textItem, text, font);
                         // Resets the whole transform, so any transform the caller had set on the
                         // Graphics is lost after a rotated element.

@@ -47,6 +47,7 @@ namespace ZenbeNia.TokenPrinting
                     {
                         _g.TranslateTransform(i.X, i.Y, MatrixOrder.Append);
                         _g.RotateTransform(i.Rotate);
+                        _g.TranslateTransform(-i.X, -i.Y);
                         Draw(i, s, f);
                         _g.ResetTransform();
                     }
