@@ -466,23 +466,31 @@ public partial class AdminScreen : UserControl
         if (ProductEditDialog.ShowEditDialog(editProducts, LoadedProducts.Categories, LoadedProducts.AllItems, LoadedProducts.Suppliers))
         {
             var count = 0;
+            var failed = false;
             foreach (var product in editProducts)
             {
                 // The counter shown is one-based. For 3 products the message reads 1/3, 2/3, 3/3.
-                // Failed updates are skipped silently.
+                // Failed updates are reported, and the products are reloaded after the loop.
                 ShowMessage(String.Format("Updating... {0}/{1}", count + 1, editProducts.Count));
                 try
                 {
                     product.Update(_accessKey, _staffId);
                 }
-                catch
+                catch (Exception a)
                 {
+                    failed = true;
+                    ExceptionHandler.Handle("Error editing product", a);
                 }
 
                 count++;
             }
 
             UpdateProductCache();
+            if (failed)
+            {
+                _loadedProducts = null;
+                LoadProdutsAndCategories();
+            }
         }
 
         CloseMessage();
