@@ -21,16 +21,18 @@ namespace ZenbeNia {
     /// accepted amount.
     /// </summary>
     internal decimal ShowStart() {
-      txtAmount.Text = "0.00";
-      txtAmount.SelectAll();
       // Three one-second ticks, so the drawer opens about three seconds after the prompt appears.
       _cashDrawerCountdown = 3;
+      txtAmount.Text = "0.00";
+      txtAmount.SelectAll();
       UpdateCountdownLabel();
       DispatcherTimer timer = new DispatcherTimer(TimeSpan.FromSeconds(1), DispatcherPriority.Normal, OpenCashDrawerTimerTick, Dispatcher);
       timer.Start();
       // The OK button starts disabled and is only enabled once the countdown ends, so no amount
       // can be accepted before the drawer opens.
       VisualHelpers.ShowDialog<bool>(this, txtAmount, ref _result, null, true);
+      timer.Stop();
+      timer.Tick -= OpenCashDrawerTimerTick;
       return _amountResult;
     }
 
@@ -59,7 +61,7 @@ namespace ZenbeNia {
         return;
       }
       decimal amount;
-      AcceptButton.IsEnabled = decimal.TryParse(txtAmount.Text, out amount);
+      AcceptButton.IsEnabled = _cashDrawerCountdown <= 0 && decimal.TryParse(txtAmount.Text, out amount);
     }
 
     private void AcceptButton_Click(object sender, RoutedEventArgs e) {
