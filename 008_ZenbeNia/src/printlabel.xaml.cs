@@ -104,6 +104,7 @@ namespace ZenbeNia
 
             _products = new[] { product };
             TitleText.Text = "Print label for " + product.Name;
+            LoadVariants(_products);
             PrintButton_Click(this, null);
 
             return 1;
