@@ -212,7 +212,7 @@ namespace ZenbeNia
                         PriceOverride = XmlHelper.SafeInnerNullableDecimal(itemXml, "PriceOverride"),
                         Level = XmlHelper.SafeInnerDecimal(itemXml, "Level"),
                         Code = XmlHelper.SafeInnerText(itemXml, "Code"),
-                        Options2Ids = stockMatrixOptionsByMatrixId[id].ToArray()
+                        Options2Ids = stockMatrixOptionsByMatrixId.ContainsKey(id) ? stockMatrixOptionsByMatrixId[id].ToArray() : new int[0]
                     });
                 }
             }
