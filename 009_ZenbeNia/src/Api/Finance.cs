@@ -103,8 +103,13 @@ namespace ZenbeNia.Api
         {
             // A product's own tax rate wins over its category's, and if neither is set the
             // business rate applies.
-            return salesListItems.Sum(item => GetTaxAmount(item.Total,
+            var tax = salesListItems.Sum(item => GetTaxAmount(item.Total,
                 discountPercent, item.Product?.CustomTax ?? item.Product?.Category?.CustomTax));
+            // A dollar discount reduces the tax in proportion to its share of the sale total.
+            var total = GetSaleTotal(salesListItems, discountPercent);
+            if (discountDollars != 0m && total != 0m)
+                tax -= tax * discountDollars / total;
+            return tax;
         }
 
         public static string Format(decimal price)
@@ -202,9 +207,8 @@ namespace ZenbeNia.Api
 
         public static decimal RoundChange(decimal cashGiven)
         {
-            // The rounding is based on the last character of the decimal's text, so 1.5 and 1.50
-            // round differently.
-            var lastDigit = cashGiven.ToString()[(cashGiven.ToString().Length - 1)];
+            // The rounding is based on the cent digit of the amount, so 1.5 and 1.50 round alike.
+            var lastDigit = (char)('0' + (int)(Math.Abs(cashGiven) * 100 % 10));
             if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
             {
                 // Rounds to the nearest 5 cents: x.x1 and x.x2 go down to 0, x.x3 and x.x4 go up

@@ -31,11 +31,15 @@ namespace ZenbeNia.Api
         public static decimal GetTaxAmount(List<SaleItem> salesListItems, int discountPercent, decimal discountDollars = 0)
         {
             // Each item uses the product's own tax rate, else its category's, else the business
-            // rate. The sale discount in dollars is not applied here.
-            return salesListItems.Sum(
+            // rate. A dollar discount reduces the tax in proportion to its share of the sale total.
+            var tax = salesListItems.Sum(
                                     item => GetTaxAmount(GetItemTotal(item), 
                                         discountPercent,
                                         item.GetProduct().CustomTax ?? item.GetProductCategory().CustomTax));
+            var total = GetSaleTotal(salesListItems, discountPercent);
+            if (discountDollars != 0 && total != 0)
+                tax -= tax * discountDollars / total;
+            return tax;
         }
 
         public static string Format(this decimal price)
@@ -297,9 +301,8 @@ namespace ZenbeNia.Api
         public static decimal RoundChange(decimal saleTotal, decimal cashGiven)
         {
             var returnValue = cashGiven - saleTotal;
-            // Rounding reads only the last character of the total's text, so it depends on how
-            // many decimals the value carries. 12.50 ends in 0 but a value held as 12.5 ends in 5.
-            var lastCharacter = saleTotal.ToString()[saleTotal.ToString().Length - 1];
+            // Rounding reads the cent digit of the total, so 12.5 and 12.50 round alike.
+            var lastCharacter = (char)('0' + (int)(Math.Abs(saleTotal) * 100 % 10));
             if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
             {
                 // Under 5c rounding the change moves the opposite way to the total in RoundTotal,
@@ -378,7 +381,7 @@ namespace ZenbeNia.Api
         {
             // The total moves to the nearest 5c or 10c, with 5c ends rounding up under 10c
             // rounding. Example: 10.07 gives 10.05 with 5c rounding and 10.10 with 10c rounding.
-            var lastCharacter = saleTotal.ToString()[saleTotal.ToString().Length - 1];
+            var lastCharacter = (char)('0' + (int)(Math.Abs(saleTotal) * 100 % 10));
             if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
             {
                 switch (lastCharacter)
@@ -452,7 +455,7 @@ namespace ZenbeNia.Api
         public static decimal RoundChange(decimal cashGiven)
         {
             // Uses the same adjustments as RoundTotal, applied to a single amount.
-            var lastCharacter = cashGiven.ToString()[cashGiven.ToString().Length - 1];
+            var lastCharacter = (char)('0' + (int)(Math.Abs(cashGiven) * 100 % 10));
             if (BusinessProfile.Payment.HasFlag(BusinessProfile.PaymentTypes.CashRoundTo05))
             {
                 switch (lastCharacter)
