@@ -38,13 +38,12 @@ namespace ZenbeNia
                 sb.Append("&id=");
                 sb.Append(Uri.EscapeDataString(ID.ToString()));
                 sb.Append("&notes=");
-                // Uri.EscapeDataString throws on null, so Notes, Phone and CustomerName must be
-                // set; only Filter is defaulted to empty.
-                sb.Append(Uri.EscapeDataString(Notes));
+                // Uri.EscapeDataString throws on null, so null text fields are sent as empty.
+                sb.Append(Uri.EscapeDataString(Notes ?? string.Empty));
                 sb.Append("&phone=");
-                sb.Append(Uri.EscapeDataString(Phone));
+                sb.Append(Uri.EscapeDataString(Phone ?? string.Empty));
                 sb.Append("&name=");
-                sb.Append(Uri.EscapeDataString(CustomerName));
+                sb.Append(Uri.EscapeDataString(CustomerName ?? string.Empty));
                 sb.Append("&filter=");
                 sb.Append(Uri.EscapeDataString(Filter ?? string.Empty));
                 if (CustomerId.HasValue)
