@@ -229,7 +229,7 @@ namespace ZenbeNia
 
             BusinessName = ApiResponse.GetResponseProperty(response, "BusinessName");
             // When the Tax element is missing or empty, Tax falls back to 15.
-            Tax = XmlHelper.SafeInnerNullableDecimal(response, "Tax") ?? 15;
+            Tax = XmlHelper.SafeInnerNullableDecimal(response.FirstChild, "Tax") ?? 15;
             FirstName = ApiResponse.GetResponseProperty(response, "FirstName");
             BusinessAddress = ApiResponse.GetResponseProperty(response, "BusinessAddress");
             BusinessPhone = ApiResponse.GetResponseProperty(response, "BusinessPhone");
