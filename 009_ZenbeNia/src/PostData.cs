@@ -83,10 +83,12 @@ namespace ZenbeNia
             var s = Encoding.UTF8.GetBytes(b.ToString());
             stream.Write(s, 0, s.Length);
 
+            var firstFile = true;
             foreach (var arg in args)
                 if (arg._fileValue != null)
                 {
-                    AddStringAsBytes("--" + Boundary + "\r\n", stream);
+                    AddStringAsBytes((firstFile ? "" : "\r\n") + "--" + Boundary + "\r\n", stream);
+                    firstFile = false;
                     AddStringAsBytes(string.Format("Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\n", arg._name, arg._fileValue.Name), stream);
                     // Any extension other than .gif or .png is labelled image/pjpeg, including
                     // non-image files.
