@@ -236,9 +236,9 @@ namespace ZenbeNia
 			// A percent discount is passed with a trailing "%". A fixed discount is passed with a
 			// leading "$".
 			if (discount.PercentDiscount)
-				saleItem.ParseDiscountString(discount.DiscountAmount.ToString() + "%");
+				saleItem.ParseDiscountString(discount.DiscountAmount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "%");
 			else
-				saleItem.ParseDiscountString("$" + discount.DiscountAmount.ToString());
+				saleItem.ParseDiscountString("$" + discount.DiscountAmount.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>

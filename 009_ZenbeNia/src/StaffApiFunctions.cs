@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.IO;
+using System.Globalization;
 using System.Xml;
 using ZenbeNia;
 using ZenbeNia.Api;
@@ -51,12 +52,12 @@ namespace ZenbeNia
                 postData.Append(Uri.EscapeDataString(saleItem.Settings.ToString()));
 
                 postData.Append("&product_quantity[]=");
-                postData.Append(saleItem.Quantity);
+                postData.Append(Convert.ToString(saleItem.Quantity, CultureInfo.InvariantCulture));
 
                 postData.Append("&product_price[]=");
-                // Quantity and price use the current culture's ToString and are not escaped, so a
-                // comma decimal separator goes through as is.
-                postData.Append(saleItem.PriceWithOptions);
+                // Quantity and price are formatted with the invariant culture and are not escaped,
+                // so the decimal separator is always a dot.
+                postData.Append(Convert.ToString(saleItem.PriceWithOptions, CultureInfo.InvariantCulture));
 
                 postData.Append("&product_discount[]=");
                 postData.Append(Uri.EscapeDataString(saleItem.DiscountString));
@@ -86,10 +87,10 @@ namespace ZenbeNia
                 postData.Append(Uri.EscapeDataString(payment.Type.ToLower()));
 
                 postData.Append("&payment_amount[]=");
-                postData.Append(Uri.EscapeDataString(payment.Amount.ToString()));
+                postData.Append(Uri.EscapeDataString(payment.Amount.ToString(CultureInfo.InvariantCulture)));
 
                 postData.Append("&payment_amount_change[]=");
-                postData.Append(Uri.EscapeDataString(payment.Change.ToString()));
+                postData.Append(Uri.EscapeDataString(payment.Change.ToString(CultureInfo.InvariantCulture)));
                 postData.Append("&payment_loyalty_id[]=" + payment.LoyaltyCustomerID);
                 postData.Append("&payment_loyalty_subtract[]=" + (payment.SubtractLoyaltyAmount ? "1" : "0"));
                 postData.Append("&payment_giftvoucher_code[]=" + payment.GiftVoucherCode);
@@ -104,7 +105,7 @@ namespace ZenbeNia
 
             // Change is always sent as 0 at sale level; each payment carries its own change.
             postData.Append("&change=0");
-            postData.Append("&cashout=" + Uri.EscapeDataString(cashOut.ToString()));
+            postData.Append("&cashout=" + Uri.EscapeDataString(cashOut.ToString(CultureInfo.InvariantCulture)));
 
             postData.Append("&employer=" + Settings.AccountID);
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using ZenbeNia.Api;
@@ -85,7 +86,7 @@ namespace ZenbeNia
         /// </summary>
         public string DiscountString
         {
-            get => DiscountAmount == 0m ? string.Empty : DiscountIsPercent ? DiscountAmount + "%" : "$" + DiscountAmount;
+            get => DiscountAmount == 0m ? string.Empty : DiscountIsPercent ? DiscountAmount.ToString(CultureInfo.InvariantCulture) + "%" : "$" + DiscountAmount.ToString(CultureInfo.InvariantCulture);
             set => ParseDiscountString(value);
         }
 
@@ -93,7 +94,7 @@ namespace ZenbeNia
         {
             discount = (discount ?? string.Empty).Trim();
             DiscountIsPercent = discount.EndsWith("%");
-            decimal.TryParse(discount.Trim('%', '$'), out var amount);
+            decimal.TryParse(discount.Trim('%', '$'), NumberStyles.Number, CultureInfo.InvariantCulture, out var amount);
             DiscountAmount = amount;
             DiscountType = amount == 0 ? ProductDiscountType.None : DiscountIsPercent ? ProductDiscountType.Percent : ProductDiscountType.Amount;
         }
