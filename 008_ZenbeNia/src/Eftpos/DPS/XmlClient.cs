@@ -271,7 +271,7 @@ namespace ZenbeNia.Eftpos.DPS
 
         private void CloseConnection()
         {
-            // When never connected, nothing is closed and no Disconnected event is raised.
+            // When never connected, any pending connect socket is closed and no Disconnected event is raised.
             if (isConnected)
             {
                 socket.Close();
@@ -279,6 +279,11 @@ namespace ZenbeNia.Eftpos.DPS
                 isConnected = false;
 
                 FireDisconnectedEvent();
+            }
+            else if (socket != null)
+            {
+                socket.Close();
+                socket = null;
             }
         }
         #endregion Private methods
@@ -315,6 +320,11 @@ namespace ZenbeNia.Eftpos.DPS
 
                 Log.Exception("Windcave ConnectCallback Socket Exception", sex);
 				Error?.Invoke(sex);
+
+				if (!isStarted)
+				{
+					return;
+				}
 
 				try
                 {
