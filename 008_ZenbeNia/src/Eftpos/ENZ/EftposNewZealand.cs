@@ -245,6 +245,7 @@ namespace ZenbeNia.Eftpos.ENZ
         /// </summary>
         private void DisplayTempMessage(string message, Action action = null, int seconds = 5)
         {
+            StopTempTimer();
             DisplayAsync?.Invoke(new PromptParameters { Message = message });
             var tempTimer = new Timer { Interval = seconds * 1000 };
             tempTimer.Elapsed += (e1, e2) =>
