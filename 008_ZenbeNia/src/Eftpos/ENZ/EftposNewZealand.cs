@@ -197,6 +197,13 @@ namespace ZenbeNia.Eftpos.ENZ
                     TransactionAccepted?.Invoke(this, new EventArgs());
                 }, 2);
             };
+            t.Declined += () =>
+            {
+                DisplayTempMessage("DECLINED", () =>
+                {
+                    TransactionDeclined?.Invoke(this, new EventArgs());
+                }, 2);
+            };
             t.Begin();
         }
 

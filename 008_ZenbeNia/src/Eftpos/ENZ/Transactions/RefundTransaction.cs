@@ -84,6 +84,7 @@ namespace ZenbeNia.Eftpos.ENZ.Transactions
                 Button2CallBack = () =>
                 {
                     RaiseDisplayTemporaryMessage("DECLINED");
+                    OnDeclined();
                     Stop();
                 },
                 Button3CallBack = () =>
@@ -162,11 +163,13 @@ namespace ZenbeNia.Eftpos.ENZ.Transactions
                 {
                     CanCancel = false;
                     RaiseDisplayTemporaryMessage(refundMessage.Display);
+                    OnDeclined();
                 }
                 else
                 {
                     CanCancel = false;
                     RaiseDisplayTemporaryMessage(refundMessage.Display);
+                    OnDeclined();
                 }
             }
             else if (message is ReceiveInformationMessage)
