@@ -46,6 +46,7 @@ namespace ZenbeNia.Eftpos
                             
                             if (wait)
                             {
+                                tcpClient.EndConnect(asyncResult);
                                 try
                                 {
                                     // Reverse lookup failures are ignored; a responder may appear
