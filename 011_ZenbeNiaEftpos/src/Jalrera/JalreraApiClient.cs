@@ -171,6 +171,8 @@ namespace ZenbeNia.Eftpos.Jalrera
                 {
                     throw new JalreraException(errorResponse.Response.StatusCode, errorResponse.Response.ErrorMessage);
                 }
+
+                throw new JalreraException(((int)response.StatusCode).ToString(), response.ReasonPhrase, true);
             }
             catch (JalreraException)
             {
