@@ -147,9 +147,9 @@ namespace ZenbeNia.Eftpos.Jalrera
 
                 var response = await apiClient.Rki(username, password);
 
-                // A null Success is treated as failure, as is a null response; the message falls
+                // A Success other than "1" is treated as failure, as is a null response; the message falls
                 // back to "Empty message" when no response text exists.
-                if (response == null || response.Response?.Success == null)
+                if (response == null || response.Response?.Success != "1")
                 {
                     // Some RKI errors seem to use HTTP Errors rather than returning a Merchant Response
                     throw new Exception(response?.Response?.ResponseText ?? "Empty message");
