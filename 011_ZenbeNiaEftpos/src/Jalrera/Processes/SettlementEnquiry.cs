@@ -35,7 +35,7 @@ namespace ZenbeNia.Eftpos.Jalrera.Processes
             var settlementRequest = new SettlementRequest()
             {
                 SettlementType = "E",
-                SettlementDate = _date.ToString("dd/MM/yyyy")
+                SettlementDate = _date.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)
             };
 
             var response = await _apiClient.Settlement(settlementRequest);
