@@ -11,7 +11,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud.Model.Request
         public class ReprintRequestData
         {
             /// <summary>
-            /// The reprint type defaults to this value.
+            /// Receipt auto-print code; this is not a reprint type.
             /// </summary>
             public const string ReceiptPrintAll = "9";
             public const string ReprintTypeReprint = "1";
@@ -20,7 +20,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud.Model.Request
             public const string ReprintTypeMerchant = "M";
             public const string ReprintTypeCustomer = "C";
 
-            public string ReprintType { get; set; } = ReceiptPrintAll;
+            public string ReprintType { get; set; } = ReprintTypeReprint;
         }
     }
 }
