@@ -28,9 +28,9 @@ namespace ZenbeNia.Eftpos.Linkly.Model
         [JsonProperty("AmtPurchase")]
         public int PurchaseAmount { get; set; }
         /// <summary>
-        /// Parsed as a number, so a non-numeric auth code in the reply fails deserialisation.
+        /// Kept as text, so a non-numeric auth code in the reply is read as it is.
         /// </summary>
-        public long AuthCode { get; set; }
+        public string AuthCode { get; set; }
         [JsonProperty("TxnRef")]
         public string TransactionRef { get; set; }
         public string Pan { get; set; }

@@ -25,7 +25,7 @@ namespace ZenbeNia.Eftpos.Linkly.Mpos.Model
         public int TipAmount { get; set; }
         [JsonProperty("AmtPurchase")]
         public int PurchaseAmount { get; set; }
-        public long AuthCode { get; set; }
+        public string AuthCode { get; set; }
         [JsonProperty("TxnRef")]
         public string TransactionRef { get; set; }
         public string Pan { get; set; }

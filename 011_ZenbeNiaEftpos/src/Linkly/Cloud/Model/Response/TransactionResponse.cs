@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using Newtonsoft.Json;
 using ZenbeNia.Eftpos.Linkly.Cloud.Model.Request;
 
@@ -48,11 +50,18 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud.Model.Response
         public int TipAmount { get; set; }
 
         /// <summary>
-        /// Parsed as an integer, so a non-numeric auth code fails deserialization of the whole
-        /// reply.
+        /// Parsed as an integer where possible; a non-numeric auth code is read as 0 and the rest
+        /// of the reply is kept.
         /// </summary>
-        [JsonProperty("authCode")]
+        [JsonIgnore]
         public int AuthCode { get; set; }
+
+        [JsonProperty("authCode")]
+        private object AuthCodeValue
+        {
+            get => AuthCode;
+            set => AuthCode = int.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Integer, CultureInfo.InvariantCulture, out var code) ? code : 0;
+        }
 
         [JsonProperty("txnRef")]
         public string TransactionRef { get; set; }
