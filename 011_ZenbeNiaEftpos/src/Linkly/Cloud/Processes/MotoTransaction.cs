@@ -54,7 +54,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud.Processes
                     // Cash Out in cents (no cash out so set amount to 0).
                     CashAmount           = AmountHelpers.DecimalToAmount(0),
                     // Transaction reference
-                    TxnRef      = "123456",
+                    TxnRef      = DateTime.Now.ToString("yyMMddHHmmssfff"),
                     PurchaseAnalysisData = new PurchaseAnalysisDataRequest()
                     {
                         BasketTotal = SaleCalculator.TotalAmount(_saleManager.Sale).DecimalToAmountString(),

@@ -58,7 +58,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud.Processes
                     // Cash Out in cents.
                     CashAmount           = AmountHelpers.DecimalToAmount(_cash),
                     // Transaction reference
-                    TxnRef      = "123456",
+                    TxnRef      = DateTime.Now.ToString("yyMMddHHmmssfff"),
                     PurchaseAnalysisData = new PurchaseAnalysisDataRequest()
                     {
                         BasketTotal = SaleCalculator.TotalAmount(_saleManager.Sale).DecimalToAmountString(),
