@@ -59,6 +59,8 @@ namespace ZenbeNia.Eftpos.Raw
                     _isSending = false;
                     if (_semaphore.CurrentCount == 0)
                         _semaphore.Release();
+                    if (!_queue.IsEmpty && !_stopRequested)
+                        Task.Run(() => ProcessQueue());
                 }
             }
         }
