@@ -11,7 +11,7 @@ namespace ZenbeNia.Eftpos.Raw
 {
     internal abstract class TcpInterfaceBase : IRawEftposInterface
     {
-        readonly TcpClient _client = new TcpClient();
+        TcpClient _client = new TcpClient();
         NetworkStream _stream;
         Task _listenerTask;
         CancellationTokenSource _cancellationTokenSource;
@@ -48,6 +48,8 @@ namespace ZenbeNia.Eftpos.Raw
             _listenerTask?.Wait();
             _stream?.Close();
             _client?.Close();
+            _client = new TcpClient();
+            IsConnected = false;
         }
 
         public void Send(byte[] bytes)
