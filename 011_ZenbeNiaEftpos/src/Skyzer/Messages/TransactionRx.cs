@@ -14,7 +14,7 @@ namespace ZenbeNia.Eftpos.Skyzer.Messages
             SurchargeAmount = data.Skip(25).Take(12);
             TippingAmount = data.Skip(37).Take(12);
             TotalAmount = data.Skip(49).Take(12);
-            BinNumber = data.Skip(51).Take(2);
+            BinNumber = data.Skip(61).Take(2);
         }
 
         public string ResponseCode { get; }
