@@ -18,7 +18,7 @@ namespace ZenbeNia.Eftpos.Skyzer.Messages
             unescaped = EscapeStxEtx(unescaped);
 
             output.AddRange(unescaped);
-            output.AddRange(Encryption.GenerateMAC(output.Skip(1).ToArray(), desKey).Take(1));
+            output.AddRange(EscapeStxEtx(Encryption.GenerateMAC(output.Skip(1).ToArray(), desKey).Take(1).ToArray()));
             output.Add(0x03);
             output.Add(Encryption.CalculateLRC(output.Skip(1).ToArray()));
 
@@ -35,7 +35,7 @@ namespace ZenbeNia.Eftpos.Skyzer.Messages
             var output = new List<byte>();
             foreach (var b in input)
             {
-                if (b == 0x02 || b == 0x03)
+                if (b == 0x02 || b == 0x03 || b == 0x10)
                     output.Add(0x10);
 
                 output.Add(b);
