@@ -221,6 +221,7 @@ class SmartConnectApiClient
             {
                 throw new SmartConnectApiException($"Server returned error status {response.StatusCode}", response.StatusCode);
             }
+            throw new SmartConnectApiException($"Server returned error status {response.StatusCode}", response.StatusCode);
         }
     }
 }
