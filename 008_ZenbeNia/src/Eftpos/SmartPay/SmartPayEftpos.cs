@@ -115,6 +115,7 @@ namespace ZenbeNia.Eftpos.SmartPay
             // Marks that the next accepted result should raise TransactionAccepted; OnAccepted
             // clears it so the event fires at most once per sale.
             _raiseAccepted = true;
+            _acceptedCheck = null;
             this.DisplayAsync?.Invoke(new PromptParameters()
             {
                 Message = "PROCESSING",
@@ -551,6 +552,7 @@ namespace ZenbeNia.Eftpos.SmartPay
         public void ProcessRefund(decimal amount)
         {
             _raiseAccepted = true;
+            _acceptedCheck = null;
 
             // Unlike a sale, a refund error offers manual accept or decline.
             SetTransactionCanAcceptDecline(true);
