@@ -59,9 +59,9 @@ namespace ZenbeNia.Eftpos.Spice.Payments
                     cancelled = true;
                 });
 
-            // The operator gave up retrying, so they decide the outcome; the recovery flag is
-            // cleared only after their choice, keeping it set if the app closes first.
-            if (cancelled)
+            // The operator gave up retrying or the result had no data, so they decide the outcome;
+            // the recovery flag is cleared only after their choice, keeping it set if the app closes first.
+            if (cancelled || result?.Response == null)
             {
                 ShowManualAcceptDecline(() =>
                 {
