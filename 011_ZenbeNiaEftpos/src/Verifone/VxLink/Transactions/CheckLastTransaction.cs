@@ -33,6 +33,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
         protected override void OnAccept(EftposAmount amount)
         {
             _accepted = true;
+            _acceptedAmount = amount;
 
             if (PrintingSupported)
             {
@@ -66,9 +67,9 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
             {
                 if (_accepted)
                 {
-                    // The amount comes from Total again, so any surcharge or tip in the original
-                    // amount is dropped here.
-                    base.OnAccept(new EftposAmount(AmountHelpers.AmountToDecimal(Total.GetValueOrDefault())));
+                    // The amount recorded at acceptance is passed on, so any surcharge or tip in the
+                    // original amount is kept here.
+                    base.OnAccept(_acceptedAmount);
                     Print(resultGetReceiptResponse.ReceiptText);
                 }
                 else if (_declined)
@@ -86,6 +87,8 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
         #region Private
 
         private bool _accepted;
+
+        private EftposAmount _acceptedAmount;
 
         private bool _declined;
 
