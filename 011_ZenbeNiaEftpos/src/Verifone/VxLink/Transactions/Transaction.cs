@@ -78,6 +78,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
         {
             try
             {
+                var sessionId = Interlocked.Increment(ref _sessionId);
                 if (!Connect())
                 {
                     return;
@@ -99,7 +100,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
                     Receive();
                     // The 1 ms sleep avoids a busy spin while Read keeps returning with no data.
                     Thread.Sleep(1);
-                } while (!_closed);
+                } while (!_closed && sessionId == Volatile.Read(ref _sessionId));
             }
             catch (Exception e)
             {
@@ -196,13 +197,11 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
             {
                 _log.Exception("Receive socket exception", e);
                 HandleSocketException();
-                End(e);
             }
             catch (IOException e)
             {
                 _log.Exception("Receive IOException", e);
                 HandleSocketException();
-                End(e);
             }
             catch (Exception ex)
             {
@@ -241,6 +240,11 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
                 {
                     _buffer.AddRange(responseDataBuffer.Take(read));
                 }
+                else
+                {
+                    HandleSocketException();
+                    return;
+                }
 
                 // Parses every complete message in the buffer, because one read can hold several.
                 while (ParseBuffer() && !_closed)
@@ -272,6 +276,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
         {
             if (_isReconnect)
             {
+                CloseConnection();
                 OnReconnectError();
             }
             else
@@ -287,6 +292,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
         {
             _isReconnect = true;
             CloseConnection();
+            _buffer.Clear();
             Start();
         }
 
@@ -469,6 +475,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
         private readonly bool _supportsExtras;
         
         private bool _isReconnect;
+        private int _sessionId;
         private Timer _requestNextStatusTimer;
 
         /// <summary>
