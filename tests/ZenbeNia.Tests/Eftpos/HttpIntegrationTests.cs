@@ -67,6 +67,17 @@ namespace ZenbeNia.Tests.Eftpos
         }
 
         [Fact]
+        public void LinklyCloudApprovalWithALetteredAuthCode()
+        {
+            using var host = new CardHost();
+            host.On("POST", "cloudpos", r => new { Token = "T", ExpirySeconds = 600 })
+                .On("POST", "transaction", r => new { response = new { success = true, amtPurchase = 1250, authCode = "A1B2C3", txnRef = "R1", purchaseAnalysisData = new { } } });
+
+            var amount = Purchase("Linkly Cloud", 0, ("LinklyCloud.Secret", "S"), ("LinklyCloud.UrlBase", host.Address + "sessions"), ("LinklyCloud.AuthUrl", host.Address.TrimEnd('/')));
+            Assert.Equal((12.50m, "R1"), (amount.Total, amount.Reference));
+        }
+
+        [Fact]
         public void VerifoneVcloud()
         {
             using var host = new CardHost();

@@ -12,7 +12,8 @@ namespace ZenbeNia.Tests.Eftpos
     /// <summary>
     /// Stand-in of a Verifone VXLink terminal on loopback TCP. It answers the printing handshake,
     /// takes a transaction's start, and answers each result poll with Result (TxInProgress until a
-    /// cancel arrives, when Cancel is set).
+    /// cancel arrives, when Cancel is set). With DropAfterStart it closes the link once, right
+    /// after a transaction's start.
     /// </summary>
     public class VxLinkTerminal : IDisposable
     {
@@ -21,6 +22,7 @@ namespace ZenbeNia.Tests.Eftpos
 
         public VXLinkResult Result { get; set; } = VXLinkResult.Approved;
         public bool Cancel { get; set; }
+        public bool DropAfterStart { get; set; }
         public List<string> Received { get; } = new List<string>();
 
         public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
@@ -60,6 +62,11 @@ namespace ZenbeNia.Tests.Eftpos
                         await stream.ReadExactlyAsync(payload);
                         var parts = Encoding.ASCII.GetString(payload).Split(',');
                         lock (Received) Received.Add(parts[0]);
+                        if (DropAfterStart && parts[0] == "PU?")
+                        {
+                            DropAfterStart = false;
+                            return;
+                        }
                         var reply = Answer(parts);
                         if (reply != null)
                             await stream.WriteAsync(reply.ToRaw().ToBytes());

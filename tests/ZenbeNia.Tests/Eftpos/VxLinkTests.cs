@@ -34,6 +34,20 @@ namespace ZenbeNia.Tests.Eftpos
             Assert.Contains("PU?", _terminal.Received);
         }
 
+        /// <summary>
+        /// The terminal closes the link while it works on the purchase; the till connects again
+        /// and takes the result of that purchase.
+        /// </summary>
+        [Fact]
+        public void PurchaseGoesOnAfterTheTerminalClosesTheLink()
+        {
+            _terminal.DropAfterStart = true;
+            var amount = _service.Purchase(12.50m);
+
+            Assert.Equal(12.50m, amount.Result().Total);
+            _prompt.WaitFor("RECONNECTING");
+        }
+
         [Fact]
         public void DeclinedPurchaseHandsNothingBack()
         {
