@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using Xunit;
+using ZenbeNia.Public.AppLogic.SaleManager;
+using ZenbeNia.Public.Logic;
+using ZenbeNia.Public.Model;
+using ZenbeNia.Public.Model.Time;
+using ZenbeNia.Tests.Jobs;
+using ZenbeNia.Tests.Jobs.Platform;
+
+namespace ZenbeNia.Tests.AppLogic
+{
+    /// <summary>Deals on lines of more, or less, than one unit, through the till.</summary>
+    [Collection("Till")]
+    public class DiscountTests
+    {
+        private static Sale Sale => Till.Get<ISaleManager>().Sale;
+
+        private static Discount Deal(DiscountType type, int amount, decimal price, int product) => new Discount(1)
+        {
+            Name = "Deal", Type = type, Settings = (Discount.DiscountSettings)(0b1111111 << 3), Amount = amount, AnyForPrice = price, Products = new[] { product },
+            StartDate = new UtcDateTime(DateTime.UtcNow.AddDays(-1)), FinishDate = new UtcDateTime(DateTime.UtcNow.AddDays(1))
+        };
+
+        [Fact]
+        public void EveryThirdFreeMakesOneUnitFreeOfARecreatedLineOfThree()
+        {
+            var (till, _) = SaleJobs.Selling(t => t.Office.Discounts.Add(Deal(DiscountType.XthFree, 3, 0, 1)));
+            using var _ = till;
+            var old = new Sale { Items = new[] { new SaleItem { ProductId = 1, Price = 4.50m, Quantity = 3 } } };
+            Till.Get<ISaleManager>().RecreateSale(old);
+            till.Until(() => Sale.TotalAmount() == 9.00m, "total 9.00 (is " + Sale.TotalAmount() + ")");
+            Assert.Equal(3, Sale.Items.Sum(i => i.Quantity));
+        }
+
+        [Fact]
+        public void AnyTwoForAPriceLeavesAWeighedRemnantOutOfTheSet()
+        {
+            var (till, _) = SaleJobs.Selling(t =>
+            {
+                t.Office.Products.Add(Till.Product(3, "Cheese", 2.50m));
+                t.Office.Discounts.Add(Deal(DiscountType.AnyForPrice, 2, 4.00m, 3));
+            });
+            using var _ = till;
+            var old = new Sale { Items = new[] { new SaleItem { ProductId = 3, Price = 2.50m, Quantity = 0.5m }, new SaleItem { ProductId = 3, Price = 2.50m, Quantity = 2 } } };
+            Till.Get<ISaleManager>().RecreateSale(old);
+            till.Until(() => Sale.TotalAmount() == 5.25m, "total 5.25 (is " + Sale.TotalAmount() + ")");
+            Assert.Equal(2.5m, Sale.Items.Sum(i => i.Quantity));
+        }
+    }
+}
