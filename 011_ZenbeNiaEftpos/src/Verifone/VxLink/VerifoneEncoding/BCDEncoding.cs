@@ -96,7 +96,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.VerifoneEncoding
             {
 
                 // push the existing number forward by two digits
-                number = number * 100;
+                number = checked(number * 100);
 
                 // update MSB number first
                 long msb = ((buffer[index + idx]) & 0xF0) >> 4;
@@ -114,10 +114,10 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.VerifoneEncoding
                     throw new System.OverflowException("invalid BCD buffer");
                 }
 
-                number += d;
+                number = checked(number + d);
 
-                // Going past long.MaxValue wraps negative, which is how this detects a value too
-                // large for 64 bits.
+                // Checked arithmetic above throws on going past long.MaxValue; a negative result
+                // is still treated as a value too large for 64 bits.
                 if (number < 0)
                 {
                     throw new System.OverflowException("BCD number won't fit into 64 bits");
