@@ -33,11 +33,17 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.VerifoneEncoding
                 throw new System.ArgumentException("fieldSize exceeds buffer size");
             }
 
+            // The field is cleared first, as the digits below are ORed into their nibbles.
+            for (int i = 0; i < fieldSize; ++i)
+            {
+                buffer[index + i] = 0;
+            }
+
             // 2n-1, because each byte in our buffer represent two digits,
             // and we're starting with a 0 base index
             long num = number;
             // The loop runs over digit slots from last to first and stops early at zero, so
-            // leading slots stay untouched; 0 writes nothing at all.
+            // leading slots stay zero; 0 leaves the whole field zero.
             for (int i = (fieldSize * 2) - 1; num > 0 && i >= 0; --i)
             {
 

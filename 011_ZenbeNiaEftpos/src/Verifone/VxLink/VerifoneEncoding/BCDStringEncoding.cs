@@ -76,6 +76,10 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.VerifoneEncoding
             // An odd count leaves the first high nibble as zero padding, so "123" becomes 0x01
             // 0x23.
             int offset = charCount % 2;
+            if (offset == 1)
+            {
+                bytes[byteIndex] = 0;
+            }
             // i counts nibble slots and starts at 1 for an odd count; the character read is always
             // at i - offset.
             for (int i = offset; i < charCount + offset; i++)
