@@ -197,6 +197,8 @@ namespace ZenbeNia.BackgroundSync
         {
             lock (_customersSync)
             {
+                if (_customers == null)
+                    _customers = new List<Customer>();
                 _customers.Add(customer);
                 Store();
             }
