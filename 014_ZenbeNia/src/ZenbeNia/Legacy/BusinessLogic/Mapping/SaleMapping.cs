@@ -27,7 +27,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 				Guests = sale.GuestCount,
 				Items = sale.Items.Map().ToArray(),
 				DiscountPercent = (decimal)sale.DiscountPercent,
-				Payments = sale.Payments.Map().ToArray(),
+				Payments = sale.Payments.Where(p => p.Type != "cashout").ToList().Map().ToArray(),
 				Notes = sale.Notes,
 				CashOut = sale.Payments.FirstOrDefault(p => p.Type == "cashout")?.Amount ?? 0m,
 				StoreId = Api.Settings.StoreID,
@@ -154,7 +154,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 			return new Payment
 			{
 				Amount = item.Amount,
-				Type = MapPayment(item.Type)
+				Type = MapPaymentType(item.Type)
 			};
 		}
 
@@ -246,9 +246,11 @@ namespace ZenbeNia.Legacy.BusinessLogic.Mapping
 				case "custom": return Public.Model.PaymentType.Custom;
 				case "custom2": return Public.Model.PaymentType.Custom2;
 				case "custom3": return Public.Model.PaymentType.Custom3;
+				case "bank": return Public.Model.PaymentType.Bank;
+				case "cashrounding": return Public.Model.PaymentType.CashRounding;
 				case "wtf": return Public.Model.PaymentType.GiftVoucher;
 			}
-			// Strings not listed here, including "bank", "cashrounding" and "cashout", throw.
+			// Strings not listed here, including "cashout", throw.
 			throw new NotSupportedException("Don't know payment type: " + type);
 		}
 
