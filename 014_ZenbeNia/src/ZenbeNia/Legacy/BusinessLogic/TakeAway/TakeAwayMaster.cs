@@ -204,6 +204,9 @@ namespace ZenbeNia.Legacy.BusinessLogic.TakeAway
                 case MasterMessageType.RemoveActiveTakeAway:
                     TakeAwayMaster.RemoveActive(Newtonsoft.Json.JsonConvert.DeserializeObject<long>(message.Item2));
                     return true;
+                case MasterMessageType.RemoveArchivedTakeAway:
+                    TakeAwayMaster.RemoveArchived(Newtonsoft.Json.JsonConvert.DeserializeObject<long>(message.Item2));
+                    return true;
 
                 case MasterMessageType.NextTakeAwayOrderNumber:
                     result = TakeAwayMaster.NextOrderNumber();
