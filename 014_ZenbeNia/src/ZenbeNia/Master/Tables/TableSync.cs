@@ -227,6 +227,7 @@ namespace ZenbeNia.Master.Tables
 		private static void LoadTables()
 		{
 			ApiClient client = ApiClient.Create("Table/LegacySync");
+			bool isDelta = false;
 			lock (_tablesSync)
 			{
 				// Only get changes if the list is populated with existing tables.
@@ -235,6 +236,7 @@ namespace ZenbeNia.Master.Tables
 					// IfModifiedSince is the newest LastUpdated among cached tables. An empty
 					// cache sends no header and asks for everything.
 					client.IfModifiedSince = _tables.Max(c => c.LastUpdated.Value);
+					isDelta = true;
 				}
 			}
 
@@ -242,8 +244,16 @@ namespace ZenbeNia.Master.Tables
 
 			lock (_tablesSync)
 			{
-				// The cache is replaced with whatever the response holds, not merged with it.
-				_tables.Clear();
+				// A full response replaces the cache; a changes-only response is merged into it by Id.
+				if (isDelta)
+				{
+					var changedIds = new HashSet<int>(newTableData.Select(t => t.Id));
+					_tables.RemoveAll(t => changedIds.Contains(t.Id));
+				}
+				else
+				{
+					_tables.Clear();
+				}
 				_tables.AddRange(newTableData.Where(t => t.Type != NewApiTableTypeModel.Temp)); // Exclude temporary tables
 				StoreTables(); // Only store cache of tables from server, so we don't store duplicates of temp tables
 			}
