@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace ZenbeNia.NewApi
 {
@@ -9,7 +10,7 @@ namespace ZenbeNia.NewApi
         /// </summary>
         public static string FormatForApi(this DateTime dateTime)
         {
-            return dateTime.ToString("yyyy-MM-ddTHH:mm:ss");
+            return dateTime.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
         }
     }
 }
