@@ -284,7 +284,7 @@ namespace ZenbeNia
 					item = PeekWorkableQueueItem();
 					continue;
 				}
-				RemoveFromQueue(item);
+				RemoveSentFromQueue(item);
 				TryAddSaleToHistory(item);
 				System.Threading.Thread.Sleep(ZenbeNia.Legacy.BusinessLogic.Settings.LocalSettings.Values.LowSyncRate ? 15000 : 5000);
 				item = PeekWorkableQueueItem();
@@ -306,6 +306,17 @@ namespace ZenbeNia
                 _queque.RemoveAll(q => q == sale);
                 ObjectStorage.Save(_queque, UnsyncedSalesKey);
             }
+			OnQueueItemsChanged();
+		}
+
+		private static void RemoveSentFromQueue(Sale sale)
+		{
+			lock (_queueSyncObject)
+			{
+				// Removes only this instance, so an edited copy queued meanwhile stays to be sent.
+				_queque.RemoveAll(q => q == sale);
+				ObjectStorage.Save(_queque, UnsyncedSalesKey);
+			}
 			OnQueueItemsChanged();
 		}
 

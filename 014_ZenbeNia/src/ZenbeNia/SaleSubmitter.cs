@@ -271,7 +271,7 @@ namespace ZenbeNia
                     continue;
                 }
 
-                RemoveFromQueue(item);
+                RemoveSentFromQueue(item);
 
                 TryAddSaleToHistory(item);
 
@@ -298,6 +298,19 @@ namespace ZenbeNia
                 _queque.RemoveAll(q => Sale.Match(q, sale));
                 _queque.RemoveAll(q => q == sale);
                 
+                ZenbeNia.Helpers.ObjectStorage.Save(_queque, UnsyncedSalesKey);
+            }
+
+            OnQueueItemsChanged();
+        }
+
+        private static void RemoveSentFromQueue(Sale sale)
+        {
+            lock (_queueSyncObject)
+            {
+                // Removes only this instance, so an edited copy queued meanwhile stays to be sent.
+                _queque.RemoveAll(q => q == sale);
+
                 ZenbeNia.Helpers.ObjectStorage.Save(_queque, UnsyncedSalesKey);
             }
 
