@@ -223,12 +223,15 @@ namespace ZenbeNia.Service
         {
             // Timer ticks can overlap on pool threads. This flag skips a tick while another is
             // still running.
-            if (_executing)
+            lock (_queueLock)
             {
-                return;
-            }
+                if (_executing)
+                {
+                    return;
+                }
 
-            _executing = true;
+                _executing = true;
+            }
 
             try
             {
