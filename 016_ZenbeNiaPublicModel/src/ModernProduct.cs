@@ -172,13 +172,15 @@ namespace ZenbeNia.Public.Model
         }
 
         /// <summary>
-        /// Compares the whole Code string, so when Code holds several codes, a single one of them
-        /// does not match.
+        /// Compares the whole Code string, or each line of it when Code holds several codes, so
+        /// any one of them matches.
         /// </summary>
         public bool HasCode(string code)
         {
             if (string.IsNullOrEmpty(code))
                 return false;
+            if (IsMultiCode)
+                return Code.Split(new[] { "\r\n" }, StringSplitOptions.None).Contains(code);
             return Code == code;
         }
 
