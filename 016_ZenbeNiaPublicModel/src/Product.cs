@@ -154,15 +154,14 @@ namespace ZenbeNia.Public.Model
         public bool EditableProductType() => ProductType == ProductType.Product;
 
         /// <summary>
-        /// Cuts at the first CRLF only; a code using only LF has no CRLF, so IndexOf gives -1 and
-        /// Substring throws.
+        /// Cuts at the first line break, CRLF or LF alone.
         /// </summary>
         public string GetFirstCode()
         {
             if (!IsMultiCode)
                 return Code;
 
-            return Code.Substring(0, Code.IndexOf("\r\n", System.StringComparison.Ordinal));
+            return Code.Substring(0, Code.IndexOf('\n')).TrimEnd('\r');
         }
 
         /// <summary>
@@ -192,11 +191,12 @@ namespace ZenbeNia.Public.Model
         public decimal GetStockLevelFor(Store store) => GetStockLevelFor(store.Id);
 
         /// <summary>
-        /// A store with no stock entry reads as zero. StockLevels must not be null.
+        /// A null store id means the main store. A store with no stock entry reads as zero.
+        /// StockLevels must not be null.
         /// </summary>
         public decimal GetStockLevelFor(int? storeId)
         {
-            return StockLevels.FirstOrDefault(s => s.StoreId == storeId)?.Amount ?? decimal.Zero;
+            return StockLevels.FirstOrDefault(s => s.StoreId == (storeId ?? Store.MainStore.Id))?.Amount ?? decimal.Zero;
         }
 
         /// <summary>
