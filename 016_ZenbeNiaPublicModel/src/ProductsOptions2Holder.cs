@@ -34,9 +34,11 @@ namespace ZenbeNia.Public.Model
         {
             if(product == null || !HasOptions2(product))
                 return null;
-            // Assumes that any product id with groups also has items. A product with groups but no
-            // items throws KeyNotFoundException.
-            return new Tuple<List<ProductOption2Group>, List<ProductOption2Item>>(_groups[product.OptionsFrom ?? product.Id], _groupItems[product.OptionsFrom ?? product.Id]);
+            // A product with groups but no items gets an empty item list.
+            List<ProductOption2Item> items;
+            if(!_groupItems.TryGetValue(product.OptionsFrom ?? product.Id, out items))
+                items = new List<ProductOption2Item>();
+            return new Tuple<List<ProductOption2Group>, List<ProductOption2Item>>(_groups[product.OptionsFrom ?? product.Id], items);
         }
         public IEnumerable<ProductOption2Item> GetItems(int[] ids)
         {
