@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Newtonsoft.Json;
 using Xunit;
 using ZenbeNia.KitchenDisplay.Logic;
@@ -43,7 +45,42 @@ namespace ZenbeNia.Tests.Displays
                 Assert.Equal(9, received.Id);
                 Assert.Equal(JsonConvert.SerializeObject(order), JsonConvert.SerializeObject(received));
             }
-            finally { server.Stop(); }
+            finally { StopAndWaitForPort(server); }
+        }
+
+        // A start that fails on a busy port leaves the server free to start once the port is free.
+        [Fact]
+        public void ServerStartsAfterAStartOnABusyPortFailed()
+        {
+            var server = new KitchenDisplayTcpServer();
+            var busy = new TcpListener(IPAddress.Any, server.PortId);
+            busy.Start();
+            try
+            {
+                server.Start();
+                Assert.True(server.ErrorState);
+            }
+            finally { busy.Stop(); }
+
+            server.Start();
+            try
+            {
+                KitchenDisplayClient.Print("127.0.0.1", new KitchenDisplayRequest { Id = 1 }, out var ex);
+                Assert.Null(ex);
+            }
+            finally { StopAndWaitForPort(server); }
+        }
+
+        // Stop leaves closing the listener to its accept thread: wait until the port is free again.
+        private static void StopAndWaitForPort(KitchenDisplayTcpServer server)
+        {
+            server.Stop();
+            Assert.True(CustomerDisplayTests.WaitFor(() =>
+            {
+                var probe = new TcpListener(IPAddress.Any, server.PortId);
+                try { probe.Start(); probe.Stop(); return true; }
+                catch (SocketException) { return false; }
+            }));
         }
     }
 }

@@ -37,6 +37,9 @@ namespace ZenbeNia.CustomerDisplay.BusinessLogic.Tcp
             }
             catch (Exception err)
             {
+                _listener?.Stop();
+                _listener = null;
+                _cancellation = null;
                 OnError(err.Message);
             }
         }
