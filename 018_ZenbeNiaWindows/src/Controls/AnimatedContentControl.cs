@@ -53,7 +53,10 @@ namespace ZenbeNia.Windows.Controls
                 // A zero-sized control yields no brush; the content is then swapped with no
                 // animation.
                 if (_paintArea.Fill == null)
+                {
+                    base.OnContentChanged(oldContent, newContent);
                     return;
+                }
 
                 BeginAnimateContentReplacement();
             }
