@@ -38,13 +38,17 @@ namespace ZenbeNia.Windows.Controls
             get { return _url; }
             set
             {
-                // An empty or repeated address only sets Visibility; the image is not fetched
+                // An empty address only sets Visibility; a repeated address is not fetched
                 // again. CollapseOnNoImage must be set before Url to take effect.
-                if (string.IsNullOrEmpty(value) || _url == value)
+                if (string.IsNullOrEmpty(value))
                 {
                     Visibility = CollapseOnNoImage ? Visibility.Collapsed : Visibility.Visible;
                     return;
                 }
+
+                Visibility = Visibility.Visible;
+                if (_url == value)
+                    return;
 
                 _url = value;
                 _imageCache?.Get(_url, DownloadComplete);
