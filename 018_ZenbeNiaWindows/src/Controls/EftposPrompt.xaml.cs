@@ -21,6 +21,7 @@ namespace ZenbeNia.Windows.Controls
         private PromptParameters _promptParameters;
         private bool _registeredNames;
         private bool _disableInteraction;
+        private bool _hiding;
         private static ILogger Logger => LogManager.Get<EftposPrompt>();
 
         public EftposPrompt()
@@ -48,9 +49,14 @@ namespace ZenbeNia.Windows.Controls
 
             // Visibility is collapsed only after the fade-out completes, so the control stays
             // hit-testable until then, guarded by _disableInteraction.
+            _hiding = true;
             DoFadeAnimation(false, () =>
                 {
-                    Visibility = Visibility.Collapsed;
+                    if (_hiding)
+                    {
+                        _hiding = false;
+                        Visibility = Visibility.Collapsed;
+                    }
                 });
         }
 
@@ -153,7 +159,7 @@ namespace ZenbeNia.Windows.Controls
 
             // Repeated "processing" prompts with the same title are ignored while visible so the
             // content and log are not refreshed; other repeated titles are re-applied.
-            if (Visibility == Visibility.Visible && prompt.Title == TitleTextBlock.Text)
+            if (Visibility == Visibility.Visible && !_hiding && prompt.Title == TitleTextBlock.Text)
             {
                 if (prompt.Title?.ToLower() == "processing")
                 {
@@ -225,10 +231,11 @@ namespace ZenbeNia.Windows.Controls
                 Button1.Foreground = Button2.Foreground = Button3.Foreground = ResolvedResources.TextBrush;
             }
 
-            // The fade-in runs only on the transition from hidden; updating a visible prompt
-            // changes content without animating.
-            if (Visibility != Visibility.Visible)
+            // The fade-in runs only on the transition from hidden or fading out; updating a visible
+            // prompt changes content without animating.
+            if (Visibility != Visibility.Visible || _hiding)
             {
+                _hiding = false;
                 Visibility = Visibility.Visible;
                 DoFadeAnimation(true);
             }
