@@ -40,7 +40,7 @@ namespace ZenbeNia.Windows.Controls
         public static readonly DependencyProperty IconDataProperty = DependencyProperty.Register(nameof(IconData), typeof(StreamGeometry),
             typeof(ExtendedButton), new PropertyMetadata(null));
 
-        public static readonly DependencyProperty IconProperty = DependencyProperty.Register(nameof(Icon), typeof(ExtendedButtonIcon), typeof(ExtendedButton),
+        public static readonly DependencyProperty IconProperty = DependencyProperty.Register(nameof(Icon), typeof(ExtendedButtonIcon?), typeof(ExtendedButton),
             new PropertyMetadata(ExtendedButtonIcon.None, (o, args) => { (o as ExtendedButton)?.UpdateIcon(); }));
 
         public static readonly DependencyProperty IconSizeProperty = DependencyProperty.Register(nameof(IconSize), typeof(double),
@@ -88,7 +88,7 @@ namespace ZenbeNia.Windows.Controls
 
         public ExtendedButtonIcon? Icon
         {
-            get => (ExtendedButtonIcon)GetValue(IconProperty);
+            get => (ExtendedButtonIcon?)GetValue(IconProperty);
             set => SetValue(IconProperty, value);
         }
 
