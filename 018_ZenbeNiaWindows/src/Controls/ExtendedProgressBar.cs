@@ -18,10 +18,15 @@ namespace ZenbeNia.Windows.Controls
         public ExtendedProgressBar()
         {
             DependencyPropertyDescriptor dpd = DependencyPropertyDescriptor.FromProperty(VisibilityProperty, typeof(ExtendedProgressBar));
-            dpd.AddValueChanged(this, OnVisibilityChanged);
             // Also runs on Loaded so a bar that starts hidden drops its animation before it first
             // appears.
-            Loaded += (s, e) => OnVisibilityChanged(s, e);
+            Loaded += (s, e) =>
+            {
+                dpd.RemoveValueChanged(this, OnVisibilityChanged);
+                dpd.AddValueChanged(this, OnVisibilityChanged);
+                OnVisibilityChanged(s, e);
+            };
+            Unloaded += (s, e) => dpd.RemoveValueChanged(this, OnVisibilityChanged);
         }
 
         private void OnVisibilityChanged(object sender, EventArgs e)
