@@ -14,9 +14,9 @@ namespace ZenbeNia.Windows.Controls
 
         public bool Enabled
         {
-            // Reads as enabled only when opacity exactly equals the DisabledOpacity resource, so a
+            // Reads as disabled only when opacity exactly equals the DisabledOpacity resource, so a
             // third opacity value reads as enabled.
-            get => Opacity == (double)Application.Current.Resources["DisabledOpacity"];
+            get => Opacity != (double)Application.Current.Resources["DisabledOpacity"];
             set => Opacity = value ? 1 : (double)Application.Current.Resources["DisabledOpacity"];
         }
 
