@@ -225,7 +225,7 @@ public partial class KioskProductButtons : UserControl
         }
         else
         {
-            category.ProductGrid.SetVisibility(true);
+            category.ProductGrid?.SetVisibility(true);
             SubCategoryButtonsContainer.SetVisibility(false);
             // A childless category clears the remembered sub-category, so a reload restores this
             // category rather than an older child.
