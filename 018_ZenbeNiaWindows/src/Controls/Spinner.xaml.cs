@@ -24,23 +24,38 @@ namespace ZenbeNia.Windows.Controls
         {
             InitializeComponent();
 
-            // Both Visibility and IsVisible are watched: Visibility covers this control's own
-            // setting, IsVisible also changes when an ancestor is hidden or shown.
-            DependencyPropertyDescriptor
-                .FromProperty(VisibilityProperty, typeof(Spinner))
-                .AddValueChanged(this, this.OnVisibilityChanged);
-
-            DependencyPropertyDescriptor
-                .FromProperty(IsVisibleProperty, typeof(Spinner))
-                .AddValueChanged(this, this.OnIsVisibleChanged);
-
             // The storyboard is defined in the XAML resources; a missing key fails construction
             // here instead of at first play.
             _anitmtionStoryboard = Resources["Storyboard"] as Storyboard ?? throw new ArgumentNullException("Stoyboard");
 
-            // Change notifications may fire before the control is in the tree, so the state is
-            // evaluated once more when loaded.
-            Loaded += (s, e) => this.UpdateAnimation();
+            // Changes are watched only while loaded, so the last seen values are taken afresh and
+            // the state is evaluated once more when loaded.
+            Loaded += (s, e) =>
+            {
+                this.SetValueChangedHandlers(true);
+                _oldVisibility = this.Visibility;
+                _oldIsVisible = this.IsVisible;
+                this.UpdateAnimation();
+            };
+            Unloaded += (s, e) => this.SetValueChangedHandlers(false);
+        }
+
+        /// <summary>
+        /// Both Visibility and IsVisible are watched: Visibility covers this control's own
+        /// setting, IsVisible also changes when an ancestor is hidden or shown. The watch is held
+        /// only while loaded, because the descriptors keep the control alive.
+        /// </summary>
+        private void SetValueChangedHandlers(bool attach)
+        {
+            var visibilityDescriptor = DependencyPropertyDescriptor.FromProperty(VisibilityProperty, typeof(Spinner));
+            var isVisibleDescriptor = DependencyPropertyDescriptor.FromProperty(IsVisibleProperty, typeof(Spinner));
+            visibilityDescriptor.RemoveValueChanged(this, this.OnVisibilityChanged);
+            isVisibleDescriptor.RemoveValueChanged(this, this.OnIsVisibleChanged);
+            if (attach)
+            {
+                visibilityDescriptor.AddValueChanged(this, this.OnVisibilityChanged);
+                isVisibleDescriptor.AddValueChanged(this, this.OnIsVisibleChanged);
+            }
         }
 
         private void OnIsVisibleChanged(object sender, EventArgs e)
@@ -94,7 +109,7 @@ namespace ZenbeNia.Windows.Controls
                 return;
             }
 
-            _anitmtionStoryboard.Stop();
+            _anitmtionStoryboard.Stop(this);
             _playingAnimation = false;
         }
 
@@ -105,7 +120,7 @@ namespace ZenbeNia.Windows.Controls
                 return;
             }
 
-            BeginStoryboard(_anitmtionStoryboard);
+            BeginStoryboard(_anitmtionStoryboard, HandoffBehavior.SnapshotAndReplace, true);
             _playingAnimation = true;
         }
 
