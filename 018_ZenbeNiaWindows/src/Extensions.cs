@@ -212,7 +212,13 @@ namespace ZenbeNia.Windows
 		{
 			var storyBoard = (Storyboard)view.FindResource(storyboardKey);
 			// func may be null; it runs when the storyboard completes.
-			storyBoard.Completed += (s, e) => func?.Invoke();
+			EventHandler? handler = null;
+			handler = (s, e) =>
+			{
+				storyBoard.Completed -= handler;
+				func?.Invoke();
+			};
+			storyBoard.Completed += handler;
 			storyBoard.Begin();
 		}
 
