@@ -19,7 +19,7 @@ namespace ZenbeNia.TokenPrinting
 
         /// <summary>
         /// Yields nothing when the settings or product list are missing or empty. Items whose
-        /// product is missing from products are skipped, but they still count toward NumberOf.
+        /// product is missing from products are skipped, and they do not count toward NumberOf.
         /// </summary>
         public IEnumerable<TokenPrintItem> Generate(string saleNotes, SaleItem[] items, Product[] products)
         {
@@ -27,9 +27,10 @@ namespace ZenbeNia.TokenPrinting
                 yield break;
 
             decimal number = 1;
-            // NumberOf is the total quantity of every item in the sale, including items that get
-            // no token.
-            decimal numberOf = items.Sum(i => i.Quantity);
+            // NumberOf is the total quantity of the items that get a token.
+            decimal numberOf = items
+                .Where(i => _settings.ProductIds.Contains(i.ProductID) && products.Any(p => p.ID == i.ProductID))
+                .Sum(i => i.Quantity);
             foreach (var item in items)
             {
                 if (_settings.ProductIds.Contains(item.ProductID))

@@ -26,8 +26,10 @@ namespace ZenbeNia.TokenPrinting
             }
 
             decimal number = decimal.One;
-            // NumberOf totals the quantity across all items, including items that get no token.
-            decimal numberOf = items.Sum(i => i.Quantity);
+            // NumberOf totals the quantity of the items that get a token.
+            decimal numberOf = items
+                .Where(i => _settings.ProductIds.Contains(i.ProductId) && products.Any(p => p.Id == i.ProductId))
+                .Sum(i => i.Quantity);
 
             foreach (SaleItem item in items)
             {

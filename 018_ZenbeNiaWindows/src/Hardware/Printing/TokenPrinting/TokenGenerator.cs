@@ -27,9 +27,11 @@ public class TokenGenerator
 		}
 
 		decimal number = 1;
-		// NumberOf totals every line in the sale, chosen or not, so with lines of 2 and 3 where
-		// only the 3 is chosen, tokens run 1 to 3 "of 5".
-		decimal numberOf = items.Sum(i => i.Quantity);
+		// NumberOf totals only chosen lines whose product is known, so with lines of 2 and 3 where
+		// only the 3 is chosen, tokens run 1 to 3 "of 3".
+		decimal numberOf = items
+			.Where(i => _settings.ProductIds.Contains(i.ProductId) && products.Any(p => p.Id == i.ProductId))
+			.Sum(i => i.Quantity);
 
 		foreach (SaleItem item in items)
 		{
