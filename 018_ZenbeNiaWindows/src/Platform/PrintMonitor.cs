@@ -73,12 +73,15 @@ namespace ZenbeNia.Windows.Platform
                     var count = _errors.Count;
 
                     // Only the default queue is read, so at most one group exists.
-                    _errors = LocalPrintServer.GetDefaultPrintQueue()
-                        .GetPrintJobInfoCollection()
-                        .Where(i => i.IsInError)
-                        .Select(i => i.HostingPrintQueue.FullName)
-                        .GroupBy(i => i)
-                        .ToList();
+                    using (var queue = LocalPrintServer.GetDefaultPrintQueue())
+                    using (var jobs = queue.GetPrintJobInfoCollection())
+                    {
+                        _errors = jobs
+                            .Where(i => i.IsInError)
+                            .Select(i => i.HostingPrintQueue.FullName)
+                            .GroupBy(i => i)
+                            .ToList();
+                    }
 
                     // A change is detected by group count alone, from 0 to 1 or back. A change in
                     // the number of failed jobs within the queue raises no event.
