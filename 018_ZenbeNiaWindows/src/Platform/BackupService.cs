@@ -28,6 +28,10 @@ namespace ZenbeNia.Windows.Platform
 
         private Timer _timer;
         private string _dataDirectory;
+
+        [ThreadStatic]
+        private static bool _copyFailed;
+
         /// <summary>
         /// Names are precise to the second, so two runs within one second map to the same folder.
         /// Backups and RestoreBackup must parse and format with this same string.
@@ -209,6 +213,7 @@ namespace ZenbeNia.Windows.Platform
                 catch (Exception ex)
                 {
                     _logger.Exception("Failed to copy file " + fi.FullName, ex);
+                    _copyFailed = true;
                 }
             }
 
@@ -236,14 +241,18 @@ namespace ZenbeNia.Windows.Platform
 
         /// <summary>
         /// Files are overwritten but not deleted, so data files missing from the backup remain
-        /// after the restart.
+        /// after the restart. The app restarts only when every file copied; otherwise it keeps
+        /// running and shows the error.
         /// </summary>
         private void RestoreBackup(DateTime backup)
         {
             try
             {
                 var sd = Path.Combine(_dataDirectory, backup.ToString(BackupDirectoryNameFormat));
+                _copyFailed = false;
                 CopyDirectoryContents(sd, DataStorage.Directory);
+                if (_copyFailed)
+                    throw new IOException("Some files could not be restored");
                 App.Restart();
             }
             catch (Exception ex)

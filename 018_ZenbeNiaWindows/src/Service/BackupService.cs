@@ -27,6 +27,9 @@ namespace ZenbeNia.Windows.Service
 
         private string _dataDirectory;
 
+        [ThreadStatic]
+        private static bool _copyFailed;
+
         /// <summary>
         /// Folder names are written and parsed with this same format, so a listed date maps back to
         /// its folder.
@@ -205,6 +208,7 @@ namespace ZenbeNia.Windows.Service
                 catch (Exception ex)
                 {
                     _logger.Exception($"Failed to copy file {fil.FullName}", ex);
+                    _copyFailed = true;
                 }
             }
 
@@ -235,7 +239,10 @@ namespace ZenbeNia.Windows.Service
 
                 // Restoring overwrites matching files. Files that are not in the backup stay in
                 // place.
+                _copyFailed = false;
                 CopyDirectoryContents(backupDirectory, DataStorage.Directory);
+                if (_copyFailed)
+                    throw new IOException("Some files could not be restored");
 
                 // Restart only after the copy succeeds. On failure the app keeps running and shows
                 // the error.
