@@ -1,4 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using ZenbeNia.Eftpos.Verifone.VXLink;
 using ZenbeNia.Eftpos.Verifone.VXLink.Messages;
 using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
 using ZenbeNia.Public.AppLogic.Settings;
@@ -87,6 +92,31 @@ namespace ZenbeNia.Tests.Eftpos
             TestEftposService.Choose("Verifone VXLink", _settings, _prompt).StartSales(recovered);
 
             Assert.Equal(12.50m, amount.Result().Total);
+        }
+
+        /// <summary>
+        /// The settings' connection test, with no terminal listening at the port: its failure is
+        /// reported once.
+        /// </summary>
+        [Fact]
+        public void TestWithNoTerminalFailsOnce()
+        {
+            var nobody = new TcpListener(IPAddress.Loopback, 0);
+            nobody.Start();
+            var port = ((IPEndPoint)nobody.LocalEndpoint).Port;
+            nobody.Stop();
+
+            var failures = new List<string>();
+            var (failed, failure) = Wait.For<string>();
+            ((VerifoneVXLink)_service.Current).Test("127.0.0.1", port, () => { }, e =>
+            {
+                lock (failures) failures.Add(e);
+                failed(e);
+            });
+
+            failure.Result();
+            Thread.Sleep(500);
+            lock (failures) Assert.Single(failures);
         }
 
         [Fact]

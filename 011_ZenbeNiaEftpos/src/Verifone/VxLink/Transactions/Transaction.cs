@@ -105,13 +105,16 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
             catch (Exception e)
             {
                 _log.Exception("VX Message thread exception", e);
-                // On a reconnect the failure has already been reported through OnReconnectError,
-                // so only a first connection raises the message here.
+                // The failure is reported once: as an error on a first connection, and through
+                // OnReconnectError on a reconnect, as a failed reconnect is.
                 if (!_isReconnect)
                 {
                     OnError(e.Message);
                 }
-                End(e);
+                else
+                {
+                    OnReconnectError();
+                }
                 StopRequestNextStatusTimer();
                 CloseConnection();
             }

@@ -340,11 +340,16 @@ namespace ZenbeNia.Windows.Service.Hardware.Eftpos.VxLinkSerial.Transactions
             catch (Exception ex)
             {
                 _log.Exception("VX Message thread exception", ex);
+                // The failure is reported once: as an error on a first connection, and through
+                // OnReconnectError on a reconnect, as a failed reconnect is.
                 if (!_isReconnect)
                 {
                     OnError(ex.Message);
                 }
-                End(ex);
+                else
+                {
+                    OnReconnectError();
+                }
                 StopRequestNextStatusTimer();
                 CloseConnection();
             }
