@@ -350,8 +350,7 @@ namespace ZenbeNia.Windows.Views.CustomerDisplay
                     txtQrMessage.Text = message;
                 }
 
-                // Any encoding or conversion failure is swallowed. The panel is still shown, with
-                // whatever image was set before.
+                // On any encoding or conversion failure the image is cleared and the panel is hidden.
                 try
                 {
                     QRCodeGenerator qrGenerator = new QRCodeGenerator();
@@ -365,7 +364,12 @@ namespace ZenbeNia.Windows.Views.CustomerDisplay
 
                     imgQr.Source = Views.QrView.BitmapToImageSource(qrCodeImage);
                 }
-                catch { }
+                catch
+                {
+                    imgQr.Source = null;
+                    qrRoot.SetVisibility(false);
+                    return;
+                }
 
                 qrRoot.SetVisibility(true);
             });
