@@ -107,6 +107,7 @@ namespace ZenbeNia.Windows.Views
         public async void Navigate(string url)
         {
             await Init();
+            if (!_hasInit) return;
             WbDashboard.Source = new Uri(url);
         }
 

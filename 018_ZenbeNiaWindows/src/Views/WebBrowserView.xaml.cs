@@ -128,6 +128,7 @@ namespace ZenbeNia.Windows.Views
         public async void Navigate(string url)
         {
             await Init();
+            if (!_hasInit) return;
 
             // Init is awaited first so the core exists before the source is set. Callers can't
             // await this method.
@@ -170,6 +171,7 @@ namespace ZenbeNia.Windows.Views
         public async void LoadHtml(string html)
         {
             await Init();
+            if (!_hasInit) return;
 
             // As in Navigate, this waits for Init before the HTML is loaded.
             WebBrowserControl.NavigateToString(html);
