@@ -195,10 +195,12 @@ namespace ZenbeNia.TokenPrinting
 			s = s.Replace("%NUMBER%", item.Number.ToStringTrimTrailingZerosV2());
             s = s.Replace("%NUMBER_OF%", item.NumberOf.ToStringTrimTrailingZerosV2());
 
-        	// When an item has no selected types, the %ITEM_OPTIONS% placeholder is left in the
-        	// output unchanged.
+        	// When an item has no selected types, the %ITEM_OPTIONS% placeholder is replaced with
+        	// empty text.
         	if(item.SaleItem.SelectedTypes != null)
 			    s = s.Replace("%ITEM_OPTIONS%", String.Join(" / ", item.SaleItem.SelectedTypes.Select(t => t.Name)) ?? String.Empty);
+        	else
+			    s = s.Replace("%ITEM_OPTIONS%", String.Empty);
 	
             return s;
         }

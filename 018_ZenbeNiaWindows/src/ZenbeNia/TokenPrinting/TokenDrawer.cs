@@ -204,10 +204,14 @@ namespace ZenbeNia.TokenPrinting
             s = s.Replace("%NUMBER%", item.Number.ToStringTrimTrailingZerosV2());
             s = s.Replace("%NUMBER_OF%", item.NumberOf.ToStringTrimTrailingZerosV2());
 
-            // When there are no options, %ITEM_OPTIONS% stays in the text unreplaced.
+            // When there are no options, %ITEM_OPTIONS% is replaced with empty text.
             if (item.SaleItem.SelectedOptions != null)
             {
                 s = s.Replace("%ITEM_OPTIONS%", string.Join(" / ", item.SaleItem.SelectedOptions.Select(t => t.Name)) ?? string.Empty);
+            }
+            else
+            {
+                s = s.Replace("%ITEM_OPTIONS%", string.Empty);
             }
 
 
