@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using ZenbeNia.KitchenDisplay.Model;
 using ZenbeNia.RemoteDisplay.Logic.Tcp;
 using ZenbeNia.RemoteDisplay.Model;
 
@@ -17,7 +18,7 @@ namespace ZenbeNia.KitchenDisplay.Logic
         static async Task<Exception> SendMessageToKitchenPrinter(string serverIpAddress, Message message)
         {
             // This port must match KitchenDisplayTcpServer.PortId.
-            return await TcpClientBase.SendMessageToKitchenPrinter(serverIpAddress, 30001, message);
+            return await TcpClientBase.SendMessageToKitchenPrinter(serverIpAddress, KitchenDisplayConfig.ServerPortNumber, message);
         }
     }
 }

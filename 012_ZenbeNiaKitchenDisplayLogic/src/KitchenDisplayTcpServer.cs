@@ -2,6 +2,7 @@ using System;
 using System.Net.Sockets;
 using System.Threading;
 using ZenbeNia.CustomerDisplay.BusinessLogic.Tcp;
+using ZenbeNia.KitchenDisplay.Model;
 using ZenbeNia.RemoteDisplay.Model;
 
 namespace ZenbeNia.KitchenDisplay.Logic
@@ -14,7 +15,7 @@ namespace ZenbeNia.KitchenDisplay.Logic
         /// <summary>
         /// The port identifier.
         /// </summary>
-        public override int PortId => 30001;
+        public override int PortId => KitchenDisplayConfig.ServerPortNumber;
 
         public event Action<KitchenDisplayTcpSession, Message> MessageReceived;
 

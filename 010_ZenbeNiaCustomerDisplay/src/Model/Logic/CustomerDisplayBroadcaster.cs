@@ -11,11 +11,11 @@ namespace ZenbeNia.CustomerDisplay.Model.Logic
 
     {
         /// <summary>
-        /// The literal 20003 has to stay equal to CustomerDisplayServer.BroadcastPortNumber, or the
-        /// finder will not hear this device.
+        /// Broadcasts on CustomerDisplayServer.BroadcastPortNumber, the port the finder listens on,
+        /// so the finder hears this device.
         /// </summary>
         public CustomerDisplayBroadcaster(Guid deviceId)
-            : base(20003, CustomerDisplayServer.BroadcastClientType, deviceId)
+            : base(CustomerDisplayServer.BroadcastPortNumber, CustomerDisplayServer.BroadcastClientType, deviceId)
         {
         }
     }
