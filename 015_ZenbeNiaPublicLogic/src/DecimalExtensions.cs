@@ -66,8 +66,7 @@ namespace ZenbeNia.Public.Logic
 		{
 			// Dividing by a 1 with many trailing zeros drops the trailing zeros from the scale, so
 			// 1.500M becomes 1.5M.
-			var d = value / 1.000000000000000000000000000000000M;
-			return d;
+			return value / 1.000000000000000000000000000000000M;
 		}
 
 		public static decimal ClampRound(

@@ -15,9 +15,7 @@ namespace ZenbeNia.Public.Logic
         public static decimal GetChange(this Sale sale, decimal amountPaid, BusinessProfile profile)
         {
 	        // Works from the amount still due after earlier payments, not from the sale total.
-	        var supposedChange = Finance.CashChange(sale.RemainingAmount(), amountPaid, profile);
-	        
-	        return supposedChange;
+	        return Finance.CashChange(sale.RemainingAmount(), amountPaid, profile);
         }
 
         public static decimal RemainingAmount(this Sale sale)
@@ -119,9 +117,7 @@ namespace ZenbeNia.Public.Logic
 
 		    var earned = LoyaltyEarned(profile, sale, products);
 
-		    var result = currentLoyalty - loyaltyUsed + earned;
-
-		    return result;
+		    return currentLoyalty - loyaltyUsed + earned;
 	    }
 
 	    private static decimal LoyaltyAmount(this SaleItem item, Sale sale, IEnumerable<Product> products, BusinessProfile profile)

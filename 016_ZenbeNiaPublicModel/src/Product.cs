@@ -333,8 +333,7 @@ namespace ZenbeNia.Public.Model
         /// </summary>
         public static Product CreateDefault()
         {
-            var p = new Product(NoId) { ReduceBy = decimal.One, AvailableForSale = true, StockLevels = new[] { new StockLevel { StoreId = Store.MainStore.Id, Amount = decimal.Zero } } };
-            return p;
+            return new Product(NoId) { ReduceBy = decimal.One, AvailableForSale = true, StockLevels = new[] { new StockLevel { StoreId = Store.MainStore.Id, Amount = decimal.Zero } } };
         }
 
         /// <summary>
@@ -353,8 +352,7 @@ namespace ZenbeNia.Public.Model
         /// </summary>
         public static Product CreateNew()
         {
-            var p = new Product(NoId) { ReduceBy = decimal.One, AvailableForSale = true, StockLevels = new[] { new StockLevel { StoreId = Store.MainStore.Id, Amount = decimal.Zero } }, OrderQuantity = 1, KitchenTicketNumber = 1 };
-            return p;
+            return new Product(NoId) { ReduceBy = decimal.One, AvailableForSale = true, StockLevels = new[] { new StockLevel { StoreId = Store.MainStore.Id, Amount = decimal.Zero } }, OrderQuantity = 1, KitchenTicketNumber = 1 };
         }
 
         /// <summary>

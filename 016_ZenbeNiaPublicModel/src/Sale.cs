@@ -120,8 +120,7 @@ namespace ZenbeNia.Public.Model
             var r = Sale.Random.Next(0, 9);
 
             // Two ids made in the same second match with one chance in nine.
-            var id = long.Parse(utc + r.ToString());
-            return id;
+            return long.Parse(utc + r.ToString());
         }
     }
 }
