@@ -96,8 +96,8 @@ namespace ZenbeNia.Public.Logic.Receipt
             // exists; otherwise its own category is kept.
             if(useParent && category?.ParentId != null)
             {
-                var child = categories.FirstOrDefault(c => c.Id == category.ParentId);
-                if (child != null) return child;
+                var parent = categories.FirstOrDefault(c => c.Id == category.ParentId);
+                if (parent != null) return parent;
             }
             // Items whose category cannot be found share the no-category placeholder instead of
             // null.
