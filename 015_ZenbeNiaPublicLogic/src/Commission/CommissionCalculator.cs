@@ -12,9 +12,9 @@ namespace ZenbeNia.Public.Logic.Commission
         /// Each tuple pairs an item total with its commission string; entries that cannot be parsed
         /// add zero.
         /// </summary>
-        public static decimal Calculate(Tuple<decimal, string>[] toArray)
+        public static decimal Calculate(Tuple<decimal, string>[] items)
         {
-            return toArray.Sum(s => Calculate(s.Item1, s.Item2));
+            return items.Sum(s => Calculate(s.Item1, s.Item2));
         }
 
         static decimal Calculate(decimal itemTotal, string itemCommission)
