@@ -387,9 +387,9 @@ namespace ZenbeNia.Public.Model
             return _settingsObject;
         }
 
-        public bool HasSetting2(ProductSettings2 askForNotes)
+        public bool HasSetting2(ProductSettings2 setting)
         {
-            return Settings2.HasFlag(askForNotes);
+            return Settings2.HasFlag(setting);
         }
 
         /// <summary>
