@@ -46,9 +46,9 @@ namespace ZenbeNia.Public.Logic
             {
                 return null;
             }
-            // The -1 id goes in the constructor; the expected date is one day after creation, in
+            // NoId goes in the constructor; the expected date is one day after creation, in
             // UTC.
-            return new Order(-1)
+            return new Order(EntityBase.NoId)
             {
                 Reference = "Order For Sale #" + sale.Id,
                 Products = orderItems.ToArray(),

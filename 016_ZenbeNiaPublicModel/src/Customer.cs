@@ -124,7 +124,7 @@ namespace ZenbeNia.Public.Model
         /// Shared sentinel with id -1; one instance serves all callers, so changing it affects them
         /// all.
         /// </summary>
-        public static Customer NoCustomer { get; } = new Customer(-1)
+        public static Customer NoCustomer { get; } = new Customer(NoId)
         {
             Name = "No Customer"
         };
@@ -208,7 +208,7 @@ namespace ZenbeNia.Public.Model
         /// <summary>
         /// Shared sentinel with id -1 and a fixed colour.
         /// </summary>
-        public static CustomerCategory NoCategory { get; } = new CustomerCategory(-1)
+        public static CustomerCategory NoCategory { get; } = new CustomerCategory(NoId)
         {
             Name = "None",
             Color = 26316

@@ -147,7 +147,7 @@ namespace ZenbeNia.Public.Model
         /// Shared marker instances use negative ids so they cannot clash with stored products. They
         /// are static and can be changed, so any edit to them affects every caller.
         /// </summary>
-        public static ModernProduct DeletedProduct { get; } = new ModernProduct(-1) { Name = "DELETED", Deleted = true };
+        public static ModernProduct DeletedProduct { get; } = new ModernProduct(NoId) { Name = "DELETED", Deleted = true };
         public static ModernProduct EcommerceInStorePickup { get; } = new ModernProduct(-2) { Name = "In Store Pick Up" };
 
         public DateTime? AddedUtc { get; set; }

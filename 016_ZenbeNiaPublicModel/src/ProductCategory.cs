@@ -93,8 +93,8 @@ namespace ZenbeNia.Public.Model
         /// NoCategory and NullCategory share the id -1 and differ only by name, so anything
         /// comparing categories by id cannot tell them apart.
         /// </summary>
-        public static ProductCategory NoCategory { get; } = new ProductCategory(-1) { Name = "Other", Color = 0x66CC };
-        public static ProductCategory NullCategory { get; } = new ProductCategory(-1) { Name = "", Color = 0x66CC };
+        public static ProductCategory NoCategory { get; } = new ProductCategory(NoId) { Name = "Other", Color = 0x66CC };
+        public static ProductCategory NullCategory { get; } = new ProductCategory(NoId) { Name = "", Color = 0x66CC };
         public static ProductCategory GiftCards { get; } = new ProductCategory(-2) { Name = "Gift Cards", Color = 0xE59427 };
     }
 }

@@ -69,7 +69,7 @@ namespace ZenbeNia.Public.Model.Auth
         public Staff ToStaff()
         {
             // Only the name and picture carry over to the new Staff.
-            return new Staff(-1)
+            return new Staff(EntityBase.NoId)
             {
                 FullName = FullName,
                 Picture = Picture,
