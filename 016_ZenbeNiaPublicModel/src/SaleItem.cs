@@ -144,11 +144,11 @@ namespace ZenbeNia.Public.Model
         /// Reads the bits from the right. Index 0 is the least significant bit, and any index past
         /// the end reads as 0.
         /// </summary>
-        private static bool GetBit(char[] strings, int i)
+        private static bool GetBit(char[] bits, int i)
         {
-            if (strings.Length == 0 || strings.Length - 1 < i)
+            if (bits.Length == 0 || bits.Length - 1 < i)
                 return false;
-            return strings[strings.Length - i - 1] == '1';
+            return bits[bits.Length - i - 1] == '1';
         }
         /// <summary>
         /// Rounds to cents. For example, 12.345 becomes 1235 cents, which is 10011010011 in binary.
