@@ -6,7 +6,6 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using AndroidBase = AndroidX.AppCompat.App.AppCompatActivity;
 using ZenbeNia.Droid.Platform;
 using ZenbeNia.Droid.UI;
 
@@ -16,7 +15,7 @@ namespace ZenbeNia.Droid.Views.Framework
     /// Base for all activities: sets orientation, hides system bars, wires toolbar menu buttons and
     /// reports user activity.
     /// </summary>
-    public abstract class ViewBase : AndroidBase
+    public abstract class ViewBase : AndroidX.AppCompat.App.AppCompatActivity
     {
         private readonly List<MenuItemButton> _menuButtons = new List<MenuItemButton>();
         private readonly Dictionary<MenuItemButton, bool> _menuButtonsVisibility = new Dictionary<MenuItemButton, bool>();

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Google.Android.Material.FloatingActionButton;
 using ZXing.Mobile;
-using InflateResult = Android.Views.View;
 
 namespace ZenbeNia.Droid.Hardware.BarcodeScanner.CameraScanner
 {
@@ -22,7 +21,7 @@ namespace ZenbeNia.Droid.Hardware.BarcodeScanner.CameraScanner
         {
             // Inflating with this as root attaches the layout, so FindViewById below can find the
             // torch buttons.
-            InflateResult inflatedView = (InflateResult)LayoutInflater.FromContext(context)?.Inflate(Resource.Layout.CameraBarcodeScannerOverlay, this);
+            View inflatedView = (View)LayoutInflater.FromContext(context)?.Inflate(Resource.Layout.CameraBarcodeScannerOverlay, this);
             this._scanner = scanner;
 
             _virtualLaser = new VirtualLaser(context, this);
