@@ -164,13 +164,13 @@ namespace ZenbeNia.Droid.UI
 
 						builder.SetView(_dialogLayout);
 						_dialog = builder.Create();
-						((AlertDialog)_dialog).SetOnKeyListener(new EftposPromptOnKeyListener(this));
+						_dialog.SetOnKeyListener(new EftposPromptOnKeyListener(this));
 
 						// Content is filled before Show so the first frame already has the right
 						// texts.
 						UpdateDialog();
 
-						((AlertDialog)_dialog).Show();
+						_dialog.Show();
 						// Applied after Show because the window is ready only then.
 						ViewBase.HideSystemUi(_dialog.Window, false);
 					}

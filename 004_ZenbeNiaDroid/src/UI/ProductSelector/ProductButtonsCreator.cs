@@ -61,10 +61,10 @@ namespace ZenbeNia.Droid.UI.ProductSelector
             var ideal = pHeight / System.Math.Max( rows, 1 );
             if ( ideal < productButtonHeight )
             {
-                return new ProductButtonsScroll( Context, (int)spacing, (int)productButtonHeight).AddItems(products, category, cols, pricingManager, contextMenuItems );
+                return new ProductButtonsScroll( Context, spacing, productButtonHeight).AddItems(products, category, cols, pricingManager, contextMenuItems );
             }
             
-            return new ProductButtonsFill( Context, (int)spacing ).AddItems(products, category, cols, pricingManager, contextMenuItems );
+            return new ProductButtonsFill( Context, spacing ).AddItems(products, category, cols, pricingManager, contextMenuItems );
         }
 
     }

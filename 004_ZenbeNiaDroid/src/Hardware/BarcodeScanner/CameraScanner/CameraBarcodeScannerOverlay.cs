@@ -21,7 +21,7 @@ namespace ZenbeNia.Droid.Hardware.BarcodeScanner.CameraScanner
         {
             // Inflating with this as root attaches the layout, so FindViewById below can find the
             // torch buttons.
-            View inflatedView = (View)LayoutInflater.FromContext(context)?.Inflate(Resource.Layout.CameraBarcodeScannerOverlay, this);
+            View inflatedView = LayoutInflater.FromContext(context)?.Inflate(Resource.Layout.CameraBarcodeScannerOverlay, this);
             this._scanner = scanner;
 
             _virtualLaser = new VirtualLaser(context, this);
