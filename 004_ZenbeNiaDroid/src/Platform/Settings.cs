@@ -65,8 +65,7 @@ namespace ZenbeNia.Droid.Platform
                 .Select(s => new[] { s.Key, s.Value.ToString() })//key pair
                 .ToDictionary(k => k[0], v => v[1]);//into dictionary
             var prefsJson = JsonConvert.SerializeObject(prefs);
-            var bytes = Encoding.UTF8.GetBytes(prefsJson);
-            return bytes;
+            return Encoding.UTF8.GetBytes(prefsJson);
         }
 
         public override Parameter[] GetParameters()
@@ -151,8 +150,7 @@ namespace ZenbeNia.Droid.Platform
 
                 try
                 {
-                    var value = JsonConvert.DeserializeObject<T>(File.ReadAllText(fileName));
-                    return value;
+                    return JsonConvert.DeserializeObject<T>(File.ReadAllText(fileName));
                 }
                 catch
                 {

@@ -31,11 +31,10 @@ namespace ZenbeNia.Droid.UI
 
         public static DatePickerFragment NewInstance(Action<DateTime> onDateSelected)
 		{
-			var frag = new DatePickerFragment
+			return new DatePickerFragment
 			{
 				_dateSelectedHandler = onDateSelected
 			};
-			return frag;
 		}
 
 		public override AndroidDialog OnCreateDialog(Bundle savedInstanceState)

@@ -16,8 +16,7 @@ namespace ZenbeNia.Droid.UI
 
         public static TimePickerFragment NewInstance(Action<DateTime> onDateSelected)
         {
-            TimePickerFragment frag = new TimePickerFragment {_dateSelectedHandler = onDateSelected};
-            return frag;
+            return new TimePickerFragment {_dateSelectedHandler = onDateSelected};
         }
 
         public DateTime Time { get; set; } = DateTime.Now;

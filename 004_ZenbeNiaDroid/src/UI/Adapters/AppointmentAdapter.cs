@@ -26,8 +26,7 @@ namespace ZenbeNia.Droid.UI.Adapters
 
 	    protected override AppointmentViewHolder CreateViewHolder(View view)
 	    {
-		    var vh = new AppointmentViewHolder(view);
-		    return vh;
+		    return new AppointmentViewHolder(view);
 	    }
     }
 

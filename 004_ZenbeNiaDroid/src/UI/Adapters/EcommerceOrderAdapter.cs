@@ -58,8 +58,7 @@ namespace ZenbeNia.Droid.UI.Adapters
 
         protected override EcommerceOrderItemViewHolder CreateViewHolder(View view)
         {
-            var vh = new EcommerceOrderItemViewHolder(view);
-            return vh;
+            return new EcommerceOrderItemViewHolder(view);
         }
     }
 

@@ -32,8 +32,7 @@ namespace ZenbeNia.Droid.UI.Adapters
 
         protected override TakeAwayViewHolder CreateViewHolder(View view)
         {
-            var vh = new TakeAwayViewHolder(view);
-            return vh;
+            return new TakeAwayViewHolder(view);
         }
     }
 
