@@ -13,15 +13,15 @@ namespace ZenbeNia.Eftpos.Skyzer.Messages
         public int TipAmount { get; set; }
         public int SurchargeAmount { get; set; }
 
-        public TransactionTx(TransactionTypes transactionType, string refnum, int purchaseAmount, int cashPutAmount = 0, int refundAmount = 0, int tipAmount = 0, int SuchargeAmount = 0)
+        public TransactionTx(TransactionTypes transactionType, string refnum, int purchaseAmount, int cashOutAmount = 0, int refundAmount = 0, int tipAmount = 0, int surchargeAmount = 0)
         {
             TransactionType = transactionType;
             RefNumber = refnum;
             PurchaseAmount = purchaseAmount;
-            CashOutAmount = cashPutAmount;
+            CashOutAmount = cashOutAmount;
             RefundAmount = refundAmount;
             TipAmount = tipAmount;
-            SurchargeAmount = SuchargeAmount;
+            SurchargeAmount = surchargeAmount;
         }
 
         protected override List<byte> GetPayload()
