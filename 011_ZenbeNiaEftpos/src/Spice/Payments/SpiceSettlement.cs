@@ -51,7 +51,7 @@ internal class SpiceSettlement : SpicePaymentBase
     /// Shared with the settlement enquiry; empty or null schemes show an error instead of an empty
     /// question.
     /// </summary>
-    internal static async Task ShowResult(IMessageBox messageBox, IPrinterManager _printerManager, SettlementScheme[] schemes)
+    internal static async Task ShowResult(IMessageBox messageBox, IPrinterManager printerManager, SettlementScheme[] schemes)
     {
         if (schemes == null || schemes.Length == 0)
         {
@@ -66,7 +66,7 @@ internal class SpiceSettlement : SpicePaymentBase
         if (answer == MessageBoxButton.Button1)
         {
             // Printing is skipped silently when the printer cannot print text.
-            var (printer, _) = _printerManager.GetPrinterSafe(TargetPrinter.Receipt);
+            var (printer, _) = printerManager.GetPrinterSafe(TargetPrinter.Receipt);
             if (printer.CanPrintText)
                 printer.PrintText(TargetPrinter.Receipt, schemesText);
         }
