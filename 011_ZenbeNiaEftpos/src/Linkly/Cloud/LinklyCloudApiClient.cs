@@ -151,8 +151,7 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
 		internal async Task<TransactionResponse> TransactionAsync(TransactionRequest request, string id, string token)
 		{
             var url = GetBaseUrl(id, "/transaction");
-			var result = await Post<TransactionResponse>(url, request, token);
-			return result;
+			return await Post<TransactionResponse>(url, request, token);
 		}
 
 		/// <summary>
