@@ -131,8 +131,7 @@ class SmartConnectApiClient
     {
         _logger.Info("Requesting URL " + pollingUrl);
 
-        var result = await Get<TransactionPollResult>(pollingUrl);
-        return result;
+        return await Get<TransactionPollResult>(pollingUrl);
     }
 
     /// <summary>
@@ -140,14 +139,13 @@ class SmartConnectApiClient
     /// </summary>
     private Dictionary<string, string> BuildPostBase()
     {
-        var data = new Dictionary<string, string>
+        return new Dictionary<string, string>
             {
                 { "POSRegisterID", _systemSettings.DeviceId.ToString() },
                 { "POSRegisterName", _systemSettings.Values.PointName },
                 { "POSBusinessName", "ZenbeNia" },
                 { "POSVendorName", "ZenbeNia" }
             };
-        return data;
     }
 
     private string BuildUrl(string function)
