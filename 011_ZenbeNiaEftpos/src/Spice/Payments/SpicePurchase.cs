@@ -69,7 +69,7 @@ namespace ZenbeNia.Eftpos.Spice.Payments
                 purchaseAmount = _amount.DecimalToAmount(),
                 tipAmount = 0,
                 surchargeAmount = 0,
-                cashoutAmount = (long)_cash.DecimalToAmount(),
+                cashoutAmount = _cash.DecimalToAmount(),
                 promptForCashout = false
             };
 
