@@ -12,14 +12,14 @@ namespace ZenbeNia.Eftpos.Skyzer.Messages
         public virtual byte[] GetBytes()
         {
             var command = MessageMap.GetCommand(GetType());
-            var output = new List<byte> {0x02, command};
+            var output = new List<byte> {ControlCharacters.STX, command};
 
             var unescaped = GetPayload().ToArray();
             unescaped = EscapeStxEtx(unescaped);
 
             output.AddRange(unescaped);
             output.AddRange(EscapeStxEtx(Encryption.GenerateMAC(output.Skip(1).ToArray(), desKey).Take(1).ToArray()));
-            output.Add(0x03);
+            output.Add(ControlCharacters.ETX);
             output.Add(Encryption.CalculateLRC(output.Skip(1).ToArray()));
 
             return output.ToArray();
@@ -35,8 +35,8 @@ namespace ZenbeNia.Eftpos.Skyzer.Messages
             var output = new List<byte>();
             foreach (var b in input)
             {
-                if (b == 0x02 || b == 0x03 || b == 0x10)
-                    output.Add(0x10);
+                if (b == ControlCharacters.STX || b == ControlCharacters.ETX || b == ControlCharacters.DLE)
+                    output.Add(ControlCharacters.DLE);
 
                 output.Add(b);
             }
