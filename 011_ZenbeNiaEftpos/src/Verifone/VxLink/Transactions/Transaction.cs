@@ -323,7 +323,7 @@ namespace ZenbeNia.Eftpos.Verifone.VXLink.Transactions
             }
 
             // The payload starts after the 4-byte header.
-            var content = buffer.SubArray(4, payload_size);
+            var content = buffer.SubArray(MessageHeaderLength, payload_size);
             _log.Debug("VX READ: " + ByteHelpers.ByteArrayToString(content.Bytes));
 
             // Handle raw message
