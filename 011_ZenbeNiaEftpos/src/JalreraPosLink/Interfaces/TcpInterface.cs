@@ -42,7 +42,7 @@ namespace ZenbeNia.Eftpos.JalreraPosLink.Interfaces
             _tcpPort = view.AddTextBox();
             _tcpPort.Label = "TCP Port";
             _tcpPort.Text = TcpPort.ToString();
-            _tcpPort.Hint = "10009";
+            _tcpPort.Hint = DefaultPort.ToString();
 
             return new IViewControl[]
             {
