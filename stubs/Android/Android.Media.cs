@@ -28,10 +28,10 @@ namespace Android.Media
     {
         public class Builder : Java.Lang.Object
         {
-            readonly AudioAttributes _a = new AudioAttributes();
+            readonly AudioAttributes _attributes = new AudioAttributes();
             public Builder SetUsage(AudioUsageKind usage) { return this; }
             public Builder SetContentType(AudioContentType contentType) { return this; }
-            public AudioAttributes Build() => _a;
+            public AudioAttributes Build() => _attributes;
         }
     }
 
@@ -39,11 +39,11 @@ namespace Android.Media
     {
         public class Builder : Java.Lang.Object
         {
-            readonly AudioFormat _f = new AudioFormat();
+            readonly AudioFormat _format = new AudioFormat();
             public Builder SetEncoding(Encoding encoding) { return this; }
             public Builder SetSampleRate(int sampleRate) { return this; }
             public Builder SetChannelMask(ChannelOut channelMask) { return this; }
-            public AudioFormat Build() => _f;
+            public AudioFormat Build() => _format;
         }
     }
 
@@ -69,12 +69,12 @@ namespace Android.Media
 
         public class Builder : Java.Lang.Object
         {
-            readonly AudioTrack _t = new AudioTrack();
+            readonly AudioTrack _track = new AudioTrack();
             public Builder SetAudioAttributes(AudioAttributes attributes) { return this; }
             public Builder SetAudioFormat(AudioFormat format) { return this; }
             public Builder SetBufferSizeInBytes(int bufferSizeInBytes) { return this; }
             public Builder SetTransferMode(AudioTrackMode mode) { return this; }
-            public AudioTrack Build() => _t;
+            public AudioTrack Build() => _track;
         }
     }
 }
