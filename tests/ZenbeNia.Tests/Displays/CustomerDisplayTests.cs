@@ -84,7 +84,7 @@ namespace ZenbeNia.Tests.Displays
                 using (var udp = new UdpClient())
                 {
                     var data = Encoding.UTF8.GetBytes("PING 6 2\r\n{}NOPE 7 2\r\n{}CLEARCOKEQR 8 2\r\n{}");
-                    udp.Send(data, data.Length, "127.0.0.1", 21001);
+                    udp.Send(data, data.Length, "127.0.0.1", server.ServerPort);
                 }
                 Assert.True(WaitFor(() => seen.Count == 3));
                 Assert.Collection(seen, m => Assert.IsType<PingRequest>(m), Assert.Null, m => Assert.Equal(8, m.Id));
