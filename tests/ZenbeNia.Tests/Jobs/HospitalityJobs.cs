@@ -83,7 +83,7 @@ namespace ZenbeNia.Tests.Jobs
             var move = till.View<ITableItemTransferView>();
             till.Until(() => Rec.Of(move.Accept).To("set_Enabled").Count > 0, "items of T1");
             Assert.False(move.Accept.Enabled);
-            ((IEnumerable<object>)move.From.Items).Cast<dynamic>().Single().ClickCommand.Execute(null);
+            move.From.Items.Cast<dynamic>().Single().ClickCommand.Execute(null);
             Assert.True(move.Accept.Enabled);
             move.Accept.Click();
             till.Until(() => Button(till, "T2").HasItems && !Button(till, "T1").HasItems, "item moved");
@@ -137,7 +137,7 @@ namespace ZenbeNia.Tests.Jobs
             sales.TakeAwayQueue.Click();
             var queue = till.View<IDynamicTabbedView>();
             List<IDynamicListViewTab> tabs = null;
-            List<dynamic> Rows(int tab) => ((IEnumerable<object>)tabs[tab].ListView.Items).Cast<dynamic>().ToList();
+            List<dynamic> Rows(int tab) => tabs[tab].ListView.Items.Cast<dynamic>().ToList();
             till.Until(() => (tabs = Rec.Of(queue).Made.Select(m => m.Made).OfType<IDynamicListViewTab>().ToList()).Count == 2 && Rows(0).Count == 2, "queue list");
             till.Answers["archive this sale"] = "Archive";
             Rows(0).Single(r => ((string)r.Name).Contains("Jo")).ClickCommand.Execute(null);

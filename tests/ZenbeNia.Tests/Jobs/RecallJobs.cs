@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using ZenbeNia.Public.AppLogic.SaleManager;
@@ -89,10 +88,10 @@ namespace ZenbeNia.Tests.Jobs
             // The sales screen's Exchange menu item is switched off in this snapshot; the controller is pushed as it would push it.
             till.Push<ExchangePart1Controller>();
             var part1 = till.View<IExchangePart1View>();
-            ((IEnumerable<object>)part1.Items.Items).Cast<dynamic>().Last().ClickCommand.Execute(null);
+            part1.Items.Items.Cast<dynamic>().Last().ClickCommand.Execute(null);
             var part2 = till.View<IExchangePart2View>();
             part2.Search.Type("flat");
-            ((IEnumerable<object>)part2.Results.Items).Cast<dynamic>().Single().ClickCommand.Execute(null);
+            part2.Results.Items.Cast<dynamic>().Single().ClickCommand.Execute(null);
             till.Until(() => Sale.Items.Length == 3 && Sale.Items[1].GetSetting(SaleItemSettings.IsExchange), "flat white in exchange for the muffin");
         }
     }

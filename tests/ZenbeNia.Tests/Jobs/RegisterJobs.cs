@@ -60,7 +60,7 @@ namespace ZenbeNia.Tests.Jobs
             using var _t = till;
             sales.CashDrawer.ContextMenu.Pick("Cash In/Out");
             var cash = till.View<ICashInOutView>();
-            cash.Method.SelectedItem = ((System.Collections.IEnumerable)cash.Method.Items).Cast<object>().First(i => i.ToString().Contains("Out"));
+            cash.Method.SelectedItem = cash.Method.Items.First(i => i.ToString().Contains("Out"));
             cash.Amount.Type("20");
             cash.Notes.Type("Milk");
             till.Answers["Please withdraw"] = "Done";
