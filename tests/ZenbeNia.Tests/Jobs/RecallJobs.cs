@@ -85,7 +85,7 @@ namespace ZenbeNia.Tests.Jobs
             using var _ = till;
             Recall(till, sales, "1");
             till.Until(() => Sale.Id == 1, "recalled sale");
-            // The sales screen's Exchange menu item is switched off in this snapshot; the controller is pushed as it would push it.
+            // The sales screen never offers its Exchange menu item (its condition is always false); the controller is pushed as the item would push it.
             till.Push<ExchangePart1Controller>();
             var part1 = till.View<IExchangePart1View>();
             part1.Items.Items.Cast<dynamic>().Last().ClickCommand.Execute(null);
