@@ -17,7 +17,7 @@ using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
 
 namespace ZenbeNia.Tests.Jobs
 {
-    /// <summary>Section F: hospitality and orders.</summary>
+    /// <summary>Hospitality and orders.</summary>
     [Collection("Till")]
     public class HospitalityJobs
     {
@@ -58,7 +58,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J46_TableIsOpenedAddedToParkedAndRecalled()
+        public void TableIsOpenedAddedToParkedAndRecalled()
         {
             var (till, sales) = SaleJobs.Selling(Tables);
             using var _ = till;
@@ -71,7 +71,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J47_ItemsMoveToAnotherTable()
+        public void ItemsMoveToAnotherTable()
         {
             var (till, sales) = SaleJobs.Selling(Tables);
             using var _ = till;
@@ -90,7 +90,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J48_OverviewTotalsOpenTables()
+        public void OverviewTotalsOpenTables()
         {
             var (till, sales) = SaleJobs.Selling(Tables);
             using var _ = till;
@@ -103,7 +103,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J49_ChosenItemsAreSentToTheKitchen()
+        public void ChosenItemsAreSentToTheKitchen()
         {
             var (till, sales) = SaleJobs.Selling(t => t.Office.Products[0].PrintKitchen = true);
             using var _ = till;
@@ -118,7 +118,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J50_TakeAwayIsQueuedUnderANameAndRecalled()
+        public void TakeAwayIsQueuedUnderANameAndRecalled()
         {
             var (till, sales) = SaleJobs.Selling(t => t.Extended("TakeAwayConfig", new TakeAwayConfig { TakeAwayQueueEnabled = true, TakeAwayQueueCustomerDetails = true }));
             using var _ = till;
@@ -152,7 +152,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J51_EcommerceOrderIsAcceptedAndKitchenPrinted()
+        public void EcommerceOrderIsAcceptedAndKitchenPrinted()
         {
             var (till, sales) = SaleJobs.Selling(t =>
             {
@@ -174,7 +174,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J52_AppointmentBecomesASale()
+        public void AppointmentBecomesASale()
         {
             var (till, sales) = SaleJobs.Selling(t =>
             {
@@ -190,7 +190,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J53_TerminalConnectTakesASaleLeftOnAnotherTerminal()
+        public void TerminalConnectTakesASaleLeftOnAnotherTerminal()
         {
             // The till reads the key for stored credentials from its environment; this one is made here.
             System.Environment.SetEnvironmentVariable("ZENBENIA_ENCRYPTION_KEY", System.Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32)));

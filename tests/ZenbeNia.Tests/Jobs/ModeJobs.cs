@@ -9,7 +9,7 @@ using ZenbeNia.Tests.Jobs.Platform;
 
 namespace ZenbeNia.Tests.Jobs
 {
-    /// <summary>Section G: the other selling modes.</summary>
+    /// <summary>The other selling modes.</summary>
     [Collection("Till")]
     public class ModeJobs
     {
@@ -24,7 +24,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J54_KioskOrderIsPaidByCardAndTicketed()
+        public void KioskOrderIsPaidByCardAndTicketed()
         {
             using var till = InMode(SalesMode.Kiosk);
             var kiosk = till.View<IKioskView>();
@@ -38,7 +38,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J55_SelfCheckoutScansAndPaysByCard()
+        public void SelfCheckoutScansAndPaysByCard()
         {
             using var till = InMode(SalesMode.SelfCheckout);
             var checkout = till.View<ISelfCheckoutView>();
@@ -50,7 +50,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J56_PinPadTakesAKeyedAmountOnTheTerminal()
+        public void PinPadTakesAKeyedAmountOnTheTerminal()
         {
             using var till = InMode(SalesMode.PinPad);
             var pad = till.View<ITerminalView>();

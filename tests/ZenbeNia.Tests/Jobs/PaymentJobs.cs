@@ -13,7 +13,7 @@ using IPaymentView = ZenbeNia.Public.AppLogic.View.Sales.PaymentProcess.IPayment
 
 namespace ZenbeNia.Tests.Jobs
 {
-    /// <summary>Section C: take payment.</summary>
+    /// <summary>Take payment.</summary>
     [Collection("Till")]
     public class PaymentJobs
     {
@@ -37,7 +37,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J25_CashGivesChangeAndOpensTheDrawer()
+        public void CashGivesChangeAndOpensTheDrawer()
         {
             var (till, _, pay) = Paying();
             using var _t = till;
@@ -52,7 +52,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J26_CardPaymentIsTakenOnTheTerminal()
+        public void CardPaymentIsTakenOnTheTerminal()
         {
             var (till, _, pay) = Paying();
             using var _t = till;
@@ -64,7 +64,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J27_BillSplitBetweenPeople()
+        public void BillSplitBetweenPeople()
         {
             var (till, _, pay) = Paying(null, 1, 2);
             using var _t = till;
@@ -81,7 +81,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J28_ChargedToTheCustomerAccount()
+        public void ChargedToTheCustomerAccount()
         {
             var (till, sales) = SaleJobs.Selling(t =>
             {
@@ -102,7 +102,7 @@ namespace ZenbeNia.Tests.Jobs
         }
     
         [Fact]
-        public void J29_GiftCardIsRedeemed()
+        public void GiftCardIsRedeemed()
         {
             var (till, _, pay) = Paying(t => t.Office.GiftCards.Add(new GiftCard { Id = 1, Code = "GC100", Balance = 20m }));
             using var _t = till;
@@ -117,7 +117,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J30_NewGiftCardIsNumberedSoldAndIssued()
+        public void NewGiftCardIsNumberedSoldAndIssued()
         {
             var (till, sales) = SaleJobs.Selling(t =>
             {
@@ -142,7 +142,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J31_CentrapayBarcodePaysFromTheWallet()
+        public void CentrapayBarcodePaysFromTheWallet()
         {
             var (till, _, pay) = Paying(t =>
             {
@@ -161,7 +161,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J32_EpayVoucherIsSoldThenActivatedAfterPayment()
+        public void EpayVoucherIsSoldThenActivatedAfterPayment()
         {
             var epay = new Stubs.BackOffice.EpayServer();
             epay.Terminals.Add(new Stubs.BackOffice.EpayTerminal { TerminalId = "T1", Username = "u", Password = "p" });
@@ -192,7 +192,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J32_EziPayCardIsActivatedAfterPayment()
+        public void EziPayCardIsActivatedAfterPayment()
         {
             var ezipay = new Stubs.BackOffice.EziPayServer();
             ezipay.Terminals.Add(new Stubs.BackOffice.EpayTerminal { TerminalId = "T2", Username = "u" });
@@ -225,7 +225,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J33_CompletedSaleIsSyncedAndItsReceiptPrinted()
+        public void CompletedSaleIsSyncedAndItsReceiptPrinted()
         {
             var (till, _, pay) = Paying(t =>
             {
@@ -246,7 +246,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J34_PaymentOnTheSaleIsSeenAndRemoved()
+        public void PaymentOnTheSaleIsSeenAndRemoved()
         {
             var (till, sales, pay) = Paying(null, 1, 2);
             using var _t = till;

@@ -12,7 +12,7 @@ using ZenbeNia.Tests.Jobs.Platform;
 
 namespace ZenbeNia.Tests.Jobs
 {
-    /// <summary>Section D: park, recall, refund, exchange.</summary>
+    /// <summary>Park, recall, refund, exchange.</summary>
     [Collection("Till")]
     public class RecallJobs
     {
@@ -36,7 +36,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J35_ParkedSaleIsSyncedAndANewSaleStarts()
+        public void ParkedSaleIsSyncedAndANewSaleStarts()
         {
             var (till, sales) = SaleJobs.Selling();
             using var _ = till;
@@ -51,7 +51,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J36_SaleIsRecalledById()
+        public void SaleIsRecalledById()
         {
             var (till, sales) = SaleJobs.Selling(Sold);
             using var _ = till;
@@ -62,7 +62,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J37_FullRefundToCash()
+        public void FullRefundToCash()
         {
             var (till, sales) = SaleJobs.Selling(Sold);
             using var _ = till;
@@ -79,7 +79,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J38_ItemIsExchangedForAnother()
+        public void ItemIsExchangedForAnother()
         {
             var (till, sales) = SaleJobs.Selling(Sold);
             using var _ = till;

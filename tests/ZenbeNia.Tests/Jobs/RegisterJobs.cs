@@ -11,7 +11,7 @@ using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
 
 namespace ZenbeNia.Tests.Jobs
 {
-    /// <summary>Section E: register and cash drawer.</summary>
+    /// <summary>Register and cash drawer.</summary>
     [Collection("Till")]
     public class RegisterJobs
     {
@@ -29,7 +29,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J39_RegisterOpensWithACountedFloat()
+        public void RegisterOpensWithACountedFloat()
         {
             var (till, _) = Opened();
             using var _t = till;
@@ -38,7 +38,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J40_RegisterClosesAgainstTheExpectedCash()
+        public void RegisterClosesAgainstTheExpectedCash()
         {
             var (till, sales) = Opened();
             using var _t = till;
@@ -54,7 +54,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J41_PettyCashOutIsRecorded()
+        public void PettyCashOutIsRecorded()
         {
             var (till, sales) = Opened();
             using var _t = till;
@@ -71,7 +71,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J42_DrawerStatusShowsTheShift()
+        public void DrawerStatusShowsTheShift()
         {
             var (till, sales) = Opened(t => t.Office.BusinessProfile.PaymentMethods = (int)(PaymentMethods.Eftpos | PaymentMethods.EftposWithCash));
             using var _t = till;
@@ -94,7 +94,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J43_F4OpensTheDrawerWithoutASale()
+        public void F4OpensTheDrawerWithoutASale()
         {
             var (till, sales) = SaleJobs.Selling();
             using var _t = till;
@@ -104,7 +104,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J44_TodaysReportIsPrinted()
+        public void TodaysReportIsPrinted()
         {
             var (till, sales) = SaleJobs.Selling(t =>
             {
@@ -121,7 +121,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J45_EftposAdminFunctionRunsOnTheTerminal()
+        public void EftposAdminFunctionRunsOnTheTerminal()
         {
             using var terminal = new Eftpos.VxLinkTerminal();
             var (till, sales) = SaleJobs.Selling(t =>

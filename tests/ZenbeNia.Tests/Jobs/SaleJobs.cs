@@ -20,7 +20,7 @@ using ISaleNoteView = ZenbeNia.Public.AppLogic.View.Sales.ISaleNoteView;
 
 namespace ZenbeNia.Tests.Jobs
 {
-    /// <summary>Section B: ring up a sale on the sales screen.</summary>
+    /// <summary>Ring up a sale on the sales screen.</summary>
     [Collection("Till")]
     public class SaleJobs
     {
@@ -45,7 +45,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J08_TappingProductsRingsUpTheSaleAndRemoveTakesALineOff()
+        public void TappingProductsRingsUpTheSaleAndRemoveTakesALineOff()
         {
             using var till = new Till().SignedIn().Start();
             var sales = till.View<ISalesView>();
@@ -64,7 +64,7 @@ namespace ZenbeNia.Tests.Jobs
         }
     
         [Fact]
-        public void J09_ScannedCodesAddProductsPriceEmbeddedAndUnknown()
+        public void ScannedCodesAddProductsPriceEmbeddedAndUnknown()
         {
             var (till, sales) = Selling(t => t.Office.Products.Add(Till.Product(3, "Cheese", 2.50m, "12345")));
             using var _ = till;
@@ -80,7 +80,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J10_QuantityChangesAndComesFromTheScale()
+        public void QuantityChangesAndComesFromTheScale()
         {
             var (till, sales) = Selling(t =>
             {
@@ -102,7 +102,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J11_LinePriceChanges()
+        public void LinePriceChanges()
         {
             var (till, sales) = Selling();
             using var _ = till;
@@ -114,7 +114,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J12_LineDiscountByPercent()
+        public void LineDiscountByPercent()
         {
             var (till, sales) = Selling();
             using var _ = till;
@@ -129,7 +129,7 @@ namespace ZenbeNia.Tests.Jobs
         [Theory]
         [InlineData("Discount", 7.47)]
         [InlineData("Surcharge", 9.13)]
-        public void J13_WholeSaleDiscountOrSurcharge(string kind, decimal total)
+        public void WholeSaleDiscountOrSurcharge(string kind, decimal total)
         {
             var (till, sales) = Selling();
             using var _ = till;
@@ -144,7 +144,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J14_OptionsArePickedWhenTheItemIsAdded()
+        public void OptionsArePickedWhenTheItemIsAdded()
         {
             var (till, sales) = Selling(t =>
             {
@@ -163,7 +163,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J15_SaleAndItemNotes()
+        public void SaleAndItemNotes()
         {
             var (till, sales) = Selling();
             using var _ = till;
@@ -175,7 +175,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J16_RecommendedAddOnIsAddedToo()
+        public void RecommendedAddOnIsAddedToo()
         {
             var (till, sales) = Selling(t => t.Office.Products[0].Recommendations = new[] { 2 });
             using var _ = till;
@@ -191,7 +191,7 @@ namespace ZenbeNia.Tests.Jobs
         public static Customer Ann => new Customer(5) { Name = "Ann", LastName = "Lee", Email = "ann@example.com", CardNumber = "C77", Phone = "021 555" };
 
         [Fact]
-        public void J17_SearchFindsProductsAndCustomersAndAddsThePick()
+        public void SearchFindsProductsAndCustomersAndAddsThePick()
         {
             var (till, sales) = Selling(t => t.Office.Customers.Add(Ann));
             using var _ = till;
@@ -210,7 +210,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J18_ProductInfoShowsStockPerStore()
+        public void ProductInfoShowsStockPerStore()
         {
             var (till, sales) = Selling(t =>
             {
@@ -226,7 +226,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J19_UnknownBarcodeQuickAddsAProduct()
+        public void UnknownBarcodeQuickAddsAProduct()
         {
             var (till, sales) = Selling();
             using var _ = till;
@@ -244,7 +244,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J20_CustomerIsPickedFromTheList()
+        public void CustomerIsPickedFromTheList()
         {
             var (till, sales) = Selling(t => t.Office.Customers.Add(Ann));
             using var _ = till;
@@ -257,7 +257,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J21_NewCustomerIsCreatedInTheBackOffice()
+        public void NewCustomerIsCreatedInTheBackOffice()
         {
             var (till, sales) = Selling();
             using var _ = till;
@@ -273,7 +273,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J22_CustomerProfileShowsHistoryFromTheBackOffice()
+        public void CustomerProfileShowsHistoryFromTheBackOffice()
         {
             var (till, sales) = Selling(t =>
             {
@@ -291,7 +291,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J23_DiningChoiceGuestsAndOrderNumber()
+        public void DiningChoiceGuestsAndOrderNumber()
         {
             var (till, sales) = Selling(t =>
             {
@@ -312,7 +312,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J24_ReceiptIsPrintedEmailedAndTheSaleDiscarded()
+        public void ReceiptIsPrintedEmailedAndTheSaleDiscarded()
         {
             var (till, sales) = Selling();
             using var _ = till;

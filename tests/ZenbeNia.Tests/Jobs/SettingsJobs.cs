@@ -19,7 +19,7 @@ using ZenbeNia.Tests.Jobs.Platform;
 
 namespace ZenbeNia.Tests.Jobs
 {
-    /// <summary>Section H: settings, upkeep, background.</summary>
+    /// <summary>Settings, upkeep, background.</summary>
     [Collection("Till")]
     public class SettingsJobs
     {
@@ -30,7 +30,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J57_RegisterSettingsAreSaved()
+        public void RegisterSettingsAreSaved()
         {
             var (till, _) = SaleJobs.Selling();
             using var _t = till;
@@ -41,7 +41,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J58_NetworkPrinterIsConfiguredAndTestPrints()
+        public void NetworkPrinterIsConfiguredAndTestPrints()
         {
             var (till, _) = SaleJobs.Selling();
             using var _t = till;
@@ -72,7 +72,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J59_PriceEmbeddedBarcodeSettingsAreEdited()
+        public void PriceEmbeddedBarcodeSettingsAreEdited()
         {
             var (till, _) = SaleJobs.Selling();
             using var _t = till;
@@ -85,7 +85,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J60_DiagnosticsPingTheServerAndUploadLogs()
+        public void DiagnosticsPingTheServerAndUploadLogs()
         {
             var (till, _) = SaleJobs.Selling();
             using var _t = till;
@@ -98,7 +98,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J62_UnsyncedItemIsRetriedFromTheQueue()
+        public void UnsyncedItemIsRetriedFromTheQueue()
         {
             var (till, sales) = SaleJobs.Selling();
             using var _t = till;

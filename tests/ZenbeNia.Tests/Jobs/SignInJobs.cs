@@ -8,12 +8,12 @@ using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
 
 namespace ZenbeNia.Tests.Jobs
 {
-    /// <summary>Section A: set up the device, sign in, leave.</summary>
+    /// <summary>Set up the device, sign in, leave.</summary>
     [Collection("Till")]
     public class SignInJobs
     {
         [Fact]
-        public void J01_StoreSignOnLinksTheDeviceThenShowsSignIn()
+        public void StoreSignOnLinksTheDeviceThenShowsSignIn()
         {
             using var till = new Till().Start();
             var setup = till.View<ISetupView>();
@@ -29,7 +29,7 @@ namespace ZenbeNia.Tests.Jobs
         }
     
         [Fact]
-        public void J02_SignUpShowsTheHostedPageAndSignsInOnSuccess()
+        public void SignUpShowsTheHostedPageAndSignsInOnSuccess()
         {
             using var till = new Till().Start();
             till.View<ISetupView>().SignUp.Click();
@@ -43,7 +43,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J03_SupportPageStartsRemoteSupport()
+        public void SupportPageStartsRemoteSupport()
         {
             using var till = new Till().Start();
             till.View<ISetupView>().Support.Click();
@@ -56,7 +56,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J04_StaffSignsInWithPasswordAndReachesSales()
+        public void StaffSignsInWithPasswordAndReachesSales()
         {
             using var till = new Till().SignedIn(staff: false);
             Till.Get<IUserSession>().ClearCurrentSession();
@@ -74,7 +74,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J05_DashboardSignsInToTheBackOfficeAndLaunchesSales()
+        public void DashboardSignsInToTheBackOfficeAndLaunchesSales()
         {
             using var till = new Till().SignedIn(staff: false).Start();
 
@@ -86,7 +86,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J07_SignOutEndsTheStaffSession()
+        public void SignOutEndsTheStaffSession()
         {
             using var till = new Till().SignedIn().Start();
             till.Answers["sign out?"] = "Sign Out";

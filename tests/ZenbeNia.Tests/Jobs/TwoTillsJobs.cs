@@ -72,7 +72,7 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
-        public void J63_SaleIsMirroredOnTheCustomerDisplay()
+        public void SaleIsMirroredOnTheCustomerDisplay()
         {
             var server = new CustomerDisplayServer();
             var seen = Displays.CustomerDisplayTests.Answer(server);
