@@ -522,7 +522,7 @@ namespace ZenbeNia
 
 				// This second copy tracks which combo parts are still unmatched, while
 				// comboProducts stays complete for the final count check.
-				var comboProductsZpdated = Product.GetComboProducts(combo, ProductSync.Products.Items);
+				var comboProductsUpdated = Product.GetComboProducts(combo, ProductSync.Products.Items);
 				var allPartsMatched = new List<SaleItem>();
 				foreach (var item in Items)
 				{
@@ -535,16 +535,16 @@ namespace ZenbeNia
 							item.SelectedTypes.Count == 0 &&
 							item.DiscountAmount == 0)
 						{
-							if (comboProductsZpdated.Contains(product) && !allPartsMatched.Contains(item))
+							if (comboProductsUpdated.Contains(product) && !allPartsMatched.Contains(item))
 							{
-								comboProductsZpdated.Remove(product);
+								comboProductsUpdated.Remove(product);
 								allPartsMatched.Add(item);
 							}
 						}
 					}
 				}
 
-				if (comboProductsZpdated.Count == 0 && allPartsMatched.Count == comboProducts.Count)
+				if (comboProductsUpdated.Count == 0 && allPartsMatched.Count == comboProducts.Count)
 				{
 					foreach (var i in allPartsMatched)
 					{
