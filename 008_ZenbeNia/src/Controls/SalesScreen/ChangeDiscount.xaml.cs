@@ -88,7 +88,7 @@ namespace ZenbeNia.Controls.SalesScreen
             Close();
         }
 
-        private void RemoveDiscountButton_Click(object sebder, RoutedEventArgs e)
+        private void RemoveDiscountButton_Click(object sender, RoutedEventArgs e)
         {
             SetResult(new ChangeDiscountResult()
             {
