@@ -378,9 +378,9 @@ namespace ZenbeNia
 
         private void RemoveButton_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult mbessage = MessageBox2.Show("Remove From Sale", "Are you sure you want to remove this item from the sale?", MessageBoxButton.YesNo, MessageBox2.Location.Middle, "Ok", "Cancel", "Keep item", "Remove item", MessageBox2.MessageBoxColor.Red);
+            MessageBoxResult answer = MessageBox2.Show("Remove From Sale", "Are you sure you want to remove this item from the sale?", MessageBoxButton.YesNo, MessageBox2.Location.Middle, "Ok", "Cancel", "Keep item", "Remove item", MessageBox2.MessageBoxColor.Red);
 
-            if (mbessage != MessageBoxResult.Yes)
+            if (answer != MessageBoxResult.Yes)
             {
                 _result = SalesIntemInfoDialogResult.RemoveFromSale;
             }
