@@ -29,7 +29,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Master
 		                if (j == split[3])
 		                    continue;
                         
-		                var ipString = new byte[] { split[0], split[1], split[2], (byte)j };
+		                var ipString = new byte[] { split[0], split[1], split[2], j };
 
                         try
                         {
