@@ -3784,7 +3784,7 @@ namespace ZenbeNia
                 else
                 {
                     // The screen is refreshed with the new session without being shown again.
-                    Show(result.AccessKey, (int)result.UserId, result.FullName, false);
+                    Show(result.AccessKey, result.UserId, result.FullName, false);
                     ActiveSessions.Start(result.Username, result.FullName, result.AccessKey, result.UserId);
                     BackgroundSyncManager.RestartSync();
                     // A returned Type of 1 forces sign-out with a message, and the cached
@@ -3854,7 +3854,7 @@ namespace ZenbeNia
                 else
                 {
                     _cacheQuickCode = string.Empty;
-                    Show(result.AccessKey, (int)result.UserId, result.FullName, false);
+                    Show(result.AccessKey, result.UserId, result.FullName, false);
                 }
             }
         }
