@@ -1562,9 +1562,9 @@ namespace ZenbeNia
 			if (this.ntbCost.DecimalValue > 0 && this.ntbRetail.DecimalValue > 0)
 			{
 				// Simplifies to retail × 100 / (100 + tax), which is the price excluding tax.
-				var retailSale = this.ntbRetail.DecimalValue - (this.ntbRetail.DecimalValue - (decimal)this.ntbRetail.DecimalValue / (100 + BusinessProfile.Tax) * 100);
+				var retailSale = this.ntbRetail.DecimalValue - (this.ntbRetail.DecimalValue - this.ntbRetail.DecimalValue / (100 + BusinessProfile.Tax) * 100);
 
-				this.ntbMarkup.DecimalValue = Math.Round(((retailSale - (decimal)this.ntbCost.DecimalValue) / (decimal)this.ntbCost.DecimalValue) * 100, 2);
+				this.ntbMarkup.DecimalValue = Math.Round(((retailSale - this.ntbCost.DecimalValue) / this.ntbCost.DecimalValue) * 100, 2);
 			}
 			else
 				this.ntbMarkup.Text = "0";
