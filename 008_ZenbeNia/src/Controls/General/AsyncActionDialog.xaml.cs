@@ -374,14 +374,14 @@ namespace ZenbeNia.Controls.General
                         "Couldn't connect to ZenbeNia Server.\r\n\r\nPlease check that the system '" +
                         LocalSettings.Values.MasterAddress +
                         "':\r\n- Is turned on (and not asleep)\r\n- ZenbeNia is running " +
-                        "\r\n- Port " + 1301 + " is allowed.");
+                        "\r\n- Port " + MasterTcpClient.Port + " is allowed.");
                 }
                 else if (masterEx.Error == MasterExceptionError.WifiDisconnected)
                     return new TranslateExceptionResult("Cannot find ZenbeNia Server, please check your Wifi.");
                 else if (masterEx.Error == MasterExceptionError.FirewallBlocked)
                     return new TranslateExceptionResult(
                         "ZenbeNia was blocked by the firewall, please allow outbound connections on port " +
-                        1301 + ".");
+                        MasterTcpClient.Port + ".");
             }
 
             if (ex is ApiException apiException)

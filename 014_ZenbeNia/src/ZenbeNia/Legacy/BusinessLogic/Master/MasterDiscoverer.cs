@@ -39,7 +39,7 @@ namespace ZenbeNia.Legacy.BusinessLogic.Master
 
                             // Waits 80 ms per address, so a full sweep of one network takes about
                             // 254 × 80 ms ≈ 20 s.
-                            if (!client.BeginConnect(address, 1301, null, null).AsyncWaitHandle.WaitOne(80))
+                            if (!client.BeginConnect(address, MasterTcpClient.Port, null, null).AsyncWaitHandle.WaitOne(80))
                                 continue;
 
                             try
