@@ -146,12 +146,12 @@ namespace ZenbeNia
             request.Request.Timeout = 60000;
             request.PostStringWithStaffId(postData.ToString(), accessKey, staffId);
 
-            ApiResponse posTSaleResponse = request.GetResponse();
+            ApiResponse postSaleResponse = request.GetResponse();
 
-            if (posTSaleResponse.Error != ApiResponse.ApiError.NoError)
-                throw new ApiException("CompleteSale error", posTSaleResponse.Error);
+            if (postSaleResponse.Error != ApiResponse.ApiError.NoError)
+                throw new ApiException("CompleteSale error", postSaleResponse.Error);
 
-            int id = _getResponseID(posTSaleResponse);
+            int id = _getResponseID(postSaleResponse);
 
             // -1 is what _getResponseID returns when no ID element was found.
             if (id == -1)
