@@ -26,7 +26,7 @@ namespace ZenbeNia.Windows.Controls
 
             // The storyboard is defined in the XAML resources; a missing key fails construction
             // here instead of at first play.
-            _anitmtionStoryboard = Resources["Storyboard"] as Storyboard ?? throw new ArgumentNullException("Stoyboard");
+            _animationStoryboard = Resources["Storyboard"] as Storyboard ?? throw new ArgumentNullException("Stoyboard");
 
             // Changes are watched only while loaded, so the last seen values are taken afresh and
             // the state is evaluated once more when loaded.
@@ -109,7 +109,7 @@ namespace ZenbeNia.Windows.Controls
                 return;
             }
 
-            _anitmtionStoryboard.Stop(this);
+            _animationStoryboard.Stop(this);
             _playingAnimation = false;
         }
 
@@ -120,12 +120,12 @@ namespace ZenbeNia.Windows.Controls
                 return;
             }
 
-            BeginStoryboard(_anitmtionStoryboard, HandoffBehavior.SnapshotAndReplace, true);
+            BeginStoryboard(_animationStoryboard, HandoffBehavior.SnapshotAndReplace, true);
             _playingAnimation = true;
         }
 
         private bool _playingAnimation;
-        private Storyboard _anitmtionStoryboard;
+        private Storyboard _animationStoryboard;
 
         #region IProgressBar Members
 
