@@ -29,7 +29,7 @@ namespace ZenbeNia.Windows.Controls
         {
             InitializeComponent();
 
-            SetuUp(title, canCancel, cancel);
+            SetUp(title, canCancel, cancel);
 
             // Buttons appear in enumeration order, each 12 units below the one before; an empty
             // sequence leaves only the title and back button.
@@ -67,7 +67,7 @@ namespace ZenbeNia.Windows.Controls
         {
             InitializeComponent();
 
-            SetuUp(title, canCancel, cancel);
+            SetUp(title, canCancel, cancel);
 
             foreach (var group in actions)
             {
@@ -101,7 +101,7 @@ namespace ZenbeNia.Windows.Controls
             ButtonsContainer.Margin = new Thickness(0, -6, 0, 0);
         }
 
-        private void SetuUp(string title, bool canCancel, Action cancel)
+        private void SetUp(string title, bool canCancel, Action cancel)
         {
             // With canCancel false the back button is hidden, but its click handler is still
             // attached.
