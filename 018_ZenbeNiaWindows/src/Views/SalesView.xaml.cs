@@ -198,7 +198,7 @@ public partial class SalesView : View, ISalesView
 
     double baseWidth = 0.34;
     double maxWidth = 600;
-    double minWithWidth = 360;
+    double minWidth = 360;
 
     double extendedWidth = 0.66;
 
@@ -210,7 +210,7 @@ public partial class SalesView : View, ISalesView
 
       cdRight.Width = new GridLength(baseWidth, GridUnitType.Star);
       cdRight.MaxWidth = maxWidth;
-      cdRight.MinWidth = minWithWidth;
+      cdRight.MinWidth = minWidth;
 
       Grid.SetColumn(CurrentSaleGrid, 1);
       Grid.SetColumn(SalesButtons, 0);
@@ -223,7 +223,7 @@ public partial class SalesView : View, ISalesView
     {
       cdLeft.Width = new GridLength(baseWidth, GridUnitType.Star);
       cdLeft.MaxWidth = maxWidth;
-      cdLeft.MinWidth = minWithWidth;
+      cdLeft.MinWidth = minWidth;
 
       cdRight.Width = new GridLength(extendedWidth, GridUnitType.Star);
       cdRight.MaxWidth = double.PositiveInfinity;
