@@ -16,8 +16,8 @@ namespace ZenbeNia.Windows.Controls
         private Grid _verticalScrollBarContainer;
         private ScrollBar _verticalScrollBar;
         private ScrollBar _horizontalScrollBar;
-        private DispatcherTimer _dt;
-        private DispatcherTimer _dt2;
+        private DispatcherTimer _verticalHideTimer;
+        private DispatcherTimer _horizontalHideTimer;
 
         public ExtendedScrollViewer() : base()
         {
@@ -57,23 +57,23 @@ namespace ZenbeNia.Windows.Controls
 
                 // Restarting an existing timer pushes the hide back by a full second, so
                 // continuous scrolling keeps the bar shown.
-                if (_dt != null)
+                if (_verticalHideTimer != null)
                 {
-                    _dt.Stop();
-                    _dt.Start();
+                    _verticalHideTimer.Stop();
+                    _verticalHideTimer.Start();
                 }
                 else
                 {
-                    _dt = new DispatcherTimer(TimeSpan.FromSeconds(1), DispatcherPriority.Normal, (sa, ww) =>
+                    _verticalHideTimer = new DispatcherTimer(TimeSpan.FromSeconds(1), DispatcherPriority.Normal, (sa, ww) =>
                     {
                         _verticalScrollBarContainer.Visibility = Visibility.Hidden;
 
                         // The timer fires once; clearing the field makes the next scroll create a
                         // fresh one.
-                        _dt.Stop();
-                        _dt = null;
+                        _verticalHideTimer.Stop();
+                        _verticalHideTimer = null;
                     }, Dispatcher);
-                    _dt.Start();
+                    _verticalHideTimer.Start();
                 }
             }
             else if (_verticalScrollBarContainer != null && _verticalScrollBar != null)
@@ -89,21 +89,21 @@ namespace ZenbeNia.Windows.Controls
             {
                 _horizontalScrollBar.Visibility = Visibility.Visible;
 
-                if (_dt2 != null)
+                if (_horizontalHideTimer != null)
                 {
-                    _dt2.Stop();
-                    _dt2.Start();
+                    _horizontalHideTimer.Stop();
+                    _horizontalHideTimer.Start();
                 }
                 else
                 {
-                    _dt2 = new DispatcherTimer(TimeSpan.FromSeconds(1), DispatcherPriority.Normal, (sa, ww) =>
+                    _horizontalHideTimer = new DispatcherTimer(TimeSpan.FromSeconds(1), DispatcherPriority.Normal, (sa, ww) =>
                     {
                         _horizontalScrollBar.Visibility = Visibility.Hidden;
 
-                        _dt2.Stop();
-                        _dt2 = null;
+                        _horizontalHideTimer.Stop();
+                        _horizontalHideTimer = null;
                     }, Dispatcher);
-                    _dt2.Start();
+                    _horizontalHideTimer.Start();
                 }
             }
         }
