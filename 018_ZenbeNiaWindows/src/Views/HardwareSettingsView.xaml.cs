@@ -27,7 +27,7 @@ public partial class HardwareSettingsView : DialogView, IHardwareSettingsView
     private int _konamiCount;
     private bool _restartRequired;
     private bool _cbScalesFirstChange;
-    private bool _cbButtonStyle;
+    private bool _cbButtonStyleFirstChange;
     public event EventHandler KonamiCode;
 
     public IButton Cancel => btnCancel;
@@ -93,9 +93,9 @@ public partial class HardwareSettingsView : DialogView, IHardwareSettingsView
         };
         cbButtonStyle.SelectedItemChanged += (s, e) =>
         {
-            if (!_cbButtonStyle)
+            if (!_cbButtonStyleFirstChange)
             {
-                _cbButtonStyle = true;
+                _cbButtonStyleFirstChange = true;
                 return;
             }
             _restartRequired = true;
