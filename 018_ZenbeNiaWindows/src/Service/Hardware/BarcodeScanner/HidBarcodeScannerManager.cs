@@ -102,13 +102,13 @@ internal class HidBarcodeScannerManager
         if (_barcodeScannerService.GetCurrentListener() == null && _barcodeScannerService.ScanOverride == null)
             return;
 
-        var device2 = _devices.FirstOrDefault(d => DeviceMatches(d, senderDevice));
-        if (device2 == null)
+        var registeredDevice = _devices.FirstOrDefault(d => DeviceMatches(d, senderDevice));
+        if (registeredDevice == null)
             return;
 
         if (e.Key == System.Windows.Input.Key.Enter && e.KeyPressState == KeyPressState.DOWN)
         {
-            ProcessBuffer(device2);
+            ProcessBuffer(registeredDevice);
         }
         else if (e.KeyPressState == KeyPressState.DOWN && IsAllowedKey(e.Key))
         {
