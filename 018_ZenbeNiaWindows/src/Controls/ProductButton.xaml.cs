@@ -42,9 +42,9 @@ public partial class ProductButton : ZenbeNia.Windows.Controls.ProductSelector.I
             if (ContextMenuItems == null || ContextMenuItems.Length == 0) return;
             // The action reads _product when chosen, so it gets the product from the latest
             // SetInfo.
-            var x = ExtendedButton.CreateContextMenu(ContextMenuItems.Select(i => new ContextMenuItem(i.Label, () => i.Action?.Invoke(_product))),
+            var contextMenu = ExtendedButton.CreateContextMenu(ContextMenuItems.Select(i => new ContextMenuItem(i.Label, () => i.Action?.Invoke(_product))),
                 this);
-            x.IsOpen = true;
+            contextMenu.IsOpen = true;
         };
     }
 
