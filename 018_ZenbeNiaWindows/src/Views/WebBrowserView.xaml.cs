@@ -78,8 +78,8 @@ namespace ZenbeNia.Windows.Views
 
                 // Handlers are attached only after the core is ready and only once, because later
                 // calls return before reaching here.
-                WebBrowserControl.NavigationStarting += WbDashboard_NavigationStarting;
-                WebBrowserControl.NavigationCompleted += WbDashboard_NavigationCompleted;
+                WebBrowserControl.NavigationStarting += WebBrowserControl_NavigationStarting;
+                WebBrowserControl.NavigationCompleted += WebBrowserControl_NavigationCompleted;
 
                 _hasInit = true;
             }
@@ -96,7 +96,7 @@ namespace ZenbeNia.Windows.Views
             kbMain.SetVisibility(false);
         }
 
-        private void WbDashboard_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
+        private void WebBrowserControl_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
         {
             // Canceled and aborted navigations keep the dialog open and only hide the progress
             // bar. Any other failed navigation closes it.
@@ -111,7 +111,7 @@ namespace ZenbeNia.Windows.Views
             }
         }
 
-        private void WbDashboard_NavigationStarting(object sender, CoreWebView2NavigationStartingEventArgs e)
+        private void WebBrowserControl_NavigationStarting(object sender, CoreWebView2NavigationStartingEventArgs e)
         {
             PbLoading.Visibility = Visibility.Visible;
 
