@@ -21,7 +21,7 @@ namespace ZenbeNia.Windows.Controls
 
         public ExtendedScrollViewer() : base()
         {
-            ScrollChanged += DragableScrollViewer_ScrollChanged;
+            ScrollChanged += ExtendedScrollViewer_ScrollChanged;
             // Not focusable, so taps on the scroll area do not take focus from an input field.
             Focusable = false;
 
@@ -49,7 +49,7 @@ namespace ZenbeNia.Windows.Controls
             }
         }
 
-        private void DragableScrollViewer_ScrollChanged(object sender, ScrollChangedEventArgs e)
+        private void ExtendedScrollViewer_ScrollChanged(object sender, ScrollChangedEventArgs e)
         {
             if (_verticalScrollBarContainer != null && ComputedVerticalScrollBarVisibility == Visibility.Visible && VerticalScrollBarVisibility == ScrollBarVisibility.Auto)
             {
