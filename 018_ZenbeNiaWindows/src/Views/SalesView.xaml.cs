@@ -177,13 +177,13 @@ public partial class SalesView : View, ISalesView
   /// </summary>
   private void UpdateNotesCustomer()
   {
-    var a = new[] { btnNotesEdit, btnCustomerEdit, btnCustomerAdd, btnNotesAdd };
+    var buttons = new[] { btnNotesEdit, btnCustomerEdit, btnCustomerAdd, btnNotesAdd };
 
     // Only show the container if any of them are visible
-    NotesCustomerContainer.SetVisibility(a.Any(btn => btn.Visible));
+    NotesCustomerContainer.SetVisibility(buttons.Any(btn => btn.Visible));
 
     // 50/50
-    NotesCustomerContainer.Columns = a.Sum(btn => btn.Visible ? 1 : 0);
+    NotesCustomerContainer.Columns = buttons.Sum(btn => btn.Visible ? 1 : 0);
   }
 
   /// <summary>
@@ -624,9 +624,9 @@ public partial class SalesView : View, ISalesView
     // toggling between the extended and normal state each time.
     _moreExtended = !_moreExtended;
 
-    foreach (var x in ToolbarButtonsContainer.Children)
+    foreach (var child in ToolbarButtonsContainer.Children)
     {
-      if (x is ExtendedButton eb)
+      if (child is ExtendedButton eb)
         eb.Tag = _moreExtended.ToString();
     }
   }
