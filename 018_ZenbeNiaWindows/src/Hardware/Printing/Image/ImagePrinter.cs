@@ -300,10 +300,10 @@ namespace ZenbeNia.Windows.Hardware.Printing.Image
         /// </summary>
         public override void PrintToken(TokenSettings tokenSettings, SaleItem[] items)
         {
-            var printer = new TokenGenerator(tokenSettings);
+            var generator = new TokenGenerator(tokenSettings);
             // Products are looked up in the same order as items, so each product lines up by index
             // with its sale item.
-            var printItems = printer.Generate(string.Empty, items, items.Select(i => i.ProductId).Select(pid => _lookupService.LookupProductSafe(pid)).ToArray());
+            var printItems = generator.Generate(string.Empty, items, items.Select(i => i.ProductId).Select(pid => _lookupService.LookupProductSafe(pid)).ToArray());
             foreach (var printItem in printItems)
             {
                 TokenPrintingProcessor.PrintItem(tokenSettings, printItem, Name);
