@@ -39,8 +39,8 @@ namespace ZenbeNia.Windows.Views.Sales
         {
             // Each call builds a fresh view model, so earlier picks survive only if they are
             // passed back as selectedOptions.
-            var viewModel =_viewModel = new OptionsViewModel(options, multipleSelection, selectedOptions);
-            OptionsItems.ItemsSource = viewModel.Items;
+            _viewModel = new OptionsViewModel(options, multipleSelection, selectedOptions);
+            OptionsItems.ItemsSource = _viewModel.Items;
         }
     }
 }
