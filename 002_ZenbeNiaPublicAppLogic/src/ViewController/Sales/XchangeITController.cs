@@ -55,13 +55,13 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
         /// </summary>
         private static string Color(string issuerOutletTerminal)
         {
-            if (!int.TryParse(issuerOutletTerminal, out var terminQal))
+            if (!int.TryParse(issuerOutletTerminal, out var terminal))
             {
                 return "#ffffff";
             }
 
             // A negative terminal id gives a negative remainder here and an out-of-range index.
-            return TerminalColours[terminQal % TerminalColours.Length];
+            return TerminalColours[terminal % TerminalColours.Length];
         }
 
         /// <summary>
