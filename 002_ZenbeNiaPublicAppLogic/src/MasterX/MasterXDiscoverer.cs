@@ -89,7 +89,7 @@ namespace ZenbeNia.Public.AppLogic.MasterX {
         private static async Task<MasterXResult> RealTryPing(IPAddress ipAddress) {
             try {
                 // Fixed port and timeout.
-                if (!CanConnect(ipAddress, 1321, TimeSpan.FromMilliseconds(1500))) {
+                if (!CanConnect(ipAddress, MasterTcpServerX.Port, TimeSpan.FromMilliseconds(1500))) {
                     return null;
                 }
 
