@@ -148,11 +148,11 @@ public class CustomerCrudController : CrudControllerBase<Customer>
 	protected override bool Validate()
 	{
 		// Empty names pass; only over-long ones fail (first name 50, last name 100 characters).
-		if (!string.IsNullOrEmpty(_firstName.Text) && _firstName.Text.Length > 50)
+		if (!string.IsNullOrEmpty(_firstName.Text) && _firstName.Text.Length > Customer.FirstNameMaxLength)
 		{
 			return false;
 		}
-		if (!string.IsNullOrEmpty(_lastName.Text) && _lastName.Text.Length > 100)
+		if (!string.IsNullOrEmpty(_lastName.Text) && _lastName.Text.Length > Customer.LastNameMaxLength)
 		{
 			return false;
 		}

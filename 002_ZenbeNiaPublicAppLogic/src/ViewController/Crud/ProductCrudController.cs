@@ -74,11 +74,11 @@ public class ProductCrudController : DynamicViewController, IBarcodeScannerListe
 		{
 			return false;
 		}
-		if (_name.Text.Length > 100)
+		if (_name.Text.Length > Product.MaxNameLength)
 		{
 			return false;
 		}
-		if (!string.IsNullOrEmpty(_barcode.Text) && _barcode.Text.Length > 450)
+		if (!string.IsNullOrEmpty(_barcode.Text) && _barcode.Text.Length > Product.MaxCodeLength)
 		{
 			return false;
 		}
