@@ -84,7 +84,7 @@ public class CustomerCrudController : CrudControllerBase<Customer>
 		List<CustomerCategory> categories = new List<CustomerCategory> { CustomerCategory.NoCategory };
 		// NoCategory stays first so the user can always clear the category; POS button categories
 		// are left out and the rest are sorted by name.
-		categories.AddRange(((IEnumerable<CustomerCategory>)(SyncService.CustomerCategories ?? Array.Empty<CustomerCategory>())).Where((CustomerCategory c) => c.CategoryType != CategoryType.POSButtonCategory).OrderBy((CustomerCategory c) => c.Name));
+		categories.AddRange((SyncService.CustomerCategories ?? Array.Empty<CustomerCategory>()).Where((CustomerCategory c) => c.CategoryType != CategoryType.POSButtonCategory).OrderBy((CustomerCategory c) => c.Name));
 		_category = _generalTab.AddComboBox();
 		_category.Text = "Category";
 		_category.Items = categories.ToArray();

@@ -99,7 +99,7 @@ public class ProductCrudController : DynamicViewController, IBarcodeScannerListe
 		try
 		{
 			Product model = CreateModel();
-			await RunAsyncUiTaskAsync((Func<Task>)(async () =>
+			await RunAsyncUiTaskAsync(async () =>
 			{
 				await _webService.CreateAsync(model);
 				// A full sync runs after creation so the new product is available locally before
@@ -119,7 +119,7 @@ public class ProductCrudController : DynamicViewController, IBarcodeScannerListe
 					}
 					PopViewController();
 				});
-			}), "Adding Product", "Error Adding Product");
+			}, "Adding Product", "Error Adding Product");
 		}
 		catch
 		{
