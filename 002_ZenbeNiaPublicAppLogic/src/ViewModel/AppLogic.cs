@@ -295,8 +295,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
                 byte? guests = this._tableData?.Sale?.Guests;
                 // With no sale or no recorded count, this reports 1 guest, so the average spend
                 // equals the balance.
-                int num = guests.HasValue ? guests.GetValueOrDefault() : 1;
-                return num;
+                return guests.HasValue ? guests.GetValueOrDefault() : 1;
             }
         }
 
@@ -338,8 +337,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
                 Sale sale = this._tableData?.Sale;
                 // No sale gives 0 paid.
                 decimal? paid = (sale != null) ? new decimal?(ZenbeNia.Public.Logic.SaleCalculator.PaymentsTotal(sale)) : null;
-                decimal num = paid.HasValue ? paid.GetValueOrDefault() : new decimal(0);
-                return num;
+                return paid.HasValue ? paid.GetValueOrDefault() : new decimal(0);
             }
         }
 
@@ -353,8 +351,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
                 Sale sale = this._tableData?.Sale;
                 // Balance is the sale total, not what remains to pay. No sale gives 0.
                 decimal? total = (sale != null) ? new decimal?(ZenbeNia.Public.Logic.SaleCalculator.TotalAmount(sale)) : null;
-                decimal num = total.HasValue ? total.GetValueOrDefault() : new decimal(0);
-                return num;
+                return total.HasValue ? total.GetValueOrDefault() : new decimal(0);
             }
         }
 
