@@ -10,7 +10,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
     /// </summary>
     public class SignUpController : ViewControllerBase<IWebBrowserView>
     {
-        private bool _wtfIsThis;
+        private bool _initialPageLoaded;
         private readonly ISystemSettings _systemSettings;
 
         public SignUpController(IViewService viewService, IMessageBox messageBox, ISystemSettings systemSettings)
@@ -34,9 +34,9 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         {
             // The first navigation is always allowed, because it is the initial page load started
             // in ViewLoaded.
-            if (!_wtfIsThis)
+            if (!_initialPageLoaded)
             {
-                _wtfIsThis = true;
+                _initialPageLoaded = true;
                 return true;
             }
 
