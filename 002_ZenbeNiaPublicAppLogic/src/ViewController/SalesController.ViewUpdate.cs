@@ -48,7 +48,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             var showEditControls = _systemSettings.Values.UseNewSaleScreen && _deviceInfo.Platform == Platform.Platforms.Windows;
 
             
-            bool conditionA;
+            bool offerExchange;
             Customer customer;
             bool showAttachCustomerButton;
 
@@ -71,12 +71,12 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                     }
                     else
                     {
-                        // conditionA is always false, so the "Refund / Exchange" text and the
+                        // offerExchange is always false, so the "Refund / Exchange" text and the
                         // three-item menu below never appear. Only Partial and Full Refund are
                         // offered.
-                        conditionA = false;
+                        offerExchange = false;
 
-                        View.PayText = conditionA ? "Refund / Exchange" : "Refund";
+                        View.PayText = offerExchange ? "Refund / Exchange" : "Refund";
                         View.PayEnabled = true;
 
                         View.PayColor = Colors.Red;
@@ -89,7 +89,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
                                            new ContextMenuItem("Full Refund", FullRefund)
                                        };
 
-                        if (conditionA
+                        if (offerExchange
                         )
                         {
                             View.PayMenu = new[]
