@@ -530,28 +530,28 @@ while (true)
         tuple.Item2.Process = false;
         _logger.Debug("Pushing sync item");
         PushSyncItem(auth, tuple);
-        int num;
+        int remainingCount;
         lock (_syncItemsObject)
         {
-            num = _syncItems.Count;
+            remainingCount = _syncItems.Count;
         }
 
         // Pauses one second between pushes while more items remain, which spaces out posts when
         // the queue is long.
-        if (num > 1)
+        if (remainingCount > 1)
         {
             await Task.Delay(1000);
         }
     }
-    catch (ApiException value)
+    catch (ApiException ex)
     {
-        _logger.Exception("SyncQueue API error", value);
-        tuple.Item2.Error = value.Message;
+        _logger.Exception("SyncQueue API error", ex);
+        tuple.Item2.Error = ex.Message;
         tuple.Item2.ErrorRecoverable = false;
         // On an unauthorized error the item stays recoverable, is saved, and the exception is
         // rethrown. That aborts the whole pass, and Sync reports the failed session. Any other API
         // error marks the item unrecoverable and the loop moves on.
-        if (value.Type == ApiErrorTypes.Unauthorized)
+        if (ex.Type == ApiErrorTypes.Unauthorized)
         {
             tuple.Item2.ErrorRecoverable = true;
             lock (_dataSyncObject)
@@ -566,10 +566,10 @@ while (true)
             _dataStorage.Store(tuple.Item1, tuple.Item2);
         }
     }
-    catch (WebException value2)
+    catch (WebException ex)
     {
-        _logger.Exception("SyncQueue error", value2);
-        tuple.Item2.Error = "Offline (" + value2.Message + ")";
+        _logger.Exception("SyncQueue error", ex);
+        tuple.Item2.Error = "Offline (" + ex.Message + ")";
         tuple.Item2.ErrorRecoverable = true;
         tuple.Item2.IsRetry = true;
         lock (_dataSyncObject)
@@ -577,10 +577,10 @@ while (true)
             _dataStorage.Store(tuple.Item1, tuple.Item2);
         }
     }
-    catch (Exception value3)
+    catch (Exception ex)
     {
-        _logger.Exception("SyncQueue error", value3);
-        tuple.Item2.Error = value3.Message;
+        _logger.Exception("SyncQueue error", ex);
+        tuple.Item2.Error = ex.Message;
         tuple.Item2.ErrorRecoverable = false;
         lock (_dataSyncObject)
         {
@@ -776,11 +776,11 @@ while (true)
                     Stores = (syncResult.Stores != null && syncResult.Stores.Count > 0)
                 });
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
                 // Listeners hear about the failure, and the rethrow lets Sync set Status to
                 // Offline.
-                this.SyncFailed?.Invoke(obj);
+                this.SyncFailed?.Invoke(ex);
                 throw;
             }
         }

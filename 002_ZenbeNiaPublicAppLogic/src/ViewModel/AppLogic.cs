@@ -452,8 +452,8 @@ namespace ZenbeNia.Public.AppLogic.ViewModel
                 // Uses local time and is recomputed on each read without notification. Math.Round
                 // rounds halves to even, so 0.5 minutes shows "0 minutes ago" and 1.5 shows "2
                 // minutes ago".
-                double num = Math.Round((DateTime.Now - this.Model.Added).TotalMinutes, 0);
-                return ((num.ToString() + " minute") + ((num == 1.0) ? "" : "s") + " ago");
+                double minutes = Math.Round((DateTime.Now - this.Model.Added).TotalMinutes, 0);
+                return ((minutes.ToString() + " minute") + ((minutes == 1.0) ? "" : "s") + " ago");
             }
         }
 
