@@ -24,8 +24,8 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.Customer
     {
         private readonly MessageMap _mapper = new CustomerDisplayMessageMapping();
         private readonly ILogger _log = LogManager.Get<CustomerDisplayClient>();
-        public override int ClientPort => 20002;
-        public override int ServerPort => 20001;
+        public override int ClientPort => CustomerDisplayServer.ClientPortNumber;
+        public override int ServerPort => CustomerDisplayServer.ServerPortNumber;
         public override MessageMap Mapper => _mapper;
 
         private readonly ISaleManager _saleManager;

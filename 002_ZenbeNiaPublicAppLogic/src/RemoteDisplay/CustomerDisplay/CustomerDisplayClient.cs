@@ -29,8 +29,8 @@ namespace ZenbeNia.Public.AppLogic.RemoteDisplay.CustomerDisplay
         private readonly ILookupService _lookupService;
         private readonly ISyncService _syncService;
 
-        public override int ClientPort => 20002;
-        public override int ServerPort => 20001;
+        public override int ClientPort => CustomerDisplayServer.ClientPortNumber;
+        public override int ServerPort => CustomerDisplayServer.ServerPortNumber;
         public override MessageMap Mapper => _mapper;
 
 
