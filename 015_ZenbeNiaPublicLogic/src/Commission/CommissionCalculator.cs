@@ -30,9 +30,8 @@ namespace ZenbeNia.Public.Logic.Commission
                     return itemTotal * (converted.Amount / 100);
 
                 case AmountType.Dollar:
-                    // A cash commission is multiplied by the item total, e.g. 200 with "2$" gives
-                    // 400.
-                    return itemTotal * converted.Amount;
+                    // A cash commission is the fixed amount, e.g. 200 with "2$" gives 2.
+                    return converted.Amount;
 
                 default:
                     throw new NotSupportedException();

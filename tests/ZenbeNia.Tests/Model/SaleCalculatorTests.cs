@@ -1,5 +1,6 @@
 using Xunit;
 using ZenbeNia.Public.Logic;
+using ZenbeNia.Public.Logic.Commission;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Refund;
 
@@ -54,6 +55,12 @@ namespace ZenbeNia.Tests.Model
             var refund = new[] { new RefundItem { Item = sale.Items[1], Quantity = 1 } };
             // 5.00 less 10% on the line, less 10% on the sale.
             Assert.Equal(4.05m, SaleCalculator.TotalAmount(refund, sale));
+        }
+
+        [Fact]
+        public void CashCommissionIsTheFixedAmountAndPercentCommissionAShareOfTheTotal()
+        {
+            Assert.Equal(12m, CommissionCalculator.Calculate(new[] { System.Tuple.Create(200m, "2$"), System.Tuple.Create(200m, "5%") }));
         }
     }
 }
