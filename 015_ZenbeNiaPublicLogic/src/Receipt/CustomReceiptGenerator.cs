@@ -308,13 +308,13 @@ namespace ZenbeNia.Public.Logic.Receipt
                         itemSubtitle.Add(item.GetName(product));
                     }
 
-                    // Price (Excluding Tax)
-                    if (profile.HasReceiptSetting(ReceiptSettings.ProductPriceExclTax))
+                    // Price (Including Tax)
+                    if (profile.HasReceiptSetting(ReceiptSettings.ProductPrice))
                     {
                         itemSubtitle.Add("@ " + Finance.Format(item.Price));
                     }
-                    // Price (Including Tax)
-                    else if (profile.HasReceiptSetting(ReceiptSettings.ProductPrice))
+                    // Price (Excluding Tax)
+                    else if (profile.HasReceiptSetting(ReceiptSettings.ProductPriceExclTax))
                     {
                         // This shows the unit price with the included tax taken out. The result is
                         // used only for display and does not change the item amount.

@@ -55,6 +55,17 @@ namespace ZenbeNia.Tests.Model
         }
 
         [Fact]
+        public void PrintedReceiptShowsTheUnitPriceBeforeTaxWhenTheProfileAsksForIt()
+        {
+            var profile = Profile();
+            profile.ReceiptSettings |= (int)ReceiptSettings.ProductPriceExclTax;
+            var printer = new TextPrinter();
+            CustomReceiptGenerator.Generate(printer, profile, Sale(), new ProductCategory[0], Products, Customer, null, Staff, SaleTime);
+            // 4.50 less its included 15% tax.
+            Assert.Contains("@ " + Finance.Format(3.91m), printer.Text);
+        }
+
+        [Fact]
         public void Kitchen_docket_names_table_customer_items_and_staff()
         {
             var printer = new TextPrinter();
