@@ -422,9 +422,9 @@ namespace ZenbeNia.Public.Logic.Receipt
                     }
                     if (profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax))
                     {
-                        // The tax figure is worked out from the total with the flag set to false,
-                        // and then taken away from the total with the flag set to true.
-                        sb.Append(Finance.Format(SaleCalculator.TotalAmount(item1, true) - Finance.GetTaxAfterInclusion(taxRate, SaleCalculator.TotalAmount(item1, false))));
+                        // The tax is taken out of the same line total that is displayed, refunded
+                        // lines included.
+                        sb.Append(Finance.Format(SaleCalculator.TotalAmount(item1, true) - Finance.GetTaxAfterInclusion(taxRate, SaleCalculator.TotalAmount(item1, true))));
                     }
                     else
                     {

@@ -66,6 +66,18 @@ namespace ZenbeNia.Tests.Model
         }
 
         [Fact]
+        public void HtmlReceiptTakesTheTaxOutOfARefundedLineShownExTax()
+        {
+            var profile = Profile();
+            profile.ReceiptSettings |= (int)ReceiptSettings.ItemTotalExclTax;
+            var sale = Sale();
+            sale.Items[0].SetSetting(SaleItemSettings.Refunded, true);
+            var html = ReceiptGenerator.Html(profile, sale, new ProductCategory[0], Products, Customer, Staff, null, SaleTime);
+            // 2 x 4.50 less its included 15% tax.
+            Assert.Contains("<td class=\"bold right strike\">" + Finance.Format(7.83m) + "</td>", html);
+        }
+
+        [Fact]
         public void Kitchen_docket_names_table_customer_items_and_staff()
         {
             var printer = new TextPrinter();

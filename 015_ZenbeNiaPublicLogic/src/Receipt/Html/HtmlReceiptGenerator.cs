@@ -423,11 +423,10 @@ namespace ZenbeNia.Public.Logic.Receipt.Html
                         sb.Append("</td>");
 
                         sb.Append(thisItemIsCompletelyRefunded ? "<td class=\"bold right strike\">" : "<td class=\"bold right\">");
-                        // With ex-tax pricing, the displayed line total comes from
-                        // TotalAmount(item, true), but the tax removed is computed on
-                        // TotalAmount(item, false).
+                        // With ex-tax pricing, the tax is taken out of the same line total that
+                        // is displayed, refunded lines included.
                         sb.Append(profile.HasReceiptSetting(ReceiptSettings.ItemTotalExclTax) ?
-                            Finance.Format(SaleCalculator.TotalAmount(item, true) - Finance.GetTaxAfterInclusion(tax, SaleCalculator.TotalAmount(item, false)))
+                            Finance.Format(SaleCalculator.TotalAmount(item, true) - Finance.GetTaxAfterInclusion(tax, SaleCalculator.TotalAmount(item, true)))
                              : Finance.Format(SaleCalculator.TotalAmount(item, true)));
                         sb.Append("</td>");
                         sb.Append("</tr>");
