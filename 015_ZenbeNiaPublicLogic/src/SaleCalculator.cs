@@ -55,10 +55,9 @@ namespace ZenbeNia.Public.Logic
 			    throw new ArgumentException(nameof(sale));
 		    }
 
-		    // Subtracts the item discount from the unit price and then multiplies by quantity, so
-		    // options are not included and a discount that already covers the whole line is
-		    // counted once per unit. The sale-wide percent is not applied here.
-		    return sale.Items.Length == 0 ? 0 : sale.Items.Sum(i => i.TotalAmountWithDiscountAndWithoutRefunded() * i.Quantity);
+		    // Sums each line with its options, less its item discount. The sale-wide percent is
+		    // not applied here.
+		    return sale.Items.Length == 0 ? 0 : sale.Items.Sum(i => i.TotalAmountWithDiscountAndWithoutRefunded());
 	    }
 
 	    public static decimal TotalAmountWithDiscountAndWithoutRefunded(this SaleItem saleItem)
@@ -68,7 +67,7 @@ namespace ZenbeNia.Public.Logic
 			    return 0;
 		    }
 
-		    return saleItem.Price - saleItem.GetDiscount();
+		    return saleItem.TotalAmountWithoutDiscount() - saleItem.GetDiscount();
 	    }
 
         public static decimal ChargeAccountAfterSale(decimal currentChargeBalance, Sale sale)

@@ -28,6 +28,7 @@ namespace ZenbeNia.Tests.Model
             Assert.Equal(13.50m, sale.Items[1].TotalAmount());
             Assert.Equal(3.00m, sale.Items[2].TotalAmount());
             Assert.Equal(39.00m, sale.TotalAmountWithoutDiscount());
+            Assert.Equal(36.50m, sale.TotalAmountWithDiscountAndWithoutRefunded());
             Assert.Equal(3.65m, sale.GetDiscountAmount());
             Assert.Equal(32.85m, sale.TotalAmountWithDiscount());
             // 15% tax is included in the prices: 32.85 * 15 / 115.
