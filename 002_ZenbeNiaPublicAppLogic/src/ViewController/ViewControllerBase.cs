@@ -206,7 +206,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController
         {
             // A busy message already on screen is neither shown again nor cleared by this call, so
             // nested calls leave the outer notice in place.
-            var showBusyMessage = true;
+            var showBusyMessage = View != null;
             if (View != null)
             {
                 if (View.IsBusy)
@@ -263,7 +263,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             {
                 if (showBusyMessage)
                     View.HideBusyMessage();
-                IsBusy = false;
+                if (View != null)
+                    IsBusy = false;
                 if (cancelAction != null)
                     cancelAction();
             }

@@ -1,12 +1,16 @@
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 using ZenbeNia.Public.AppLogic.Barcode;
 using ZenbeNia.Public.AppLogic.CashDrawerBalance;
 using ZenbeNia.Public.AppLogic.MasterX.OrderNumber;
+using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Products;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
 using ZenbeNia.Public.AppLogic.UserSession;
+using ZenbeNia.Public.AppLogic.View;
+using ZenbeNia.Public.AppLogic.ViewController;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Time;
@@ -132,6 +136,26 @@ namespace ZenbeNia.Tests.Jobs
             var closing = till.Office.ClosingBalances.Single();
             Assert.Equal((59.50m, 59m, 4.50m), (closing.ExpectedCash, closing.ActualCash, closing.TotalSales));
             Assert.True(drawer.CanStart);
+        }
+
+        /// <summary>A controller whose view has not been attached yet.</summary>
+        private class Unattached : ViewControllerBase<IView>
+        {
+            public Unattached() : base(Till.Get<IViewService>(), Till.Get<IMessageBox>())
+            {
+            }
+
+            public Task Run(System.Action done) => RunAsyncUiTaskAsync(() => Task.CompletedTask, "Working", "Failed", completedSuccessfullyAction: done);
+        }
+
+        [Fact]
+        public void AsyncUiTaskRunsBeforeAViewIsAttached()
+        {
+            using var till = new Till();
+            var done = false;
+            new Unattached().Run(() => done = true).Wait();
+            Assert.True(done);
+            Assert.Empty(till.Messages);
         }
     }
 }
