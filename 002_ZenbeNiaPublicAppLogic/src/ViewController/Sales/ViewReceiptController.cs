@@ -49,7 +49,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
             var logoHtml = _deviceInfo.IsPhone ? "" : HtmlPrinterLogo.TryGet(_syncService, _imageCache);
 
             // Unlike the parked-sale screen, this uses the sale's own time, and passes the sale's
-            // completed state as the suspended flag.
+            // completed state as the loyalty flag.
             var html = ReceiptGenerator.Html(_syncService.BusinessProfile, _saleManager.Sale, _syncService.ProductCategories, _syncService.GetProducts(_saleManager.Sale?.Items?.Select(i => i.ProductId) ?? Array.Empty<int>()), customer, _userSession.CurrentSession?.ToStaff(), _storeManager.GetStoreSafe(_saleManager.Sale?.StoreId), _saleManager.Sale.GetSaleTime(), true, logoHtml, calculateLoyalty: Logic.SaleCalculator.IsCompleted(_saleManager.Sale));
 
             View.Title = "Receipt";
