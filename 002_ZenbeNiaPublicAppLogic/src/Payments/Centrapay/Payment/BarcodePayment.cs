@@ -90,11 +90,11 @@ namespace ZenbeNia.Public.AppLogic.Payments.Centrapay.Payment
         }
         public override void Start()
         {
-            base.Start();
-
-            // Shown after the thread is launched, so it can replace an error prompt that a fast
-            // failure already displayed.
+            // Shown before the thread is launched, so an error prompt from a fast failure
+            // replaces it rather than the other way round.
             ShowPrompt("Validating");
+
+            base.Start();
         }
     }
 }
