@@ -39,6 +39,7 @@ namespace ZenbeNia.Public.AppLogic.Printing
         private readonly ISettings _settings;
         private readonly ISyncService _syncService;
         private readonly ConcurrentDictionary<int, Timer> _tableTimers = new ConcurrentDictionary<int, Timer>();
+        private readonly ConcurrentDictionary<int, (Table Table, Sale Sale, TakeAwayItem TakeAway, EcommerceOrder EcommerceOrder)> _queuedWith = new ConcurrentDictionary<int, (Table, Sale, TakeAwayItem, EcommerceOrder)>();
 
         public event EventHandler QueueSizeChanged;
 
@@ -250,12 +251,14 @@ namespace ZenbeNia.Public.AppLogic.Printing
                     {
                         
                         // The queued List is changed in place when one already exists, so it is
-                        // shared with the persisted snapshot and with GetQueueSize.
+                        // shared with the persisted snapshot and with GetQueueSize. An item already
+                        // queued for another target is kept once; the timer sorts it to each target.
                         _printQueue.AddOrUpdate(table.Id, _ => new List<SaleItem>(printItems), (_, existingItems) =>
                         {
-                            existingItems.AddRange(printItems);
+                            existingItems.AddRange(printItems.Except(existingItems));
                             return existingItems;
                         });
+                        _queuedWith[table.Id] = (table, sale, takeAway, ecommerceOrder);
 
                         SavePrintQueue();
 
@@ -302,17 +305,12 @@ namespace ZenbeNia.Public.AppLogic.Printing
         {
             if (state is int tableId && _printQueue.TryRemove(tableId, out var queuedItems))
             {
-                // Print queued items
-                var table = new Table(tableId);
-                var sale = new Sale();
-                // All queued items go to Kitchen1, or to the receipt printer if Kitchen1 is not
-                // available, with a new Table and an empty Sale. No options, take-away or
-                // e-commerce order details are passed.
-                var p = _printerManager.GetPrinterReceiptIfNone(TargetPrinter.Kitchen1);
-                if (p?.Item1 != null)
-                {
-                    p.Item1.PrintKitchen(p.Item2, table, sale, queuedItems.ToArray(), null, null, null, () => { });
-                }
+                // Queued items print as a forced print does, each on its own targets with its
+                // options, and with the table, sale, take-away and e-commerce order they were last
+                // queued with. After a restart only the items are kept, so a new Table and an
+                // empty Sale stand in.
+                _queuedWith.TryRemove(tableId, out var queuedWith);
+                Process(queuedWith.Table ?? new Table(tableId), queuedWith.Sale ?? new Sale(), queuedItems.ToArray(), queuedWith.TakeAway, queuedWith.EcommerceOrder, _lookupService, true);
 
                 // Remove timer
                 _tableTimers.TryRemove(tableId, out _);

@@ -47,5 +47,31 @@ namespace ZenbeNia.Tests.AppLogic
             var tickets = till.Printed("PrintKitchen").Select(c => ((TargetPrinter)c[0], string.Join(",", ((SaleItem[])c[3]).Select(i => i.ProductId)))).ToList();
             Assert.Equal(new[] { (TargetPrinter.Receipt, "1"), (TargetPrinter.Kitchen1, "2") }, tickets);
         }
+
+        [Fact]
+        public void TableTimerSendsQueuedItemsToTheirOwnPrinterWithTheSale()
+        {
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                HospitalityJobs.Tables(t);
+                // The flat white prints on the receipt printer's order and in the kitchen.
+                t.Office.Products[0].Settings |= Product.ProductSettings.ReceiptPrintOrder;
+                t.Office.Products[0].PrintKitchen = true;
+                t.Office.Products[1].PrintKitchen = true;
+            });
+            using var _ = till;
+            Till.Get<IKitchenPrinting>().TablePrintDelay = 1;
+            HospitalityJobs.OpenTable(till, sales, "T1");
+            till.Until(() => Till.Get<ISaleManager>().Table?.Name == "T1", "table open");
+
+            SaleJobs.Tap(till, sales, 1);
+            SaleJobs.Tap(till, sales, 2);
+            sales.Print.ContextMenu.Pick("Kitchen");
+            till.View<IKitchenPrintView>().PrintDelayed.Click();
+
+            till.Until(() => till.Printed("PrintKitchen").Count == 2, "tickets");
+            var tickets = till.Printed("PrintKitchen").Select(c => ((TargetPrinter)c[0], ((Table)c[1]).Name, ((Sale)c[2]).Items.Length, string.Join(",", ((SaleItem[])c[3]).Select(i => i.ProductId)))).ToList();
+            Assert.Equal(new[] { (TargetPrinter.Receipt, "T1", 2, "1"), (TargetPrinter.Kitchen1, "T1", 2, "1,2") }, tickets);
+        }
     }
 }
