@@ -100,6 +100,29 @@ namespace ZenbeNia.Tests.Jobs
             Assert.Equal((PaymentType.Account, 4.50m), (sale.Payments.Single().Type, sale.Payments.Single().Amount));
             Assert.Single(till.Sent("customer/currentdetails"));
         }
+
+        [Fact]
+        public void AccountLimitHoldsWhenTheSaleHasNoPaymentList()
+        {
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                t.Office.BusinessProfile.Settings |= (int)BusinessSettings.CustomerChargeAccount;
+                var ann = SaleJobs.Ann;
+                ann.ChargeBalanceLimit = 1m;
+                t.Office.Customers.Add(ann);
+            });
+            using var _t = till;
+            SaleJobs.Tap(till, sales, 1);
+            Till.Get<ISaleManager>().SetCustomer(Till.Get<Public.AppLogic.Sync.ISyncService>().GetCustomer(5));
+            sales.Raise("PayClickedOrF1Pressed");
+            var pay = till.View<IPaymentView>();
+            till.Until(() => ((Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentController)Rec.Of(pay).Controller).CustomerAccountDetails != null, "account details");
+            Sale.Payments = null;
+            pay.Amount.Type("4.50");
+            pay.Account.Click();
+            Assert.Contains("account limit of", till.Message("Error"));
+            Assert.Null(Sale.Payments);
+        }
     
         [Fact]
         public void GiftCardIsRedeemed()

@@ -114,7 +114,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                 decimal? enteredAmount = await _paymentController.GetEnteredAmount();
                 // Limit checks use the entered amount plus all charge account payments already on
                 // the sale, e.g. 20 entered with 30 already charged gives 50.
-                decimal enteredTotal = (enteredAmount.GetValueOrDefault() + _saleManager.Sale.Payments?.Where(p => p.Type == PaymentType.Account).Sum(p => p.Amount)).GetValueOrDefault();
+                decimal enteredTotal = enteredAmount.GetValueOrDefault() + (_saleManager.Sale.Payments?.Where(p => p.Type == PaymentType.Account).Sum(p => p.Amount)).GetValueOrDefault();
 
                 // Goes on when an amount was entered and either account details are loaded or the
                 // user chooses "Continue" on the out-of-date warning; Button1 is "Cancel".
