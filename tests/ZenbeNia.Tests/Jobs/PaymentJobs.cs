@@ -140,6 +140,23 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
+        public void GiftCardPaysPartOfOneShareOfASplit()
+        {
+            var (till, _, pay) = Paying(t => t.Office.GiftCards.Add(new GiftCard { Id = 1, Code = "GC100", Balance = 20m }), 1, 2);
+            using var _t = till;
+            pay.PeopleSplit.Click();
+            Rec.Find<ISplitButton>(till.View<ISplitButtonsView>(), "2 People").Click();
+            till.Until(() => pay.Amount.Text == "4.15", "first share");
+            pay.Amount.Type("2");
+            pay.GiftCard.Click();
+            var entry = till.View<IBarcodeEntryView>();
+            entry.ManualBarcode.Type("GC100");
+            entry.ManualBarcodeAccept.Click();
+            var payment = (Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentController)Rec.Of(pay).Controller;
+            till.Until(() => payment.SplitPaymentRemaining == 2.15m, "share left");
+        }
+
+        [Fact]
         public void NewGiftCardIsNumberedSoldAndIssued()
         {
             var (till, sales) = SaleJobs.Selling(t =>

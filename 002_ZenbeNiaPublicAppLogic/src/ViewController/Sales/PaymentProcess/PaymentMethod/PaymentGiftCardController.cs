@@ -111,7 +111,10 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                    var payment = Payment.Create(PaymentType.GiftVoucher, amount, null);
 
                    _saleManager.AddPayment(payment);
-                   _paymentController.ShowPaymentReceived(new[] { payment });
+                   if (_paymentController.SplitPaymentRemaining != null)
+                       _paymentController.OnSplitPaymentAdded(new[] { payment });
+                   else
+                       _paymentController.ShowPaymentReceived(new[] { payment });
                };
            }, true);
         }
