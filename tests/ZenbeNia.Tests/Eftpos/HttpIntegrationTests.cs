@@ -1,9 +1,13 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using POSLinkSemiIntegration;
+using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
+using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
+using ZenbeNia.Public.Model;
 using Xunit;
 
 namespace ZenbeNia.Tests.Eftpos
@@ -52,6 +56,25 @@ namespace ZenbeNia.Tests.Eftpos
             Assert.Equal((12.50m, "R1"), (amount.Total, amount.Reference));
             var sent = host.Requests[0].Read<dynamic>().Request;
             Assert.Equal((1250, 500, "P"), ((int)sent.AmtPurchase, (int)sent.AmtCash, (string)sent.TxnType));
+        }
+
+        [Fact]
+        public void LinklyMposRefundSendsTheSaleCardPaymentReference()
+        {
+            using var host = new CardHost();
+            host.On("POST", "transaction", r => new { Response = new { Success = true } });
+            var sale = new Sale();
+            IoC.Register(() => Fake.Of<ISaleManager>(("get_Sale", sale)));
+            var service = TestEftposService.Choose("Linkly MPOS", Fake.Of<ISettings>(("LinklyMpos_Host", "127.0.0.1"), ("LinklyMpos_Port", host.Port)), _prompt);
+
+            foreach (var payments in new[] { new Payment[0], new[] { Payment.Cash(5m), Payment.Eftpos(7.50m, "R1") } })
+            {
+                sale.Payments = payments;
+                var (accepted, done) = Wait.For<bool>();
+                service.Refund(5m, () => accepted(true));
+                done.Result();
+            }
+            Assert.Equal(new[] { null, "R1" }, host.Requests.Select(r => (string)r.Read<dynamic>().Request.PurchaseAnalysisData.REF));
         }
 
         [Fact]

@@ -4,9 +4,11 @@ using ZenbeNia.Public.AppLogic.Hardware.EftposContracts;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.Settings;
 using System;
+using System.Linq;
 using ZenbeNia.Eftpos.Linkly.Cloud.Processes;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.UserSession;
+using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Eftpos.Linkly.Cloud
 {
@@ -101,9 +103,8 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
 
         public override void Refund(decimal amount, Action accepted)
         {
-            // The refund uses the reference of the sale's first payment only; an empty payment
-            // list throws before the reference check.
-            var reference = IoC.Resolve<ISaleManager>().Sale.Payments[0].Reference;
+            // The refund uses the reference of the sale's first card payment only.
+            var reference = IoC.Resolve<ISaleManager>().Sale.Payments?.FirstOrDefault(p => p.Type == PaymentType.Eftpos)?.Reference;
             if (string.IsNullOrEmpty(reference))
             {
                 throw new Exception("No EFTPOS reference found");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ZenbeNia.Eftpos.Linkly.Mpos.Payments;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Hardware;
@@ -8,6 +9,7 @@ using ZenbeNia.Public.AppLogic.Hardware.Printing;
 using ZenbeNia.Public.AppLogic.Platform;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.Settings;
+using ZenbeNia.Public.Model;
 
 namespace ZenbeNia.Eftpos.Linkly.Mpos
 {
@@ -119,10 +121,10 @@ namespace ZenbeNia.Eftpos.Linkly.Mpos
 
         public override void Refund(decimal amount, Action accepted)
         {
-            // The refund points at the first payment of the current sale; a sale with no payments
-            // throws here.
+            // The refund points at the first card payment of the current sale; a sale with none
+            // sends no reference.
             var saleManager = IoC.Resolve<ISaleManager>();
-            var reference = saleManager.Sale.Payments[0].Reference;
+            var reference = saleManager.Sale.Payments?.FirstOrDefault(p => p.Type == PaymentType.Eftpos)?.Reference;
             var api = new LinklyMposApiClient(_linklySettings);
             new Refund(EftposPrompt, _systemSettings, api, amount, reference, accepted).Start();
         }
