@@ -29,15 +29,15 @@ namespace ZenbeNia.KitchenDisplay.Logic
             // Instantiate the TCP session
             var session = new KitchenDisplayTcpSession(client);
 
-            // Start the session
-            session.Start(cancellationToken);
-
             session.MessageReceived += message =>
             {
                 // If nothing has subscribed, the message is silently dropped. The session is
                 // passed along so handlers know which connection sent it.
                 MessageReceived?.Invoke(session, message);
             };
+
+            // Start the session
+            session.Start(cancellationToken);
         }
     }
 }
