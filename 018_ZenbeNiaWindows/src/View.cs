@@ -101,11 +101,10 @@ public class View : System.Windows.Controls.UserControl, IView
     /// <param name="viewController">The <see cref="ViewControllerBase"/> to set.</param>
     internal void SetController(ViewControllerBase viewController)
     {
-        // Both hooks run before Controller is assigned, so overrides still see the previous
-        // controller, or null on first assignment.
+        // Both hooks run after Controller is assigned, so overrides see the new controller.
+        Controller = viewController;
         BeforeViewLoadedRaised();
         IsBusyChanged();
-        Controller = viewController;
     }
     
 
