@@ -50,7 +50,7 @@ public partial class HardwareSettingsView : DialogView, IHardwareSettingsView
     public IComboBoxSetting Kitchen5 => cbaKitchen5;
     public IComboBoxSetting TokenPrinter => cbaToken;
     public ICheckBox SaleCompletedDialog => cbSaleCompletedDialog;
-    public ICheckBox KeyboardBarcodeScanner => cbCameraBarcodeScanner;
+    public ICheckBox KeyboardBarcodeScanner { get; } = new SettingsToggle();
     public ICheckBox CurrencyInput => cbCurrencyInput;
     public ICheckBox NewSaleScreenLayout => cbNewSaleScreenLayout;
     public IComboBoxSetting CustomerDisplay => cbCustomerDisplay;
