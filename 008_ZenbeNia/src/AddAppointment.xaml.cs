@@ -259,7 +259,7 @@ namespace ZenbeNia
             else
                 CreateCustomer.Visibility = appointment.CreateCustomer ? Visibility.Collapsed : Visibility.Visible;
 
-            CreateCustomer.IsChecked = false;
+            CreateCustomer.IsChecked = appointment.CreateCustomer;
             BackButton.Content = "";
             AcceptButton.Content = "Update Appointment";
             CustomerName.Text = appointment.CustomerName;
