@@ -198,7 +198,7 @@ namespace ZenbeNia
 				else
 					RawKitchenPrinting.Print(kitchenAuxialary2Items, table, sale, staffName, notes, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter2Name, printerSettings.TopMargin, printerSettings.BottomMargin, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter2Copies);
 
-				if (printerSettings.AuxillaryPrinter2Method == PrinterPrintMethod.Image)
+				if (printerSettings.AuxillaryPrinter3Method == PrinterPrintMethod.Image)
 					ModernKitchenPrinting.Print(kitchenAuxialary3Items, table, sale, order, staffName, notes, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter3Name, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter3Copies);
 				else
 					RawKitchenPrinting.Print(kitchenAuxialary3Items, table, sale, staffName, notes, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter3Name, printerSettings.TopMargin, printerSettings.BottomMargin, LocalSettings.Values.ModernKitchenPrinterSettings.AuxillaryPrinter3Copies);
