@@ -353,10 +353,9 @@ namespace ZenbeNia
 
             UpdateKeyboardMargin();
             Table table = dlgTableItemEdit.ShowDialog();
+            tkTableItemEdit.Visibility = Visibility.Collapsed;
             if (table == null)
                 return;
-
-            tkTableItemEdit.Visibility = Visibility.Collapsed;
 
             // Set the page
             table.Page = Page;
