@@ -83,12 +83,13 @@ namespace ZenbeNia.Eftpos.DPS
         // XmlMessageReceived event
         //
         public event XmlMessageReceivedEventHandler XmlMessageReceived;
-        private void FireXmlMessageReceivedEvent(string xmlMessage)
+        private StringBuilder FireXmlMessageReceivedEvent(string xmlMessage)
         {
             if (XmlMessageReceived != null)
             {
                 // One received block can hold several messages, so each is raised as its own
-                // event; text after the last closing Message tag is not raised.
+                // event; text after the last closing Message tag is not raised but returned, so
+                // the next read can complete it.
                 foreach(var message in XmlMessageSplitter.Split(xmlMessage))
                 {
                     try
@@ -105,6 +106,10 @@ namespace ZenbeNia.Eftpos.DPS
 					}
 				}
             }
+
+            var end = xmlMessage.LastIndexOf("</Message>", StringComparison.Ordinal);
+            var tail = end < 0 ? xmlMessage : xmlMessage.Substring(end + "</Message>".Length);
+            return string.IsNullOrWhiteSpace(tail) ? null : new StringBuilder(tail);
         }
 
         //
@@ -370,19 +375,18 @@ namespace ZenbeNia.Eftpos.DPS
                     return;
                 }
 
-                // A read shorter than the 1024-byte buffer is taken as the end of the data,
-                // finishing any pending text.
+                // A read shorter than the 1024-byte buffer is taken as the end of the data, so
+                // the complete messages in the pending text are raised.
                 if (bytesReceived < rxState.RxBuffer.Length)
                 {
                     if (rxState.MessageBuilder == null)
                     {
-                        FireXmlMessageReceivedEvent(encoding.GetString(rxState.RxBuffer, 0, bytesReceived));
+                        rxState.MessageBuilder = FireXmlMessageReceivedEvent(encoding.GetString(rxState.RxBuffer, 0, bytesReceived));
                     }
                     else
                     {
                         rxState.MessageBuilder.Append(encoding.GetString(rxState.RxBuffer, 0, bytesReceived));
-                        FireXmlMessageReceivedEvent(rxState.MessageBuilder.ToString());
-                        rxState.MessageBuilder = null;
+                        rxState.MessageBuilder = FireXmlMessageReceivedEvent(rxState.MessageBuilder.ToString());
                     }
                 }
                 else
@@ -397,8 +401,7 @@ namespace ZenbeNia.Eftpos.DPS
                     rxState.MessageBuilder.Append(encoding.GetString(rxState.RxBuffer, 0, bytesReceived));
                     if (rxState.Socket.Available == 0)
                     {
-                        FireXmlMessageReceivedEvent(rxState.MessageBuilder.ToString());
-                        rxState.MessageBuilder = null;
+                        rxState.MessageBuilder = FireXmlMessageReceivedEvent(rxState.MessageBuilder.ToString());
                     }
                 }
 
