@@ -155,7 +155,8 @@ namespace ZenbeNia.BackgroundSync
         }
 
         /// <summary>
-        /// The received list replaces the cache completely, even when it is empty.
+        /// A non-empty cache asks only for changed customers, so the received customers replace
+        /// their cached copies by ID and the others are kept; an empty cache takes the full list.
         /// </summary>
         private static void ParseCustomers(ApiResponse response)
         {
@@ -166,7 +167,11 @@ namespace ZenbeNia.BackgroundSync
                     customers.Add(new Customer(customernode));
             }
 
-            Customers = customers;
+            lock (_customersSync)
+            {
+                var changedIds = new HashSet<int>(customers.Select(c => c.ID));
+                Customers = (_customers ?? new List<Customer>()).Where(c => !changedIds.Contains(c.ID)).Concat(customers).ToList();
+            }
         }
 
         private static void ParseCategories(ApiResponse response)
