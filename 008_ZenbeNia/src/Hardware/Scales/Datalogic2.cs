@@ -163,10 +163,12 @@ namespace ZenbeNia.Hardware.Scales
         }
 
         /// <summary>
-        /// Only clears the flag; the wrapper stays open and keeps raising events.
+        /// Closes the wrapper, so a later Start opens the scale afresh.
         /// </summary>
         public void Stop()
         {
+            _scales?.Close();
+            _scales = null;
             Enabled = false;
         }
     }

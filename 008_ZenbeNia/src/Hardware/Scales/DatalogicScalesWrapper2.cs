@@ -34,5 +34,10 @@ namespace ZenbeNia.Hardware.Scales
             _scales.StatusNotify = StatusNotifyEnabled;
             _scales.DataEventEnabled = true;
         }
+
+        public void Close()
+        {
+            _scales.Close();
+        }
     }
 }
