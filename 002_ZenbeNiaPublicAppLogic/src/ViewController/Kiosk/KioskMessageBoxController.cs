@@ -54,7 +54,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Kiosk
                 // handler below is attached only when there is no timeout.
                 if (Params.Button1Timeout.HasValue)
                 {
-                    // The negative button is wired to Button2Click, which runs Button1Action and
+                    // The negative button is wired to Button2Click, which runs Button2Action and
                     // Button1Beeps; the positive button is wired the other way round.
                     _negativeTimeout = new ButtonCountdown(View.Negative, Button2Click, Params.Button1Text, Params.Button1Timeout.Value, View, Params.Button1TimeoutVisible);
                 }
