@@ -80,20 +80,29 @@ namespace ZenbeNia.Tests.Jobs
             Assert.Equal(new[] { 4.15m, 4.15m }, Sale.Payments.Select(p => p.Amount));
         }
 
-        [Fact]
-        public void ChargedToTheCustomerAccount()
+        /// <summary>A sale for Ann, whose account details have loaded on the payment screen.</summary>
+        private static (Till, IPaymentView) PayingOnAccount(decimal? chargeBalanceLimit = null)
         {
             var (till, sales) = SaleJobs.Selling(t =>
             {
                 t.Office.BusinessProfile.Settings |= (int)BusinessSettings.CustomerChargeAccount;
-                t.Office.Customers.Add(SaleJobs.Ann);
+                var ann = SaleJobs.Ann;
+                ann.ChargeBalanceLimit = chargeBalanceLimit;
+                t.Office.Customers.Add(ann);
             });
-            using var _t = till;
             SaleJobs.Tap(till, sales, 1);
             Till.Get<ISaleManager>().SetCustomer(Till.Get<Public.AppLogic.Sync.ISyncService>().GetCustomer(5));
             sales.Raise("PayClickedOrF1Pressed");
             var pay = till.View<IPaymentView>();
             till.Until(() => ((Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentController)Rec.Of(pay).Controller).CustomerAccountDetails != null, "account details");
+            return (till, pay);
+        }
+
+        [Fact]
+        public void ChargedToTheCustomerAccount()
+        {
+            var (till, pay) = PayingOnAccount();
+            using var _t = till;
             pay.Amount.Type("4.50");
             pay.Account.Click();
             var sale = Completed(till);
@@ -104,19 +113,8 @@ namespace ZenbeNia.Tests.Jobs
         [Fact]
         public void AccountLimitHoldsWhenTheSaleHasNoPaymentList()
         {
-            var (till, sales) = SaleJobs.Selling(t =>
-            {
-                t.Office.BusinessProfile.Settings |= (int)BusinessSettings.CustomerChargeAccount;
-                var ann = SaleJobs.Ann;
-                ann.ChargeBalanceLimit = 1m;
-                t.Office.Customers.Add(ann);
-            });
+            var (till, pay) = PayingOnAccount(1m);
             using var _t = till;
-            SaleJobs.Tap(till, sales, 1);
-            Till.Get<ISaleManager>().SetCustomer(Till.Get<Public.AppLogic.Sync.ISyncService>().GetCustomer(5));
-            sales.Raise("PayClickedOrF1Pressed");
-            var pay = till.View<IPaymentView>();
-            till.Until(() => ((Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentController)Rec.Of(pay).Controller).CustomerAccountDetails != null, "account details");
             Sale.Payments = null;
             pay.Amount.Type("4.50");
             pay.Account.Click();
