@@ -154,8 +154,8 @@ namespace ZenbeNia.Tests.Jobs
             till.Until(() => payment.SplitPaymentRemaining == 2.15m, "share left");
         }
 
-        [Fact]
-        public void NewGiftCardIsNumberedSoldAndIssued()
+        /// <summary>A gift card (25.00) tapped onto the sale, its number screen open.</summary>
+        private static (Till, ISalesView, IBarcodeEntryView) NumberingAGiftCard()
         {
             var (till, sales) = SaleJobs.Selling(t =>
             {
@@ -163,10 +163,16 @@ namespace ZenbeNia.Tests.Jobs
                 card.Settings |= Product.ProductSettings.GiftVoucher;
                 t.Office.Products.Add(card);
             });
-            using var _t = till;
             Till.Get<Public.AppLogic.Settings.ISettings>().Save("GiftCard.Operation", (int)GiftCardOperation.Scan);
             sales.Raise("ProductClicked", Till.Synced(4));
-            var entry = till.View<IBarcodeEntryView>();
+            return (till, sales, till.View<IBarcodeEntryView>());
+        }
+
+        [Fact]
+        public void NewGiftCardIsNumberedSoldAndIssued()
+        {
+            var (till, sales, entry) = NumberingAGiftCard();
+            using var _t = till;
             entry.ManualBarcode.Type("GC555");
             entry.ManualBarcodeAccept.Click();
             till.Until(() => Sale.Items?.SingleOrDefault()?.Notes == "GC555", "card number on the line");
@@ -177,6 +183,19 @@ namespace ZenbeNia.Tests.Jobs
             pay.Cash.Click();
             Completed(till);
             till.Until(() => till.Office.GiftCards.Any(c => c.Code == "GC555" && c.Balance == 25m), "card issued");
+        }
+
+        [Fact]
+        public void NewGiftCardNumberIsNotTakenWhileTheBackOfficeIsUnreachable()
+        {
+            var (till, _, entry) = NumberingAGiftCard();
+            using var _t = till;
+            till.Office.Stop();
+            entry.ManualBarcode.Type("GC555");
+            entry.ManualBarcodeAccept.Click();
+            till.Message("Failed to check barcode number");
+            Assert.Null(Sale.Items.Single().Notes);
+            Assert.Empty(till.Printed("PrintGiftCard"));
         }
 
         [Fact]

@@ -8,12 +8,13 @@ using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.Model;
 using System;
+using System.Net;
 
 namespace ZenbeNia.Public.AppLogic.ViewController.Sales
 {
     /// <summary>
     /// Takes a scanned or typed number for a new gift card and accepts it only when the balance
-    /// lookup fails.
+    /// lookup finds no card with that number.
     /// </summary>
     public class ItemGiftCardNumberController : BarcodeEntryController
     {
@@ -84,7 +85,7 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                             MessageBox.ShowMessage("Error", "Gift card number already in use.");
                         });
                     }
-                    catch
+                    catch (Exception e) when ((e as ApiException)?.Type == ApiErrorTypes.NotFound || ((e as WebException)?.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.NotFound)
                     {
                         UpdateUi(() =>
                         {
