@@ -312,6 +312,24 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
+        public void TerminalConnectSaysWhyTheSlipWasNotBroughtIn()
+        {
+            Environment.SetEnvironmentVariable("ZENBENIA_ENCRYPTION_KEY", Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32)));
+            var xchange = new Stubs.BackOffice.XchangeITServer();
+            xchange.Stores.Add(new Stubs.BackOffice.XchangeITStore { StoreIdentifier = "S1", UserName = "till", Password = "pw" });
+            xchange.Messages.Add(new Stubs.BackOffice.XchangeITMessage { StoreIdentifier = "S1", SessionUpc = "0287499000017", IssuerOutletTerminal = "3", IssuedUTC = DateTime.UtcNow });
+            xchange.Start(0);
+            var (till, sales) = Selling(t => t.Extended("XChangeITApiConnect", new Public.Model.XchangeIT.DTOs.XchangeITRequestDto { StoreIdentifier = "S1", UserName = "till", Password = Public.AppLogic.Helpers.AESEncryptionHelper.EncryptCredentials("pw"), DomainUrl = xchange.Address + "xchange/" }));
+            using var _ = till;
+            sales.TerminalConnect.Click();
+            var list = till.View<IGenericListView>();
+            ((System.Collections.Generic.IEnumerable<XchangeITListItem>)list.ListView.Items).Single().ClickCommand.Execute(null);
+            xchange.Stop();
+            list.Accept.Click();
+            till.Message("Error");
+        }
+
+        [Fact]
         public void ReceiptIsPrintedEmailedAndTheSaleDiscarded()
         {
             var (till, sales) = Selling();

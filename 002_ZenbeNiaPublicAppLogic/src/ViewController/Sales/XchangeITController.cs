@@ -176,11 +176,12 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales
                 }
 
                 // The screen closes only if the barcode was handled without throwing; on failure
-                // it stays open with no message shown.
+                // it stays open and the error is shown.
                 PopViewController();
             }
-            catch
+            catch (Exception ex)
             {
+                await HandleExceptionAsync("Error", ex);
             }
         }
     }
