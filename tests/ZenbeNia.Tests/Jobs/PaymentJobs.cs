@@ -199,6 +199,20 @@ namespace ZenbeNia.Tests.Jobs
         }
 
         [Fact]
+        public void ExpiredGiftCardIsRefusedBeforeItIsCharged()
+        {
+            var (till, _, pay) = Paying(t => t.Office.GiftCards.Add(new GiftCard { Id = 1, Code = "GC100", Balance = 20m, ExpiryDate = System.DateTime.Now.AddDays(-1) }));
+            using var _t = till;
+            pay.Amount.Type("4.50");
+            pay.GiftCard.Click();
+            var entry = till.View<IBarcodeEntryView>();
+            entry.ManualBarcode.Type("GC100");
+            entry.ManualBarcodeAccept.Click();
+            till.Message("Gift Card Expired");
+            Assert.Empty(till.Sent("giftcard/paymentextended"));
+        }
+
+        [Fact]
         public void CentrapayBarcodePaysFromTheWallet()
         {
             var (till, _, pay) = Paying(t =>

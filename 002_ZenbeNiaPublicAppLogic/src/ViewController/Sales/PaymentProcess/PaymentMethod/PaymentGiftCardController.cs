@@ -129,8 +129,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
 		}
 
         /// <summary>
-        /// Scan or entry screen that redeems the Amount against a card number. The balance is
-        /// charged by the API call before the expiry check runs here.
+        /// Scan or entry screen that redeems the Amount against a card number. The card's expiry
+        /// is checked before the balance is charged.
         /// </summary>
         internal class GiftCardSpendController : BarcodeEntryController
         {
@@ -172,7 +172,9 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                         if (giftCardConfig == null)
                             giftCardConfig = new GiftCardConfig();
 
-                        var giftCard = await _apiFunctionsAsync.GiftCardPaymentExtended(_userSession.CurrentSession, new GiftCardPayment { Amount = Amount, GiftCardNumber = barcode });
+                        // The card is looked up and its expiry checked before it is charged, so an
+                        // expired card is never charged.
+                        var giftCard = await _apiFunctionsAsync.GiftCardBalanceExtended(_userSession.CurrentSession, barcode);
                         // A date on the card is always checked. When the config enables expiry, a
                         // card with no date still passes.
                         if (giftCard.ExpiryDate != null || giftCardConfig.EnableGiftCardExpiry)
@@ -184,6 +186,8 @@ namespace ZenbeNia.Public.AppLogic.ViewController.Sales.PaymentProcess.PaymentMe
                                 return;
                             }
                         }
+
+                        giftCard = await _apiFunctionsAsync.GiftCardPaymentExtended(_userSession.CurrentSession, new GiftCardPayment { Amount = Amount, GiftCardNumber = barcode });
 
                         UpdateUi(async () =>
                         {
