@@ -1,5 +1,12 @@
 using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading.Tasks;
 using Xunit;
+using ZenbeNia.Public.AppLogic.Api;
+using ZenbeNia.Public.AppLogic.Payments.Centrapay;
+using ZenbeNia.Public.AppLogic.Payments.Centrapay.Model;
+using ZenbeNia.Public.AppLogic.Payments.Centrapay.Payment;
 using ZenbeNia.Public.AppLogic.Controls;
 using ZenbeNia.Public.AppLogic.SaleManager;
 using ZenbeNia.Public.AppLogic.View;
@@ -331,6 +338,37 @@ namespace ZenbeNia.Tests.Jobs
             till.Answers["Remove Cash Payment"] = "Remove Payment";
             ((System.Collections.Generic.IEnumerable<Public.AppLogic.ViewModel.PaymentViewModel>)paid.Payments.Items).Single().ClickCommand.Execute(null);
             till.Until(() => Sale.Payments.Length == 0, "payment removed");
+        }
+
+        /// <summary>The back office as the till reaches it, but the answer to the first Centrapay refund is lost on its way back.</summary>
+        public class FirstRefundAnswerLost : DispatchProxy
+        {
+            public IApiFunctionsAsync Office { get; set; }
+            private bool _lost;
+
+            protected override object Invoke(MethodInfo method, object[] args)
+            {
+                var answer = method.Invoke(Office, args);
+                if (method.Name != nameof(IApiFunctionsAsync.CentraPayRefundRequest) || _lost)
+                    return answer;
+                _lost = true;
+                return ((Task<WrappedPaymentResponse>)answer).ContinueWith<WrappedPaymentResponse>(_ => throw new WebException("The operation has timed out", WebExceptionStatus.Timeout));
+            }
+        }
+
+        [Fact]
+        public async Task CentrapayRefundTriedAgainAfterALostAnswerIsMadeOnce()
+        {
+            using var till = new Till().SignedIn();
+            var paid = new Stubs.BackOffice.CentrapayRequest { Id = "pr1", Sent = new Newtonsoft.Json.Linq.JObject(), Status = "paid", Amount = 450 };
+            paid.PaidBy.Add(("centrapay.nzd.main", 450));
+            till.Office.CentrapayRequests.Add(paid);
+            var api = DispatchProxy.Create<IApiFunctionsAsync, FirstRefundAnswerLost>();
+            ((FirstRefundAnswerLost)(object)api).Office = Till.Get<IApiFunctionsAsync>();
+            var refund = new CentrapayRefund(new CentrapayApiClient(api, Till.Get<Public.AppLogic.UserSession.IUserSession>()));
+            await Assert.ThrowsAsync<WebException>(() => refund.InitiateRefund(2m, "pr1"));
+            Assert.True(await refund.InitiateRefund(2m, "pr1"));
+            Assert.Equal(200, paid.Refunded);
         }
     }
 }

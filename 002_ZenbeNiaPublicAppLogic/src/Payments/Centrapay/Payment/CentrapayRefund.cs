@@ -16,11 +16,17 @@ namespace ZenbeNia.Public.AppLogic.Payments.Centrapay.Payment
         }
 
         /// <summary>
-        /// A new external reference is made on each call, so a repeat of the same refund is not
-        /// recognised as a duplicate by reference.
+        /// The payment request, amount and external reference of the last refund not yet
+        /// confirmed. A repeat of that refund sends the same reference, so the service can
+        /// recognise it as a duplicate.
         /// </summary>
-        private Dictionary<string, object> RequestForRefund(decimal _amount)
+        private (string Id, decimal Amount, Guid Reference)? _unconfirmed;
+
+        private Dictionary<string, object> RequestForRefund(decimal _amount, string Id)
         {
+            if (_unconfirmed?.Id != Id || _unconfirmed?.Amount != _amount)
+                _unconfirmed = (Id, _amount, Guid.NewGuid());
+
             return new Dictionary<string, object>()
             {
                 ["value"] = new ValueItem()
@@ -28,7 +34,7 @@ namespace ZenbeNia.Public.AppLogic.Payments.Centrapay.Payment
                     amount = DecimalToLong(_amount).ToString(),
                     currency = "NZD"
                 },
-                ["externalRef"] = Guid.NewGuid()
+                ["externalRef"] = _unconfirmed.Value.Reference
             };
         }
 
@@ -45,7 +51,8 @@ namespace ZenbeNia.Public.AppLogic.Payments.Centrapay.Payment
         {
             try
             {
-                var paymentRequest = await _centrapayApiClient.ProcessRefund(RequestForRefund(amount), Id);
+                var paymentRequest = await _centrapayApiClient.ProcessRefund(RequestForRefund(amount, Id), Id);
+                _unconfirmed = null;
                 return true;
             }
             catch (CentrapayApiException e)
@@ -57,6 +64,7 @@ namespace ZenbeNia.Public.AppLogic.Payments.Centrapay.Payment
                         // The service already holds a refund with this reference, so it counts as
                         // done.
                         case "REPEAT_REFERENCE":
+                            _unconfirmed = null;
                             return true;
                         
                         case "NOT_PAID":
