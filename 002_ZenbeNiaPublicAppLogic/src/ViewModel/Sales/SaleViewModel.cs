@@ -149,7 +149,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
                 return false;
             
             // Payments are added one by one, so if a later one is rejected the earlier ones in the
-            // same batch remain on the sale.
+            // same batch remain on the sale, and the change is still announced.
             foreach (Payment payment in payments) {
                 if (payment.Type == PaymentType.CashOut) {
                     // Only a cash-out already on the sale is checked; two cash-outs in the same
@@ -157,6 +157,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
                     if(Model.Payments != null && Model.Payments.Any(pay => pay.Type == PaymentType.CashOut))
                     {
                         IoC.Resolve<IMessageBox>().ShowMessage("Cash Out", "You cannot have cash out twice.");
+                        OnPaymentsChanged();
                         return false;
                     }
                 }
@@ -166,6 +167,7 @@ namespace ZenbeNia.Public.AppLogic.ViewModel.Sales
                 if (payment.Type == PaymentType.Eftpos && payment.Amount > RemainingAmount)
                 {
                     IoC.Resolve<IMessageBox>().ShowMessage("Eftpos Payment", "Customer cannot pay more on Eftpos than the balance.");
+                    OnPaymentsChanged();
                     return false;
                 }
 
