@@ -256,7 +256,10 @@ namespace ZenbeNia.Public.AppLogic.ViewController
             if (result == MessageBoxButton.Button2)
             {
                 // isMasterXFunction is not passed on, so a retried run always clears the busy
-                // state when it succeeds.
+                // state when it succeeds. The busy state this run set is cleared first, so the
+                // retried run takes over its busy message.
+                if (showBusyMessage)
+                    IsBusy = false;
                 await RunAsyncUiTaskAsync(action, busyMessage, errorMessage, cancelAction, completedSuccessfullyAction);
             }
             else

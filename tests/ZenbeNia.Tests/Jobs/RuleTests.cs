@@ -157,5 +157,26 @@ namespace ZenbeNia.Tests.Jobs
             Assert.True(done);
             Assert.Empty(till.Messages);
         }
+
+        /// <summary>A controller on a view, whose task fails on its first run.</summary>
+        private class FailsOnce : ViewControllerBase<IView>
+        {
+            private int _runs;
+
+            public FailsOnce(IView view) : base(Till.Get<IViewService>(), Till.Get<IMessageBox>()) => SetView(view);
+
+            public Task Run() => RunAsyncUiTaskAsync(() => _runs++ == 0 ? throw new System.Exception("Offline") : Task.CompletedTask, "Working", "Failed");
+        }
+
+        [Fact]
+        public void RetriedTaskThatSucceedsClearsTheBusyMessage()
+        {
+            using var till = new Till();
+            till.Answers["Offline"] = "Retry";
+            var view = Rec.New<IView>();
+            new FailsOnce(view).Run().Wait();
+            Assert.Equal("HideBusyMessage", Rec.Of(view).Calls.Last(c => c.Name.EndsWith("BusyMessage")).Name);
+            Assert.False(view.IsBusy);
+        }
     }
 }
