@@ -243,7 +243,9 @@ namespace ZenbeNia.Public.AppLogic.UserSession
                     return lastInteraction;
                 }
 
-                return DateTime.MinValue;
+                // A session with no interaction recorded yet, such as one kept from an earlier
+                // run, is timed from when it is first seen here.
+                return _interactions[userId] = DateTime.Now;
             }
         }
 

@@ -3,6 +3,7 @@ using Xunit;
 using ZenbeNia.Public.AppLogic.UserSession;
 using ZenbeNia.Public.AppLogic.View;
 using ZenbeNia.Public.AppLogic.ViewController;
+using ZenbeNia.Public.Model.Settings;
 using ZenbeNia.Tests.Jobs.Platform;
 using ISalesView = ZenbeNia.Public.AppLogic.View.Sales.ISalesView;
 
@@ -93,6 +94,21 @@ namespace ZenbeNia.Tests.Jobs
             till.View<ISalesView>().SignOut.Click();
 
             till.Until(() => till.Sent("signout").Count == 1 && !Till.Get<IUserSession>().StaffId.HasValue, "sign out");
+        }
+
+        [Fact]
+        public void KeptSessionStaysSignedInUntilTheAutoSignOutMinutesPass()
+        {
+            using var till = new Till();
+            till.Office.ExtendedSettings["AutoSignOutMinutes"] = new ExtendedSetting("AutoSignOutMinutes", "1", ExtendedSettingValueType.Int);
+            till.SignedIn().Start().View<ISalesView>();
+            // The sign-out timer looks every 5 seconds.
+            System.Threading.Thread.Sleep(6000);
+            Assert.Equal(7, Till.Get<IUserSession>().StaffId);
+            Assert.Empty(till.Sent("signout"));
+            // The timer outlives the till: a sync without the setting stops it.
+            till.Office.ExtendedSettings.Remove("AutoSignOutMinutes");
+            Till.Get<Public.AppLogic.Sync.ISyncService>().SyncNow(true).Wait();
         }
     }
 }
