@@ -56,7 +56,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
 
                 // Clears earlier promotion discounts and the XForY counts before groups are
                 // rebuilt, so a rerun does not stack discounts.
-                foreach ( SaleItem processedItem in _saleManager.Sale.Items.Where( i => i.Quantity > 0 && ( i.DiscountType == ProductDiscountType.IsAnyXForYDiscount || ( i.DiscountType == ProductDiscountType.Percent && i.DiscountAmount == 0 ) ) && discount.AppliesTo( _syncService.GetProduct( item.ProductId ) ) ) )
+                foreach ( SaleItem processedItem in _saleManager.Sale.Items.Where( i => i.Quantity > 0 && ( i.DiscountType == ProductDiscountType.IsAnyXForYDiscount || ( i.DiscountType == ProductDiscountType.Percent && i.DiscountAmount == 0 ) ) && discount.AppliesTo( _syncService.GetProduct( i.ProductId ) ) ) )
                 {
                     BlockUpdate = true;
                     _saleManager.SetItemDiscount( processedItem, ProductDiscountType.Percent, 0 );

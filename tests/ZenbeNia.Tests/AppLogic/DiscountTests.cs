@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using ZenbeNia.Public.AppLogic.SaleManager;
+using ZenbeNia.Public.AppLogic.Sync;
 using ZenbeNia.Public.Logic;
 using ZenbeNia.Public.Model;
 using ZenbeNia.Public.Model.Time;
@@ -46,6 +48,19 @@ namespace ZenbeNia.Tests.AppLogic
             Till.Get<ISaleManager>().RecreateSale(old);
             till.Until(() => Sale.TotalAmount() == 5.25m, "total 5.25 (is " + Sale.TotalAmount() + ")");
             Assert.Equal(2.5m, Sale.Items.Sum(i => i.Quantity));
+        }
+
+        private static void AnyXForY(Discount deal) => new Public.AppLogic.Discounts.AnyXForYDiscount(Till.Get<ISyncService>(), Till.Get<ISaleManager>()).Process(new List<Discount> { deal });
+
+        [Fact]
+        public void AnyXForAPriceKeepsAnotherDealOnALineItDoesNotCover()
+        {
+            var (till, _) = SaleJobs.Selling();
+            using var _ = till;
+            Till.Get<ISaleManager>().RecreateSale(new Sale { Items = new[] { new SaleItem { ProductId = 1, Price = 4.50m, Quantity = 2 }, new SaleItem { ProductId = 2, Price = 3.80m, Quantity = 1 } } });
+            Till.Get<ISaleManager>().SetItemDiscount(Sale.Items[1], ProductDiscountType.IsAnyXForYDiscount, 0.80m);
+            AnyXForY(Deal(DiscountType.AnyForPrice, 2, 8.00m, 1));
+            Assert.Equal(11.00m, Sale.TotalAmount());
         }
     }
 }
