@@ -99,7 +99,7 @@ namespace ZenbeNia.Public.AppLogic.Discounts
                     continue;
                 }
                 xs.Add( item );
-                if ( xs.Sum( item => item.Quantity ) < quantity )
+                if ( xs.Sum( item => item.Quantity - item.XForYCount ) < quantity )
                 {
                     continue;
                 }

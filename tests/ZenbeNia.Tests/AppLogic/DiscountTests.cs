@@ -62,5 +62,15 @@ namespace ZenbeNia.Tests.AppLogic
             AnyXForY(Deal(DiscountType.AnyForPrice, 2, 8.00m, 1));
             Assert.Equal(11.00m, Sale.TotalAmount());
         }
+
+        [Fact]
+        public void AnyThreeForAPriceLeavesTheShortGroupOfAPartlyGroupedLineAtFullPrice()
+        {
+            var (till, _) = SaleJobs.Selling();
+            using var _ = till;
+            Till.Get<ISaleManager>().RecreateSale(new Sale { Items = new[] { new SaleItem { ProductId = 1, Price = 4.50m, Quantity = 4 }, new SaleItem { ProductId = 1, Price = 4.50m, Quantity = 1 } } });
+            AnyXForY(Deal(DiscountType.AnyForPrice, 3, 12.30m, 1));
+            Assert.Equal(21.30m, Sale.TotalAmount());
+        }
     }
 }
