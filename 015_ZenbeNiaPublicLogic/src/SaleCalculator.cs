@@ -596,9 +596,9 @@ namespace ZenbeNia.Public.Logic
 			    case ProductDiscountType.IsAnyXForYDiscount:
 				    var originalTotalAmount = p.TotalAmountWithoutDiscount();
 				    //return discount not over the item amount
-				    if (p.DiscountAmount > originalTotalAmount && originalTotalAmount > 0)
+				    if (p.DiscountAmount * p.Quantity > originalTotalAmount && originalTotalAmount > 0)
 				    {
-					    return originalTotalAmount * p.Quantity;
+					    return originalTotalAmount;
 				    }
 				    return p.DiscountAmount * p.Quantity;
 			    //x for y

@@ -63,5 +63,12 @@ namespace ZenbeNia.Tests.Model
         {
             Assert.Equal(12m, CommissionCalculator.Calculate(new[] { System.Tuple.Create(200m, "2$"), System.Tuple.Create(200m, "5%") }));
         }
+
+        [Fact]
+        public void Reward_above_the_line_total_takes_the_whole_line_off()
+        {
+            var item = new SaleItem { ProductId = 1, Price = 2, Quantity = 3, DiscountType = ProductDiscountType.AmountForX, DiscountAmount = 10 };
+            Assert.Equal(0m, item.TotalAmount());
+        }
     }
 }
