@@ -96,7 +96,7 @@ namespace ZenbeNia.Public.Logic
 		    var amount = sale.Items.Sum(i => i.LoyaltyAmount(sale, products, profile));
 
 		    // Points paid with loyalty do not earn points, and the result is clamped at zero.
-		    amount -= sale.Payments.Where(p => p.Type == PaymentType.Loyalty).Sum(p => p.Amount);
+		    amount -= sale.Payments?.Where(p => p.Type == PaymentType.Loyalty).Sum(p => p.Amount) ?? 0;
 
 		    if (amount < 0) { amount = 0; }
 
@@ -112,7 +112,7 @@ namespace ZenbeNia.Public.Logic
 
 		    // Used points are subtracted separately from the lower earned amount, so a sale paid
 		    // in points can still leave a net drop.
-		    var loyaltyUsed = sale.Payments.Where(p => p.Type == PaymentType.Loyalty).Sum(p => p.Amount);
+		    var loyaltyUsed = sale.Payments?.Where(p => p.Type == PaymentType.Loyalty).Sum(p => p.Amount) ?? 0;
 
 		    var earned = LoyaltyEarned(profile, sale, products);
 

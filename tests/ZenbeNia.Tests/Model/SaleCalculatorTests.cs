@@ -70,5 +70,14 @@ namespace ZenbeNia.Tests.Model
             var item = new SaleItem { ProductId = 1, Price = 2, Quantity = 3, DiscountType = ProductDiscountType.AmountForX, DiscountAmount = 10 };
             Assert.Equal(0m, item.TotalAmount());
         }
+
+        [Fact]
+        public void Loyalty_is_earned_on_a_sale_with_no_payment_list()
+        {
+            var sale = NewSale();
+            sale.Payments = null;
+            var profile = new BusinessProfile { LoyaltyEnabled = true, LoyaltyRequired = 10, LoyaltyReward = 1 };
+            Assert.Equal(8.285m, SaleCalculator.LoyaltyAfterSale(5, profile, sale, new Product[0]));
+        }
     }
 }
