@@ -54,9 +54,11 @@ namespace ZenbeNia
             if (CustomerPhone.HasFocus)
                 searchText = CustomerPhone.Text;
 
-            // A tick with the same text as the last search just stops the timer, so customers are
-            // not filtered again.
-            if (_lastInputString == searchText)
+            // A tick with the same text as the last search, or with the linked customer's own name
+            // or phone as a pick filled them in, just stops the timer, so customers are not filtered
+            // again and the customer stays linked.
+            if (_lastInputString == searchText || CustomerId != null &&
+                CustomerSync.Customers.Any(c => c.ID == CustomerId && (c.CompleteName == searchText || c.AnyPhone == searchText)))
             {
                 _searchTimer.Stop();
                 return;
@@ -318,8 +320,7 @@ namespace ZenbeNia
             CustomerName.Text = customer.CompleteName;
             CustomerPhone.Text = customer.AnyPhone;
             SearchResults.Visibility = Visibility.Collapsed;
-            // Clearing ItemsSource releases the old results. Because the next search starts from
-            // the new name text, it will differ from _lastInputString.
+            // Clearing ItemsSource releases the old results.
             CustomerItems.ItemsSource = null;
         }
     }
