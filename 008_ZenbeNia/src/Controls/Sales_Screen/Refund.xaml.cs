@@ -227,9 +227,10 @@ namespace ZenbeNia.Controls.Sales_Screen
         /// </summary>
         private void SetSaleRefunded(Sale sale)
         {
-            // The history record is written before the in-memory sale is flagged as refunded.
-            SaleHistoryClient.AddOrUpdateSale(sale);
+            // The sale is flagged as refunded before its history record is written, so the stored
+            // sale is marked refunded too.
             _sale.Refunded = true;
+            SaleHistoryClient.AddOrUpdateSale(sale);
         }
 
         /// <summary>

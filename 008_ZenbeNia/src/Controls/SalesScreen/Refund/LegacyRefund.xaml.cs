@@ -198,9 +198,10 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
 
         private void SetSaleRefunded(Sale sale)
         {
-            // Saves the history entry before marking the sale refunded in memory.
-            SaleHistoryClient.AddOrUpdateSale(sale);
+            // Marks the sale refunded before saving the history entry, so the stored sale is
+            // marked refunded too.
            _sale.Refunded = true;
+            SaleHistoryClient.AddOrUpdateSale(sale);
         }
 
 
