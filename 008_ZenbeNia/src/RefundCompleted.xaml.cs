@@ -19,11 +19,8 @@ namespace ZenbeNia
 
         internal void Show(Sale recallSale)
         {
-			// With no customer or no category, the total is calculated with no discount.
-			var discountPercent = 0;
-
-			if (recallSale.Customer != null && recallSale.Customer.Category != null)
-				discountPercent = recallSale.Customer.Category.DiscountPercent;
+			// The total takes the sale's own recorded discount, as it was charged.
+			var discountPercent = recallSale.DiscountPercent;
 
 			RefundAmount.Text = Finance.Format(Finance.GetSaleTotal(recallSale.Items, discountPercent));
 

@@ -54,8 +54,8 @@ namespace ZenbeNia.Controls.Sales_Screen
 
             // Calculate the total
             int discountPercent;
-            // The discount is 0 when the sale has no customer or the customer has no category.
-            discountPercent = _sale.Customer?.Category?.DiscountPercent ?? 0;
+            // The sale's own recorded discount, as it was charged.
+            discountPercent = _sale.DiscountPercent;
             RefundAmount.Text = _sale.Items.GetSaleTotal(discountPercent).Format();
 
             PaymentList.Text = "";
@@ -194,7 +194,7 @@ namespace ZenbeNia.Controls.Sales_Screen
                 {
                     RefundSaleToAccountApi();
                     SetSaleRefunded(_sale);
-                    int discountPercent = _sale.Customer?.Category?.DiscountPercent ?? 0;
+                    int discountPercent = _sale.DiscountPercent;
                     CustomerRefundAmount.Text = _sale.Items.GetSaleTotal(discountPercent).Format();
                 }
 
@@ -397,10 +397,9 @@ namespace ZenbeNia.Controls.Sales_Screen
                 // Open the cash drawer
                 CashBox.Open();
 
-                // The same customer-category discount used for the amount shown at the start is
-                // applied here, so the cash figure matches the opening amount less the card
-                // refund.
-                int discountPercent = _sale.Customer?.Category?.DiscountPercent ?? 0;
+                // The same sale discount used for the amount shown at the start is applied here, so
+                // the cash figure matches the opening amount less the card refund.
+                int discountPercent = _sale.DiscountPercent;
                 decimal refundAmount = _sale.Items.GetSaleTotal(discountPercent);
                 EftposRefundedAmount.Text = eftposRefunds.Format();
                 EftposRefundedAmount.Visibility = eftposRefunds > 0 ? Visibility.Visible : Visibility.Collapsed;

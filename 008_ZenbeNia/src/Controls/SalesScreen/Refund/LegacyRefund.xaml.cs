@@ -46,9 +46,8 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
             RefundEntireSale.IsChecked = true;
             RefundSingleItem.IsChecked = false;
 
-            // A missing customer or category means no discount (0%), so the total shown is the
-            // undiscounted sum.
-            int discountPercent = _sale.GetCustomerUnsafe()?.GetCategory()?.DiscountPercent ?? 0;
+            // The total takes the sale's own recorded discount, as it was charged.
+            int discountPercent = _sale.DiscountPercent;
             RefundAmount.Text =Finance.Format(Finance.GetSaleTotal( _sale.Items, discountPercent));
             PaymentList.Text = string.Empty;
             foreach (ZenbeNia.Payment payment in _sale.Payments)
@@ -348,7 +347,7 @@ namespace ZenbeNia.Controls.SalesScreen.Refund
                     SetSaleRefunded(_sale);
                     // The cash drawer opens only after the server has confirmed the refund.
                     CashBox.Open();
-                    int discountPercent = _sale.GetCustomerUnsafe()?.GetCategory()?.DiscountPercent ?? 0;
+                    int discountPercent = _sale.DiscountPercent;
                     decimal amount =Finance.GetSaleTotal( _sale.Items, discountPercent);
                     EftposRefundedAmount.Text =Finance.Format(eftposRefunds);
                     EftposRefundedAmount.Visibility = eftposRefunds > 0 ? Visibility.Visible : Visibility.Collapsed;
