@@ -75,13 +75,16 @@ namespace ZenbeNia
 
 		/// <summary>
 		/// Takes the newest workable sale first, because it searches from the end of the list.
+		/// After a sale has failed, the next older workable sale is taken, wrapping round to the
+		/// newest, so one sale that keeps failing does not hold back the others.
 		/// Sales with other fail codes stay queued but are never retried.
 		/// </summary>
-		private static Sale PeekWorkableQueueItem()
+		private static Sale PeekWorkableQueueItem(Sale failed = null)
 		{
 			lock (_queueSyncObject)
 			{
-				return _queque.LastOrDefault(IsWorkable);
+				var index = failed == null ? -1 : _queque.IndexOf(failed);
+				return _queque.Take(index < 0 ? _queque.Count : index).LastOrDefault(IsWorkable) ?? _queque.LastOrDefault(IsWorkable);
 			}
 		}
 
@@ -281,7 +284,7 @@ namespace ZenbeNia
 				if (!Submit(item))
 				{
 					System.Threading.Thread.Sleep(20000);
-					item = PeekWorkableQueueItem();
+					item = PeekWorkableQueueItem(item);
 					continue;
 				}
 				RemoveSentFromQueue(item);
