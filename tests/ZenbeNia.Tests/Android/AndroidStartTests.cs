@@ -3,8 +3,11 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using AndroidX.ViewPager.Widget;
+using Google.Android.Material.Tabs;
 using Xunit;
 using ZenbeNia.Droid;
+using ZenbeNia.Droid.Views.Dynamic;
 using ZenbeNia.Public.AppLogic;
 using ZenbeNia.Public.AppLogic.Hardware;
 using ZenbeNia.Public.AppLogic.Hardware.BarcodeScanner;
@@ -75,5 +78,25 @@ namespace ZenbeNia.Tests.Android
             Assert.Equal(typeof(ZenbeNia.Droid.Views.Tablet.SetupView), splash.StartedActivities.Single().Component);
             Assert.IsType<SetupController>(IoC.Resolve<IViewService>().ViewStack.Peek());
         });
+
+        // A tab of the tabbed dialog after a removed one selects its own tab. The TabLayout rebuilds its
+        // tabs from the pager's adapter when the adapter changes; the stand-in does that when it is set
+        // up with the pager, so the test sets it up again after the removal.
+        [Fact]
+        public void A_tab_after_a_removed_tab_selects_its_own_tab()
+        {
+            var context = new global::Android.App.Activity();
+            var tabLayout = new TabLayout(context);
+            var pager = new ViewPager(context);
+            var adapter = new DynamicDialogTabsAdapter(tabLayout);
+            pager.Adapter = adapter;
+            var tabs = new[] { "One", "Two", "Three", "Four" }.Select(t => adapter.Add(new global::Android.Views.View(context), t)).ToArray();
+
+            adapter.RemoveTab(tabs[0]);
+            tabLayout.SetupWithViewPager(pager);
+            tabs[2].IsSelected = true;
+
+            Assert.Equal(1, adapter.SelectedIndex);
+        }
     }
 }

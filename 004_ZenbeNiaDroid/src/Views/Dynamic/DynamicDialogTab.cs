@@ -9,16 +9,16 @@ using ZenbeNia.Droid.UI.Adapters;
 namespace ZenbeNia.Droid.Views.Dynamic
 {
     /// <summary>
-    /// One page of the tabbed dialog, tied to the TabLayout tab at a fixed index.
+    /// One page of the tabbed dialog, tied to the TabLayout tab at its index.
     /// </summary>
     public class DynamicDialogTab : ITab
     {
         private readonly TabLayout _tabLayout;
         /// <summary>
-        /// The index is fixed at construction; if earlier tabs are removed it no longer matches the
-        /// tab's position.
+        /// The tab's position in the TabLayout; the adapter sets it again when an earlier tab is
+        /// removed.
         /// </summary>
-        private readonly int _index;
+        private int _index;
         private string _text;
 
         public event EventHandler TextChanged;
@@ -34,6 +34,12 @@ namespace ZenbeNia.Droid.Views.Dynamic
         }
 
         public Android.Views.View View { get; }
+
+        internal int Index
+        {
+            get { return _index; }
+            set { _index = value; }
+        }
 
         public bool IsSelected
         {

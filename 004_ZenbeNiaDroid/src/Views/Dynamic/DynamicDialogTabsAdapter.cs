@@ -124,12 +124,14 @@ namespace ZenbeNia.Droid.Views.Dynamic
         }
 
         /// <summary>
-        /// Tabs after the removed one keep their original indexes, so their TabLayout lookups point
-        /// one position too far.
+        /// Tabs after the removed one move up one place, as the TabLayout's tabs do when it rebuilds
+        /// them from this adapter.
         /// </summary>
         public void RemoveTab(DynamicDialogTab tab)
         {
             _tabs.Remove(tab);
+            for (var i = 0; i < _tabs.Count; i++)
+                _tabs[i].Index = i;
             NotifyDataSetChanged();
         }
 
@@ -139,6 +141,13 @@ namespace ZenbeNia.Droid.Views.Dynamic
             var first = _tabs.FirstOrDefault(t => t.View == tab);
             if (first == null) return -1;
             return _tabs.IndexOf(first);
+        }
+
+        public override int GetItemPosition(Java.Lang.Object obj)
+        {
+            // A removed tab's page leaves the pager, and the pages after it take their new places.
+            var index = IndexOf((Android.Views.View)obj);
+            return index < 0 ? PagerAdapter.PositionNone : index;
         }
     }
 }
