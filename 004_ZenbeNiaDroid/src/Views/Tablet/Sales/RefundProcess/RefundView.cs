@@ -83,10 +83,16 @@ namespace ZenbeNia.Droid.Views.Tablet.Sales.RefundProcess
                     item.Quantity = quantity;
                 };
 
-                // Bindings are created on every bind of a recycled holder, so an earlier item's
-                // binding may still target this holder.
-                CreateBinding(vh, item, a => a.QuantityVisible, a => a.QuantityVisible);
-                CreateBinding(vh, item, a => a.TickVisible, a => a.Refund);
+                // The bindings to the item this holder showed before are removed first, so only
+                // the item now shown updates it.
+                vh.Unbind?.Invoke();
+                var quantityVisible = CreateBinding(vh, item, a => a.QuantityVisible, a => a.QuantityVisible);
+                var tickVisible = CreateBinding(vh, item, a => a.TickVisible, a => a.Refund);
+                vh.Unbind = () =>
+                {
+                    quantityVisible.UnBind();
+                    tickVisible.UnBind();
+                };
 
                 vh.Click = () =>
                 {
@@ -94,16 +100,16 @@ namespace ZenbeNia.Droid.Views.Tablet.Sales.RefundProcess
                 };
             }
 
-            protected void CreateBinding<TProperty, TViewHolder, TViewModel>(
+            protected Binding<TViewModel, TViewHolder, TProperty> CreateBinding<TProperty, TViewHolder, TViewModel>(
                 TViewHolder target, 
                 TViewModel source, 
                 Expression<Func<TViewHolder, TProperty>> targetProperty, 
                 Expression<Func<TViewModel, TProperty>> sourceProperty)
                 where TViewModel : ViewModelBase
             {
-                // The binding object is not kept here; its lifetime rests on the Binding class
-                // itself.
-                new Binding<TViewModel, TViewHolder, TProperty>(target, source, targetProperty, sourceProperty).Bind();
+                // The binding is handed back so that it can be removed when the holder shows another
+                // item.
+                return new Binding<TViewModel, TViewHolder, TProperty>(target, source, targetProperty, sourceProperty).Bind();
             }
 
             protected override RefundItemViewHolder CreateViewHolder(View view)
@@ -124,6 +130,7 @@ namespace ZenbeNia.Droid.Views.Tablet.Sales.RefundProcess
             public ExtendedTextBoxOutlined Quantity { get; }
             public Action Click { get; set; }
             public Action<string> QuantityChanged { get; set; }
+            public Action Unbind { get; set; }
 
             public bool QuantityVisible
             {
