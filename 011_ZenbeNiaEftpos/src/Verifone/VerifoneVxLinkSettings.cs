@@ -154,8 +154,7 @@ namespace ZenbeNia.Eftpos.Verifone
         private async void ResetStateButton_Clicked(object sender, EventArgs e)
         {
             var res = await MessageBox.ShowQuestion("Reset State", "Transaction data may be lost!", "Cancel", "Reset State", null, MessageBoxButtonStyle.Destructive);
-            // Only the negative button returns, so dismissing the question any other way still
-            // resets.
+            // The question can't be dismissed, so only the Reset State button goes on to reset.
             if (res == MessageBoxButton.Button1)
                 return;
             _verifoneVXLink.ResetState();

@@ -139,8 +139,8 @@ namespace ZenbeNia.Eftpos.Linkly.Cloud
                     null,
                     MessageBoxButtonStyle.Destructive);
 
-                // Left is the "Keep Pairing" button; any other answer, including a dismissal, goes
-                // on to unpair.
+                // Left is the "Keep Pairing" button. The question can't be dismissed, so only the
+                // Unpair button goes on to unpair.
                 if (result == MessageBoxButton.Button1)
                     return;
                 
