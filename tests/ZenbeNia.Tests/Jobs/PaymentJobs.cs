@@ -129,16 +129,22 @@ namespace ZenbeNia.Tests.Jobs
             Assert.Null(Sale.Payments);
         }
     
-        [Fact]
-        public void GiftCardIsRedeemed()
+        /// <summary>4.50 of the sale paid with the gift card GC100, whose number is entered by hand.</summary>
+        private static Till RedeemingGiftCard(GiftCard card)
         {
-            var (till, _, pay) = Paying(t => t.Office.GiftCards.Add(new GiftCard { Id = 1, Code = "GC100", Balance = 20m }));
-            using var _t = till;
+            var (till, _, pay) = Paying(t => t.Office.GiftCards.Add(card));
             pay.Amount.Type("4.50");
             pay.GiftCard.Click();
             var entry = till.View<IBarcodeEntryView>();
             entry.ManualBarcode.Type("GC100");
             entry.ManualBarcodeAccept.Click();
+            return till;
+        }
+
+        [Fact]
+        public void GiftCardIsRedeemed()
+        {
+            using var till = RedeemingGiftCard(new GiftCard { Id = 1, Code = "GC100", Balance = 20m });
             var sale = Completed(till);
             Assert.Equal(PaymentType.GiftVoucher, sale.Payments.Single().Type);
             Assert.Equal(15.50m, till.Office.GiftCards.Single().Balance);
@@ -208,13 +214,7 @@ namespace ZenbeNia.Tests.Jobs
         [Fact]
         public void ExpiredGiftCardIsRefusedBeforeItIsCharged()
         {
-            var (till, _, pay) = Paying(t => t.Office.GiftCards.Add(new GiftCard { Id = 1, Code = "GC100", Balance = 20m, ExpiryDate = System.DateTime.Now.AddDays(-1) }));
-            using var _t = till;
-            pay.Amount.Type("4.50");
-            pay.GiftCard.Click();
-            var entry = till.View<IBarcodeEntryView>();
-            entry.ManualBarcode.Type("GC100");
-            entry.ManualBarcodeAccept.Click();
+            using var till = RedeemingGiftCard(new GiftCard { Id = 1, Code = "GC100", Balance = 20m, ExpiryDate = System.DateTime.Now.AddDays(-1) });
             till.Message("Gift Card Expired");
             Assert.Empty(till.Sent("giftcard/paymentextended"));
         }
