@@ -726,7 +726,8 @@ namespace ZenbeNia.Public.AppLogic.Discounts
 
         /// <summary>
         /// This is async void, so failures can only surface through the catch below. The cache
-        /// stays null on error, and discounts are then worked out without any history.
+        /// stays null on error, but the customer counts as loaded, so discounts are then worked out
+        /// without any history rather than fetching it again.
         /// </summary>
         private async void LoadCustomerHistoryAsync(int customerId, Action completed)
         {
@@ -746,6 +747,8 @@ namespace ZenbeNia.Public.AppLogic.Discounts
             catch (Exception e)
             {
                 _log.Exception("Failed to load customer purchase history", e);
+                if (_saleManager.Sale?.CustomerId == customerId)
+                    _saleHistoryCustomerId = customerId;
             }
             finally
             {

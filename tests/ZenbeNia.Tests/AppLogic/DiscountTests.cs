@@ -36,6 +36,25 @@ namespace ZenbeNia.Tests.AppLogic
         }
 
         [Fact]
+        public void EveryThirdFreeAsksOnceForAPurchaseHistoryThatFailsToLoad()
+        {
+            var deal = Deal(DiscountType.XthFree, 3, 0, 1);
+            deal.Settings |= Discount.DiscountSettings.XthFreeCustomerHistory;
+            var (till, sales) = SaleJobs.Selling(t =>
+            {
+                t.Office.Customers.Add(SaleJobs.Ann);
+                t.Office.Discounts.Add(deal);
+            });
+            using var _ = till;
+            SaleJobs.Tap(till, sales, 1);
+            till.Office.Customers.Clear();
+            Till.Get<ISaleManager>().SetCustomer(Till.Get<ISyncService>().GetCustomer(5));
+            till.Until(() => till.Sent("getproductsoldsummary").Count > 0, "history asked for");
+            System.Threading.Thread.Sleep(500);
+            Assert.Single(till.Sent("getproductsoldsummary"));
+        }
+
+        [Fact]
         public void AnyTwoForAPriceLeavesAWeighedRemnantOutOfTheSet()
         {
             var (till, _) = SaleJobs.Selling(t =>
